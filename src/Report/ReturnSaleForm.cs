@@ -1,0 +1,208 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using CrystalDecisions.CrystalReports.Engine;
+namespace POS.Report
+{
+    /// <summary>
+    /// Shows the sale returns of one day for one outlet, session and firm. The caller must set the
+    /// filters through DPDTData before the form is shown, because the load handler reads them.
+    /// </summary>
+    public class ReturnSaleForm : Form
+    {
+        SqlConnection con = new SqlConnection();
+        DataLAccess dlac = new DataLAccess();
+        SqlDataAdapter da;
+        DataTable dt;
+        DataSet ds;
+        public string billdate;
+        public string poscode;
+        public string frmbillno;
+        public string tobillno;
+        public string active;
+        public string rphead;
+        public string firm;
+        public string session;
+        public string Header;
+        public string def;
+        public string sno = "";
+        private System.ComponentModel.IContainer components;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+        public ReturnSaleForm()
+        {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Stores the filters for the load handler, so it has to run before Show or ShowDialog.
+        /// </summary>
+        public void DPDTData(string date, string pcode, string tdate, string ssn, string fm)
+        {
+            billdate = date;
+            poscode = pcode;
+            firm = fm;
+            session = ssn;
+        }
+        private void SaleRegisterForm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                string pcsstr = "select Office_PhoneNo,CPrintText from PCS_INFO where User_Level='Admin'";
+                da = new SqlDataAdapter(pcsstr, con);
+                ds = new DataSet();
+                da.Fill(ds, "PCS_INFO");
+                if (ds.Tables["PCS_INFO"].Rows.Count > 0)
+                {
+                    // If an Admin row exists, its CPrintText is the footer even when it is empty.
+                    // The fixed text is used only when no Admin row is found at all.
+                    sno = String.IsNullOrEmpty(ds.Tables["PCS_INFO"].Rows[0]["CPrintText"].ToString()) ? "" : ds.Tables["PCS_INFO"].Rows[0]["CPrintText"].ToString();
+                }
+                else
+                {
+                    sno = "Developed by ExampleSoft-0000000000";
+                }
+                string strfg = "select Active from APOS_ARAttributes where POS_Code=@poscode and Attributes='Sale Register' and Firm=@firm";
+                da = new SqlDataAdapter(strfg, con);
+                // A null value would leave the parameter without a value and the query would fail,
+                // so a missing filter is sent as an empty string instead.
+                da.SelectCommand.Parameters.AddWithValue("@poscode", poscode ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@firm", firm ?? "");
+                ds = new DataSet();
+                da.Fill(ds);
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    active = ds.Tables[0].Rows[0]["Active"].ToString();
+                }
+                else
+                {
+                    active = "False";
+                }
+                // Active is compared as text. A bit column read through ToString gives "True" or
+                // "False", and any other value or a missing row leaves the report header empty.
+                if (active == "True")
+                {
+                    string srt = "select Report_Header from APOS_AllHeader where POS_Code=@poscode and Firm=@firm";
+                    da = new SqlDataAdapter(srt, con);
+                    da.SelectCommand.Parameters.AddWithValue("@poscode", poscode ?? "");
+                    da.SelectCommand.Parameters.AddWithValue("@firm", firm ?? "");
+                    ds = new DataSet();
+                    da.Fill(ds);
+                    if (ds.Tables[0].Rows.Count > 0)
+                    {
+                        rphead = ds.Tables[0].Rows[0]["Report_Header"].ToString();
+                    }
+                    else
+                    {
+                        rphead = "";
+                    }
+                }
+                else
+                {
+                    rphead = "";
+                }
+                Header = "SALE RETURN ON " + billdate;
+                // Style 103 reads billdate as dd/mm/yyyy. The equality test matches only rows
+                // whose Date has no time part. Cancelled bills are left out, and the inner joins
+                // drop any return without a matching sale-info, credit or customer row.
+                String srtr = "SELECT  APOS_Credit.SubTotal, APOS_CreditPrint.Bill_No,APOS_CreditPrint.Discount as Expr2,APOS_CreditPrint.Freight,APOS_Credit.Discount,APOS_Credit.VAT_Percentage,APOS_Credit.CessPer,APOS_Credit.CessAmt,APOS_CreditPrint.VAT, APOS_CreditPrint.Amount, APOS_Credit.Other_Tax, APOS_Credit.Sales_Tax,APOS_Credit.Item_Code,APOS_CreditPrint.Date,APOS_Credit.Tax_Code,APOS_CreditPrint.Taxable_Amt,APOS_CreditPrint.NonTax_Amt, APOS_CreditPrint.Bill_Status,APOS_CreditPrint.Round_Value,APOS_CreditPrint.Special_DiscAmt, APOS_SaleInfo.Company_Name, APOS_SaleInfo.Company_Code,APOS_Customer.Title,APOS_Customer.Cust_Name,APOS_Customer.Cust_TINNO FROM APOS_CreditPrint INNER JOIN APOS_SaleInfo ON APOS_CreditPrint.POS_Code = APOS_SaleInfo.POS_Code and APOS_CreditPrint.Firm=APOS_SaleInfo.Firm INNER JOIN APOS_Credit ON APOS_CreditPrint.Bill_No = APOS_Credit.Bill_No and APOS_CreditPrint.POS_Code=APOS_Credit.POS_Code and APOS_CreditPrint.Session=APOS_Credit.Session and APOS_CreditPrint.Firm=APOS_Credit.Firm INNER JOIN APOS_Customer ON APOS_CreditPrint.Cust_Code=APOS_Customer.Cust_Code where APOS_CreditPrint.Date = Convert(DateTime,@billdate,103) and APOS_CreditPrint.POS_Code=@poscode and APOS_CreditPrint.Bill_Status<>'Cancelled'  and APOS_CreditPrint.Session=@session and APOS_CreditPrint.Firm=@firm";
+                da = new SqlDataAdapter(srtr, con);
+                da.SelectCommand.Parameters.AddWithValue("@billdate", billdate ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@poscode", poscode ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@session", session ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@firm", firm ?? "");
+                dt = new DataTable();
+                da.Fill(dt);
+                ReportDocument crystalReport = new ReportDocument();
+                // The parameter names FIRM, RPHeader, Header and SNO must match the ones defined
+                // in this report file.
+                crystalReport.Load("C:\\RENTARO\\SaleReturnReport.rpt");
+                crystalReport.SetDataSource(dt);
+                crystalReport.SetParameterValue("FIRM", firm);
+                crystalReport.SetParameterValue("RPHeader", rphead);
+                crystalReport.SetParameterValue("Header", Header);
+                crystalReport.SetParameterValue("SNO", sno);
+                crystalReportViewer1.ReportSource = crystalReport;
+
+            }
+            catch (SqlException ex)
+            {
+                // Any failure, including a missing report file, shows the message and leaves the
+                // viewer empty.
+                MessageBox.Show(ex.Message.ToString());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+            finally
+            {
+                // Runs whether or not a query failed.
+                con.Close();
+            }
+        }
+
+        private void ReturnSaleForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                // KeyPreview lets the form see Escape before the viewer does. The form closes only
+                // after the user confirms.
+                if (MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                { this.Close(); }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReturnSaleForm));
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.SuspendLayout();
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.ActiveViewIndex = -1;
+            this.crystalReportViewer1.BorderStyle = BorderStyle.FixedSingle;
+            this.crystalReportViewer1.Cursor = Cursors.Default;
+            this.crystalReportViewer1.Dock = DockStyle.Fill;
+            this.crystalReportViewer1.Location = new Point(0, 0);
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.ShowCloseButton = false;
+            this.crystalReportViewer1.ShowLogo = false;
+            this.crystalReportViewer1.ShowRefreshButton = false;
+            this.crystalReportViewer1.Size = new Size(331, 282);
+            this.crystalReportViewer1.TabIndex = 0;
+            this.crystalReportViewer1.ToolPanelView = CrystalDecisions.Windows.Forms.ToolPanelViewType.None;
+            // 
+            // ReturnSaleForm
+            // 
+            this.AutoScaleDimensions = new SizeF(7F, 14F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = SystemColors.ButtonHighlight;
+            this.ClientSize = new Size(331, 282);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "ReturnSaleForm";
+            this.Text = "SALE RETURN REPORT";
+            this.WindowState = FormWindowState.Maximized;
+            this.Load += new EventHandler(this.SaleRegisterForm_Load);
+            this.KeyDown += new KeyEventHandler(this.ReturnSaleForm_KeyDown);
+            this.ResumeLayout(false);
+        }
+    }
+}
