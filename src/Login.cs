@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using POS.Class;
+
+namespace POS
+{
+    /// <summary>
+    /// Main window and MDI container. Its title carries the firm, running date and session that
+    /// CHOOSEFIRM writes and the other screens parse back. At start it shows Registration over
+    /// itself while this machine holds no licence; otherwise the user signs in, chooses the firm
+    /// and then the running date.
+    /// </summary>
+    public partial class Login : Form
+    {
+        DataLAccess dlac = new DataLAccess();
+        public string userid = "";
+        public string userlevel = "";
+        public string ccode = "";
+
+        public Login()
+        {
+            InitializeComponent();
+        }
+
+        private void Login_Load(object sender, EventArgs e)
+        {
+            IniFile ini = new IniFile(@"C:\RENTARO\BPLUS.ini");
+            this.Text = ini.IniReadValue("BSET", "ALOGINTEXT");
+            MainMenuStrip.Enabled = false;
+            toolStrip1.Enabled = false;
+        }
+
+        private void Login_Shown(object sender, EventArgs e)
+        {
+            if (!LICENSED())
+            {
+                Registration reg = new Registration();
+                reg.Owner = this;
+                reg.Show();
+            }
+            else
+            {
+                txtUserId.Focus();
+            }
+        }
+
+        /// <summary>
+        /// A licence is the AUTOENROLL row that Registration writes for this machine, with the firm
+        /// and location of the Admin row of PCS_INFO and an enrolment number.
+        /// </summary>
+        private bool LICENSED()
+        {
+            try
+            {
+                dlac.CreateConnection();
+                using (SqlConnection con = new SqlConnection(dlac.SqlCon.ConnectionString))
+                {
+                    SqlDataAdapter da = new SqlDataAdapter("select Company_Name,Location from PCS_INFO where User_Level='Admin'", con);
+                    DataTable dtinfo = new DataTable();
+                    da.Fill(dtinfo);
+                    if (dtinfo.Rows.Count == 0)
+                    {
+                        return false;
+                    }
+                    da = new SqlDataAdapter("select Enroll_No from AUTOENROLL where Machine_Name=@Machine_Name and Location=@Location and Firm=@Firm", con);
+                    da.SelectCommand.Parameters.AddWithValue("@Machine_Name", Environment.MachineName);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", dtinfo.Rows[0]["Location"].ToString());
+                    da.SelectCommand.Parameters.AddWithValue("@Firm", dtinfo.Rows[0]["Company_Name"].ToString());
+                    DataTable dtenroll = new DataTable();
+                    da.Fill(dtenroll);
+                    return dtenroll.Rows.Count > 0 && dtenroll.Rows[0]["Enroll_No"].ToString() != "";
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                dlac.CreateConnection();
+                using (SqlConnection con = new SqlConnection(dlac.SqlCon.ConnectionString))
+                {
+                    SqlDataAdapter da = new SqlDataAdapter("select User_Id,User_Password,User_Level,Company_Code from AUTO_Login where User_Id=@User_Id or User_Id=@EUser_Id", con);
+                    da.SelectCommand.Parameters.AddWithValue("@User_Id", txtUserId.Text.Trim());
+                    da.SelectCommand.Parameters.AddWithValue("@EUser_Id", EDPassword.Encrypt(txtUserId.Text.Trim()));
+                    DataTable dt = new DataTable();
+                    da.Fill(dt);
+                    if (dt.Rows.Count > 0 && txtPassword.Text.Trim().Equals(EDPassword.Decrypt(dt.Rows[0]["User_Password"].ToString())))
+                    {
+                        userid = dt.Rows[0]["User_Id"].ToString();
+                        userlevel = dt.Rows[0]["User_Level"].ToString();
+                        ccode = dt.Rows[0]["Company_Code"].ToString();
+                        pnlLogin.Visible = false;
+                        CHOOSEFIRM cf = new CHOOSEFIRM();
+                        cf.Owner = this;
+                        cf.Show();
+                    }
+                    else
+                    {
+                        MessageBox.Show("Incorrect User Id or Password");
+                        txtPassword.Focus();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Opens the running date for the firm and session in the title; CHOOSEFIRM calls it after
+        /// the firm is chosen.
+        /// </summary>
+        public void RELOGINCURRDATE()
+        {
+            CurrentDate cd = new CurrentDate();
+            cd.MdiParent = this;
+            cd.SLVLDATA(userlevel);
+            cd.Show();
+        }
+    }
+}
