@@ -1,5 +1,3 @@
-using POS.Studio_TelmeRel;
-using POS.System;
 using System;
 using System.ComponentModel;
 using System.Data;
