@@ -7,10 +7,7 @@ using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using Microsoft.SqlServer.Management.Common;
-using Microsoft.SqlServer.Management.Smo;
 
-using System.Speech.Synthesis;
 
 using System.Net.Mail;
 

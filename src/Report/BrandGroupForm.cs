@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using System.Net.NetworkInformation;
-using Microsoft.SqlServer.Management.Smo;
-using Microsoft.SqlServer.Management.Common;
 using System.Text.RegularExpressions;
 
 namespace POS.Report

@@ -6,11 +6,8 @@ using System.Data;
 using System.Drawing;
 using System.Data.SqlClient;
 using System.Management;
-using POS.Models;
-using ExcelDataReader;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.Shared;
-using OfflineStoreManagement;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 

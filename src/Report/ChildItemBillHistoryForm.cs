@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using POS.Models;
 
 namespace POS.Report
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Management;
-using POS.Reports;
 using Microsoft.Win32;
 using CrystalDecisions.Windows.Forms;
 
