@@ -1,5 +1,6 @@
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
+using ExcelDataReader;
 using POS.Properties;
 using System; 
 using System.ComponentModel;

@@ -12,6 +12,8 @@ namespace POS
 {
     public partial class CustomerProfile : Form
     {
+        string query;
+
         /// <summary>
         /// Runs on every change to the code text, so each keystroke reloads the whole profile. A
         /// code with no customer row resets the form to defaults instead of loading one.

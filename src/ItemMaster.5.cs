@@ -564,7 +564,7 @@ namespace POS
             Action<string, string, string> IGDATA = IGform.IGDATA;
             IGDATA(cg, firm, session);
             // A new form is opened only when IsFormAlreadyOpen returns null for that type.
-            if (this.IsFormAlreadyOpen(typeof(GroupMaster)) == null)
+            if (IsFormAlreadyOpen(typeof(GroupMaster)) == null)
             {
                 IGform.Owner = this.Owner;
                 IGform.Show();
@@ -582,7 +582,7 @@ namespace POS
             ItemCategoryMaster ICform = new ItemCategoryMaster(this);
             Action<string, string, string> ICDATA = ICform.ICDATA;
             ICDATA(cg, firm, session);
-            if (this.IsFormAlreadyOpen(typeof(ItemCategoryMaster)) == null)
+            if (IsFormAlreadyOpen(typeof(ItemCategoryMaster)) == null)
             {
                 ICform.Owner = this;
                 ICform.Show();
@@ -623,7 +623,7 @@ namespace POS
                 GroupMaster IGform = new GroupMaster(this);
                 Action<string, string, string> IGDATA = IGform.IGDATA;
                 IGDATA(cg, firm, session);
-                if (this.IsFormAlreadyOpen(typeof(GroupMaster)) == null)
+                if (IsFormAlreadyOpen(typeof(GroupMaster)) == null)
                 {
                     IGform.Owner = this.Owner;
                     IGform.Show();
@@ -641,7 +641,7 @@ namespace POS
                 ItemCategoryMaster ICform = new ItemCategoryMaster(this);
                 Action<string, string, string> ICDATA = ICform.ICDATA;
                 ICDATA(cg, firm, session);
-                if (this.IsFormAlreadyOpen(typeof(ItemCategoryMaster)) == null)
+                if (IsFormAlreadyOpen(typeof(ItemCategoryMaster)) == null)
                 {
                     ICform.Owner = this;
                     ICform.Show();
@@ -721,7 +721,7 @@ namespace POS
         private void btnSCMaster_Click(object sender, EventArgs e)
         {
             ColorSizeMaster form = new ColorSizeMaster();
-            if (this.IsFormAlreadyOpen(typeof(ColorSizeMaster)) == null)
+            if (IsFormAlreadyOpen(typeof(ColorSizeMaster)) == null)
             {
                 form.Owner = this;
                 form.Show();

@@ -337,7 +337,7 @@ namespace POS
                     workSheet.HeaderFooter.OddFooter.RightAlignedText =
                         string.Format("Page {0} of {1}", ExcelHeaderFooter.PageNumber, ExcelHeaderFooter.NumberOfPages);
                     // Add the sheet name to the footer
-                    workSheet.HeaderFooter.OddFooter.CenteredText = ExcelHeaderFooter.WorkSheetName;
+                    workSheet.HeaderFooter.OddFooter.CenteredText = ExcelHeaderFooter.SheetName;
                     // Add the file path to the footer
                     workSheet.HeaderFooter.OddFooter.LeftAlignedText = ExcelHeaderFooter.FilePath + ExcelHeaderFooter.FileName;
 

@@ -17,12 +17,7 @@ namespace POS
         private System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection();
         private DataSet dsSEARCHCUST = new DataSet();
         public String set;
-        public String cell1;
-        public String cell2;
-        public String nm;
-        public String id;
         private DataSet dsHELP = new DataSet();
-        public String pos;
         public String dbtype;
         public String searchcustid;
         /// <summary>

@@ -1,0 +1,44 @@
+using System;
+using System.Windows.Forms;
+
+namespace POS
+{
+    /// <summary>
+    /// Bill History: the screen the lookup list (ListofUser) and the menus open; it holds the
+    /// fields its callers fill and the methods they call.
+    /// </summary>
+    public partial class BillHistory : Form
+    {
+        string userlevel;
+        string operationaluid;
+        string sname;
+        string cashier;
+
+        public BillHistory()
+        {
+            InitializeComponent();
+        }
+
+        public void PassValue(string code, string desc)
+        {
+            cmbFrmCode.Text = code;
+        }
+
+        public void PassValue1(string code, string desc)
+        {
+            cmbToCode.Text = code;
+        }
+
+        public void LevelDATA(string level, string userid)
+        {
+            userlevel = level;
+            operationaluid = userid;
+        }
+
+        public void SNMDATA(string snm)
+        {
+            sname = snm;
+            cashier = string.IsNullOrEmpty(sname) ? "Admin" : sname;
+        }
+    }
+}

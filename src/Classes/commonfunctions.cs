@@ -1,0 +1,7 @@
+namespace POS.Classes
+{
+    // ListofUser.7.cs names this class in a using alias (`cf`) and calls none of its members.
+    static class commonfunctions
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace POS
+{
+    /// <summary>
+    /// Item Sale: the screen the lookup list (ListofUser) and the menus open; it holds the
+    /// fields its callers fill and the methods they call.
+    /// </summary>
+    public partial class ItemSale : Form
+    {
+        public ItemSale()
+        {
+            InitializeComponent();
+        }
+
+        public void PassValue(string code, string desc)
+        {
+            cmbFICode.Text = code;
+        }
+
+        public void PassValue1(string code, string desc)
+        {
+            cmbTICode.Text = code;
+        }
+    }
+}

@@ -1,0 +1,148 @@
+namespace POS
+{
+    partial class PurchaseOrder
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PurchaseOrder));
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtSupplier = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtEmpCode = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtCode = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txtRate = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtRefNo = new System.Windows.Forms.TextBox();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Supplier";
+            // 
+            // txtSupplier
+            // 
+            this.txtSupplier.Location = new System.Drawing.Point(130, 15);
+            this.txtSupplier.Name = "txtSupplier";
+            this.txtSupplier.Size = new System.Drawing.Size(200, 22);
+            this.txtSupplier.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 48);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Emp Code";
+            // 
+            // txtEmpCode
+            // 
+            this.txtEmpCode.Location = new System.Drawing.Point(130, 45);
+            this.txtEmpCode.Name = "txtEmpCode";
+            this.txtEmpCode.Size = new System.Drawing.Size(200, 22);
+            this.txtEmpCode.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 78);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(100, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "Code";
+            // 
+            // txtCode
+            // 
+            this.txtCode.Location = new System.Drawing.Point(130, 75);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.Size = new System.Drawing.Size(200, 22);
+            this.txtCode.TabIndex = 5;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 108);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(100, 14);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "Rate";
+            // 
+            // txtRate
+            // 
+            this.txtRate.Location = new System.Drawing.Point(130, 105);
+            this.txtRate.Name = "txtRate";
+            this.txtRate.Size = new System.Drawing.Size(200, 22);
+            this.txtRate.TabIndex = 7;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(12, 138);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 14);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "Ref No";
+            // 
+            // txtRefNo
+            // 
+            this.txtRefNo.Location = new System.Drawing.Point(130, 135);
+            this.txtRefNo.Name = "txtRefNo";
+            this.txtRefNo.Size = new System.Drawing.Size(200, 22);
+            this.txtRefNo.TabIndex = 9;
+            // 
+            // PurchaseOrder
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.SkyBlue;
+            this.ClientSize = new System.Drawing.Size(350, 180);
+            this.Controls.Add(this.txtRefNo);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.txtRate);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txtCode);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtEmpCode);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txtSupplier);
+            this.Controls.Add(this.label1);
+            this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "PurchaseOrder";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Purchase Order";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label label1;
+        public System.Windows.Forms.TextBox txtSupplier;
+        private System.Windows.Forms.Label label2;
+        public System.Windows.Forms.TextBox txtEmpCode;
+        private System.Windows.Forms.Label label3;
+        public System.Windows.Forms.TextBox txtCode;
+        private System.Windows.Forms.Label label4;
+        public System.Windows.Forms.TextBox txtRate;
+        private System.Windows.Forms.Label label5;
+        public System.Windows.Forms.TextBox txtRefNo;
+    }
+}
