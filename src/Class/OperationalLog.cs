@@ -4,37 +4,36 @@ using System.Data.SqlClient;
 namespace POS.Class
 {
     /// <summary>
-    /// Records one operation (screen, kind of operation, document, user, machine, the figures the
-    /// screen passes, POS, location, firm and session) as a row of APOS_OperationalLog.
+    /// Records who did which operation on which screen (PhysicalStock's CAPTUREOPERATIONALLOG) as one
+    /// row of APOS_OperationalLog in the shop database.
     /// </summary>
-    internal static class OperationalLog
+    public static class OperationalLog
     {
-        public static void SaveOperationalLog(string formname, string operationaltype, string referenceno, string documentno, string userid, string machinename,
-            string amount1, string amount2, string amount3, string amount4, string amount5, string amount6, string amount7, string amount8, string amount9,
-            string poscode, string location, string firm, string session)
+        public static void SaveOperationalLog(string module, string operation, string refno, string code, string userid, string machine,
+            string value1, string value2, string value3, string value4, string value5, string value6, string value7, string value8, string value9,
+            string defpos, string pos, string firm, string session)
         {
             DataLAccess dlac = new DataLAccess();
             dlac.CreateConnection();
             using (SqlConnection con = new SqlConnection(dlac.SqlCon.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand("insert into APOS_OperationalLog(Module_Name,Operation_Type,Reference_No,Code,User_Id,Machine_Name,Value1,Value2,Value3,Value4,Value5,Value6,Value7,Value8,Value9,Def_POS,POS_Code,Firm,Session,Log_Date) values(@Module_Name,@Operation_Type,@Reference_No,@Code,@User_Id,@Machine_Name,@Value1,@Value2,@Value3,@Value4,@Value5,@Value6,@Value7,@Value8,@Value9,@Def_POS,@POS_Code,@Firm,@Session,@Log_Date)", con))
             {
-                string q = "insert into APOS_OperationalLog(Form_Name,Operational_Type,Reference_No,Document_No,User_Id,Machine_Name,Amount1,Amount2,Amount3,Amount4,Amount5,Amount6,Amount7,Amount8,Amount9,Log_Date,POS_Code,Location,Firm,Session)values(@Form_Name,@Operational_Type,@Reference_No,@Document_No,@User_Id,@Machine_Name,@Amount1,@Amount2,@Amount3,@Amount4,@Amount5,@Amount6,@Amount7,@Amount8,@Amount9,@Log_Date,@POS_Code,@Location,@Firm,@Session)";
-                SqlCommand cmd = new SqlCommand(q, con);
-                cmd.Parameters.AddWithValue("@Form_Name", formname);
-                cmd.Parameters.AddWithValue("@Operational_Type", operationaltype);
-                cmd.Parameters.AddWithValue("@Reference_No", referenceno);
-                cmd.Parameters.AddWithValue("@Document_No", documentno);
-                cmd.Parameters.AddWithValue("@User_Id", userid ?? "");
-                cmd.Parameters.AddWithValue("@Machine_Name", machinename ?? "");
-                string[] amounts = { amount1, amount2, amount3, amount4, amount5, amount6, amount7, amount8, amount9 };
-                for (int i = 0; i < amounts.Length; i++)
+                cmd.Parameters.AddWithValue("@Module_Name", module);
+                cmd.Parameters.AddWithValue("@Operation_Type", operation);
+                cmd.Parameters.AddWithValue("@Reference_No", refno);
+                cmd.Parameters.AddWithValue("@Code", code);
+                cmd.Parameters.AddWithValue("@User_Id", (object)userid ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Machine_Name", (object)machine ?? DBNull.Value);
+                string[] values = { value1, value2, value3, value4, value5, value6, value7, value8, value9 };
+                for (int i = 0; i < values.Length; i++)
                 {
-                    cmd.Parameters.AddWithValue("@Amount" + (i + 1), amounts[i]);
+                    cmd.Parameters.AddWithValue("@Value" + (i + 1), Convert.ToDecimal(values[i]));
                 }
+                cmd.Parameters.AddWithValue("@Def_POS", (object)defpos ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@POS_Code", (object)pos ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Firm", (object)firm ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Session", (object)session ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@Log_Date", DateTime.Now);
-                cmd.Parameters.AddWithValue("@POS_Code", poscode ?? "");
-                cmd.Parameters.AddWithValue("@Location", location ?? "");
-                cmd.Parameters.AddWithValue("@Firm", firm ?? "");
-                cmd.Parameters.AddWithValue("@Session", session ?? "");
                 con.Open();
                 cmd.ExecuteNonQuery();
             }
