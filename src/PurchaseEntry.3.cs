@@ -699,6 +699,55 @@ namespace POS
             {
                 btnClose_Click(sender, e);
             }
+            // F1 opens the help list of the box it is pressed in, as the "..." buttons do.
+            if (e.KeyCode == Keys.F1)
+            {
+                if (txtSupCode.Focused)
+                {
+                    btnSupHelp_Click(sender, e);
+                }
+                else if (txtCode.Focused)
+                {
+                    btnItemHelp_Click(sender, e);
+                }
+                else if (txtRefNo.Focused)
+                {
+                    btnRefHelp_Click(sender, e);
+                }
+            }
+        }
+
+        private void btnSupHelp_Click(object sender, EventArgs e)
+        {
+            HELP("Supplier Help for Purchase Entry");
+        }
+
+        private void btnItemHelp_Click(object sender, EventArgs e)
+        {
+            HELP("Item Help for Purchase Entry");
+        }
+
+        /// <summary>
+        /// Saved entries of this location and session are listed only to modify one.
+        /// </summary>
+        private void btnRefHelp_Click(object sender, EventArgs e)
+        {
+            if (rbtnMODIFY.Checked)
+            {
+                HELP("Reference No Help for Purchase Entry");
+            }
+        }
+
+        /// <summary>
+        /// Opens the help list modeless with the location, session and firm; the pick comes back
+        /// through PassValue, PassValue2 or PassValue3.
+        /// </summary>
+        private void HELP(string helptext)
+        {
+            ListofUser listofUser = new ListofUser(this);
+            listofUser.TXTSFData(helptext, cmbPOS, session, firm);
+            listofUser.Owner = this;
+            listofUser.Show();
         }
     }
 }
