@@ -1,0 +1,86 @@
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POS.Tests
+{
+    [Collection("db")]
+    public class DiscountMasterTests
+    {
+        const string Pos = "DPOS";
+        readonly Fixture db;
+
+        /// <summary>A POS with two items.</summary>
+        public DiscountMasterTests(Fixture db)
+        {
+            this.db = db;
+            // The program reads and writes dates as dd/MM/yyyy.
+            Ui.Run(() => Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB"));
+            if (db.Query("select POS_Code from APOS_SaleInfo where POS_Code=@p0", Pos).Rows.Count > 0) return;
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values(@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm) values('DITEM1','Discount Item One',50,@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm) values('DITEM2','Discount Item Two',80,@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);
+        }
+
+        DiscountMaster Open(Login login, string code)
+        {
+            var dm = Ui.Run(() => { var f = new DiscountMaster(); f.Owner = login; f.Show(); return f; });
+            Ui.Run(() => { Ui.Find<ComboBox>(dm, "cmbPCode").Text = Pos; Ui.Find<ComboBox>(dm, "cmbDisc").Text = code; });
+            return dm;
+        }
+
+        static DataGridViewRow Row(DiscountMaster dm, string item)
+        {
+            return Ui.Find<DataGridView>(dm, "dgvDISCOUNT").Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == item);
+        }
+
+        [Fact]
+        public void A_discount_is_saved_and_read_back_for_its_item()
+        {
+            var login = db.NewLogin();
+            var dm = Open(login, "DSC10");
+            Ui.TakeMessages();
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(dm, "txtDescription").Text = "Ten off";
+                Ui.Find<ComboBox>(dm, "cmbStatus").Text = "A-Active";
+                Row(dm, "DITEM1").Cells[3].Value = "10";
+                Ui.Find<Button>(dm, "btnSave").PerformClick();
+            });
+            Assert.Contains("Discount Code Created Successfully", Ui.TakeMessages());
+            Ui.Close(dm);
+
+            var saved = db.Query("select Discount,Discount_Status,Applicable_On from APOS_Discount_Master where Discount_Code='DSC10' and Code='DITEM1' and POS_Code=@p0", Pos).Rows[0];
+            Assert.Equal(10, System.Convert.ToDouble(saved["Discount"]));
+            Assert.Equal("Active", saved["Discount_Status"].ToString());
+            Assert.Equal("ItemFixed", saved["Applicable_On"].ToString());
+
+            var again = Open(login, "DSC10");
+            Assert.Equal("Ten off", Ui.Run(() => Ui.Find<TextBox>(again, "txtDescription").Text));
+            Assert.Equal("A-Active", Ui.Run(() => Ui.Find<ComboBox>(again, "cmbStatus").Text));
+            Assert.Equal(10, Ui.Run(() => System.Convert.ToDouble(Row(again, "DITEM1").Cells[3].Value)));
+            Assert.Equal(0, Ui.Run(() => System.Convert.ToDouble(Row(again, "DITEM2").Cells[3].Value)));
+            Ui.Close(again);
+            Ui.Close(login);
+        }
+
+        [Fact]
+        public void A_discount_without_description_is_refused()
+        {
+            var login = db.NewLogin();
+            var dm = Open(login, "DSCNODESC");
+            Ui.TakeMessages();
+            Ui.Run(() =>
+            {
+                Ui.Find<ComboBox>(dm, "cmbStatus").Text = "A-Active";
+                Ui.Find<Button>(dm, "btnSave").PerformClick();
+            });
+            Assert.Contains("DESCRIPTION SHOULDN'T EMPTY", Ui.TakeMessages());
+            Assert.Equal(0, db.Query("select Code from APOS_Discount_Master where Discount_Code='DSCNODESC'").Rows.Count);
+            Ui.Close(dm);
+            Ui.Close(login);
+        }
+    }
+}
