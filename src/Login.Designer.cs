@@ -122,6 +122,7 @@ namespace POS
             this.createSeriesToolStripMenuItem.Name = "createSeriesToolStripMenuItem";
             this.createSeriesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createSeriesToolStripMenuItem.Text = "Create Series";
+            this.createSeriesToolStripMenuItem.Click += new System.EventHandler(this.createSeriesToolStripMenuItem_Click);
             // 
             // createGroupToolStripMenuItem
             // 

@@ -79,6 +79,17 @@ namespace POS
             }
         }
 
+        /// <summary>
+        /// Master menu, Create Series: the reference number setup (issue 10), which reads the
+        /// firm and session from its owner's title.
+        /// </summary>
+        private void createSeriesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RefNoSetup rs = new RefNoSetup();
+            rs.Owner = this;
+            rs.Show();
+        }
+
         private void btnLogin_Click(object sender, EventArgs e)
         {
             try
