@@ -21,6 +21,9 @@ namespace POS
             // open, so the user can pick a row and press Select again.
             try
             {
+                // With no row picked (a search that found nothing, or a cleared selection), cell1
+                // and cell2 still hold an earlier row: nothing is handed back.
+                if (dgvHELP.SelectedCells.Count == 0) { MessageBox.Show("Please Select Code"); return; }
                 #region Customer Profile
 
                 // Each block down to the first hand-back copies cell1 and cell2 into id and nm,

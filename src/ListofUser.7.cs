@@ -24,7 +24,8 @@ namespace POS
                     // Marking the key handled stops that, so the row the user chose stays current
                     // and Enter does nothing else in the grid.
                     e.Handled = true;
-                   
+                    // As in btnSelect_Click: with no row picked, nothing is handed back.
+                    if (dgvHELP.SelectedCells.Count == 0) { return; }
                     #region Get_ID
                     // This region only fills id and nm. Nothing is sent to any owner here; the
                     // branches further down do that. Every group assigns the same pair, so the

@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POS.Tests
+{
+    /// <summary>
+    /// The lookup list (ListofUser) as Item Master opens it for the supplier code: it lists the
+    /// suppliers, the search box narrows them, and the picked row lands in Item Master's fields.
+    /// </summary>
+    [Collection("db")]
+    public class LookupTests
+    {
+        readonly Fixture db;
+        public LookupTests(Fixture db) { this.db = db; }
+
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static string[] Codes(DataGridView grid)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value.ToString()).ToArray();
+        }
+
+        ItemMaster OpenItemMaster()
+        {
+            db.Execute("delete from APOS_Supplier_Master where Supplier_Code like 'LKP%'");
+            db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP01", "ACME TRADERS");
+            db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP02", "BHARAT AGENCIES");
+            db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP03", "CITY STORES");
+            var login = db.NewLogin();
+            var im = Ui.Run(() => { var f = new ItemMaster(); f.MdiParent = login; f.Show(); return f; });
+            Ui.TakeMessages();
+            return im;
+        }
+
+        ListofUser OpenSupplierHelp(ItemMaster im)
+        {
+            Ui.Run(() => Click(Ui.Find<PictureBox>(im, "phelpSUPP")));
+            return Ui.Run(() => Application.OpenForms.OfType<ListofUser>().Single());
+        }
+
+        [Fact]
+        public void Supplier_help_lists_the_suppliers_a_search_narrows_them_and_the_pick_lands_in_Item_Master()
+        {
+            var im = OpenItemMaster();
+            var list = OpenSupplierHelp(im);
+            var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+            Assert.Equal(new[] { "LKP01", "LKP02", "LKP03" }, Ui.Run(() => Codes(grid).Where(c => c.StartsWith("LKP")).ToArray()));
+
+            Ui.Run(() => Ui.Find<TextBox>(list, "txtSearch").Text = "LKP02");
+            Assert.Equal(new[] { "LKP02" }, Ui.Run(() => Codes(grid)));
+
+            Ui.Run(() => grid.Rows[0].Selected = true);
+            Ui.Run(() => Click(Ui.Find<Button>(list, "btnSelect")));
+            Assert.True(list.IsDisposed);
+            Assert.Equal("LKP02", Ui.Run(() => Ui.Find<TextBox>(im, "txtSUPPCODE").Text));
+            Assert.Equal("BHARAT AGENCIES", Ui.Run(() => Ui.Find<TextBox>(im, "txtSUPPNAME").Text));
+            Ui.Close(im);
+        }
+
+        [Fact]
+        public void A_search_that_finds_nothing_hands_nothing_back()
+        {
+            var im = OpenItemMaster();
+            Ui.Run(() => Ui.Find<TextBox>(im, "txtSUPPCODE").Text = "LKP03");
+            var list = OpenSupplierHelp(im);
+            var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+
+            Ui.Run(() => Ui.Find<TextBox>(list, "txtSearch").Text = "NOSUCH");
+            Assert.Empty(Ui.Run(() => Codes(grid)));
+            Ui.Run(() => Click(Ui.Find<Button>(list, "btnSelect")));
+            Assert.Contains("Please Select Code", Ui.TakeMessages());
+            Assert.Equal("LKP03", Ui.Run(() => Ui.Find<TextBox>(im, "txtSUPPCODE").Text));
+            Ui.Close(list);
+            Ui.Close(im);
+        }
+    }
+}
