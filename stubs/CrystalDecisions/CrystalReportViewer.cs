@@ -21,6 +21,7 @@ namespace CrystalDecisions.Windows.Forms
             title.TextAlign = ContentAlignment.MiddleLeft;
             title.Font = new Font(FontFamily.GenericSansSerif, 10F, FontStyle.Bold);
             tabs.Dock = DockStyle.Fill;
+            tabs.SelectedIndexChanged += (s, e) => FitColumns();
             Controls.Add(tabs);
             Controls.Add(title);
         }
@@ -52,6 +53,20 @@ namespace CrystalDecisions.Windows.Forms
             for (int i = 0; i < doc.Subreports.List.Count; i++)
                 Add(doc.Subreports.List[i], "Subreport " + (i + 1) + ": ", parameters);
             AddTab("Parameters", parameters);
+            FitColumns();
+        }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            FitColumns();
+        }
+
+        // Columns of a grid that was hidden when filled are sized when it is shown.
+        void FitColumns()
+        {
+            if (tabs.SelectedTab != null)
+                ((DataGridView)tabs.SelectedTab.Controls[0]).AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
         }
 
         void Add(ReportDocument doc, string prefix, DataTable parameters)
@@ -68,7 +83,6 @@ namespace CrystalDecisions.Windows.Forms
             grid.Dock = DockStyle.Fill;
             grid.ReadOnly = true;
             grid.AllowUserToAddRows = false;
-            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             grid.DataSource = table;
             TabPage page = new TabPage(text);
             page.Controls.Add(grid);
