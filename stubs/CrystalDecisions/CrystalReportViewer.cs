@@ -6,7 +6,7 @@ using CrystalDecisions.CrystalReports.Engine;
 
 namespace CrystalDecisions.Windows.Forms
 {
-    public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
+    public enum ToolPanelViewType { None }
 
     public class CrystalReportViewer : UserControl
     {

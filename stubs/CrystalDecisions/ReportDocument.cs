@@ -126,7 +126,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get
             {
-                if (index < 0) throw new ArgumentOutOfRangeException("index");
                 while (list.Count <= index) list.Add(new Section());
                 return list[index];
             }
@@ -143,7 +142,6 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get
             {
-                if (index < 0) throw new ArgumentOutOfRangeException("index");
                 while (List.Count <= index) List.Add(new ReportDocument());
                 return List[index];
             }
