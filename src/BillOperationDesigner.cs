@@ -180,6 +180,47 @@ namespace POS
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBC)).BeginInit();
             this.toolStrip1.SuspendLayout();
+            this.captionCmbComment = new System.Windows.Forms.Label();
+            this.captionTxtUCName = new System.Windows.Forms.Label();
+            this.captionTxtCCode = new System.Windows.Forms.Label();
+            this.captionTxtComment = new System.Windows.Forms.Label();
+            this.captionTxtBCustName = new System.Windows.Forms.Label();
+            this.captionCmbUBComments = new System.Windows.Forms.Label();
+            this.captionTxtUBCustName = new System.Windows.Forms.Label();
+            this.captionTxtUBCustId = new System.Windows.Forms.Label();
+            this.captionTxtRemark = new System.Windows.Forms.Label();
+            this.captionCmbTBName = new System.Windows.Forms.Label();
+            this.captionTxtTAmt = new System.Windows.Forms.Label();
+            this.captionTxtCash = new System.Windows.Forms.Label();
+            this.captionTxtCredit = new System.Windows.Forms.Label();
+            this.captionTxtCheque = new System.Windows.Forms.Label();
+            this.captionTxtCustCredit = new System.Windows.Forms.Label();
+            this.captionTxtChequeNo = new System.Windows.Forms.Label();
+            this.captionCmbCBank = new System.Windows.Forms.Label();
+            this.captionTextBox5 = new System.Windows.Forms.Label();
+            this.captionTxtCName = new System.Windows.Forms.Label();
+            this.captionTextBox11 = new System.Windows.Forms.Label();
+            this.captionCmbSMode = new System.Windows.Forms.Label();
+            this.captionTxtSAmt = new System.Windows.Forms.Label();
+            this.captionTxtTSBAmt = new System.Windows.Forms.Label();
+            this.captionTxtVoucher = new System.Windows.Forms.Label();
+            this.captionTxtBalAmt = new System.Windows.Forms.Label();
+            this.captionTxtGrossPay = new System.Windows.Forms.Label();
+            this.captionCmbBillNo = new System.Windows.Forms.Label();
+            this.captionCmbPOS = new System.Windows.Forms.Label();
+            this.captionTxtNTotal = new System.Windows.Forms.Label();
+            this.captionCmbUBillNo = new System.Windows.Forms.Label();
+            this.captionCmbUPOS = new System.Windows.Forms.Label();
+            this.captionTxtNAmt = new System.Windows.Forms.Label();
+            this.captionCmbBBillNo = new System.Windows.Forms.Label();
+            this.captionCmbBPOS = new System.Windows.Forms.Label();
+            this.captionTxtUBNAmt = new System.Windows.Forms.Label();
+            this.captionCmbUBBillNo = new System.Windows.Forms.Label();
+            this.captionCmbUBPOS = new System.Windows.Forms.Label();
+            this.captionCmbCCode = new System.Windows.Forms.Label();
+            this.captionTxtBCId = new System.Windows.Forms.Label();
+            this.captionDateTimePicker1 = new System.Windows.Forms.Label();
+            this.captionDateTimePicker2 = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // toolStrip1
@@ -339,23 +380,23 @@ namespace POS
             // 
             // cmbComment
             // 
-            this.cmbComment.Location = new System.Drawing.Point(12, 86);
+            this.cmbComment.Location = new System.Drawing.Point(112, 86);
             this.cmbComment.Name = "cmbComment";
-            this.cmbComment.Size = new System.Drawing.Size(230, 22);
+            this.cmbComment.Size = new System.Drawing.Size(130, 22);
             this.cmbComment.TabIndex = 7;
             // 
             // txtUCName
             // 
-            this.txtUCName.Location = new System.Drawing.Point(262, 86);
+            this.txtUCName.Location = new System.Drawing.Point(362, 86);
             this.txtUCName.Name = "txtUCName";
-            this.txtUCName.Size = new System.Drawing.Size(230, 22);
+            this.txtUCName.Size = new System.Drawing.Size(130, 22);
             this.txtUCName.TabIndex = 8;
             // 
             // txtCCode
             // 
-            this.txtCCode.Location = new System.Drawing.Point(512, 86);
+            this.txtCCode.Location = new System.Drawing.Point(612, 86);
             this.txtCCode.Name = "txtCCode";
-            this.txtCCode.Size = new System.Drawing.Size(230, 22);
+            this.txtCCode.Size = new System.Drawing.Size(130, 22);
             this.txtCCode.TabIndex = 9;
             // 
             // label24
@@ -378,9 +419,9 @@ namespace POS
             // 
             // txtComment
             // 
-            this.txtComment.Location = new System.Drawing.Point(12, 114);
+            this.txtComment.Location = new System.Drawing.Point(112, 114);
             this.txtComment.Name = "txtComment";
-            this.txtComment.Size = new System.Drawing.Size(230, 22);
+            this.txtComment.Size = new System.Drawing.Size(130, 22);
             this.txtComment.TabIndex = 10;
             // 
             // pictureBox2
@@ -395,9 +436,9 @@ namespace POS
             // 
             // txtBCustName
             // 
-            this.txtBCustName.Location = new System.Drawing.Point(292, 114);
+            this.txtBCustName.Location = new System.Drawing.Point(392, 114);
             this.txtBCustName.Name = "txtBCustName";
-            this.txtBCustName.Size = new System.Drawing.Size(230, 22);
+            this.txtBCustName.Size = new System.Drawing.Size(130, 22);
             this.txtBCustName.TabIndex = 12;
             // 
             // label32
@@ -430,23 +471,23 @@ namespace POS
             // 
             // cmbUBComments
             // 
-            this.cmbUBComments.Location = new System.Drawing.Point(572, 114);
+            this.cmbUBComments.Location = new System.Drawing.Point(672, 114);
             this.cmbUBComments.Name = "cmbUBComments";
-            this.cmbUBComments.Size = new System.Drawing.Size(230, 22);
+            this.cmbUBComments.Size = new System.Drawing.Size(130, 22);
             this.cmbUBComments.TabIndex = 14;
             // 
             // txtUBCustName
             // 
-            this.txtUBCustName.Location = new System.Drawing.Point(12, 142);
+            this.txtUBCustName.Location = new System.Drawing.Point(112, 142);
             this.txtUBCustName.Name = "txtUBCustName";
-            this.txtUBCustName.Size = new System.Drawing.Size(230, 22);
+            this.txtUBCustName.Size = new System.Drawing.Size(130, 22);
             this.txtUBCustName.TabIndex = 15;
             // 
             // txtUBCustId
             // 
-            this.txtUBCustId.Location = new System.Drawing.Point(262, 142);
+            this.txtUBCustId.Location = new System.Drawing.Point(362, 142);
             this.txtUBCustId.Name = "txtUBCustId";
-            this.txtUBCustId.Size = new System.Drawing.Size(230, 22);
+            this.txtUBCustId.Size = new System.Drawing.Size(130, 22);
             this.txtUBCustId.TabIndex = 16;
             // 
             // label35
@@ -473,9 +514,9 @@ namespace POS
             // 
             // txtRemark
             // 
-            this.txtRemark.Location = new System.Drawing.Point(512, 142);
+            this.txtRemark.Location = new System.Drawing.Point(612, 142);
             this.txtRemark.Name = "txtRemark";
-            this.txtRemark.Size = new System.Drawing.Size(230, 22);
+            this.txtRemark.Size = new System.Drawing.Size(130, 22);
             this.txtRemark.TabIndex = 17;
             // 
             // groupBox5
@@ -490,16 +531,16 @@ namespace POS
             // 
             // cmbTBName
             // 
-            this.cmbTBName.Location = new System.Drawing.Point(12, 170);
+            this.cmbTBName.Location = new System.Drawing.Point(112, 170);
             this.cmbTBName.Name = "cmbTBName";
-            this.cmbTBName.Size = new System.Drawing.Size(230, 22);
+            this.cmbTBName.Size = new System.Drawing.Size(130, 22);
             this.cmbTBName.TabIndex = 18;
             // 
             // txtTAmt
             // 
-            this.txtTAmt.Location = new System.Drawing.Point(262, 170);
+            this.txtTAmt.Location = new System.Drawing.Point(362, 170);
             this.txtTAmt.Name = "txtTAmt";
-            this.txtTAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtTAmt.Size = new System.Drawing.Size(130, 22);
             this.txtTAmt.TabIndex = 19;
             // 
             // label31
@@ -528,9 +569,9 @@ namespace POS
             // 
             // txtCash
             // 
-            this.txtCash.Location = new System.Drawing.Point(12, 198);
+            this.txtCash.Location = new System.Drawing.Point(112, 198);
             this.txtCash.Name = "txtCash";
-            this.txtCash.Size = new System.Drawing.Size(230, 22);
+            this.txtCash.Size = new System.Drawing.Size(130, 22);
             this.txtCash.TabIndex = 21;
             // 
             // label22
@@ -553,23 +594,23 @@ namespace POS
             // 
             // txtCredit
             // 
-            this.txtCredit.Location = new System.Drawing.Point(262, 198);
+            this.txtCredit.Location = new System.Drawing.Point(362, 198);
             this.txtCredit.Name = "txtCredit";
-            this.txtCredit.Size = new System.Drawing.Size(230, 22);
+            this.txtCredit.Size = new System.Drawing.Size(130, 22);
             this.txtCredit.TabIndex = 22;
             // 
             // txtCheque
             // 
-            this.txtCheque.Location = new System.Drawing.Point(512, 198);
+            this.txtCheque.Location = new System.Drawing.Point(612, 198);
             this.txtCheque.Name = "txtCheque";
-            this.txtCheque.Size = new System.Drawing.Size(230, 22);
+            this.txtCheque.Size = new System.Drawing.Size(130, 22);
             this.txtCheque.TabIndex = 23;
             // 
             // txtCustCredit
             // 
-            this.txtCustCredit.Location = new System.Drawing.Point(12, 226);
+            this.txtCustCredit.Location = new System.Drawing.Point(112, 226);
             this.txtCustCredit.Name = "txtCustCredit";
-            this.txtCustCredit.Size = new System.Drawing.Size(230, 22);
+            this.txtCustCredit.Size = new System.Drawing.Size(130, 22);
             this.txtCustCredit.TabIndex = 24;
             // 
             // groupBox3
@@ -578,9 +619,9 @@ namespace POS
             // 
             // txtChequeNo
             // 
-            this.txtChequeNo.Location = new System.Drawing.Point(262, 226);
+            this.txtChequeNo.Location = new System.Drawing.Point(362, 226);
             this.txtChequeNo.Name = "txtChequeNo";
-            this.txtChequeNo.Size = new System.Drawing.Size(230, 22);
+            this.txtChequeNo.Size = new System.Drawing.Size(130, 22);
             this.txtChequeNo.TabIndex = 25;
             // 
             // label8
@@ -597,9 +638,9 @@ namespace POS
             // 
             // cmbCBank
             // 
-            this.cmbCBank.Location = new System.Drawing.Point(512, 226);
+            this.cmbCBank.Location = new System.Drawing.Point(612, 226);
             this.cmbCBank.Name = "cmbCBank";
-            this.cmbCBank.Size = new System.Drawing.Size(230, 22);
+            this.cmbCBank.Size = new System.Drawing.Size(130, 22);
             this.cmbCBank.TabIndex = 26;
             // 
             // groupBox2
@@ -624,16 +665,16 @@ namespace POS
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(42, 254);
+            this.textBox5.Location = new System.Drawing.Point(142, 254);
             this.textBox5.Name = "textBox5";
-            this.textBox5.Size = new System.Drawing.Size(230, 22);
+            this.textBox5.Size = new System.Drawing.Size(130, 22);
             this.textBox5.TabIndex = 28;
             // 
             // txtCName
             // 
-            this.txtCName.Location = new System.Drawing.Point(292, 254);
+            this.txtCName.Location = new System.Drawing.Point(392, 254);
             this.txtCName.Name = "txtCName";
-            this.txtCName.Size = new System.Drawing.Size(230, 22);
+            this.txtCName.Size = new System.Drawing.Size(130, 22);
             this.txtCName.TabIndex = 29;
             // 
             // label16
@@ -644,9 +685,9 @@ namespace POS
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(542, 254);
+            this.textBox11.Location = new System.Drawing.Point(642, 254);
             this.textBox11.Name = "textBox11";
-            this.textBox11.Size = new System.Drawing.Size(230, 22);
+            this.textBox11.Size = new System.Drawing.Size(130, 22);
             this.textBox11.TabIndex = 30;
             // 
             // label9
@@ -661,16 +702,16 @@ namespace POS
             // 
             // cmbSMode
             // 
-            this.cmbSMode.Location = new System.Drawing.Point(12, 282);
+            this.cmbSMode.Location = new System.Drawing.Point(112, 282);
             this.cmbSMode.Name = "cmbSMode";
-            this.cmbSMode.Size = new System.Drawing.Size(230, 22);
+            this.cmbSMode.Size = new System.Drawing.Size(130, 22);
             this.cmbSMode.TabIndex = 31;
             // 
             // txtSAmt
             // 
-            this.txtSAmt.Location = new System.Drawing.Point(262, 282);
+            this.txtSAmt.Location = new System.Drawing.Point(362, 282);
             this.txtSAmt.Name = "txtSAmt";
-            this.txtSAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtSAmt.Size = new System.Drawing.Size(130, 22);
             this.txtSAmt.TabIndex = 32;
             // 
             // label7
@@ -693,9 +734,9 @@ namespace POS
             // 
             // txtTSBAmt
             // 
-            this.txtTSBAmt.Location = new System.Drawing.Point(512, 282);
+            this.txtTSBAmt.Location = new System.Drawing.Point(612, 282);
             this.txtTSBAmt.Name = "txtTSBAmt";
-            this.txtTSBAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtTSBAmt.Size = new System.Drawing.Size(130, 22);
             this.txtTSBAmt.TabIndex = 33;
             // 
             // panel2
@@ -704,9 +745,9 @@ namespace POS
             // 
             // txtVoucher
             // 
-            this.txtVoucher.Location = new System.Drawing.Point(12, 310);
+            this.txtVoucher.Location = new System.Drawing.Point(112, 310);
             this.txtVoucher.Name = "txtVoucher";
-            this.txtVoucher.Size = new System.Drawing.Size(230, 22);
+            this.txtVoucher.Size = new System.Drawing.Size(130, 22);
             this.txtVoucher.TabIndex = 34;
             // 
             // label5
@@ -717,9 +758,9 @@ namespace POS
             // 
             // txtBalAmt
             // 
-            this.txtBalAmt.Location = new System.Drawing.Point(262, 310);
+            this.txtBalAmt.Location = new System.Drawing.Point(362, 310);
             this.txtBalAmt.Name = "txtBalAmt";
-            this.txtBalAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtBalAmt.Size = new System.Drawing.Size(130, 22);
             this.txtBalAmt.TabIndex = 35;
             // 
             // label4
@@ -730,9 +771,9 @@ namespace POS
             // 
             // txtGrossPay
             // 
-            this.txtGrossPay.Location = new System.Drawing.Point(512, 310);
+            this.txtGrossPay.Location = new System.Drawing.Point(612, 310);
             this.txtGrossPay.Name = "txtGrossPay";
-            this.txtGrossPay.Size = new System.Drawing.Size(230, 22);
+            this.txtGrossPay.Size = new System.Drawing.Size(130, 22);
             this.txtGrossPay.TabIndex = 36;
             // 
             // label3
@@ -743,9 +784,9 @@ namespace POS
             // 
             // cmbBillNo
             // 
-            this.cmbBillNo.Location = new System.Drawing.Point(12, 338);
+            this.cmbBillNo.Location = new System.Drawing.Point(112, 338);
             this.cmbBillNo.Name = "cmbBillNo";
-            this.cmbBillNo.Size = new System.Drawing.Size(230, 22);
+            this.cmbBillNo.Size = new System.Drawing.Size(130, 22);
             this.cmbBillNo.TabIndex = 37;
             // 
             // label2
@@ -756,9 +797,9 @@ namespace POS
             // 
             // cmbPOS
             // 
-            this.cmbPOS.Location = new System.Drawing.Point(262, 338);
+            this.cmbPOS.Location = new System.Drawing.Point(362, 338);
             this.cmbPOS.Name = "cmbPOS";
-            this.cmbPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbPOS.TabIndex = 38;
             // 
             // label1
@@ -773,9 +814,9 @@ namespace POS
             // 
             // txtNTotal
             // 
-            this.txtNTotal.Location = new System.Drawing.Point(512, 338);
+            this.txtNTotal.Location = new System.Drawing.Point(612, 338);
             this.txtNTotal.Name = "txtNTotal";
-            this.txtNTotal.Size = new System.Drawing.Size(230, 22);
+            this.txtNTotal.Size = new System.Drawing.Size(130, 22);
             this.txtNTotal.TabIndex = 39;
             // 
             // label18
@@ -786,9 +827,9 @@ namespace POS
             // 
             // cmbUBillNo
             // 
-            this.cmbUBillNo.Location = new System.Drawing.Point(12, 366);
+            this.cmbUBillNo.Location = new System.Drawing.Point(112, 366);
             this.cmbUBillNo.Name = "cmbUBillNo";
-            this.cmbUBillNo.Size = new System.Drawing.Size(230, 22);
+            this.cmbUBillNo.Size = new System.Drawing.Size(130, 22);
             this.cmbUBillNo.TabIndex = 40;
             // 
             // label15
@@ -799,9 +840,9 @@ namespace POS
             // 
             // cmbUPOS
             // 
-            this.cmbUPOS.Location = new System.Drawing.Point(262, 366);
+            this.cmbUPOS.Location = new System.Drawing.Point(362, 366);
             this.cmbUPOS.Name = "cmbUPOS";
-            this.cmbUPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbUPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbUPOS.TabIndex = 41;
             // 
             // label14
@@ -816,9 +857,9 @@ namespace POS
             // 
             // txtNAmt
             // 
-            this.txtNAmt.Location = new System.Drawing.Point(512, 366);
+            this.txtNAmt.Location = new System.Drawing.Point(612, 366);
             this.txtNAmt.Name = "txtNAmt";
-            this.txtNAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtNAmt.Size = new System.Drawing.Size(130, 22);
             this.txtNAmt.TabIndex = 42;
             // 
             // label27
@@ -829,9 +870,9 @@ namespace POS
             // 
             // cmbBBillNo
             // 
-            this.cmbBBillNo.Location = new System.Drawing.Point(12, 394);
+            this.cmbBBillNo.Location = new System.Drawing.Point(112, 394);
             this.cmbBBillNo.Name = "cmbBBillNo";
-            this.cmbBBillNo.Size = new System.Drawing.Size(230, 22);
+            this.cmbBBillNo.Size = new System.Drawing.Size(130, 22);
             this.cmbBBillNo.TabIndex = 43;
             // 
             // label26
@@ -842,9 +883,9 @@ namespace POS
             // 
             // cmbBPOS
             // 
-            this.cmbBPOS.Location = new System.Drawing.Point(262, 394);
+            this.cmbBPOS.Location = new System.Drawing.Point(362, 394);
             this.cmbBPOS.Name = "cmbBPOS";
-            this.cmbBPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbBPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbBPOS.TabIndex = 44;
             // 
             // label25
@@ -859,9 +900,9 @@ namespace POS
             // 
             // txtUBNAmt
             // 
-            this.txtUBNAmt.Location = new System.Drawing.Point(512, 394);
+            this.txtUBNAmt.Location = new System.Drawing.Point(612, 394);
             this.txtUBNAmt.Name = "txtUBNAmt";
-            this.txtUBNAmt.Size = new System.Drawing.Size(230, 22);
+            this.txtUBNAmt.Size = new System.Drawing.Size(130, 22);
             this.txtUBNAmt.TabIndex = 45;
             // 
             // label36
@@ -872,9 +913,9 @@ namespace POS
             // 
             // cmbUBBillNo
             // 
-            this.cmbUBBillNo.Location = new System.Drawing.Point(12, 422);
+            this.cmbUBBillNo.Location = new System.Drawing.Point(112, 422);
             this.cmbUBBillNo.Name = "cmbUBBillNo";
-            this.cmbUBBillNo.Size = new System.Drawing.Size(230, 22);
+            this.cmbUBBillNo.Size = new System.Drawing.Size(130, 22);
             this.cmbUBBillNo.TabIndex = 46;
             // 
             // label37
@@ -885,9 +926,9 @@ namespace POS
             // 
             // cmbUBPOS
             // 
-            this.cmbUBPOS.Location = new System.Drawing.Point(262, 422);
+            this.cmbUBPOS.Location = new System.Drawing.Point(362, 422);
             this.cmbUBPOS.Name = "cmbUBPOS";
-            this.cmbUBPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbUBPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbUBPOS.TabIndex = 47;
             // 
             // label38
@@ -925,16 +966,16 @@ namespace POS
             // 
             // cmbCCode
             // 
-            this.cmbCCode.Location = new System.Drawing.Point(512, 450);
+            this.cmbCCode.Location = new System.Drawing.Point(612, 450);
             this.cmbCCode.Name = "cmbCCode";
-            this.cmbCCode.Size = new System.Drawing.Size(230, 22);
+            this.cmbCCode.Size = new System.Drawing.Size(130, 22);
             this.cmbCCode.TabIndex = 51;
             // 
             // txtBCId
             // 
-            this.txtBCId.Location = new System.Drawing.Point(12, 478);
+            this.txtBCId.Location = new System.Drawing.Point(112, 478);
             this.txtBCId.Name = "txtBCId";
-            this.txtBCId.Size = new System.Drawing.Size(230, 22);
+            this.txtBCId.Size = new System.Drawing.Size(130, 22);
             this.txtBCId.TabIndex = 52;
             // 
             // toolStripDropDownButton1
@@ -961,17 +1002,17 @@ namespace POS
             // 
             // dateTimePicker1
             // 
-            this.dateTimePicker1.Location = new System.Drawing.Point(262, 478);
+            this.dateTimePicker1.Location = new System.Drawing.Point(362, 478);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker1.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker1.TabIndex = 53;
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // dateTimePicker2
             // 
-            this.dateTimePicker2.Location = new System.Drawing.Point(512, 478);
+            this.dateTimePicker2.Location = new System.Drawing.Point(612, 478);
             this.dateTimePicker2.Name = "dateTimePicker2";
-            this.dateTimePicker2.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker2.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker2.TabIndex = 54;
             this.dateTimePicker2.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -1280,6 +1321,293 @@ namespace POS
             this.txtCheque.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCheque_KeyPress);
             this.txtCheque.TextChanged += new System.EventHandler(this.txtCheque_TextChanged);
             // 
+            // captionCmbComment
+            // 
+            this.captionCmbComment.Location = new System.Drawing.Point(12, 89);
+            this.captionCmbComment.Name = "captionCmbComment";
+            this.captionCmbComment.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbComment.Text = "Comment";
+            // 
+            // captionTxtUCName
+            // 
+            this.captionTxtUCName.Location = new System.Drawing.Point(262, 89);
+            this.captionTxtUCName.Name = "captionTxtUCName";
+            this.captionTxtUCName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtUCName.Text = "UC Name";
+            // 
+            // captionTxtCCode
+            // 
+            this.captionTxtCCode.Location = new System.Drawing.Point(512, 89);
+            this.captionTxtCCode.Name = "captionTxtCCode";
+            this.captionTxtCCode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCCode.Text = "C Code";
+            // 
+            // captionTxtComment
+            // 
+            this.captionTxtComment.Location = new System.Drawing.Point(12, 117);
+            this.captionTxtComment.Name = "captionTxtComment";
+            this.captionTxtComment.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtComment.Text = "Comment";
+            // 
+            // captionTxtBCustName
+            // 
+            this.captionTxtBCustName.Location = new System.Drawing.Point(292, 117);
+            this.captionTxtBCustName.Name = "captionTxtBCustName";
+            this.captionTxtBCustName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtBCustName.Text = "B Cust Name";
+            // 
+            // captionCmbUBComments
+            // 
+            this.captionCmbUBComments.Location = new System.Drawing.Point(572, 117);
+            this.captionCmbUBComments.Name = "captionCmbUBComments";
+            this.captionCmbUBComments.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUBComments.Text = "UB Comments";
+            // 
+            // captionTxtUBCustName
+            // 
+            this.captionTxtUBCustName.Location = new System.Drawing.Point(12, 145);
+            this.captionTxtUBCustName.Name = "captionTxtUBCustName";
+            this.captionTxtUBCustName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtUBCustName.Text = "UB Cust Name";
+            // 
+            // captionTxtUBCustId
+            // 
+            this.captionTxtUBCustId.Location = new System.Drawing.Point(262, 145);
+            this.captionTxtUBCustId.Name = "captionTxtUBCustId";
+            this.captionTxtUBCustId.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtUBCustId.Text = "UB Cust Id";
+            // 
+            // captionTxtRemark
+            // 
+            this.captionTxtRemark.Location = new System.Drawing.Point(512, 145);
+            this.captionTxtRemark.Name = "captionTxtRemark";
+            this.captionTxtRemark.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtRemark.Text = "Remark";
+            // 
+            // captionCmbTBName
+            // 
+            this.captionCmbTBName.Location = new System.Drawing.Point(12, 173);
+            this.captionCmbTBName.Name = "captionCmbTBName";
+            this.captionCmbTBName.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbTBName.Text = "TB Name";
+            // 
+            // captionTxtTAmt
+            // 
+            this.captionTxtTAmt.Location = new System.Drawing.Point(262, 173);
+            this.captionTxtTAmt.Name = "captionTxtTAmt";
+            this.captionTxtTAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtTAmt.Text = "T Amt";
+            // 
+            // captionTxtCash
+            // 
+            this.captionTxtCash.Location = new System.Drawing.Point(12, 201);
+            this.captionTxtCash.Name = "captionTxtCash";
+            this.captionTxtCash.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCash.Text = "Cash";
+            // 
+            // captionTxtCredit
+            // 
+            this.captionTxtCredit.Location = new System.Drawing.Point(262, 201);
+            this.captionTxtCredit.Name = "captionTxtCredit";
+            this.captionTxtCredit.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCredit.Text = "Credit";
+            // 
+            // captionTxtCheque
+            // 
+            this.captionTxtCheque.Location = new System.Drawing.Point(512, 201);
+            this.captionTxtCheque.Name = "captionTxtCheque";
+            this.captionTxtCheque.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCheque.Text = "Cheque";
+            // 
+            // captionTxtCustCredit
+            // 
+            this.captionTxtCustCredit.Location = new System.Drawing.Point(12, 229);
+            this.captionTxtCustCredit.Name = "captionTxtCustCredit";
+            this.captionTxtCustCredit.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCustCredit.Text = "Cust Credit";
+            // 
+            // captionTxtChequeNo
+            // 
+            this.captionTxtChequeNo.Location = new System.Drawing.Point(262, 229);
+            this.captionTxtChequeNo.Name = "captionTxtChequeNo";
+            this.captionTxtChequeNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtChequeNo.Text = "Cheque No";
+            // 
+            // captionCmbCBank
+            // 
+            this.captionCmbCBank.Location = new System.Drawing.Point(512, 229);
+            this.captionCmbCBank.Name = "captionCmbCBank";
+            this.captionCmbCBank.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCBank.Text = "C Bank";
+            // 
+            // captionTextBox5
+            // 
+            this.captionTextBox5.Location = new System.Drawing.Point(42, 257);
+            this.captionTextBox5.Name = "captionTextBox5";
+            this.captionTextBox5.Size = new System.Drawing.Size(98, 16);
+            this.captionTextBox5.Text = "Text Box5";
+            // 
+            // captionTxtCName
+            // 
+            this.captionTxtCName.Location = new System.Drawing.Point(292, 257);
+            this.captionTxtCName.Name = "captionTxtCName";
+            this.captionTxtCName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCName.Text = "C Name";
+            // 
+            // captionTextBox11
+            // 
+            this.captionTextBox11.Location = new System.Drawing.Point(542, 257);
+            this.captionTextBox11.Name = "captionTextBox11";
+            this.captionTextBox11.Size = new System.Drawing.Size(98, 16);
+            this.captionTextBox11.Text = "Text Box11";
+            // 
+            // captionCmbSMode
+            // 
+            this.captionCmbSMode.Location = new System.Drawing.Point(12, 285);
+            this.captionCmbSMode.Name = "captionCmbSMode";
+            this.captionCmbSMode.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbSMode.Text = "S Mode";
+            // 
+            // captionTxtSAmt
+            // 
+            this.captionTxtSAmt.Location = new System.Drawing.Point(262, 285);
+            this.captionTxtSAmt.Name = "captionTxtSAmt";
+            this.captionTxtSAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSAmt.Text = "S Amt";
+            // 
+            // captionTxtTSBAmt
+            // 
+            this.captionTxtTSBAmt.Location = new System.Drawing.Point(512, 285);
+            this.captionTxtTSBAmt.Name = "captionTxtTSBAmt";
+            this.captionTxtTSBAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtTSBAmt.Text = "TSB Amt";
+            // 
+            // captionTxtVoucher
+            // 
+            this.captionTxtVoucher.Location = new System.Drawing.Point(12, 313);
+            this.captionTxtVoucher.Name = "captionTxtVoucher";
+            this.captionTxtVoucher.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtVoucher.Text = "Voucher";
+            // 
+            // captionTxtBalAmt
+            // 
+            this.captionTxtBalAmt.Location = new System.Drawing.Point(262, 313);
+            this.captionTxtBalAmt.Name = "captionTxtBalAmt";
+            this.captionTxtBalAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtBalAmt.Text = "Bal Amt";
+            // 
+            // captionTxtGrossPay
+            // 
+            this.captionTxtGrossPay.Location = new System.Drawing.Point(512, 313);
+            this.captionTxtGrossPay.Name = "captionTxtGrossPay";
+            this.captionTxtGrossPay.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtGrossPay.Text = "Gross Pay";
+            // 
+            // captionCmbBillNo
+            // 
+            this.captionCmbBillNo.Location = new System.Drawing.Point(12, 341);
+            this.captionCmbBillNo.Name = "captionCmbBillNo";
+            this.captionCmbBillNo.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbBillNo.Text = "Bill No";
+            // 
+            // captionCmbPOS
+            // 
+            this.captionCmbPOS.Location = new System.Drawing.Point(262, 341);
+            this.captionCmbPOS.Name = "captionCmbPOS";
+            this.captionCmbPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbPOS.Text = "POS";
+            // 
+            // captionTxtNTotal
+            // 
+            this.captionTxtNTotal.Location = new System.Drawing.Point(512, 341);
+            this.captionTxtNTotal.Name = "captionTxtNTotal";
+            this.captionTxtNTotal.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtNTotal.Text = "N Total";
+            // 
+            // captionCmbUBillNo
+            // 
+            this.captionCmbUBillNo.Location = new System.Drawing.Point(12, 369);
+            this.captionCmbUBillNo.Name = "captionCmbUBillNo";
+            this.captionCmbUBillNo.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUBillNo.Text = "U Bill No";
+            // 
+            // captionCmbUPOS
+            // 
+            this.captionCmbUPOS.Location = new System.Drawing.Point(262, 369);
+            this.captionCmbUPOS.Name = "captionCmbUPOS";
+            this.captionCmbUPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUPOS.Text = "UPOS";
+            // 
+            // captionTxtNAmt
+            // 
+            this.captionTxtNAmt.Location = new System.Drawing.Point(512, 369);
+            this.captionTxtNAmt.Name = "captionTxtNAmt";
+            this.captionTxtNAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtNAmt.Text = "N Amt";
+            // 
+            // captionCmbBBillNo
+            // 
+            this.captionCmbBBillNo.Location = new System.Drawing.Point(12, 397);
+            this.captionCmbBBillNo.Name = "captionCmbBBillNo";
+            this.captionCmbBBillNo.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbBBillNo.Text = "B Bill No";
+            // 
+            // captionCmbBPOS
+            // 
+            this.captionCmbBPOS.Location = new System.Drawing.Point(262, 397);
+            this.captionCmbBPOS.Name = "captionCmbBPOS";
+            this.captionCmbBPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbBPOS.Text = "BPOS";
+            // 
+            // captionTxtUBNAmt
+            // 
+            this.captionTxtUBNAmt.Location = new System.Drawing.Point(512, 397);
+            this.captionTxtUBNAmt.Name = "captionTxtUBNAmt";
+            this.captionTxtUBNAmt.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtUBNAmt.Text = "UBN Amt";
+            // 
+            // captionCmbUBBillNo
+            // 
+            this.captionCmbUBBillNo.Location = new System.Drawing.Point(12, 425);
+            this.captionCmbUBBillNo.Name = "captionCmbUBBillNo";
+            this.captionCmbUBBillNo.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUBBillNo.Text = "UB Bill No";
+            // 
+            // captionCmbUBPOS
+            // 
+            this.captionCmbUBPOS.Location = new System.Drawing.Point(262, 425);
+            this.captionCmbUBPOS.Name = "captionCmbUBPOS";
+            this.captionCmbUBPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUBPOS.Text = "UBPOS";
+            // 
+            // captionCmbCCode
+            // 
+            this.captionCmbCCode.Location = new System.Drawing.Point(512, 453);
+            this.captionCmbCCode.Name = "captionCmbCCode";
+            this.captionCmbCCode.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCCode.Text = "C Code";
+            // 
+            // captionTxtBCId
+            // 
+            this.captionTxtBCId.Location = new System.Drawing.Point(12, 481);
+            this.captionTxtBCId.Name = "captionTxtBCId";
+            this.captionTxtBCId.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtBCId.Text = "BC Id";
+            // 
+            // captionDateTimePicker1
+            // 
+            this.captionDateTimePicker1.Location = new System.Drawing.Point(262, 481);
+            this.captionDateTimePicker1.Name = "captionDateTimePicker1";
+            this.captionDateTimePicker1.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker1.Text = "Time Picker1";
+            // 
+            // captionDateTimePicker2
+            // 
+            this.captionDateTimePicker2.Location = new System.Drawing.Point(512, 481);
+            this.captionDateTimePicker2.Name = "captionDateTimePicker2";
+            this.captionDateTimePicker2.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker2.Text = "Time Picker2";
+            // 
             // BillOperation
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -1287,6 +1615,47 @@ namespace POS
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.captionCmbComment);
+            this.Controls.Add(this.captionTxtUCName);
+            this.Controls.Add(this.captionTxtCCode);
+            this.Controls.Add(this.captionTxtComment);
+            this.Controls.Add(this.captionTxtBCustName);
+            this.Controls.Add(this.captionCmbUBComments);
+            this.Controls.Add(this.captionTxtUBCustName);
+            this.Controls.Add(this.captionTxtUBCustId);
+            this.Controls.Add(this.captionTxtRemark);
+            this.Controls.Add(this.captionCmbTBName);
+            this.Controls.Add(this.captionTxtTAmt);
+            this.Controls.Add(this.captionTxtCash);
+            this.Controls.Add(this.captionTxtCredit);
+            this.Controls.Add(this.captionTxtCheque);
+            this.Controls.Add(this.captionTxtCustCredit);
+            this.Controls.Add(this.captionTxtChequeNo);
+            this.Controls.Add(this.captionCmbCBank);
+            this.Controls.Add(this.captionTextBox5);
+            this.Controls.Add(this.captionTxtCName);
+            this.Controls.Add(this.captionTextBox11);
+            this.Controls.Add(this.captionCmbSMode);
+            this.Controls.Add(this.captionTxtSAmt);
+            this.Controls.Add(this.captionTxtTSBAmt);
+            this.Controls.Add(this.captionTxtVoucher);
+            this.Controls.Add(this.captionTxtBalAmt);
+            this.Controls.Add(this.captionTxtGrossPay);
+            this.Controls.Add(this.captionCmbBillNo);
+            this.Controls.Add(this.captionCmbPOS);
+            this.Controls.Add(this.captionTxtNTotal);
+            this.Controls.Add(this.captionCmbUBillNo);
+            this.Controls.Add(this.captionCmbUPOS);
+            this.Controls.Add(this.captionTxtNAmt);
+            this.Controls.Add(this.captionCmbBBillNo);
+            this.Controls.Add(this.captionCmbBPOS);
+            this.Controls.Add(this.captionTxtUBNAmt);
+            this.Controls.Add(this.captionCmbUBBillNo);
+            this.Controls.Add(this.captionCmbUBPOS);
+            this.Controls.Add(this.captionCmbCCode);
+            this.Controls.Add(this.captionTxtBCId);
+            this.Controls.Add(this.captionDateTimePicker1);
+            this.Controls.Add(this.captionDateTimePicker2);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.dgvBC);
             this.Controls.Add(this.dgvUBC);
@@ -1367,5 +1736,47 @@ namespace POS
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label captionCmbComment;
+        private System.Windows.Forms.Label captionTxtUCName;
+        private System.Windows.Forms.Label captionTxtCCode;
+        private System.Windows.Forms.Label captionTxtComment;
+        private System.Windows.Forms.Label captionTxtBCustName;
+        private System.Windows.Forms.Label captionCmbUBComments;
+        private System.Windows.Forms.Label captionTxtUBCustName;
+        private System.Windows.Forms.Label captionTxtUBCustId;
+        private System.Windows.Forms.Label captionTxtRemark;
+        private System.Windows.Forms.Label captionCmbTBName;
+        private System.Windows.Forms.Label captionTxtTAmt;
+        private System.Windows.Forms.Label captionTxtCash;
+        private System.Windows.Forms.Label captionTxtCredit;
+        private System.Windows.Forms.Label captionTxtCheque;
+        private System.Windows.Forms.Label captionTxtCustCredit;
+        private System.Windows.Forms.Label captionTxtChequeNo;
+        private System.Windows.Forms.Label captionCmbCBank;
+        private System.Windows.Forms.Label captionTextBox5;
+        private System.Windows.Forms.Label captionTxtCName;
+        private System.Windows.Forms.Label captionTextBox11;
+        private System.Windows.Forms.Label captionCmbSMode;
+        private System.Windows.Forms.Label captionTxtSAmt;
+        private System.Windows.Forms.Label captionTxtTSBAmt;
+        private System.Windows.Forms.Label captionTxtVoucher;
+        private System.Windows.Forms.Label captionTxtBalAmt;
+        private System.Windows.Forms.Label captionTxtGrossPay;
+        private System.Windows.Forms.Label captionCmbBillNo;
+        private System.Windows.Forms.Label captionCmbPOS;
+        private System.Windows.Forms.Label captionTxtNTotal;
+        private System.Windows.Forms.Label captionCmbUBillNo;
+        private System.Windows.Forms.Label captionCmbUPOS;
+        private System.Windows.Forms.Label captionTxtNAmt;
+        private System.Windows.Forms.Label captionCmbBBillNo;
+        private System.Windows.Forms.Label captionCmbBPOS;
+        private System.Windows.Forms.Label captionTxtUBNAmt;
+        private System.Windows.Forms.Label captionCmbUBBillNo;
+        private System.Windows.Forms.Label captionCmbUBPOS;
+        private System.Windows.Forms.Label captionCmbCCode;
+        private System.Windows.Forms.Label captionTxtBCId;
+        private System.Windows.Forms.Label captionDateTimePicker1;
+        private System.Windows.Forms.Label captionDateTimePicker2;
     }
 }

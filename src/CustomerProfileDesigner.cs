@@ -221,6 +221,68 @@ namespace POS
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView5)).BeginInit();
             this.toolStrip1.SuspendLayout();
+            this.captionDateTimePicker6 = new System.Windows.Forms.Label();
+            this.captionNDTFMembers = new System.Windows.Forms.Label();
+            this.captionTxtRemarks = new System.Windows.Forms.Label();
+            this.captionTxtPersonality = new System.Windows.Forms.Label();
+            this.captionTxtLifeStyle = new System.Windows.Forms.Label();
+            this.captionTxtEducation = new System.Windows.Forms.Label();
+            this.captionTxtProfession = new System.Windows.Forms.Label();
+            this.captionTxtDesignation = new System.Windows.Forms.Label();
+            this.captionTxtCompany = new System.Windows.Forms.Label();
+            this.captionTxtVNo = new System.Windows.Forms.Label();
+            this.captionCmbVType = new System.Windows.Forms.Label();
+            this.captionRtxtComment = new System.Windows.Forms.Label();
+            this.captionTxtCCredit = new System.Windows.Forms.Label();
+            this.captionDateTimePicker5 = new System.Windows.Forms.Label();
+            this.captionDateTimePicker4 = new System.Windows.Forms.Label();
+            this.captionCmbCategory = new System.Windows.Forms.Label();
+            this.captionCmbCCRating = new System.Windows.Forms.Label();
+            this.captionCmbCustSource = new System.Windows.Forms.Label();
+            this.captionTxtSpouseName = new System.Windows.Forms.Label();
+            this.captionDateDOB = new System.Windows.Forms.Label();
+            this.captionDateMARRIAGE = new System.Windows.Forms.Label();
+            this.captionDateSDOB = new System.Windows.Forms.Label();
+            this.captionTxtPhoneNo = new System.Windows.Forms.Label();
+            this.captionTxtMobileNo = new System.Windows.Forms.Label();
+            this.captionCmbCountry = new System.Windows.Forms.Label();
+            this.captionCmbLocality = new System.Windows.Forms.Label();
+            this.captionCmbState = new System.Windows.Forms.Label();
+            this.captionCmbCity = new System.Windows.Forms.Label();
+            this.captionTxtAddress = new System.Windows.Forms.Label();
+            this.captionCmbTitle = new System.Windows.Forms.Label();
+            this.captionTxtCName = new System.Windows.Forms.Label();
+            this.captionRtxtCustDislike = new System.Windows.Forms.Label();
+            this.captionRtxtCustLike = new System.Windows.Forms.Label();
+            this.captionTxtIdentifier = new System.Windows.Forms.Label();
+            this.captionTxtEmailId = new System.Windows.Forms.Label();
+            this.captionCmbRCard = new System.Windows.Forms.Label();
+            this.captionCmbCustCode = new System.Windows.Forms.Label();
+            this.captionListBill = new System.Windows.Forms.Label();
+            this.captionCheckedListBox1 = new System.Windows.Forms.Label();
+            this.captionCmbPOS = new System.Windows.Forms.Label();
+            this.captionDateTimePicker7 = new System.Windows.Forms.Label();
+            this.captionCmbMemType = new System.Windows.Forms.Label();
+            this.captionTxtPoint = new System.Windows.Forms.Label();
+            this.captionTxtValue = new System.Windows.Forms.Label();
+            this.captionTxtSMob = new System.Windows.Forms.Label();
+            this.captionTxtTIN = new System.Windows.Forms.Label();
+            this.captionCmbMS = new System.Windows.Forms.Label();
+            this.captionTxtSCode = new System.Windows.Forms.Label();
+            this.captionTxtSCHOOLNAME = new System.Windows.Forms.Label();
+            this.captionCmbCT = new System.Windows.Forms.Label();
+            this.captionCmbGRT = new System.Windows.Forms.Label();
+            this.captionTxtPANNO = new System.Windows.Forms.Label();
+            this.captionTxtAADHARNO = new System.Windows.Forms.Label();
+            this.captionCmbStateType = new System.Windows.Forms.Label();
+            this.captionListCUSTOMER = new System.Windows.Forms.Label();
+            this.captionTxtFATHERNAME = new System.Windows.Forms.Label();
+            this.captionCmbSection = new System.Windows.Forms.Label();
+            this.captionCmbClass = new System.Windows.Forms.Label();
+            this.captionCmbDEFCUST = new System.Windows.Forms.Label();
+            this.captionTxtAdmissionNo = new System.Windows.Forms.Label();
+            this.captionCmbOpnBalType = new System.Windows.Forms.Label();
+            this.captionTxtOpnBal = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // toolStrip1
@@ -317,9 +379,9 @@ namespace POS
             // 
             // dateTimePicker6
             // 
-            this.dateTimePicker6.Location = new System.Drawing.Point(262, 58);
+            this.dateTimePicker6.Location = new System.Drawing.Point(362, 58);
             this.dateTimePicker6.Name = "dateTimePicker6";
-            this.dateTimePicker6.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker6.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker6.TabIndex = 5;
             this.dateTimePicker6.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -368,72 +430,72 @@ namespace POS
             // 
             // NDTFMembers
             // 
-            this.NDTFMembers.Location = new System.Drawing.Point(542, 58);
+            this.NDTFMembers.Location = new System.Drawing.Point(642, 58);
             this.NDTFMembers.Name = "NDTFMembers";
-            this.NDTFMembers.Size = new System.Drawing.Size(230, 22);
+            this.NDTFMembers.Size = new System.Drawing.Size(130, 22);
             this.NDTFMembers.TabIndex = 7;
             // 
             // txtRemarks
             // 
-            this.txtRemarks.Location = new System.Drawing.Point(12, 86);
+            this.txtRemarks.Location = new System.Drawing.Point(112, 86);
             this.txtRemarks.Name = "txtRemarks";
-            this.txtRemarks.Size = new System.Drawing.Size(230, 22);
+            this.txtRemarks.Size = new System.Drawing.Size(130, 22);
             this.txtRemarks.TabIndex = 8;
             // 
             // txtPersonality
             // 
-            this.txtPersonality.Location = new System.Drawing.Point(262, 86);
+            this.txtPersonality.Location = new System.Drawing.Point(362, 86);
             this.txtPersonality.Name = "txtPersonality";
-            this.txtPersonality.Size = new System.Drawing.Size(230, 22);
+            this.txtPersonality.Size = new System.Drawing.Size(130, 22);
             this.txtPersonality.TabIndex = 9;
             // 
             // txtLifeStyle
             // 
-            this.txtLifeStyle.Location = new System.Drawing.Point(512, 86);
+            this.txtLifeStyle.Location = new System.Drawing.Point(612, 86);
             this.txtLifeStyle.Name = "txtLifeStyle";
-            this.txtLifeStyle.Size = new System.Drawing.Size(230, 22);
+            this.txtLifeStyle.Size = new System.Drawing.Size(130, 22);
             this.txtLifeStyle.TabIndex = 10;
             // 
             // txtEducation
             // 
-            this.txtEducation.Location = new System.Drawing.Point(12, 114);
+            this.txtEducation.Location = new System.Drawing.Point(112, 114);
             this.txtEducation.Name = "txtEducation";
-            this.txtEducation.Size = new System.Drawing.Size(230, 22);
+            this.txtEducation.Size = new System.Drawing.Size(130, 22);
             this.txtEducation.TabIndex = 11;
             // 
             // txtProfession
             // 
-            this.txtProfession.Location = new System.Drawing.Point(262, 114);
+            this.txtProfession.Location = new System.Drawing.Point(362, 114);
             this.txtProfession.Name = "txtProfession";
-            this.txtProfession.Size = new System.Drawing.Size(230, 22);
+            this.txtProfession.Size = new System.Drawing.Size(130, 22);
             this.txtProfession.TabIndex = 12;
             // 
             // txtDesignation
             // 
-            this.txtDesignation.Location = new System.Drawing.Point(512, 114);
+            this.txtDesignation.Location = new System.Drawing.Point(612, 114);
             this.txtDesignation.Name = "txtDesignation";
-            this.txtDesignation.Size = new System.Drawing.Size(230, 22);
+            this.txtDesignation.Size = new System.Drawing.Size(130, 22);
             this.txtDesignation.TabIndex = 13;
             // 
             // txtCompany
             // 
-            this.txtCompany.Location = new System.Drawing.Point(12, 142);
+            this.txtCompany.Location = new System.Drawing.Point(112, 142);
             this.txtCompany.Name = "txtCompany";
-            this.txtCompany.Size = new System.Drawing.Size(230, 22);
+            this.txtCompany.Size = new System.Drawing.Size(130, 22);
             this.txtCompany.TabIndex = 14;
             // 
             // txtVNo
             // 
-            this.txtVNo.Location = new System.Drawing.Point(262, 142);
+            this.txtVNo.Location = new System.Drawing.Point(362, 142);
             this.txtVNo.Name = "txtVNo";
-            this.txtVNo.Size = new System.Drawing.Size(230, 22);
+            this.txtVNo.Size = new System.Drawing.Size(130, 22);
             this.txtVNo.TabIndex = 15;
             // 
             // cmbVType
             // 
-            this.cmbVType.Location = new System.Drawing.Point(512, 142);
+            this.cmbVType.Location = new System.Drawing.Point(612, 142);
             this.cmbVType.Name = "cmbVType";
-            this.cmbVType.Size = new System.Drawing.Size(230, 22);
+            this.cmbVType.Size = new System.Drawing.Size(130, 22);
             this.cmbVType.TabIndex = 16;
             // 
             // label40
@@ -516,9 +578,9 @@ namespace POS
             // 
             // rtxtComment
             // 
-            this.rtxtComment.Location = new System.Drawing.Point(12, 170);
+            this.rtxtComment.Location = new System.Drawing.Point(112, 170);
             this.rtxtComment.Name = "rtxtComment";
-            this.rtxtComment.Size = new System.Drawing.Size(230, 60);
+            this.rtxtComment.Size = new System.Drawing.Size(130, 60);
             this.rtxtComment.TabIndex = 17;
             // 
             // panel2
@@ -557,39 +619,39 @@ namespace POS
             // 
             // txtCCredit
             // 
-            this.txtCCredit.Location = new System.Drawing.Point(352, 170);
+            this.txtCCredit.Location = new System.Drawing.Point(452, 170);
             this.txtCCredit.Name = "txtCCredit";
-            this.txtCCredit.Size = new System.Drawing.Size(230, 22);
+            this.txtCCredit.Size = new System.Drawing.Size(130, 22);
             this.txtCCredit.TabIndex = 21;
             // 
             // dateTimePicker5
             // 
-            this.dateTimePicker5.Location = new System.Drawing.Point(602, 170);
+            this.dateTimePicker5.Location = new System.Drawing.Point(702, 170);
             this.dateTimePicker5.Name = "dateTimePicker5";
-            this.dateTimePicker5.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker5.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker5.TabIndex = 22;
             this.dateTimePicker5.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // dateTimePicker4
             // 
-            this.dateTimePicker4.Location = new System.Drawing.Point(12, 198);
+            this.dateTimePicker4.Location = new System.Drawing.Point(112, 198);
             this.dateTimePicker4.Name = "dateTimePicker4";
-            this.dateTimePicker4.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker4.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker4.TabIndex = 23;
             this.dateTimePicker4.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // cmbCategory
             // 
-            this.cmbCategory.Location = new System.Drawing.Point(262, 198);
+            this.cmbCategory.Location = new System.Drawing.Point(362, 198);
             this.cmbCategory.Name = "cmbCategory";
-            this.cmbCategory.Size = new System.Drawing.Size(230, 22);
+            this.cmbCategory.Size = new System.Drawing.Size(130, 22);
             this.cmbCategory.TabIndex = 24;
             // 
             // cmbCCRating
             // 
-            this.cmbCCRating.Location = new System.Drawing.Point(512, 198);
+            this.cmbCCRating.Location = new System.Drawing.Point(612, 198);
             this.cmbCCRating.Name = "cmbCCRating";
-            this.cmbCCRating.Size = new System.Drawing.Size(230, 22);
+            this.cmbCCRating.Size = new System.Drawing.Size(130, 22);
             this.cmbCCRating.TabIndex = 25;
             // 
             // label25
@@ -624,9 +686,9 @@ namespace POS
             // 
             // cmbCustSource
             // 
-            this.cmbCustSource.Location = new System.Drawing.Point(12, 226);
+            this.cmbCustSource.Location = new System.Drawing.Point(112, 226);
             this.cmbCustSource.Name = "cmbCustSource";
-            this.cmbCustSource.Size = new System.Drawing.Size(230, 22);
+            this.cmbCustSource.Size = new System.Drawing.Size(130, 22);
             this.cmbCustSource.TabIndex = 26;
             // 
             // label2
@@ -663,24 +725,24 @@ namespace POS
             // 
             // txtSpouseName
             // 
-            this.txtSpouseName.Location = new System.Drawing.Point(12, 254);
+            this.txtSpouseName.Location = new System.Drawing.Point(112, 254);
             this.txtSpouseName.Name = "txtSpouseName";
-            this.txtSpouseName.Size = new System.Drawing.Size(230, 22);
+            this.txtSpouseName.Size = new System.Drawing.Size(130, 22);
             this.txtSpouseName.TabIndex = 29;
             // 
             // dateDOB
             // 
-            this.dateDOB.Location = new System.Drawing.Point(262, 254);
+            this.dateDOB.Location = new System.Drawing.Point(362, 254);
             this.dateDOB.Name = "dateDOB";
-            this.dateDOB.Size = new System.Drawing.Size(230, 22);
+            this.dateDOB.Size = new System.Drawing.Size(130, 22);
             this.dateDOB.TabIndex = 30;
             this.dateDOB.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
             // dateMARRIAGE
             // 
-            this.dateMARRIAGE.Location = new System.Drawing.Point(512, 254);
+            this.dateMARRIAGE.Location = new System.Drawing.Point(612, 254);
             this.dateMARRIAGE.Name = "dateMARRIAGE";
-            this.dateMARRIAGE.Size = new System.Drawing.Size(230, 22);
+            this.dateMARRIAGE.Size = new System.Drawing.Size(130, 22);
             this.dateMARRIAGE.TabIndex = 31;
             this.dateMARRIAGE.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -704,9 +766,9 @@ namespace POS
             // 
             // dateSDOB
             // 
-            this.dateSDOB.Location = new System.Drawing.Point(12, 282);
+            this.dateSDOB.Location = new System.Drawing.Point(112, 282);
             this.dateSDOB.Name = "dateSDOB";
-            this.dateSDOB.Size = new System.Drawing.Size(230, 22);
+            this.dateSDOB.Size = new System.Drawing.Size(130, 22);
             this.dateSDOB.TabIndex = 32;
             this.dateSDOB.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -724,16 +786,16 @@ namespace POS
             // 
             // txtPhoneNo
             // 
-            this.txtPhoneNo.Location = new System.Drawing.Point(262, 282);
+            this.txtPhoneNo.Location = new System.Drawing.Point(362, 282);
             this.txtPhoneNo.Name = "txtPhoneNo";
-            this.txtPhoneNo.Size = new System.Drawing.Size(230, 22);
+            this.txtPhoneNo.Size = new System.Drawing.Size(130, 22);
             this.txtPhoneNo.TabIndex = 33;
             // 
             // txtMobileNo
             // 
-            this.txtMobileNo.Location = new System.Drawing.Point(512, 282);
+            this.txtMobileNo.Location = new System.Drawing.Point(612, 282);
             this.txtMobileNo.Name = "txtMobileNo";
-            this.txtMobileNo.Size = new System.Drawing.Size(230, 22);
+            this.txtMobileNo.Size = new System.Drawing.Size(130, 22);
             this.txtMobileNo.TabIndex = 34;
             // 
             // label15
@@ -750,9 +812,9 @@ namespace POS
             // 
             // cmbCountry
             // 
-            this.cmbCountry.Location = new System.Drawing.Point(12, 310);
+            this.cmbCountry.Location = new System.Drawing.Point(112, 310);
             this.cmbCountry.Name = "cmbCountry";
-            this.cmbCountry.Size = new System.Drawing.Size(230, 22);
+            this.cmbCountry.Size = new System.Drawing.Size(130, 22);
             this.cmbCountry.TabIndex = 35;
             // 
             // label13
@@ -773,9 +835,9 @@ namespace POS
             // 
             // cmbLocality
             // 
-            this.cmbLocality.Location = new System.Drawing.Point(292, 310);
+            this.cmbLocality.Location = new System.Drawing.Point(392, 310);
             this.cmbLocality.Name = "cmbLocality";
-            this.cmbLocality.Size = new System.Drawing.Size(230, 22);
+            this.cmbLocality.Size = new System.Drawing.Size(130, 22);
             this.cmbLocality.TabIndex = 37;
             // 
             // label12
@@ -796,9 +858,9 @@ namespace POS
             // 
             // cmbState
             // 
-            this.cmbState.Location = new System.Drawing.Point(572, 310);
+            this.cmbState.Location = new System.Drawing.Point(672, 310);
             this.cmbState.Name = "cmbState";
-            this.cmbState.Size = new System.Drawing.Size(230, 22);
+            this.cmbState.Size = new System.Drawing.Size(130, 22);
             this.cmbState.TabIndex = 39;
             // 
             // label11
@@ -809,9 +871,9 @@ namespace POS
             // 
             // cmbCity
             // 
-            this.cmbCity.Location = new System.Drawing.Point(12, 338);
+            this.cmbCity.Location = new System.Drawing.Point(112, 338);
             this.cmbCity.Name = "cmbCity";
-            this.cmbCity.Size = new System.Drawing.Size(230, 22);
+            this.cmbCity.Size = new System.Drawing.Size(130, 22);
             this.cmbCity.TabIndex = 40;
             // 
             // label10
@@ -822,9 +884,9 @@ namespace POS
             // 
             // txtAddress
             // 
-            this.txtAddress.Location = new System.Drawing.Point(262, 338);
+            this.txtAddress.Location = new System.Drawing.Point(362, 338);
             this.txtAddress.Name = "txtAddress";
-            this.txtAddress.Size = new System.Drawing.Size(230, 22);
+            this.txtAddress.Size = new System.Drawing.Size(130, 22);
             this.txtAddress.TabIndex = 41;
             // 
             // label9
@@ -835,9 +897,9 @@ namespace POS
             // 
             // cmbTitle
             // 
-            this.cmbTitle.Location = new System.Drawing.Point(512, 338);
+            this.cmbTitle.Location = new System.Drawing.Point(612, 338);
             this.cmbTitle.Name = "cmbTitle";
-            this.cmbTitle.Size = new System.Drawing.Size(230, 22);
+            this.cmbTitle.Size = new System.Drawing.Size(130, 22);
             this.cmbTitle.TabIndex = 42;
             // 
             // label4
@@ -854,23 +916,23 @@ namespace POS
             // 
             // txtCName
             // 
-            this.txtCName.Location = new System.Drawing.Point(12, 366);
+            this.txtCName.Location = new System.Drawing.Point(112, 366);
             this.txtCName.Name = "txtCName";
-            this.txtCName.Size = new System.Drawing.Size(230, 22);
+            this.txtCName.Size = new System.Drawing.Size(130, 22);
             this.txtCName.TabIndex = 43;
             // 
             // rtxtCustDislike
             // 
-            this.rtxtCustDislike.Location = new System.Drawing.Point(262, 366);
+            this.rtxtCustDislike.Location = new System.Drawing.Point(362, 366);
             this.rtxtCustDislike.Name = "rtxtCustDislike";
-            this.rtxtCustDislike.Size = new System.Drawing.Size(230, 60);
+            this.rtxtCustDislike.Size = new System.Drawing.Size(130, 60);
             this.rtxtCustDislike.TabIndex = 44;
             // 
             // rtxtCustLike
             // 
-            this.rtxtCustLike.Location = new System.Drawing.Point(512, 366);
+            this.rtxtCustLike.Location = new System.Drawing.Point(612, 366);
             this.rtxtCustLike.Name = "rtxtCustLike";
-            this.rtxtCustLike.Size = new System.Drawing.Size(230, 60);
+            this.rtxtCustLike.Size = new System.Drawing.Size(130, 60);
             this.rtxtCustLike.TabIndex = 45;
             // 
             // label27
@@ -887,9 +949,9 @@ namespace POS
             // 
             // txtIdentifier
             // 
-            this.txtIdentifier.Location = new System.Drawing.Point(12, 394);
+            this.txtIdentifier.Location = new System.Drawing.Point(112, 394);
             this.txtIdentifier.Name = "txtIdentifier";
-            this.txtIdentifier.Size = new System.Drawing.Size(230, 22);
+            this.txtIdentifier.Size = new System.Drawing.Size(130, 22);
             this.txtIdentifier.TabIndex = 46;
             // 
             // label42
@@ -900,9 +962,9 @@ namespace POS
             // 
             // txtEmailId
             // 
-            this.txtEmailId.Location = new System.Drawing.Point(262, 394);
+            this.txtEmailId.Location = new System.Drawing.Point(362, 394);
             this.txtEmailId.Name = "txtEmailId";
-            this.txtEmailId.Size = new System.Drawing.Size(230, 22);
+            this.txtEmailId.Size = new System.Drawing.Size(130, 22);
             this.txtEmailId.TabIndex = 47;
             // 
             // label41
@@ -913,9 +975,9 @@ namespace POS
             // 
             // cmbRCard
             // 
-            this.cmbRCard.Location = new System.Drawing.Point(512, 394);
+            this.cmbRCard.Location = new System.Drawing.Point(612, 394);
             this.cmbRCard.Name = "cmbRCard";
-            this.cmbRCard.Size = new System.Drawing.Size(230, 22);
+            this.cmbRCard.Size = new System.Drawing.Size(130, 22);
             this.cmbRCard.TabIndex = 48;
             // 
             // label43
@@ -931,9 +993,9 @@ namespace POS
             // 
             // cmbCustCode
             // 
-            this.cmbCustCode.Location = new System.Drawing.Point(12, 422);
+            this.cmbCustCode.Location = new System.Drawing.Point(112, 422);
             this.cmbCustCode.Name = "cmbCustCode";
-            this.cmbCustCode.Size = new System.Drawing.Size(230, 22);
+            this.cmbCustCode.Size = new System.Drawing.Size(130, 22);
             this.cmbCustCode.TabIndex = 49;
             // 
             // toolStripDropDownButton2
@@ -969,9 +1031,9 @@ namespace POS
             // 
             // listBill
             // 
-            this.listBill.Location = new System.Drawing.Point(292, 422);
+            this.listBill.Location = new System.Drawing.Point(392, 422);
             this.listBill.Name = "listBill";
-            this.listBill.Size = new System.Drawing.Size(230, 60);
+            this.listBill.Size = new System.Drawing.Size(130, 60);
             this.listBill.TabIndex = 51;
             // 
             // label47
@@ -1054,9 +1116,9 @@ namespace POS
             // 
             // checkedListBox1
             // 
-            this.checkedListBox1.Location = new System.Drawing.Point(262, 450);
+            this.checkedListBox1.Location = new System.Drawing.Point(362, 450);
             this.checkedListBox1.Name = "checkedListBox1";
-            this.checkedListBox1.Size = new System.Drawing.Size(230, 60);
+            this.checkedListBox1.Size = new System.Drawing.Size(130, 60);
             this.checkedListBox1.TabIndex = 54;
             // 
             // checkBox1
@@ -1069,9 +1131,9 @@ namespace POS
             // 
             // cmbPOS
             // 
-            this.cmbPOS.Location = new System.Drawing.Point(12, 478);
+            this.cmbPOS.Location = new System.Drawing.Point(112, 478);
             this.cmbPOS.Name = "cmbPOS";
-            this.cmbPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbPOS.TabIndex = 56;
             // 
             // label49
@@ -1082,9 +1144,9 @@ namespace POS
             // 
             // dateTimePicker7
             // 
-            this.dateTimePicker7.Location = new System.Drawing.Point(262, 478);
+            this.dateTimePicker7.Location = new System.Drawing.Point(362, 478);
             this.dateTimePicker7.Name = "dateTimePicker7";
-            this.dateTimePicker7.Size = new System.Drawing.Size(230, 22);
+            this.dateTimePicker7.Size = new System.Drawing.Size(130, 22);
             this.dateTimePicker7.TabIndex = 57;
             this.dateTimePicker7.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -1096,9 +1158,9 @@ namespace POS
             // 
             // cmbMemType
             // 
-            this.cmbMemType.Location = new System.Drawing.Point(512, 478);
+            this.cmbMemType.Location = new System.Drawing.Point(612, 478);
             this.cmbMemType.Name = "cmbMemType";
-            this.cmbMemType.Size = new System.Drawing.Size(230, 22);
+            this.cmbMemType.Size = new System.Drawing.Size(130, 22);
             this.cmbMemType.TabIndex = 58;
             // 
             // label51
@@ -1109,16 +1171,16 @@ namespace POS
             // 
             // txtPoint
             // 
-            this.txtPoint.Location = new System.Drawing.Point(12, 506);
+            this.txtPoint.Location = new System.Drawing.Point(112, 506);
             this.txtPoint.Name = "txtPoint";
-            this.txtPoint.Size = new System.Drawing.Size(230, 22);
+            this.txtPoint.Size = new System.Drawing.Size(130, 22);
             this.txtPoint.TabIndex = 59;
             // 
             // txtValue
             // 
-            this.txtValue.Location = new System.Drawing.Point(262, 506);
+            this.txtValue.Location = new System.Drawing.Point(362, 506);
             this.txtValue.Name = "txtValue";
-            this.txtValue.Size = new System.Drawing.Size(230, 22);
+            this.txtValue.Size = new System.Drawing.Size(130, 22);
             this.txtValue.TabIndex = 60;
             // 
             // label53
@@ -1141,16 +1203,16 @@ namespace POS
             // 
             // txtSMob
             // 
-            this.txtSMob.Location = new System.Drawing.Point(512, 506);
+            this.txtSMob.Location = new System.Drawing.Point(612, 506);
             this.txtSMob.Name = "txtSMob";
-            this.txtSMob.Size = new System.Drawing.Size(230, 22);
+            this.txtSMob.Size = new System.Drawing.Size(130, 22);
             this.txtSMob.TabIndex = 61;
             // 
             // txtTIN
             // 
-            this.txtTIN.Location = new System.Drawing.Point(12, 534);
+            this.txtTIN.Location = new System.Drawing.Point(112, 534);
             this.txtTIN.Name = "txtTIN";
-            this.txtTIN.Size = new System.Drawing.Size(230, 22);
+            this.txtTIN.Size = new System.Drawing.Size(130, 22);
             this.txtTIN.TabIndex = 62;
             // 
             // label57
@@ -1161,9 +1223,9 @@ namespace POS
             // 
             // cmbMS
             // 
-            this.cmbMS.Location = new System.Drawing.Point(262, 534);
+            this.cmbMS.Location = new System.Drawing.Point(362, 534);
             this.cmbMS.Name = "cmbMS";
-            this.cmbMS.Size = new System.Drawing.Size(230, 22);
+            this.cmbMS.Size = new System.Drawing.Size(130, 22);
             this.cmbMS.TabIndex = 63;
             // 
             // label58
@@ -1174,9 +1236,9 @@ namespace POS
             // 
             // txtSCode
             // 
-            this.txtSCode.Location = new System.Drawing.Point(512, 534);
+            this.txtSCode.Location = new System.Drawing.Point(612, 534);
             this.txtSCode.Name = "txtSCode";
-            this.txtSCode.Size = new System.Drawing.Size(230, 22);
+            this.txtSCode.Size = new System.Drawing.Size(130, 22);
             this.txtSCode.TabIndex = 64;
             // 
             // label7
@@ -1187,9 +1249,9 @@ namespace POS
             // 
             // txtSCHOOLNAME
             // 
-            this.txtSCHOOLNAME.Location = new System.Drawing.Point(12, 562);
+            this.txtSCHOOLNAME.Location = new System.Drawing.Point(112, 562);
             this.txtSCHOOLNAME.Name = "txtSCHOOLNAME";
-            this.txtSCHOOLNAME.Size = new System.Drawing.Size(230, 22);
+            this.txtSCHOOLNAME.Size = new System.Drawing.Size(130, 22);
             this.txtSCHOOLNAME.TabIndex = 65;
             // 
             // label59
@@ -1200,9 +1262,9 @@ namespace POS
             // 
             // cmbCT
             // 
-            this.cmbCT.Location = new System.Drawing.Point(262, 562);
+            this.cmbCT.Location = new System.Drawing.Point(362, 562);
             this.cmbCT.Name = "cmbCT";
-            this.cmbCT.Size = new System.Drawing.Size(230, 22);
+            this.cmbCT.Size = new System.Drawing.Size(130, 22);
             this.cmbCT.TabIndex = 66;
             // 
             // label61
@@ -1213,9 +1275,9 @@ namespace POS
             // 
             // cmbGRT
             // 
-            this.cmbGRT.Location = new System.Drawing.Point(512, 562);
+            this.cmbGRT.Location = new System.Drawing.Point(612, 562);
             this.cmbGRT.Name = "cmbGRT";
-            this.cmbGRT.Size = new System.Drawing.Size(230, 22);
+            this.cmbGRT.Size = new System.Drawing.Size(130, 22);
             this.cmbGRT.TabIndex = 67;
             // 
             // label60
@@ -1248,9 +1310,9 @@ namespace POS
             // 
             // txtPANNO
             // 
-            this.txtPANNO.Location = new System.Drawing.Point(512, 590);
+            this.txtPANNO.Location = new System.Drawing.Point(612, 590);
             this.txtPANNO.Name = "txtPANNO";
-            this.txtPANNO.Size = new System.Drawing.Size(230, 22);
+            this.txtPANNO.Size = new System.Drawing.Size(130, 22);
             this.txtPANNO.TabIndex = 70;
             // 
             // label64
@@ -1261,9 +1323,9 @@ namespace POS
             // 
             // txtAADHARNO
             // 
-            this.txtAADHARNO.Location = new System.Drawing.Point(12, 618);
+            this.txtAADHARNO.Location = new System.Drawing.Point(112, 618);
             this.txtAADHARNO.Name = "txtAADHARNO";
-            this.txtAADHARNO.Size = new System.Drawing.Size(230, 22);
+            this.txtAADHARNO.Size = new System.Drawing.Size(130, 22);
             this.txtAADHARNO.TabIndex = 71;
             // 
             // label63
@@ -1300,9 +1362,9 @@ namespace POS
             // 
             // cmbStateType
             // 
-            this.cmbStateType.Location = new System.Drawing.Point(12, 646);
+            this.cmbStateType.Location = new System.Drawing.Point(112, 646);
             this.cmbStateType.Name = "cmbStateType";
-            this.cmbStateType.Size = new System.Drawing.Size(230, 22);
+            this.cmbStateType.Size = new System.Drawing.Size(130, 22);
             this.cmbStateType.TabIndex = 74;
             // 
             // label39
@@ -1329,9 +1391,9 @@ namespace POS
             // 
             // listCUSTOMER
             // 
-            this.listCUSTOMER.Location = new System.Drawing.Point(12, 674);
+            this.listCUSTOMER.Location = new System.Drawing.Point(112, 674);
             this.listCUSTOMER.Name = "listCUSTOMER";
-            this.listCUSTOMER.Size = new System.Drawing.Size(230, 60);
+            this.listCUSTOMER.Size = new System.Drawing.Size(130, 60);
             this.listCUSTOMER.TabIndex = 77;
             // 
             // Column7
@@ -1402,16 +1464,16 @@ namespace POS
             // 
             // txtFATHERNAME
             // 
-            this.txtFATHERNAME.Location = new System.Drawing.Point(262, 674);
+            this.txtFATHERNAME.Location = new System.Drawing.Point(362, 674);
             this.txtFATHERNAME.Name = "txtFATHERNAME";
-            this.txtFATHERNAME.Size = new System.Drawing.Size(230, 22);
+            this.txtFATHERNAME.Size = new System.Drawing.Size(130, 22);
             this.txtFATHERNAME.TabIndex = 78;
             // 
             // cmbSection
             // 
-            this.cmbSection.Location = new System.Drawing.Point(512, 674);
+            this.cmbSection.Location = new System.Drawing.Point(612, 674);
             this.cmbSection.Name = "cmbSection";
-            this.cmbSection.Size = new System.Drawing.Size(230, 22);
+            this.cmbSection.Size = new System.Drawing.Size(130, 22);
             this.cmbSection.TabIndex = 79;
             // 
             // label65
@@ -1422,9 +1484,9 @@ namespace POS
             // 
             // cmbClass
             // 
-            this.cmbClass.Location = new System.Drawing.Point(12, 702);
+            this.cmbClass.Location = new System.Drawing.Point(112, 702);
             this.cmbClass.Name = "cmbClass";
-            this.cmbClass.Size = new System.Drawing.Size(230, 22);
+            this.cmbClass.Size = new System.Drawing.Size(130, 22);
             this.cmbClass.TabIndex = 80;
             // 
             // label56
@@ -1435,9 +1497,9 @@ namespace POS
             // 
             // cmbDEFCUST
             // 
-            this.cmbDEFCUST.Location = new System.Drawing.Point(262, 702);
+            this.cmbDEFCUST.Location = new System.Drawing.Point(362, 702);
             this.cmbDEFCUST.Name = "cmbDEFCUST";
-            this.cmbDEFCUST.Size = new System.Drawing.Size(230, 22);
+            this.cmbDEFCUST.Size = new System.Drawing.Size(130, 22);
             this.cmbDEFCUST.TabIndex = 81;
             // 
             // label78
@@ -1448,9 +1510,9 @@ namespace POS
             // 
             // txtAdmissionNo
             // 
-            this.txtAdmissionNo.Location = new System.Drawing.Point(512, 702);
+            this.txtAdmissionNo.Location = new System.Drawing.Point(612, 702);
             this.txtAdmissionNo.Name = "txtAdmissionNo";
-            this.txtAdmissionNo.Size = new System.Drawing.Size(230, 22);
+            this.txtAdmissionNo.Size = new System.Drawing.Size(130, 22);
             this.txtAdmissionNo.TabIndex = 82;
             // 
             // label66
@@ -1467,16 +1529,16 @@ namespace POS
             // 
             // cmbOpnBalType
             // 
-            this.cmbOpnBalType.Location = new System.Drawing.Point(12, 730);
+            this.cmbOpnBalType.Location = new System.Drawing.Point(112, 730);
             this.cmbOpnBalType.Name = "cmbOpnBalType";
-            this.cmbOpnBalType.Size = new System.Drawing.Size(230, 22);
+            this.cmbOpnBalType.Size = new System.Drawing.Size(130, 22);
             this.cmbOpnBalType.TabIndex = 83;
             // 
             // txtOpnBal
             // 
-            this.txtOpnBal.Location = new System.Drawing.Point(262, 730);
+            this.txtOpnBal.Location = new System.Drawing.Point(362, 730);
             this.txtOpnBal.Name = "txtOpnBal";
-            this.txtOpnBal.Size = new System.Drawing.Size(230, 22);
+            this.txtOpnBal.Size = new System.Drawing.Size(130, 22);
             this.txtOpnBal.TabIndex = 84;
             // 
             // datagrid
@@ -1622,6 +1684,440 @@ namespace POS
             this.txtOpnBal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOpnBal_KeyPress);
             this.txtOpnBal.Leave += new System.EventHandler(this.txtOpnBal_Leave);
             // 
+            // captionDateTimePicker6
+            // 
+            this.captionDateTimePicker6.Location = new System.Drawing.Point(262, 61);
+            this.captionDateTimePicker6.Name = "captionDateTimePicker6";
+            this.captionDateTimePicker6.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker6.Text = "Time Picker6";
+            // 
+            // captionNDTFMembers
+            // 
+            this.captionNDTFMembers.Location = new System.Drawing.Point(542, 61);
+            this.captionNDTFMembers.Name = "captionNDTFMembers";
+            this.captionNDTFMembers.Size = new System.Drawing.Size(98, 16);
+            this.captionNDTFMembers.Text = "NDTF Members";
+            // 
+            // captionTxtRemarks
+            // 
+            this.captionTxtRemarks.Location = new System.Drawing.Point(12, 89);
+            this.captionTxtRemarks.Name = "captionTxtRemarks";
+            this.captionTxtRemarks.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtRemarks.Text = "Remarks";
+            // 
+            // captionTxtPersonality
+            // 
+            this.captionTxtPersonality.Location = new System.Drawing.Point(262, 89);
+            this.captionTxtPersonality.Name = "captionTxtPersonality";
+            this.captionTxtPersonality.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPersonality.Text = "Personality";
+            // 
+            // captionTxtLifeStyle
+            // 
+            this.captionTxtLifeStyle.Location = new System.Drawing.Point(512, 89);
+            this.captionTxtLifeStyle.Name = "captionTxtLifeStyle";
+            this.captionTxtLifeStyle.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtLifeStyle.Text = "Life Style";
+            // 
+            // captionTxtEducation
+            // 
+            this.captionTxtEducation.Location = new System.Drawing.Point(12, 117);
+            this.captionTxtEducation.Name = "captionTxtEducation";
+            this.captionTxtEducation.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtEducation.Text = "Education";
+            // 
+            // captionTxtProfession
+            // 
+            this.captionTxtProfession.Location = new System.Drawing.Point(262, 117);
+            this.captionTxtProfession.Name = "captionTxtProfession";
+            this.captionTxtProfession.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtProfession.Text = "Profession";
+            // 
+            // captionTxtDesignation
+            // 
+            this.captionTxtDesignation.Location = new System.Drawing.Point(512, 117);
+            this.captionTxtDesignation.Name = "captionTxtDesignation";
+            this.captionTxtDesignation.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtDesignation.Text = "Designation";
+            // 
+            // captionTxtCompany
+            // 
+            this.captionTxtCompany.Location = new System.Drawing.Point(12, 145);
+            this.captionTxtCompany.Name = "captionTxtCompany";
+            this.captionTxtCompany.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCompany.Text = "Company";
+            // 
+            // captionTxtVNo
+            // 
+            this.captionTxtVNo.Location = new System.Drawing.Point(262, 145);
+            this.captionTxtVNo.Name = "captionTxtVNo";
+            this.captionTxtVNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtVNo.Text = "V No";
+            // 
+            // captionCmbVType
+            // 
+            this.captionCmbVType.Location = new System.Drawing.Point(512, 145);
+            this.captionCmbVType.Name = "captionCmbVType";
+            this.captionCmbVType.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbVType.Text = "V Type";
+            // 
+            // captionRtxtComment
+            // 
+            this.captionRtxtComment.Location = new System.Drawing.Point(12, 173);
+            this.captionRtxtComment.Name = "captionRtxtComment";
+            this.captionRtxtComment.Size = new System.Drawing.Size(98, 16);
+            this.captionRtxtComment.Text = "Rtxt Comment";
+            // 
+            // captionTxtCCredit
+            // 
+            this.captionTxtCCredit.Location = new System.Drawing.Point(352, 173);
+            this.captionTxtCCredit.Name = "captionTxtCCredit";
+            this.captionTxtCCredit.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCCredit.Text = "C Credit";
+            // 
+            // captionDateTimePicker5
+            // 
+            this.captionDateTimePicker5.Location = new System.Drawing.Point(602, 173);
+            this.captionDateTimePicker5.Name = "captionDateTimePicker5";
+            this.captionDateTimePicker5.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker5.Text = "Time Picker5";
+            // 
+            // captionDateTimePicker4
+            // 
+            this.captionDateTimePicker4.Location = new System.Drawing.Point(12, 201);
+            this.captionDateTimePicker4.Name = "captionDateTimePicker4";
+            this.captionDateTimePicker4.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker4.Text = "Time Picker4";
+            // 
+            // captionCmbCategory
+            // 
+            this.captionCmbCategory.Location = new System.Drawing.Point(262, 201);
+            this.captionCmbCategory.Name = "captionCmbCategory";
+            this.captionCmbCategory.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCategory.Text = "Category";
+            // 
+            // captionCmbCCRating
+            // 
+            this.captionCmbCCRating.Location = new System.Drawing.Point(512, 201);
+            this.captionCmbCCRating.Name = "captionCmbCCRating";
+            this.captionCmbCCRating.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCCRating.Text = "CC Rating";
+            // 
+            // captionCmbCustSource
+            // 
+            this.captionCmbCustSource.Location = new System.Drawing.Point(12, 229);
+            this.captionCmbCustSource.Name = "captionCmbCustSource";
+            this.captionCmbCustSource.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCustSource.Text = "Cust Source";
+            // 
+            // captionTxtSpouseName
+            // 
+            this.captionTxtSpouseName.Location = new System.Drawing.Point(12, 257);
+            this.captionTxtSpouseName.Name = "captionTxtSpouseName";
+            this.captionTxtSpouseName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSpouseName.Text = "Spouse Name";
+            // 
+            // captionDateDOB
+            // 
+            this.captionDateDOB.Location = new System.Drawing.Point(262, 257);
+            this.captionDateDOB.Name = "captionDateDOB";
+            this.captionDateDOB.Size = new System.Drawing.Size(98, 16);
+            this.captionDateDOB.Text = "DOB";
+            // 
+            // captionDateMARRIAGE
+            // 
+            this.captionDateMARRIAGE.Location = new System.Drawing.Point(512, 257);
+            this.captionDateMARRIAGE.Name = "captionDateMARRIAGE";
+            this.captionDateMARRIAGE.Size = new System.Drawing.Size(98, 16);
+            this.captionDateMARRIAGE.Text = "MARRIAGE";
+            // 
+            // captionDateSDOB
+            // 
+            this.captionDateSDOB.Location = new System.Drawing.Point(12, 285);
+            this.captionDateSDOB.Name = "captionDateSDOB";
+            this.captionDateSDOB.Size = new System.Drawing.Size(98, 16);
+            this.captionDateSDOB.Text = "SDOB";
+            // 
+            // captionTxtPhoneNo
+            // 
+            this.captionTxtPhoneNo.Location = new System.Drawing.Point(262, 285);
+            this.captionTxtPhoneNo.Name = "captionTxtPhoneNo";
+            this.captionTxtPhoneNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPhoneNo.Text = "Phone No";
+            // 
+            // captionTxtMobileNo
+            // 
+            this.captionTxtMobileNo.Location = new System.Drawing.Point(512, 285);
+            this.captionTxtMobileNo.Name = "captionTxtMobileNo";
+            this.captionTxtMobileNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMobileNo.Text = "Mobile No";
+            // 
+            // captionCmbCountry
+            // 
+            this.captionCmbCountry.Location = new System.Drawing.Point(12, 313);
+            this.captionCmbCountry.Name = "captionCmbCountry";
+            this.captionCmbCountry.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCountry.Text = "Country";
+            // 
+            // captionCmbLocality
+            // 
+            this.captionCmbLocality.Location = new System.Drawing.Point(292, 313);
+            this.captionCmbLocality.Name = "captionCmbLocality";
+            this.captionCmbLocality.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbLocality.Text = "Locality";
+            // 
+            // captionCmbState
+            // 
+            this.captionCmbState.Location = new System.Drawing.Point(572, 313);
+            this.captionCmbState.Name = "captionCmbState";
+            this.captionCmbState.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbState.Text = "State";
+            // 
+            // captionCmbCity
+            // 
+            this.captionCmbCity.Location = new System.Drawing.Point(12, 341);
+            this.captionCmbCity.Name = "captionCmbCity";
+            this.captionCmbCity.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCity.Text = "City";
+            // 
+            // captionTxtAddress
+            // 
+            this.captionTxtAddress.Location = new System.Drawing.Point(262, 341);
+            this.captionTxtAddress.Name = "captionTxtAddress";
+            this.captionTxtAddress.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtAddress.Text = "Address";
+            // 
+            // captionCmbTitle
+            // 
+            this.captionCmbTitle.Location = new System.Drawing.Point(512, 341);
+            this.captionCmbTitle.Name = "captionCmbTitle";
+            this.captionCmbTitle.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbTitle.Text = "Title";
+            // 
+            // captionTxtCName
+            // 
+            this.captionTxtCName.Location = new System.Drawing.Point(12, 369);
+            this.captionTxtCName.Name = "captionTxtCName";
+            this.captionTxtCName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCName.Text = "C Name";
+            // 
+            // captionRtxtCustDislike
+            // 
+            this.captionRtxtCustDislike.Location = new System.Drawing.Point(262, 369);
+            this.captionRtxtCustDislike.Name = "captionRtxtCustDislike";
+            this.captionRtxtCustDislike.Size = new System.Drawing.Size(98, 16);
+            this.captionRtxtCustDislike.Text = "Rtxt Cust Dislike";
+            // 
+            // captionRtxtCustLike
+            // 
+            this.captionRtxtCustLike.Location = new System.Drawing.Point(512, 369);
+            this.captionRtxtCustLike.Name = "captionRtxtCustLike";
+            this.captionRtxtCustLike.Size = new System.Drawing.Size(98, 16);
+            this.captionRtxtCustLike.Text = "Rtxt Cust Like";
+            // 
+            // captionTxtIdentifier
+            // 
+            this.captionTxtIdentifier.Location = new System.Drawing.Point(12, 397);
+            this.captionTxtIdentifier.Name = "captionTxtIdentifier";
+            this.captionTxtIdentifier.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtIdentifier.Text = "Identifier";
+            // 
+            // captionTxtEmailId
+            // 
+            this.captionTxtEmailId.Location = new System.Drawing.Point(262, 397);
+            this.captionTxtEmailId.Name = "captionTxtEmailId";
+            this.captionTxtEmailId.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtEmailId.Text = "Email Id";
+            // 
+            // captionCmbRCard
+            // 
+            this.captionCmbRCard.Location = new System.Drawing.Point(512, 397);
+            this.captionCmbRCard.Name = "captionCmbRCard";
+            this.captionCmbRCard.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbRCard.Text = "R Card";
+            // 
+            // captionCmbCustCode
+            // 
+            this.captionCmbCustCode.Location = new System.Drawing.Point(12, 425);
+            this.captionCmbCustCode.Name = "captionCmbCustCode";
+            this.captionCmbCustCode.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCustCode.Text = "Cust Code";
+            // 
+            // captionListBill
+            // 
+            this.captionListBill.Location = new System.Drawing.Point(292, 425);
+            this.captionListBill.Name = "captionListBill";
+            this.captionListBill.Size = new System.Drawing.Size(98, 16);
+            this.captionListBill.Text = "List Bill";
+            // 
+            // captionCheckedListBox1
+            // 
+            this.captionCheckedListBox1.Location = new System.Drawing.Point(262, 453);
+            this.captionCheckedListBox1.Name = "captionCheckedListBox1";
+            this.captionCheckedListBox1.Size = new System.Drawing.Size(98, 16);
+            this.captionCheckedListBox1.Text = "Checked List Box1";
+            // 
+            // captionCmbPOS
+            // 
+            this.captionCmbPOS.Location = new System.Drawing.Point(12, 481);
+            this.captionCmbPOS.Name = "captionCmbPOS";
+            this.captionCmbPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbPOS.Text = "POS";
+            // 
+            // captionDateTimePicker7
+            // 
+            this.captionDateTimePicker7.Location = new System.Drawing.Point(262, 481);
+            this.captionDateTimePicker7.Name = "captionDateTimePicker7";
+            this.captionDateTimePicker7.Size = new System.Drawing.Size(98, 16);
+            this.captionDateTimePicker7.Text = "Time Picker7";
+            // 
+            // captionCmbMemType
+            // 
+            this.captionCmbMemType.Location = new System.Drawing.Point(512, 481);
+            this.captionCmbMemType.Name = "captionCmbMemType";
+            this.captionCmbMemType.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbMemType.Text = "Mem Type";
+            // 
+            // captionTxtPoint
+            // 
+            this.captionTxtPoint.Location = new System.Drawing.Point(12, 509);
+            this.captionTxtPoint.Name = "captionTxtPoint";
+            this.captionTxtPoint.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPoint.Text = "Point";
+            // 
+            // captionTxtValue
+            // 
+            this.captionTxtValue.Location = new System.Drawing.Point(262, 509);
+            this.captionTxtValue.Name = "captionTxtValue";
+            this.captionTxtValue.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtValue.Text = "Value";
+            // 
+            // captionTxtSMob
+            // 
+            this.captionTxtSMob.Location = new System.Drawing.Point(512, 509);
+            this.captionTxtSMob.Name = "captionTxtSMob";
+            this.captionTxtSMob.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSMob.Text = "S Mob";
+            // 
+            // captionTxtTIN
+            // 
+            this.captionTxtTIN.Location = new System.Drawing.Point(12, 537);
+            this.captionTxtTIN.Name = "captionTxtTIN";
+            this.captionTxtTIN.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtTIN.Text = "TIN";
+            // 
+            // captionCmbMS
+            // 
+            this.captionCmbMS.Location = new System.Drawing.Point(262, 537);
+            this.captionCmbMS.Name = "captionCmbMS";
+            this.captionCmbMS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbMS.Text = "MS";
+            // 
+            // captionTxtSCode
+            // 
+            this.captionTxtSCode.Location = new System.Drawing.Point(512, 537);
+            this.captionTxtSCode.Name = "captionTxtSCode";
+            this.captionTxtSCode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSCode.Text = "S Code";
+            // 
+            // captionTxtSCHOOLNAME
+            // 
+            this.captionTxtSCHOOLNAME.Location = new System.Drawing.Point(12, 565);
+            this.captionTxtSCHOOLNAME.Name = "captionTxtSCHOOLNAME";
+            this.captionTxtSCHOOLNAME.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSCHOOLNAME.Text = "SCHOOLNAME";
+            // 
+            // captionCmbCT
+            // 
+            this.captionCmbCT.Location = new System.Drawing.Point(262, 565);
+            this.captionCmbCT.Name = "captionCmbCT";
+            this.captionCmbCT.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbCT.Text = "CT";
+            // 
+            // captionCmbGRT
+            // 
+            this.captionCmbGRT.Location = new System.Drawing.Point(512, 565);
+            this.captionCmbGRT.Name = "captionCmbGRT";
+            this.captionCmbGRT.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbGRT.Text = "GRT";
+            // 
+            // captionTxtPANNO
+            // 
+            this.captionTxtPANNO.Location = new System.Drawing.Point(512, 593);
+            this.captionTxtPANNO.Name = "captionTxtPANNO";
+            this.captionTxtPANNO.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPANNO.Text = "PANNO";
+            // 
+            // captionTxtAADHARNO
+            // 
+            this.captionTxtAADHARNO.Location = new System.Drawing.Point(12, 621);
+            this.captionTxtAADHARNO.Name = "captionTxtAADHARNO";
+            this.captionTxtAADHARNO.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtAADHARNO.Text = "AADHARNO";
+            // 
+            // captionCmbStateType
+            // 
+            this.captionCmbStateType.Location = new System.Drawing.Point(12, 649);
+            this.captionCmbStateType.Name = "captionCmbStateType";
+            this.captionCmbStateType.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbStateType.Text = "State Type";
+            // 
+            // captionListCUSTOMER
+            // 
+            this.captionListCUSTOMER.Location = new System.Drawing.Point(12, 677);
+            this.captionListCUSTOMER.Name = "captionListCUSTOMER";
+            this.captionListCUSTOMER.Size = new System.Drawing.Size(98, 16);
+            this.captionListCUSTOMER.Text = "List CUSTOMER";
+            // 
+            // captionTxtFATHERNAME
+            // 
+            this.captionTxtFATHERNAME.Location = new System.Drawing.Point(262, 677);
+            this.captionTxtFATHERNAME.Name = "captionTxtFATHERNAME";
+            this.captionTxtFATHERNAME.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtFATHERNAME.Text = "FATHERNAME";
+            // 
+            // captionCmbSection
+            // 
+            this.captionCmbSection.Location = new System.Drawing.Point(512, 677);
+            this.captionCmbSection.Name = "captionCmbSection";
+            this.captionCmbSection.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbSection.Text = "Section";
+            // 
+            // captionCmbClass
+            // 
+            this.captionCmbClass.Location = new System.Drawing.Point(12, 705);
+            this.captionCmbClass.Name = "captionCmbClass";
+            this.captionCmbClass.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbClass.Text = "Class";
+            // 
+            // captionCmbDEFCUST
+            // 
+            this.captionCmbDEFCUST.Location = new System.Drawing.Point(262, 705);
+            this.captionCmbDEFCUST.Name = "captionCmbDEFCUST";
+            this.captionCmbDEFCUST.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbDEFCUST.Text = "DEFCUST";
+            // 
+            // captionTxtAdmissionNo
+            // 
+            this.captionTxtAdmissionNo.Location = new System.Drawing.Point(512, 705);
+            this.captionTxtAdmissionNo.Name = "captionTxtAdmissionNo";
+            this.captionTxtAdmissionNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtAdmissionNo.Text = "Admission No";
+            // 
+            // captionCmbOpnBalType
+            // 
+            this.captionCmbOpnBalType.Location = new System.Drawing.Point(12, 733);
+            this.captionCmbOpnBalType.Name = "captionCmbOpnBalType";
+            this.captionCmbOpnBalType.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbOpnBalType.Text = "Opn Bal Type";
+            // 
+            // captionTxtOpnBal
+            // 
+            this.captionTxtOpnBal.Location = new System.Drawing.Point(262, 733);
+            this.captionTxtOpnBal.Name = "captionTxtOpnBal";
+            this.captionTxtOpnBal.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtOpnBal.Text = "Opn Bal";
+            // 
             // CustomerProfile
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -1629,6 +2125,68 @@ namespace POS
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.captionDateTimePicker6);
+            this.Controls.Add(this.captionNDTFMembers);
+            this.Controls.Add(this.captionTxtRemarks);
+            this.Controls.Add(this.captionTxtPersonality);
+            this.Controls.Add(this.captionTxtLifeStyle);
+            this.Controls.Add(this.captionTxtEducation);
+            this.Controls.Add(this.captionTxtProfession);
+            this.Controls.Add(this.captionTxtDesignation);
+            this.Controls.Add(this.captionTxtCompany);
+            this.Controls.Add(this.captionTxtVNo);
+            this.Controls.Add(this.captionCmbVType);
+            this.Controls.Add(this.captionRtxtComment);
+            this.Controls.Add(this.captionTxtCCredit);
+            this.Controls.Add(this.captionDateTimePicker5);
+            this.Controls.Add(this.captionDateTimePicker4);
+            this.Controls.Add(this.captionCmbCategory);
+            this.Controls.Add(this.captionCmbCCRating);
+            this.Controls.Add(this.captionCmbCustSource);
+            this.Controls.Add(this.captionTxtSpouseName);
+            this.Controls.Add(this.captionDateDOB);
+            this.Controls.Add(this.captionDateMARRIAGE);
+            this.Controls.Add(this.captionDateSDOB);
+            this.Controls.Add(this.captionTxtPhoneNo);
+            this.Controls.Add(this.captionTxtMobileNo);
+            this.Controls.Add(this.captionCmbCountry);
+            this.Controls.Add(this.captionCmbLocality);
+            this.Controls.Add(this.captionCmbState);
+            this.Controls.Add(this.captionCmbCity);
+            this.Controls.Add(this.captionTxtAddress);
+            this.Controls.Add(this.captionCmbTitle);
+            this.Controls.Add(this.captionTxtCName);
+            this.Controls.Add(this.captionRtxtCustDislike);
+            this.Controls.Add(this.captionRtxtCustLike);
+            this.Controls.Add(this.captionTxtIdentifier);
+            this.Controls.Add(this.captionTxtEmailId);
+            this.Controls.Add(this.captionCmbRCard);
+            this.Controls.Add(this.captionCmbCustCode);
+            this.Controls.Add(this.captionListBill);
+            this.Controls.Add(this.captionCheckedListBox1);
+            this.Controls.Add(this.captionCmbPOS);
+            this.Controls.Add(this.captionDateTimePicker7);
+            this.Controls.Add(this.captionCmbMemType);
+            this.Controls.Add(this.captionTxtPoint);
+            this.Controls.Add(this.captionTxtValue);
+            this.Controls.Add(this.captionTxtSMob);
+            this.Controls.Add(this.captionTxtTIN);
+            this.Controls.Add(this.captionCmbMS);
+            this.Controls.Add(this.captionTxtSCode);
+            this.Controls.Add(this.captionTxtSCHOOLNAME);
+            this.Controls.Add(this.captionCmbCT);
+            this.Controls.Add(this.captionCmbGRT);
+            this.Controls.Add(this.captionTxtPANNO);
+            this.Controls.Add(this.captionTxtAADHARNO);
+            this.Controls.Add(this.captionCmbStateType);
+            this.Controls.Add(this.captionListCUSTOMER);
+            this.Controls.Add(this.captionTxtFATHERNAME);
+            this.Controls.Add(this.captionCmbSection);
+            this.Controls.Add(this.captionCmbClass);
+            this.Controls.Add(this.captionCmbDEFCUST);
+            this.Controls.Add(this.captionTxtAdmissionNo);
+            this.Controls.Add(this.captionCmbOpnBalType);
+            this.Controls.Add(this.captionTxtOpnBal);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.dataGridView5);
             this.Controls.Add(this.dataGridView1);
@@ -1750,5 +2308,68 @@ namespace POS
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label captionDateTimePicker6;
+        private System.Windows.Forms.Label captionNDTFMembers;
+        private System.Windows.Forms.Label captionTxtRemarks;
+        private System.Windows.Forms.Label captionTxtPersonality;
+        private System.Windows.Forms.Label captionTxtLifeStyle;
+        private System.Windows.Forms.Label captionTxtEducation;
+        private System.Windows.Forms.Label captionTxtProfession;
+        private System.Windows.Forms.Label captionTxtDesignation;
+        private System.Windows.Forms.Label captionTxtCompany;
+        private System.Windows.Forms.Label captionTxtVNo;
+        private System.Windows.Forms.Label captionCmbVType;
+        private System.Windows.Forms.Label captionRtxtComment;
+        private System.Windows.Forms.Label captionTxtCCredit;
+        private System.Windows.Forms.Label captionDateTimePicker5;
+        private System.Windows.Forms.Label captionDateTimePicker4;
+        private System.Windows.Forms.Label captionCmbCategory;
+        private System.Windows.Forms.Label captionCmbCCRating;
+        private System.Windows.Forms.Label captionCmbCustSource;
+        private System.Windows.Forms.Label captionTxtSpouseName;
+        private System.Windows.Forms.Label captionDateDOB;
+        private System.Windows.Forms.Label captionDateMARRIAGE;
+        private System.Windows.Forms.Label captionDateSDOB;
+        private System.Windows.Forms.Label captionTxtPhoneNo;
+        private System.Windows.Forms.Label captionTxtMobileNo;
+        private System.Windows.Forms.Label captionCmbCountry;
+        private System.Windows.Forms.Label captionCmbLocality;
+        private System.Windows.Forms.Label captionCmbState;
+        private System.Windows.Forms.Label captionCmbCity;
+        private System.Windows.Forms.Label captionTxtAddress;
+        private System.Windows.Forms.Label captionCmbTitle;
+        private System.Windows.Forms.Label captionTxtCName;
+        private System.Windows.Forms.Label captionRtxtCustDislike;
+        private System.Windows.Forms.Label captionRtxtCustLike;
+        private System.Windows.Forms.Label captionTxtIdentifier;
+        private System.Windows.Forms.Label captionTxtEmailId;
+        private System.Windows.Forms.Label captionCmbRCard;
+        private System.Windows.Forms.Label captionCmbCustCode;
+        private System.Windows.Forms.Label captionListBill;
+        private System.Windows.Forms.Label captionCheckedListBox1;
+        private System.Windows.Forms.Label captionCmbPOS;
+        private System.Windows.Forms.Label captionDateTimePicker7;
+        private System.Windows.Forms.Label captionCmbMemType;
+        private System.Windows.Forms.Label captionTxtPoint;
+        private System.Windows.Forms.Label captionTxtValue;
+        private System.Windows.Forms.Label captionTxtSMob;
+        private System.Windows.Forms.Label captionTxtTIN;
+        private System.Windows.Forms.Label captionCmbMS;
+        private System.Windows.Forms.Label captionTxtSCode;
+        private System.Windows.Forms.Label captionTxtSCHOOLNAME;
+        private System.Windows.Forms.Label captionCmbCT;
+        private System.Windows.Forms.Label captionCmbGRT;
+        private System.Windows.Forms.Label captionTxtPANNO;
+        private System.Windows.Forms.Label captionTxtAADHARNO;
+        private System.Windows.Forms.Label captionCmbStateType;
+        private System.Windows.Forms.Label captionListCUSTOMER;
+        private System.Windows.Forms.Label captionTxtFATHERNAME;
+        private System.Windows.Forms.Label captionCmbSection;
+        private System.Windows.Forms.Label captionCmbClass;
+        private System.Windows.Forms.Label captionCmbDEFCUST;
+        private System.Windows.Forms.Label captionTxtAdmissionNo;
+        private System.Windows.Forms.Label captionCmbOpnBalType;
+        private System.Windows.Forms.Label captionTxtOpnBal;
     }
 }

@@ -205,13 +205,60 @@ namespace POS
             ((System.ComponentModel.ISupportInitialize)(this.dgvMRP)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBarcode)).BeginInit();
             this.toolStrip1.SuspendLayout();
+            this.captionTb = new System.Windows.Forms.Label();
+            this.captionTxtMaxLevel = new System.Windows.Forms.Label();
+            this.captionTxtRLevel = new System.Windows.Forms.Label();
+            this.captionTxtMinLevel = new System.Windows.Forms.Label();
+            this.captionTxtRQty = new System.Windows.Forms.Label();
+            this.captionTxtBARCode = new System.Windows.Forms.Label();
+            this.captionTxtEANCode = new System.Windows.Forms.Label();
+            this.captionTxtSCode = new System.Windows.Forms.Label();
+            this.captionTxtDescription = new System.Windows.Forms.Label();
+            this.captionTxtPCost = new System.Windows.Forms.Label();
+            this.captionTxtMRP = new System.Windows.Forms.Label();
+            this.captionCmbUOM = new System.Windows.Forms.Label();
+            this.captionCmbIGroup = new System.Windows.Forms.Label();
+            this.captionTxtPos2 = new System.Windows.Forms.Label();
+            this.captionTxtPos1 = new System.Windows.Forms.Label();
+            this.captionTxtOrderNo = new System.Windows.Forms.Label();
+            this.captionTxtNDays = new System.Windows.Forms.Label();
+            this.captionCmbType = new System.Windows.Forms.Label();
+            this.captionDateMFG = new System.Windows.Forms.Label();
+            this.captionCmbPurcTax = new System.Windows.Forms.Label();
+            this.captionTxtOpnBal = new System.Windows.Forms.Label();
+            this.captionCmbBrand = new System.Windows.Forms.Label();
+            this.captionDateExpiry = new System.Windows.Forms.Label();
+            this.captionTxtICode = new System.Windows.Forms.Label();
+            this.captionCmbICategory = new System.Windows.Forms.Label();
+            this.captionTxtSecondRate = new System.Windows.Forms.Label();
+            this.captionCmbColor = new System.Windows.Forms.Label();
+            this.captionCmbSize = new System.Windows.Forms.Label();
+            this.captionCmbDisc = new System.Windows.Forms.Label();
+            this.captionTxtDisc = new System.Windows.Forms.Label();
+            this.captionTxtThirdRate = new System.Windows.Forms.Label();
+            this.captionTxtAName = new System.Windows.Forms.Label();
+            this.captionCmbDiscount = new System.Windows.Forms.Label();
+            this.captionCmbITYPE = new System.Windows.Forms.Label();
+            this.captionTxtHSN = new System.Windows.Forms.Label();
+            this.captionCmbSTCODE = new System.Windows.Forms.Label();
+            this.captionTxtRate = new System.Windows.Forms.Label();
+            this.captionCmbPOS = new System.Windows.Forms.Label();
+            this.captionTxtSUPPNAME = new System.Windows.Forms.Label();
+            this.captionTxtSUPPCODE = new System.Windows.Forms.Label();
+            this.captionTxtMRD = new System.Windows.Forms.Label();
+            this.captionTxtLPCost = new System.Windows.Forms.Label();
+            this.captionCmbPurDisc = new System.Windows.Forms.Label();
+            this.captionTxtPMRD = new System.Windows.Forms.Label();
+            this.captionTxtMANUFACT = new System.Windows.Forms.Label();
+            this.captionTxtCESS = new System.Windows.Forms.Label();
+            this.captionCmbRackLocation = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // tb
             // 
-            this.tb.Location = new System.Drawing.Point(12, 30);
+            this.tb.Location = new System.Drawing.Point(112, 30);
             this.tb.Name = "tb";
-            this.tb.Size = new System.Drawing.Size(230, 22);
+            this.tb.Size = new System.Drawing.Size(130, 22);
             this.tb.TabIndex = 0;
             // 
             // label6
@@ -279,30 +326,30 @@ namespace POS
             // 
             // txtMaxLevel
             // 
-            this.txtMaxLevel.Location = new System.Drawing.Point(12, 86);
+            this.txtMaxLevel.Location = new System.Drawing.Point(112, 86);
             this.txtMaxLevel.Name = "txtMaxLevel";
-            this.txtMaxLevel.Size = new System.Drawing.Size(230, 22);
+            this.txtMaxLevel.Size = new System.Drawing.Size(130, 22);
             this.txtMaxLevel.TabIndex = 6;
             // 
             // txtRLevel
             // 
-            this.txtRLevel.Location = new System.Drawing.Point(262, 86);
+            this.txtRLevel.Location = new System.Drawing.Point(362, 86);
             this.txtRLevel.Name = "txtRLevel";
-            this.txtRLevel.Size = new System.Drawing.Size(230, 22);
+            this.txtRLevel.Size = new System.Drawing.Size(130, 22);
             this.txtRLevel.TabIndex = 7;
             // 
             // txtMinLevel
             // 
-            this.txtMinLevel.Location = new System.Drawing.Point(512, 86);
+            this.txtMinLevel.Location = new System.Drawing.Point(612, 86);
             this.txtMinLevel.Name = "txtMinLevel";
-            this.txtMinLevel.Size = new System.Drawing.Size(230, 22);
+            this.txtMinLevel.Size = new System.Drawing.Size(130, 22);
             this.txtMinLevel.TabIndex = 8;
             // 
             // txtRQty
             // 
-            this.txtRQty.Location = new System.Drawing.Point(12, 114);
+            this.txtRQty.Location = new System.Drawing.Point(112, 114);
             this.txtRQty.Name = "txtRQty";
-            this.txtRQty.Size = new System.Drawing.Size(230, 22);
+            this.txtRQty.Size = new System.Drawing.Size(130, 22);
             this.txtRQty.TabIndex = 9;
             // 
             // label20
@@ -335,9 +382,9 @@ namespace POS
             // 
             // txtBARCode
             // 
-            this.txtBARCode.Location = new System.Drawing.Point(262, 114);
+            this.txtBARCode.Location = new System.Drawing.Point(362, 114);
             this.txtBARCode.Name = "txtBARCode";
-            this.txtBARCode.Size = new System.Drawing.Size(230, 22);
+            this.txtBARCode.Size = new System.Drawing.Size(130, 22);
             this.txtBARCode.TabIndex = 10;
             // 
             // label7
@@ -354,51 +401,51 @@ namespace POS
             // 
             // txtEANCode
             // 
-            this.txtEANCode.Location = new System.Drawing.Point(512, 114);
+            this.txtEANCode.Location = new System.Drawing.Point(612, 114);
             this.txtEANCode.Name = "txtEANCode";
-            this.txtEANCode.Size = new System.Drawing.Size(230, 22);
+            this.txtEANCode.Size = new System.Drawing.Size(130, 22);
             this.txtEANCode.TabIndex = 11;
             // 
             // txtSCode
             // 
-            this.txtSCode.Location = new System.Drawing.Point(12, 142);
+            this.txtSCode.Location = new System.Drawing.Point(112, 142);
             this.txtSCode.Name = "txtSCode";
-            this.txtSCode.Size = new System.Drawing.Size(230, 22);
+            this.txtSCode.Size = new System.Drawing.Size(130, 22);
             this.txtSCode.TabIndex = 12;
             // 
             // txtDescription
             // 
-            this.txtDescription.Location = new System.Drawing.Point(262, 142);
+            this.txtDescription.Location = new System.Drawing.Point(362, 142);
             this.txtDescription.Name = "txtDescription";
-            this.txtDescription.Size = new System.Drawing.Size(230, 22);
+            this.txtDescription.Size = new System.Drawing.Size(130, 22);
             this.txtDescription.TabIndex = 13;
             // 
             // txtPCost
             // 
-            this.txtPCost.Location = new System.Drawing.Point(512, 142);
+            this.txtPCost.Location = new System.Drawing.Point(612, 142);
             this.txtPCost.Name = "txtPCost";
-            this.txtPCost.Size = new System.Drawing.Size(230, 22);
+            this.txtPCost.Size = new System.Drawing.Size(130, 22);
             this.txtPCost.TabIndex = 14;
             // 
             // txtMRP
             // 
-            this.txtMRP.Location = new System.Drawing.Point(12, 170);
+            this.txtMRP.Location = new System.Drawing.Point(112, 170);
             this.txtMRP.Name = "txtMRP";
-            this.txtMRP.Size = new System.Drawing.Size(230, 22);
+            this.txtMRP.Size = new System.Drawing.Size(130, 22);
             this.txtMRP.TabIndex = 15;
             // 
             // cmbUOM
             // 
-            this.cmbUOM.Location = new System.Drawing.Point(262, 170);
+            this.cmbUOM.Location = new System.Drawing.Point(362, 170);
             this.cmbUOM.Name = "cmbUOM";
-            this.cmbUOM.Size = new System.Drawing.Size(230, 22);
+            this.cmbUOM.Size = new System.Drawing.Size(130, 22);
             this.cmbUOM.TabIndex = 16;
             // 
             // cmbIGroup
             // 
-            this.cmbIGroup.Location = new System.Drawing.Point(512, 170);
+            this.cmbIGroup.Location = new System.Drawing.Point(612, 170);
             this.cmbIGroup.Name = "cmbIGroup";
-            this.cmbIGroup.Size = new System.Drawing.Size(230, 22);
+            this.cmbIGroup.Size = new System.Drawing.Size(130, 22);
             this.cmbIGroup.TabIndex = 17;
             // 
             // label15
@@ -467,23 +514,23 @@ namespace POS
             // 
             // txtPos2
             // 
-            this.txtPos2.Location = new System.Drawing.Point(12, 198);
+            this.txtPos2.Location = new System.Drawing.Point(112, 198);
             this.txtPos2.Name = "txtPos2";
-            this.txtPos2.Size = new System.Drawing.Size(230, 22);
+            this.txtPos2.Size = new System.Drawing.Size(130, 22);
             this.txtPos2.TabIndex = 18;
             // 
             // txtPos1
             // 
-            this.txtPos1.Location = new System.Drawing.Point(262, 198);
+            this.txtPos1.Location = new System.Drawing.Point(362, 198);
             this.txtPos1.Name = "txtPos1";
-            this.txtPos1.Size = new System.Drawing.Size(230, 22);
+            this.txtPos1.Size = new System.Drawing.Size(130, 22);
             this.txtPos1.TabIndex = 19;
             // 
             // txtOrderNo
             // 
-            this.txtOrderNo.Location = new System.Drawing.Point(512, 198);
+            this.txtOrderNo.Location = new System.Drawing.Point(612, 198);
             this.txtOrderNo.Name = "txtOrderNo";
-            this.txtOrderNo.Size = new System.Drawing.Size(230, 22);
+            this.txtOrderNo.Size = new System.Drawing.Size(130, 22);
             this.txtOrderNo.TabIndex = 20;
             // 
             // btnImage
@@ -552,9 +599,9 @@ namespace POS
             // 
             // txtNDays
             // 
-            this.txtNDays.Location = new System.Drawing.Point(12, 254);
+            this.txtNDays.Location = new System.Drawing.Point(112, 254);
             this.txtNDays.Name = "txtNDays";
-            this.txtNDays.Size = new System.Drawing.Size(230, 22);
+            this.txtNDays.Size = new System.Drawing.Size(130, 22);
             this.txtNDays.TabIndex = 25;
             // 
             // label11
@@ -565,9 +612,9 @@ namespace POS
             // 
             // cmbType
             // 
-            this.cmbType.Location = new System.Drawing.Point(262, 254);
+            this.cmbType.Location = new System.Drawing.Point(362, 254);
             this.cmbType.Name = "cmbType";
-            this.cmbType.Size = new System.Drawing.Size(230, 22);
+            this.cmbType.Size = new System.Drawing.Size(130, 22);
             this.cmbType.TabIndex = 26;
             // 
             // label21
@@ -646,9 +693,9 @@ namespace POS
             // 
             // dateMFG
             // 
-            this.dateMFG.Location = new System.Drawing.Point(542, 254);
+            this.dateMFG.Location = new System.Drawing.Point(642, 254);
             this.dateMFG.Name = "dateMFG";
-            this.dateMFG.Size = new System.Drawing.Size(230, 22);
+            this.dateMFG.Size = new System.Drawing.Size(130, 22);
             this.dateMFG.TabIndex = 29;
             this.dateMFG.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -660,16 +707,16 @@ namespace POS
             // 
             // cmbPurcTax
             // 
-            this.cmbPurcTax.Location = new System.Drawing.Point(12, 282);
+            this.cmbPurcTax.Location = new System.Drawing.Point(112, 282);
             this.cmbPurcTax.Name = "cmbPurcTax";
-            this.cmbPurcTax.Size = new System.Drawing.Size(230, 22);
+            this.cmbPurcTax.Size = new System.Drawing.Size(130, 22);
             this.cmbPurcTax.TabIndex = 30;
             // 
             // txtOpnBal
             // 
-            this.txtOpnBal.Location = new System.Drawing.Point(262, 282);
+            this.txtOpnBal.Location = new System.Drawing.Point(362, 282);
             this.txtOpnBal.Name = "txtOpnBal";
-            this.txtOpnBal.Size = new System.Drawing.Size(230, 22);
+            this.txtOpnBal.Size = new System.Drawing.Size(130, 22);
             this.txtOpnBal.TabIndex = 31;
             // 
             // label22
@@ -694,9 +741,9 @@ namespace POS
             // 
             // cmbBrand
             // 
-            this.cmbBrand.Location = new System.Drawing.Point(12, 310);
+            this.cmbBrand.Location = new System.Drawing.Point(112, 310);
             this.cmbBrand.Name = "cmbBrand";
-            this.cmbBrand.Size = new System.Drawing.Size(230, 22);
+            this.cmbBrand.Size = new System.Drawing.Size(130, 22);
             this.cmbBrand.TabIndex = 33;
             // 
             // pictureBox2
@@ -721,9 +768,9 @@ namespace POS
             // 
             // dateExpiry
             // 
-            this.dateExpiry.Location = new System.Drawing.Point(322, 310);
+            this.dateExpiry.Location = new System.Drawing.Point(422, 310);
             this.dateExpiry.Name = "dateExpiry";
-            this.dateExpiry.Size = new System.Drawing.Size(230, 22);
+            this.dateExpiry.Size = new System.Drawing.Size(130, 22);
             this.dateExpiry.TabIndex = 36;
             this.dateExpiry.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             // 
@@ -789,16 +836,16 @@ namespace POS
             // 
             // txtICode
             // 
-            this.txtICode.Location = new System.Drawing.Point(512, 366);
+            this.txtICode.Location = new System.Drawing.Point(612, 366);
             this.txtICode.Name = "txtICode";
-            this.txtICode.Size = new System.Drawing.Size(230, 22);
+            this.txtICode.Size = new System.Drawing.Size(130, 22);
             this.txtICode.TabIndex = 43;
             // 
             // cmbICategory
             // 
-            this.cmbICategory.Location = new System.Drawing.Point(12, 394);
+            this.cmbICategory.Location = new System.Drawing.Point(112, 394);
             this.cmbICategory.Name = "cmbICategory";
-            this.cmbICategory.Size = new System.Drawing.Size(230, 22);
+            this.cmbICategory.Size = new System.Drawing.Size(130, 22);
             this.cmbICategory.TabIndex = 44;
             // 
             // toolStripDropDownButton2
@@ -833,23 +880,23 @@ namespace POS
             // 
             // txtSecondRate
             // 
-            this.txtSecondRate.Location = new System.Drawing.Point(12, 422);
+            this.txtSecondRate.Location = new System.Drawing.Point(112, 422);
             this.txtSecondRate.Name = "txtSecondRate";
-            this.txtSecondRate.Size = new System.Drawing.Size(230, 22);
+            this.txtSecondRate.Size = new System.Drawing.Size(130, 22);
             this.txtSecondRate.TabIndex = 47;
             // 
             // cmbColor
             // 
-            this.cmbColor.Location = new System.Drawing.Point(262, 422);
+            this.cmbColor.Location = new System.Drawing.Point(362, 422);
             this.cmbColor.Name = "cmbColor";
-            this.cmbColor.Size = new System.Drawing.Size(230, 22);
+            this.cmbColor.Size = new System.Drawing.Size(130, 22);
             this.cmbColor.TabIndex = 48;
             // 
             // cmbSize
             // 
-            this.cmbSize.Location = new System.Drawing.Point(512, 422);
+            this.cmbSize.Location = new System.Drawing.Point(612, 422);
             this.cmbSize.Name = "cmbSize";
-            this.cmbSize.Size = new System.Drawing.Size(230, 22);
+            this.cmbSize.Size = new System.Drawing.Size(130, 22);
             this.cmbSize.TabIndex = 49;
             // 
             // lblColor
@@ -868,9 +915,9 @@ namespace POS
             // 
             // cmbDisc
             // 
-            this.cmbDisc.Location = new System.Drawing.Point(512, 450);
+            this.cmbDisc.Location = new System.Drawing.Point(612, 450);
             this.cmbDisc.Name = "cmbDisc";
-            this.cmbDisc.Size = new System.Drawing.Size(230, 22);
+            this.cmbDisc.Size = new System.Drawing.Size(130, 22);
             this.cmbDisc.TabIndex = 52;
             // 
             // label33
@@ -881,9 +928,9 @@ namespace POS
             // 
             // txtDisc
             // 
-            this.txtDisc.Location = new System.Drawing.Point(12, 478);
+            this.txtDisc.Location = new System.Drawing.Point(112, 478);
             this.txtDisc.Name = "txtDisc";
-            this.txtDisc.Size = new System.Drawing.Size(230, 22);
+            this.txtDisc.Size = new System.Drawing.Size(130, 22);
             this.txtDisc.TabIndex = 53;
             // 
             // label34
@@ -901,23 +948,23 @@ namespace POS
             // 
             // txtThirdRate
             // 
-            this.txtThirdRate.Location = new System.Drawing.Point(512, 478);
+            this.txtThirdRate.Location = new System.Drawing.Point(612, 478);
             this.txtThirdRate.Name = "txtThirdRate";
-            this.txtThirdRate.Size = new System.Drawing.Size(230, 22);
+            this.txtThirdRate.Size = new System.Drawing.Size(130, 22);
             this.txtThirdRate.TabIndex = 55;
             // 
             // txtAName
             // 
-            this.txtAName.Location = new System.Drawing.Point(12, 506);
+            this.txtAName.Location = new System.Drawing.Point(112, 506);
             this.txtAName.Name = "txtAName";
-            this.txtAName.Size = new System.Drawing.Size(230, 22);
+            this.txtAName.Size = new System.Drawing.Size(130, 22);
             this.txtAName.TabIndex = 56;
             // 
             // cmbDiscount
             // 
-            this.cmbDiscount.Location = new System.Drawing.Point(262, 506);
+            this.cmbDiscount.Location = new System.Drawing.Point(362, 506);
             this.cmbDiscount.Name = "cmbDiscount";
-            this.cmbDiscount.Size = new System.Drawing.Size(230, 22);
+            this.cmbDiscount.Size = new System.Drawing.Size(130, 22);
             this.cmbDiscount.TabIndex = 57;
             // 
             // label36
@@ -928,9 +975,9 @@ namespace POS
             // 
             // cmbITYPE
             // 
-            this.cmbITYPE.Location = new System.Drawing.Point(512, 506);
+            this.cmbITYPE.Location = new System.Drawing.Point(612, 506);
             this.cmbITYPE.Name = "cmbITYPE";
-            this.cmbITYPE.Size = new System.Drawing.Size(230, 22);
+            this.cmbITYPE.Size = new System.Drawing.Size(130, 22);
             this.cmbITYPE.TabIndex = 58;
             // 
             // label38
@@ -941,16 +988,16 @@ namespace POS
             // 
             // txtHSN
             // 
-            this.txtHSN.Location = new System.Drawing.Point(12, 534);
+            this.txtHSN.Location = new System.Drawing.Point(112, 534);
             this.txtHSN.Name = "txtHSN";
-            this.txtHSN.Size = new System.Drawing.Size(230, 22);
+            this.txtHSN.Size = new System.Drawing.Size(130, 22);
             this.txtHSN.TabIndex = 59;
             // 
             // cmbSTCODE
             // 
-            this.cmbSTCODE.Location = new System.Drawing.Point(262, 534);
+            this.cmbSTCODE.Location = new System.Drawing.Point(362, 534);
             this.cmbSTCODE.Name = "cmbSTCODE";
-            this.cmbSTCODE.Size = new System.Drawing.Size(230, 22);
+            this.cmbSTCODE.Size = new System.Drawing.Size(130, 22);
             this.cmbSTCODE.TabIndex = 60;
             // 
             // label41
@@ -975,16 +1022,16 @@ namespace POS
             // 
             // txtRate
             // 
-            this.txtRate.Location = new System.Drawing.Point(12, 562);
+            this.txtRate.Location = new System.Drawing.Point(112, 562);
             this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(230, 22);
+            this.txtRate.Size = new System.Drawing.Size(130, 22);
             this.txtRate.TabIndex = 62;
             // 
             // cmbPOS
             // 
-            this.cmbPOS.Location = new System.Drawing.Point(262, 562);
+            this.cmbPOS.Location = new System.Drawing.Point(362, 562);
             this.cmbPOS.Name = "cmbPOS";
-            this.cmbPOS.Size = new System.Drawing.Size(230, 22);
+            this.cmbPOS.Size = new System.Drawing.Size(130, 22);
             this.cmbPOS.TabIndex = 63;
             // 
             // label39
@@ -1027,9 +1074,9 @@ namespace POS
             // 
             // txtSUPPNAME
             // 
-            this.txtSUPPNAME.Location = new System.Drawing.Point(292, 590);
+            this.txtSUPPNAME.Location = new System.Drawing.Point(392, 590);
             this.txtSUPPNAME.Name = "txtSUPPNAME";
-            this.txtSUPPNAME.Size = new System.Drawing.Size(230, 22);
+            this.txtSUPPNAME.Size = new System.Drawing.Size(130, 22);
             this.txtSUPPNAME.TabIndex = 67;
             // 
             // label46
@@ -1040,9 +1087,9 @@ namespace POS
             // 
             // txtSUPPCODE
             // 
-            this.txtSUPPCODE.Location = new System.Drawing.Point(542, 590);
+            this.txtSUPPCODE.Location = new System.Drawing.Point(642, 590);
             this.txtSUPPCODE.Name = "txtSUPPCODE";
-            this.txtSUPPCODE.Size = new System.Drawing.Size(230, 22);
+            this.txtSUPPCODE.Size = new System.Drawing.Size(130, 22);
             this.txtSUPPCODE.TabIndex = 68;
             // 
             // label45
@@ -1075,9 +1122,9 @@ namespace POS
             // 
             // txtMRD
             // 
-            this.txtMRD.Location = new System.Drawing.Point(512, 618);
+            this.txtMRD.Location = new System.Drawing.Point(612, 618);
             this.txtMRD.Name = "txtMRD";
-            this.txtMRD.Size = new System.Drawing.Size(230, 22);
+            this.txtMRD.Size = new System.Drawing.Size(130, 22);
             this.txtMRD.TabIndex = 71;
             // 
             // label48
@@ -1088,23 +1135,23 @@ namespace POS
             // 
             // txtLPCost
             // 
-            this.txtLPCost.Location = new System.Drawing.Point(12, 646);
+            this.txtLPCost.Location = new System.Drawing.Point(112, 646);
             this.txtLPCost.Name = "txtLPCost";
-            this.txtLPCost.Size = new System.Drawing.Size(230, 22);
+            this.txtLPCost.Size = new System.Drawing.Size(130, 22);
             this.txtLPCost.TabIndex = 72;
             // 
             // cmbPurDisc
             // 
-            this.cmbPurDisc.Location = new System.Drawing.Point(262, 646);
+            this.cmbPurDisc.Location = new System.Drawing.Point(362, 646);
             this.cmbPurDisc.Name = "cmbPurDisc";
-            this.cmbPurDisc.Size = new System.Drawing.Size(230, 22);
+            this.cmbPurDisc.Size = new System.Drawing.Size(130, 22);
             this.cmbPurDisc.TabIndex = 73;
             // 
             // txtPMRD
             // 
-            this.txtPMRD.Location = new System.Drawing.Point(512, 646);
+            this.txtPMRD.Location = new System.Drawing.Point(612, 646);
             this.txtPMRD.Name = "txtPMRD";
-            this.txtPMRD.Size = new System.Drawing.Size(230, 22);
+            this.txtPMRD.Size = new System.Drawing.Size(130, 22);
             this.txtPMRD.TabIndex = 74;
             // 
             // label58
@@ -1155,9 +1202,9 @@ namespace POS
             // 
             // txtMANUFACT
             // 
-            this.txtMANUFACT.Location = new System.Drawing.Point(12, 674);
+            this.txtMANUFACT.Location = new System.Drawing.Point(112, 674);
             this.txtMANUFACT.Name = "txtMANUFACT";
-            this.txtMANUFACT.Size = new System.Drawing.Size(230, 22);
+            this.txtMANUFACT.Size = new System.Drawing.Size(130, 22);
             this.txtMANUFACT.TabIndex = 75;
             // 
             // label44
@@ -1220,9 +1267,9 @@ namespace POS
             // 
             // txtCESS
             // 
-            this.txtCESS.Location = new System.Drawing.Point(262, 674);
+            this.txtCESS.Location = new System.Drawing.Point(362, 674);
             this.txtCESS.Name = "txtCESS";
-            this.txtCESS.Size = new System.Drawing.Size(230, 22);
+            this.txtCESS.Size = new System.Drawing.Size(130, 22);
             this.txtCESS.TabIndex = 76;
             // 
             // label43
@@ -1361,9 +1408,9 @@ namespace POS
             // 
             // cmbRackLocation
             // 
-            this.cmbRackLocation.Location = new System.Drawing.Point(512, 702);
+            this.cmbRackLocation.Location = new System.Drawing.Point(612, 702);
             this.cmbRackLocation.Name = "cmbRackLocation";
-            this.cmbRackLocation.Size = new System.Drawing.Size(230, 22);
+            this.cmbRackLocation.Size = new System.Drawing.Size(130, 22);
             this.cmbRackLocation.TabIndex = 81;
             // 
             // panel1
@@ -1508,6 +1555,335 @@ namespace POS
             this.btnTEMPMRP.Click += new System.EventHandler(this.btnTEMPMRP_Click);
             this.btnRemoveImage.Click += new System.EventHandler(this.btnRemoveImage_Click);
             // 
+            // captionTb
+            // 
+            this.captionTb.Location = new System.Drawing.Point(12, 33);
+            this.captionTb.Name = "captionTb";
+            this.captionTb.Size = new System.Drawing.Size(98, 16);
+            this.captionTb.Text = "Tb";
+            // 
+            // captionTxtMaxLevel
+            // 
+            this.captionTxtMaxLevel.Location = new System.Drawing.Point(12, 89);
+            this.captionTxtMaxLevel.Name = "captionTxtMaxLevel";
+            this.captionTxtMaxLevel.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMaxLevel.Text = "Max Level";
+            // 
+            // captionTxtRLevel
+            // 
+            this.captionTxtRLevel.Location = new System.Drawing.Point(262, 89);
+            this.captionTxtRLevel.Name = "captionTxtRLevel";
+            this.captionTxtRLevel.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtRLevel.Text = "R Level";
+            // 
+            // captionTxtMinLevel
+            // 
+            this.captionTxtMinLevel.Location = new System.Drawing.Point(512, 89);
+            this.captionTxtMinLevel.Name = "captionTxtMinLevel";
+            this.captionTxtMinLevel.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMinLevel.Text = "Min Level";
+            // 
+            // captionTxtRQty
+            // 
+            this.captionTxtRQty.Location = new System.Drawing.Point(12, 117);
+            this.captionTxtRQty.Name = "captionTxtRQty";
+            this.captionTxtRQty.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtRQty.Text = "R Qty";
+            // 
+            // captionTxtBARCode
+            // 
+            this.captionTxtBARCode.Location = new System.Drawing.Point(262, 117);
+            this.captionTxtBARCode.Name = "captionTxtBARCode";
+            this.captionTxtBARCode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtBARCode.Text = "BAR Code";
+            // 
+            // captionTxtEANCode
+            // 
+            this.captionTxtEANCode.Location = new System.Drawing.Point(512, 117);
+            this.captionTxtEANCode.Name = "captionTxtEANCode";
+            this.captionTxtEANCode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtEANCode.Text = "EAN Code";
+            // 
+            // captionTxtSCode
+            // 
+            this.captionTxtSCode.Location = new System.Drawing.Point(12, 145);
+            this.captionTxtSCode.Name = "captionTxtSCode";
+            this.captionTxtSCode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSCode.Text = "S Code";
+            // 
+            // captionTxtDescription
+            // 
+            this.captionTxtDescription.Location = new System.Drawing.Point(262, 145);
+            this.captionTxtDescription.Name = "captionTxtDescription";
+            this.captionTxtDescription.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtDescription.Text = "Description";
+            // 
+            // captionTxtPCost
+            // 
+            this.captionTxtPCost.Location = new System.Drawing.Point(512, 145);
+            this.captionTxtPCost.Name = "captionTxtPCost";
+            this.captionTxtPCost.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPCost.Text = "P Cost";
+            // 
+            // captionTxtMRP
+            // 
+            this.captionTxtMRP.Location = new System.Drawing.Point(12, 173);
+            this.captionTxtMRP.Name = "captionTxtMRP";
+            this.captionTxtMRP.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMRP.Text = "MRP";
+            // 
+            // captionCmbUOM
+            // 
+            this.captionCmbUOM.Location = new System.Drawing.Point(262, 173);
+            this.captionCmbUOM.Name = "captionCmbUOM";
+            this.captionCmbUOM.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbUOM.Text = "UOM";
+            // 
+            // captionCmbIGroup
+            // 
+            this.captionCmbIGroup.Location = new System.Drawing.Point(512, 173);
+            this.captionCmbIGroup.Name = "captionCmbIGroup";
+            this.captionCmbIGroup.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbIGroup.Text = "I Group";
+            // 
+            // captionTxtPos2
+            // 
+            this.captionTxtPos2.Location = new System.Drawing.Point(12, 201);
+            this.captionTxtPos2.Name = "captionTxtPos2";
+            this.captionTxtPos2.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPos2.Text = "Pos2";
+            // 
+            // captionTxtPos1
+            // 
+            this.captionTxtPos1.Location = new System.Drawing.Point(262, 201);
+            this.captionTxtPos1.Name = "captionTxtPos1";
+            this.captionTxtPos1.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPos1.Text = "Pos1";
+            // 
+            // captionTxtOrderNo
+            // 
+            this.captionTxtOrderNo.Location = new System.Drawing.Point(512, 201);
+            this.captionTxtOrderNo.Name = "captionTxtOrderNo";
+            this.captionTxtOrderNo.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtOrderNo.Text = "Order No";
+            // 
+            // captionTxtNDays
+            // 
+            this.captionTxtNDays.Location = new System.Drawing.Point(12, 257);
+            this.captionTxtNDays.Name = "captionTxtNDays";
+            this.captionTxtNDays.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtNDays.Text = "N Days";
+            // 
+            // captionCmbType
+            // 
+            this.captionCmbType.Location = new System.Drawing.Point(262, 257);
+            this.captionCmbType.Name = "captionCmbType";
+            this.captionCmbType.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbType.Text = "Type";
+            // 
+            // captionDateMFG
+            // 
+            this.captionDateMFG.Location = new System.Drawing.Point(542, 257);
+            this.captionDateMFG.Name = "captionDateMFG";
+            this.captionDateMFG.Size = new System.Drawing.Size(98, 16);
+            this.captionDateMFG.Text = "MFG";
+            // 
+            // captionCmbPurcTax
+            // 
+            this.captionCmbPurcTax.Location = new System.Drawing.Point(12, 285);
+            this.captionCmbPurcTax.Name = "captionCmbPurcTax";
+            this.captionCmbPurcTax.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbPurcTax.Text = "Purc Tax";
+            // 
+            // captionTxtOpnBal
+            // 
+            this.captionTxtOpnBal.Location = new System.Drawing.Point(262, 285);
+            this.captionTxtOpnBal.Name = "captionTxtOpnBal";
+            this.captionTxtOpnBal.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtOpnBal.Text = "Opn Bal";
+            // 
+            // captionCmbBrand
+            // 
+            this.captionCmbBrand.Location = new System.Drawing.Point(12, 313);
+            this.captionCmbBrand.Name = "captionCmbBrand";
+            this.captionCmbBrand.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbBrand.Text = "Brand";
+            // 
+            // captionDateExpiry
+            // 
+            this.captionDateExpiry.Location = new System.Drawing.Point(322, 313);
+            this.captionDateExpiry.Name = "captionDateExpiry";
+            this.captionDateExpiry.Size = new System.Drawing.Size(98, 16);
+            this.captionDateExpiry.Text = "Expiry";
+            // 
+            // captionTxtICode
+            // 
+            this.captionTxtICode.Location = new System.Drawing.Point(512, 369);
+            this.captionTxtICode.Name = "captionTxtICode";
+            this.captionTxtICode.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtICode.Text = "I Code";
+            // 
+            // captionCmbICategory
+            // 
+            this.captionCmbICategory.Location = new System.Drawing.Point(12, 397);
+            this.captionCmbICategory.Name = "captionCmbICategory";
+            this.captionCmbICategory.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbICategory.Text = "I Category";
+            // 
+            // captionTxtSecondRate
+            // 
+            this.captionTxtSecondRate.Location = new System.Drawing.Point(12, 425);
+            this.captionTxtSecondRate.Name = "captionTxtSecondRate";
+            this.captionTxtSecondRate.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSecondRate.Text = "Second Rate";
+            // 
+            // captionCmbColor
+            // 
+            this.captionCmbColor.Location = new System.Drawing.Point(262, 425);
+            this.captionCmbColor.Name = "captionCmbColor";
+            this.captionCmbColor.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbColor.Text = "Color";
+            // 
+            // captionCmbSize
+            // 
+            this.captionCmbSize.Location = new System.Drawing.Point(512, 425);
+            this.captionCmbSize.Name = "captionCmbSize";
+            this.captionCmbSize.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbSize.Text = "Size";
+            // 
+            // captionCmbDisc
+            // 
+            this.captionCmbDisc.Location = new System.Drawing.Point(512, 453);
+            this.captionCmbDisc.Name = "captionCmbDisc";
+            this.captionCmbDisc.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbDisc.Text = "Disc";
+            // 
+            // captionTxtDisc
+            // 
+            this.captionTxtDisc.Location = new System.Drawing.Point(12, 481);
+            this.captionTxtDisc.Name = "captionTxtDisc";
+            this.captionTxtDisc.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtDisc.Text = "Disc";
+            // 
+            // captionTxtThirdRate
+            // 
+            this.captionTxtThirdRate.Location = new System.Drawing.Point(512, 481);
+            this.captionTxtThirdRate.Name = "captionTxtThirdRate";
+            this.captionTxtThirdRate.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtThirdRate.Text = "Third Rate";
+            // 
+            // captionTxtAName
+            // 
+            this.captionTxtAName.Location = new System.Drawing.Point(12, 509);
+            this.captionTxtAName.Name = "captionTxtAName";
+            this.captionTxtAName.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtAName.Text = "A Name";
+            // 
+            // captionCmbDiscount
+            // 
+            this.captionCmbDiscount.Location = new System.Drawing.Point(262, 509);
+            this.captionCmbDiscount.Name = "captionCmbDiscount";
+            this.captionCmbDiscount.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbDiscount.Text = "Discount";
+            // 
+            // captionCmbITYPE
+            // 
+            this.captionCmbITYPE.Location = new System.Drawing.Point(512, 509);
+            this.captionCmbITYPE.Name = "captionCmbITYPE";
+            this.captionCmbITYPE.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbITYPE.Text = "ITYPE";
+            // 
+            // captionTxtHSN
+            // 
+            this.captionTxtHSN.Location = new System.Drawing.Point(12, 537);
+            this.captionTxtHSN.Name = "captionTxtHSN";
+            this.captionTxtHSN.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtHSN.Text = "HSN";
+            // 
+            // captionCmbSTCODE
+            // 
+            this.captionCmbSTCODE.Location = new System.Drawing.Point(262, 537);
+            this.captionCmbSTCODE.Name = "captionCmbSTCODE";
+            this.captionCmbSTCODE.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbSTCODE.Text = "STCODE";
+            // 
+            // captionTxtRate
+            // 
+            this.captionTxtRate.Location = new System.Drawing.Point(12, 565);
+            this.captionTxtRate.Name = "captionTxtRate";
+            this.captionTxtRate.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtRate.Text = "Rate";
+            // 
+            // captionCmbPOS
+            // 
+            this.captionCmbPOS.Location = new System.Drawing.Point(262, 565);
+            this.captionCmbPOS.Name = "captionCmbPOS";
+            this.captionCmbPOS.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbPOS.Text = "POS";
+            // 
+            // captionTxtSUPPNAME
+            // 
+            this.captionTxtSUPPNAME.Location = new System.Drawing.Point(292, 593);
+            this.captionTxtSUPPNAME.Name = "captionTxtSUPPNAME";
+            this.captionTxtSUPPNAME.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSUPPNAME.Text = "Supplier NAME";
+            // 
+            // captionTxtSUPPCODE
+            // 
+            this.captionTxtSUPPCODE.Location = new System.Drawing.Point(542, 593);
+            this.captionTxtSUPPCODE.Name = "captionTxtSUPPCODE";
+            this.captionTxtSUPPCODE.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtSUPPCODE.Text = "Supplier CODE";
+            // 
+            // captionTxtMRD
+            // 
+            this.captionTxtMRD.Location = new System.Drawing.Point(512, 621);
+            this.captionTxtMRD.Name = "captionTxtMRD";
+            this.captionTxtMRD.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMRD.Text = "MRD";
+            // 
+            // captionTxtLPCost
+            // 
+            this.captionTxtLPCost.Location = new System.Drawing.Point(12, 649);
+            this.captionTxtLPCost.Name = "captionTxtLPCost";
+            this.captionTxtLPCost.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtLPCost.Text = "LP Cost";
+            // 
+            // captionCmbPurDisc
+            // 
+            this.captionCmbPurDisc.Location = new System.Drawing.Point(262, 649);
+            this.captionCmbPurDisc.Name = "captionCmbPurDisc";
+            this.captionCmbPurDisc.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbPurDisc.Text = "Pur Disc";
+            // 
+            // captionTxtPMRD
+            // 
+            this.captionTxtPMRD.Location = new System.Drawing.Point(512, 649);
+            this.captionTxtPMRD.Name = "captionTxtPMRD";
+            this.captionTxtPMRD.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtPMRD.Text = "PMRD";
+            // 
+            // captionTxtMANUFACT
+            // 
+            this.captionTxtMANUFACT.Location = new System.Drawing.Point(12, 677);
+            this.captionTxtMANUFACT.Name = "captionTxtMANUFACT";
+            this.captionTxtMANUFACT.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtMANUFACT.Text = "MANUFACT";
+            // 
+            // captionTxtCESS
+            // 
+            this.captionTxtCESS.Location = new System.Drawing.Point(262, 677);
+            this.captionTxtCESS.Name = "captionTxtCESS";
+            this.captionTxtCESS.Size = new System.Drawing.Size(98, 16);
+            this.captionTxtCESS.Text = "CESS";
+            // 
+            // captionCmbRackLocation
+            // 
+            this.captionCmbRackLocation.Location = new System.Drawing.Point(512, 705);
+            this.captionCmbRackLocation.Name = "captionCmbRackLocation";
+            this.captionCmbRackLocation.Size = new System.Drawing.Size(98, 16);
+            this.captionCmbRackLocation.Text = "Rack Location";
+            // 
             // ItemMaster
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -1515,6 +1891,53 @@ namespace POS
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(1000, 720);
+            this.Controls.Add(this.captionTb);
+            this.Controls.Add(this.captionTxtMaxLevel);
+            this.Controls.Add(this.captionTxtRLevel);
+            this.Controls.Add(this.captionTxtMinLevel);
+            this.Controls.Add(this.captionTxtRQty);
+            this.Controls.Add(this.captionTxtBARCode);
+            this.Controls.Add(this.captionTxtEANCode);
+            this.Controls.Add(this.captionTxtSCode);
+            this.Controls.Add(this.captionTxtDescription);
+            this.Controls.Add(this.captionTxtPCost);
+            this.Controls.Add(this.captionTxtMRP);
+            this.Controls.Add(this.captionCmbUOM);
+            this.Controls.Add(this.captionCmbIGroup);
+            this.Controls.Add(this.captionTxtPos2);
+            this.Controls.Add(this.captionTxtPos1);
+            this.Controls.Add(this.captionTxtOrderNo);
+            this.Controls.Add(this.captionTxtNDays);
+            this.Controls.Add(this.captionCmbType);
+            this.Controls.Add(this.captionDateMFG);
+            this.Controls.Add(this.captionCmbPurcTax);
+            this.Controls.Add(this.captionTxtOpnBal);
+            this.Controls.Add(this.captionCmbBrand);
+            this.Controls.Add(this.captionDateExpiry);
+            this.Controls.Add(this.captionTxtICode);
+            this.Controls.Add(this.captionCmbICategory);
+            this.Controls.Add(this.captionTxtSecondRate);
+            this.Controls.Add(this.captionCmbColor);
+            this.Controls.Add(this.captionCmbSize);
+            this.Controls.Add(this.captionCmbDisc);
+            this.Controls.Add(this.captionTxtDisc);
+            this.Controls.Add(this.captionTxtThirdRate);
+            this.Controls.Add(this.captionTxtAName);
+            this.Controls.Add(this.captionCmbDiscount);
+            this.Controls.Add(this.captionCmbITYPE);
+            this.Controls.Add(this.captionTxtHSN);
+            this.Controls.Add(this.captionCmbSTCODE);
+            this.Controls.Add(this.captionTxtRate);
+            this.Controls.Add(this.captionCmbPOS);
+            this.Controls.Add(this.captionTxtSUPPNAME);
+            this.Controls.Add(this.captionTxtSUPPCODE);
+            this.Controls.Add(this.captionTxtMRD);
+            this.Controls.Add(this.captionTxtLPCost);
+            this.Controls.Add(this.captionCmbPurDisc);
+            this.Controls.Add(this.captionTxtPMRD);
+            this.Controls.Add(this.captionTxtMANUFACT);
+            this.Controls.Add(this.captionTxtCESS);
+            this.Controls.Add(this.captionCmbRackLocation);
             this.Controls.Add(this.dgvBarcode);
             this.Controls.Add(this.dgvMRP);
             this.Controls.Add(this.dgvITEMLIST);
@@ -1625,5 +2048,53 @@ namespace POS
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label captionTb;
+        private System.Windows.Forms.Label captionTxtMaxLevel;
+        private System.Windows.Forms.Label captionTxtRLevel;
+        private System.Windows.Forms.Label captionTxtMinLevel;
+        private System.Windows.Forms.Label captionTxtRQty;
+        private System.Windows.Forms.Label captionTxtBARCode;
+        private System.Windows.Forms.Label captionTxtEANCode;
+        private System.Windows.Forms.Label captionTxtSCode;
+        private System.Windows.Forms.Label captionTxtDescription;
+        private System.Windows.Forms.Label captionTxtPCost;
+        private System.Windows.Forms.Label captionTxtMRP;
+        private System.Windows.Forms.Label captionCmbUOM;
+        private System.Windows.Forms.Label captionCmbIGroup;
+        private System.Windows.Forms.Label captionTxtPos2;
+        private System.Windows.Forms.Label captionTxtPos1;
+        private System.Windows.Forms.Label captionTxtOrderNo;
+        private System.Windows.Forms.Label captionTxtNDays;
+        private System.Windows.Forms.Label captionCmbType;
+        private System.Windows.Forms.Label captionDateMFG;
+        private System.Windows.Forms.Label captionCmbPurcTax;
+        private System.Windows.Forms.Label captionTxtOpnBal;
+        private System.Windows.Forms.Label captionCmbBrand;
+        private System.Windows.Forms.Label captionDateExpiry;
+        private System.Windows.Forms.Label captionTxtICode;
+        private System.Windows.Forms.Label captionCmbICategory;
+        private System.Windows.Forms.Label captionTxtSecondRate;
+        private System.Windows.Forms.Label captionCmbColor;
+        private System.Windows.Forms.Label captionCmbSize;
+        private System.Windows.Forms.Label captionCmbDisc;
+        private System.Windows.Forms.Label captionTxtDisc;
+        private System.Windows.Forms.Label captionTxtThirdRate;
+        private System.Windows.Forms.Label captionTxtAName;
+        private System.Windows.Forms.Label captionCmbDiscount;
+        private System.Windows.Forms.Label captionCmbITYPE;
+        private System.Windows.Forms.Label captionTxtHSN;
+        private System.Windows.Forms.Label captionCmbSTCODE;
+        private System.Windows.Forms.Label captionTxtRate;
+        private System.Windows.Forms.Label captionCmbPOS;
+        private System.Windows.Forms.Label captionTxtSUPPNAME;
+        private System.Windows.Forms.Label captionTxtSUPPCODE;
+        private System.Windows.Forms.Label captionTxtMRD;
+        private System.Windows.Forms.Label captionTxtLPCost;
+        private System.Windows.Forms.Label captionCmbPurDisc;
+        private System.Windows.Forms.Label captionTxtPMRD;
+        private System.Windows.Forms.Label captionTxtMANUFACT;
+        private System.Windows.Forms.Label captionTxtCESS;
+        private System.Windows.Forms.Label captionCmbRackLocation;
     }
 }
