@@ -23,12 +23,13 @@ namespace POS.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
-                host = new Form { ShowInTaskbar = false, Opacity = 0, Size = new System.Drawing.Size(1, 1) };
-                host.Load += (s, e) => ready.Set();
+                host = new Form();
+                IntPtr handle = host.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => CloseMessageBoxes();
                 timer.Start();
-                Application.Run(host);
+                ready.Set();
+                Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
