@@ -18,7 +18,19 @@ namespace POS.Tests
         static readonly List<string> messages = new List<string>();
         public static DialogResult? Answer;
 
-        static Ui()
+        static readonly object gate = new object();
+
+        /// <summary>Starts the UI thread on first use (not in a static constructor: the thread reads this class's fields).</summary>
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (host != null) return;
+                Begin();
+            }
+        }
+
+        static void Begin()
         {
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
@@ -53,6 +65,7 @@ namespace POS.Tests
         /// <summary>Runs the action on the UI thread and lets the loop settle afterwards.</summary>
         public static T Run<T>(Func<T> action)
         {
+            Start();
             T result = default(T);
             Exception error = null;
             host.Invoke((MethodInvoker)(() =>
