@@ -206,6 +206,7 @@ sealed class TdsConnection
         {
             Console.Error.WriteLine("open " + CurrentDatabase + ": " + e.Message);
             resp.Error(4060, 11, $"Cannot open database \"{CurrentDatabase}\" requested by the login. The login failed.", "");
+            resp.Error(18456, 14, $"Login failed for user '{user}'.", "");
             resp.Done(0xFD, TdsWriter.DoneError, 0, 0);
             SendPackets(4, resp.ToArray(), null);
             return false;
