@@ -111,7 +111,7 @@ sealed partial class EngineSession
                     if (plan.Ident is (string t, string c) && n > 0)
                     {
                         using var cmd = Conn().CreateCommand();
-                        cmd.CommandText = $"SELECT {SqlGen.Q(c)} FROM {(t.StartsWith('#') ? "temp." : "")}{SqlGen.Q(t)} WHERE rowid = last_insert_rowid()";
+                        cmd.CommandText = $"SELECT {SqlGen.Q(c)} FROM {(t.StartsWith('#') || t.StartsWith('@') ? "temp." : "")}{SqlGen.Q(t)} WHERE rowid = last_insert_rowid()";
                         var id = cmd.ExecuteScalar();
                         LastIdentity = id == null || id is DBNull ? LastIdentity : Convert.ToDecimal(id);
                     }

@@ -140,13 +140,27 @@ sealed class SqlGen
     {
         string name = o.BaseIdentifier.Value;
         string? dbn = o.DatabaseIdentifier?.Value;
-        if (name.StartsWith('#')) return ($"temp.{Q(name)}", "temp", name);
+        if (name.StartsWith("#@")) name = name[1..];
+        if (name.StartsWith('#') || name.StartsWith('@')) return ($"temp.{Q(name)}", "temp", name);
         if (dbn != null && !Eq(dbn, s.Database))
         {
             s.Attach(dbn);
             return ($"{Q(dbn)}.{Q(name)}", dbn, name);
         }
         return (Q(name), null, name);
+    }
+
+    /// <summary>The target of INSERT/UPDATE/DELETE: a table or a table variable.</summary>
+    NamedTableReference Target(TableReference t)
+    {
+        if (t is NamedTableReference n) return n;
+        if (t is VariableTableReference v)
+        {
+            var o = new SchemaObjectName();
+            o.Identifiers.Add(new Identifier { Value = "#@" + v.Variable.Name.TrimStart('@') });
+            return new NamedTableReference { SchemaObject = o, Alias = v.Alias };
+        }
+        throw NotSupported(t);
     }
 
     TableInfo Info(SchemaObjectName o, out string sql)
@@ -567,7 +581,7 @@ sealed class SqlGen
     string PartName(ScalarExpression e) => e switch
     {
         ColumnReferenceExpression c => c.MultiPartIdentifier.Identifiers.Last().Value,
-        StringLiteral l => l.Value,
+        Literal l => l.Value,
         _ => throw NotSupported(e)
     };
 
@@ -838,7 +852,7 @@ sealed class SqlGen
     {
         Ctes(st.WithCtesAndXmlNamespaces, out string with);
         var spec = st.InsertSpecification;
-        if (spec.Target is not NamedTableReference target) throw NotSupported(spec.Target);
+        var target = Target(spec.Target);
         var info = Info(target.SchemaObject, out string q);
         List<Col> cols = spec.Columns.Count > 0
             ? spec.Columns.Select(c => info.Find(c.MultiPartIdentifier.Identifiers.Last().Value) ?? throw Err($"Invalid column name '{c.MultiPartIdentifier.Identifiers.Last().Value}'.", 207)).ToList()
@@ -886,9 +900,8 @@ sealed class SqlGen
     }
 
     /// <summary>The FROM of an UPDATE/DELETE: the target joined to its row in the FROM by rowid.</summary>
-    (string From, string TargetAlias, Scope Sc) DmlFrom(TableReference target, FromClause from, out TableInfo info, out string q)
+    (string From, string TargetAlias, Scope Sc) DmlFrom(NamedTableReference nt, FromClause from, out TableInfo info, out string q)
     {
-        if (target is not NamedTableReference nt) throw NotSupported(target);
         var sc = new Scope();
         string f = string.Join(", ", from.TableReferences.Select(t => TRef(t, sc)));
         string tn = nt.SchemaObject.BaseIdentifier.Value;
@@ -909,7 +922,7 @@ sealed class SqlGen
     {
         Ctes(st.WithCtesAndXmlNamespaces, out string with);
         var u = st.UpdateSpecification;
-        if (u.Target is not NamedTableReference nt) throw NotSupported(u.Target);
+        var nt = Target(u.Target);
         TableInfo info; string q; Scope sc; string? from = null, alias;
         if (u.FromClause != null) (from, alias, sc) = DmlFrom(nt, u.FromClause, out info, out q);
         else
@@ -959,7 +972,7 @@ sealed class SqlGen
     {
         Ctes(st.WithCtesAndXmlNamespaces, out string with);
         var d = st.DeleteSpecification;
-        if (d.Target is not NamedTableReference nt) throw NotSupported(d.Target);
+        var nt = Target(d.Target);
         if (d.FromClause != null || d.TopRowFilter != null)
         {
             TableInfo info; string q, alias; Scope sc; string from;
