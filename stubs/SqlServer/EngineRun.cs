@@ -118,7 +118,13 @@ sealed partial class EngineSession
                     Count(n, ctx);
                     return Flow.Next;
                 }
-            case UpdateStatement upd: { var plan = Translate(ctx, g => g.Update(upd)); Count(NonQuery(plan.Sql, plan, ctx), ctx); return Flow.Next; }
+            case UpdateStatement upd:
+                {
+                    var plan = Translate(ctx, g => g.Update(upd));
+                    if (plan.Assign != null) { AssignFromQuery(plan, ctx); Count(RowCount, ctx); }
+                    else Count(NonQuery(plan.Sql, plan, ctx), ctx);
+                    return Flow.Next;
+                }
             case DeleteStatement del: { var plan = Translate(ctx, g => g.Delete(del)); Count(NonQuery(plan.Sql, plan, ctx), ctx); return Flow.Next; }
             case CreateTableStatement ct:
                 {
@@ -429,7 +435,11 @@ sealed partial class EngineSession
                     : vals.All(x => x is byte[]) ? new TT(SqlType.VarBinary, -1) : TT.NVarMax;
                 foreach (var row in rows) row[i] = Conv.To(row[i], t, null);
             }
-            set.Columns.Add(t.Info(outs[i].Name));
+            var info = t.Info(outs[i].Name);
+            // a value longer than the declared length (e.g. an expression typed 4000) goes out as (max)
+            if (info.MaxLength > 0 && rows.Any(x => x[i] is string str && str.Length > info.MaxLength || x[i] is byte[] bin && bin.Length > info.MaxLength))
+                info.MaxLength = -1;
+            set.Columns.Add(info);
         }
         return set;
     }

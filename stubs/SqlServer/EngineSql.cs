@@ -933,9 +933,28 @@ sealed class SqlGen
             sc.Tables.Add(FromInfo(alias, info));
         }
         var sets = new List<string>();
+        var returning = new List<string>();
         foreach (var sclause in u.SetClauses)
         {
-            if (sclause is not AssignmentSetClause a || a.Column == null) throw NotSupported(sclause);
+            if (sclause is not AssignmentSetClause a) throw NotSupported(sclause);
+            if (a.Variable != null)
+            {
+                // SET @v = column = expression / SET @v = expression: the value comes back through RETURNING
+                plan.Assign ??= new();
+                plan.Outs ??= new();
+                plan.Assign.Add((a.Variable.Name, a.AssignmentKind));
+                if (a.Column == null)
+                {
+                    var ve = X(a.NewValue, sc);
+                    returning.Add(ve.S);
+                    plan.Outs.Add(new SCol(a.Variable.Name, ve.T));
+                    continue;
+                }
+                var vc = info.Find(a.Column.MultiPartIdentifier.Identifiers.Last().Value) ?? throw Err($"Invalid column name '{a.Column.MultiPartIdentifier.Identifiers.Last().Value}'.", 207);
+                returning.Add(Q(vc.Name));
+                plan.Outs.Add(new SCol(a.Variable.Name, vc.Type));
+            }
+            if (a.Column == null) continue;
             string cn = a.Column.MultiPartIdentifier.Identifiers.Last().Value;
             var col = info.Find(cn) ?? throw Err($"Invalid column name '{cn}'.", 207);
             if (col.Type.Identity) throw Err($"Cannot update identity column '{col.Name}'.", 8102);
@@ -959,6 +978,11 @@ sealed class SqlGen
         else if (top != "")
             plan.Sql = $"{with}UPDATE {q} AS {Q(alias)} SET {string.Join(", ", sets)} WHERE rowid IN (SELECT rowid FROM {q} AS {Q(alias)}{(where != "" ? " WHERE " + where : "")}{top})";
         else plan.Sql = $"{with}UPDATE {q} AS {Q(alias)} SET {string.Join(", ", sets)}{(where != "" ? " WHERE " + where : "")}";
+        if (returning.Count > 0)
+        {
+            if (sets.Count == 0) throw Err("The stand-in needs a column assignment in an UPDATE that sets variables.");
+            plan.Sql += " RETURNING " + string.Join(", ", returning);
+        }
     }
 
     static string AssignOp(AssignmentKind k) => k switch
