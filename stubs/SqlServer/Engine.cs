@@ -120,7 +120,8 @@ sealed partial class EngineSession : ISession
     internal bool NoCount;
     internal object? LastIdentity;
     internal long RowCount;
-    internal (int Number, string Message)? LastError;
+    internal (int Number, string Message)? LastError;   // the error a CATCH block sees
+    internal int ErrorNow;                               // @@ERROR: the last statement's error number
     bool disposed;
 
     public EngineSession(Engine engine, string database)

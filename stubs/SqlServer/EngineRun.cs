@@ -76,7 +76,12 @@ sealed partial class EngineSession
 
     Flow Exec(TSqlStatement st, Ctx ctx, string text)
     {
-        try { return ExecInner(st, ctx, text); }
+        try
+        {
+            var f = ExecInner(st, ctx, text);
+            if (st is not (IfStatement or WhileStatement or BeginEndBlockStatement or TryCatchStatement)) ErrorNow = 0;
+            return f;
+        }
         catch (SqlErrorException e) { LastError = (e.Number, e.Message); throw; }
         catch (SqliteException e) { var m = Map(e); LastError = (m.Number, m.Message); throw m; }
     }
@@ -277,6 +282,7 @@ sealed partial class EngineSession
                 catch (SqlErrorException e)
                 {
                     LastError = (e.Number, e.Message);
+                    ErrorNow = e.Number;
                     return ExecList(tc.CatchStatements.Statements, ctx, text);
                 }
             case BeginTransactionStatement: BeginTransaction(); return Flow.Next;
@@ -385,7 +391,7 @@ sealed partial class EngineSession
                 object? v = p switch
                 {
                     "@__rowcount" => RowCount, "@__identity" => LastIdentity, "@__trancount" => (long)TranCount,
-                    "@__error" => (long)(LastError?.Number ?? 0), "@__errmsg" => LastError?.Message,
+                    "@__error" => (long)ErrorNow, "@__errnum" => (long)(LastError?.Number ?? 0), "@__errmsg" => LastError?.Message,
                     _ => ctx.Vars.FirstOrDefault(kv => SqlGen.ParamName(kv.Key) == p).Value?.V
                 };
                 cmd.Parameters.AddWithValue(p, Conv.ToDb(v));

@@ -674,7 +674,8 @@ sealed class SqlGen
             case "SCOPE_IDENTITY": plan.Params.Add("@__identity"); return new("@__identity", TT.Dec(38, 0));
             case "IDENT_CURRENT": return new($"(SELECT cur FROM main.__tsql_ident WHERE tbl = {A(0).S})", TT.Dec(38, 0));
             case "ERROR_MESSAGE": plan.Params.Add("@__errmsg"); return new("@__errmsg", new TT(SqlType.NVarChar, 4000));
-            case "ERROR_NUMBER": plan.Params.Add("@__error"); return new("@__error", TT.Int);
+            case "ERROR_NUMBER": plan.Params.Add("@__errnum"); return new("@__errnum", TT.Int);
+            case "XACT_STATE": plan.Params.Add("@__trancount"); return new("(CASE WHEN @__trancount > 0 THEN 1 ELSE 0 END)", TT.Int);
             case "ERROR_SEVERITY": return new("16", TT.Int);
             case "ERROR_STATE": return new("1", TT.Int);
             case "DB_NAME": return new(Lit(s.Database), new TT(SqlType.NVarChar, 128));
