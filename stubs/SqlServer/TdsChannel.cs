@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace SqlServerStandIn;
 
@@ -43,7 +44,7 @@ sealed class TdsChannel
                 pending = false;
                 if (type == 6) { w.Done(0xFD, TdsWriter.DoneAttn, 0, 0); send(4, w.ToArray()); continue; }
                 if (data.Length == 0) continue; // message the client gave up (IGNORE bit)
-                if ((status & 0x08) != 0) { conn.ResetGeneration++; conn.CurrentDatabase = conn.LoginDatabase; }
+                if ((status & 0x08) != 0) { Interlocked.Increment(ref conn.ResetGeneration); conn.CurrentDatabase = conn.LoginDatabase; }
                 try
                 {
                     if (generation != conn.ResetGeneration)
@@ -162,8 +163,13 @@ sealed class TdsChannel
         {
             bool failed = false;
             string db = s.Database;
+            long start = w.Ms.Length; bool wasPending = pending;
             try { work(); }
-            catch (Exception e) { FlushPending(w, true); Error(w, e, proc); failed = true; }
+            catch (Exception e)
+            {   // drop what the failed request had written (it may stop inside a row), then report the error
+                w.Ms.SetLength(start); pending = wasPending;
+                FlushPending(w, true); Error(w, e, proc); failed = true;
+            }
             var env = new TdsWriter();
             conn.TransactionChanged(s, committed ?? !failed, env);
             string now = s.Database;

@@ -21,6 +21,7 @@ sealed class TdsConnection
     public string LoginDatabase = "master", CurrentDatabase = "master";
     public int ResetGeneration;
     ISession? loginSession;
+    volatile bool closed;
     readonly Dictionary<int, Smp> smp = new();
 
     // transaction descriptors of this connection -> the session holding the transaction (MARS sessions share it)
@@ -82,6 +83,8 @@ sealed class TdsConnection
         catch (Exception e) when (e is IOException or SocketException or ObjectDisposedException) { }
         finally
         {
+            closed = true;
+            lock (smp) foreach (var s in smp.Values) lock (s) Monitor.PulseAll(s);
             foreach (var ch in channels) ch.Input.CompleteAdding();
             loginSession?.Dispose();
             try { sock.Close(); } catch { }
@@ -101,7 +104,7 @@ sealed class TdsConnection
             if (flags == 0x08)
             {   // flow control: wait until the client's window admits the next DATA packet
                 var deadline = DateTime.UtcNow.AddSeconds(30);
-                while (s.Seq + 1 > s.SendWindow && DateTime.UtcNow < deadline) Monitor.Wait(s, 1000);
+                while (!closed && s.Seq + 1 > s.SendWindow && DateTime.UtcNow < deadline) Monitor.Wait(s, 1000);
                 s.Seq++;
             }
             seq = s.Seq;
