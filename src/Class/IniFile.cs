@@ -18,12 +18,17 @@ namespace POS.Class
 
         public string IniReadValue(string Section, string Key)
         {
-            if (!File.Exists(path))
+            string[] lines;
+            try
+            {
+                lines = File.ReadAllLines(path);
+            }
+            catch (IOException)
             {
                 return string.Empty;
             }
             string current = string.Empty;
-            foreach (string raw in File.ReadAllLines(path))
+            foreach (string raw in lines)
             {
                 string line = raw.Trim();
                 if (line.StartsWith("[") && line.EndsWith("]"))

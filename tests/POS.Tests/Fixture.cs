@@ -45,8 +45,7 @@ namespace POS.Tests
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = RunDir });
             string line;
             while ((line = server.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
-            server.OutputDataReceived += (s, e) => { };
-            server.BeginOutputReadLine();
+            new Thread(() => server.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
 
             Directory.SetCurrentDirectory(RunDir);
             File.WriteAllText(Path.Combine(RunDir, "C:", "RENTARO", "BPLUS.ini"),
