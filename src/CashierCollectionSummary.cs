@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace POS
+{
+    /// <summary>
+    /// "CCS-Cashier Collection Summary": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
+    /// callers use, to be grown where its own issue asks.
+    /// </summary>
+    public partial class CashierCollectionSummary : Form
+    {
+        public CashierCollectionSummary()
+        {
+            InitializeComponent();
+        }
+    }
+}

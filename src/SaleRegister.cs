@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace POS
+{
+    /// <summary>
+    /// "SR-Sale Register": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
+    /// callers use, to be grown where its own issue asks.
+    /// </summary>
+    public partial class SaleRegister : Form
+    {
+        public SaleRegister()
+        {
+            InitializeComponent();
+        }
+    }
+}

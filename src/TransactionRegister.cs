@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace POS
+{
+    /// <summary>
+    /// "TRR-Transaction Register Report": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
+    /// callers use, to be grown where its own issue asks.
+    /// </summary>
+    public partial class TransactionRegister : Form
+    {
+        public TransactionRegister()
+        {
+            InitializeComponent();
+        }
+    }
+}
