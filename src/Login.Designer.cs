@@ -59,6 +59,9 @@ namespace POS
             this.transferIssueToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.utilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printBarCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createCompanyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dateChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transferDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripItem = new System.Windows.Forms.ToolStripButton();
@@ -289,7 +292,10 @@ namespace POS
             // utilityToolStripMenuItem
             // 
             this.utilityToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.printBarCodeToolStripMenuItem});
+            this.printBarCodeToolStripMenuItem,
+            this.createCompanyToolStripMenuItem,
+            this.dateChangeToolStripMenuItem,
+            this.transferDataToolStripMenuItem});
             this.utilityToolStripMenuItem.Name = "utilityToolStripMenuItem";
             this.utilityToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.utilityToolStripMenuItem.Text = "&Utility";
@@ -299,6 +305,27 @@ namespace POS
             this.printBarCodeToolStripMenuItem.Name = "printBarCodeToolStripMenuItem";
             this.printBarCodeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.printBarCodeToolStripMenuItem.Text = "Print Bar Code";
+            // 
+            // createCompanyToolStripMenuItem
+            // 
+            this.createCompanyToolStripMenuItem.Name = "createCompanyToolStripMenuItem";
+            this.createCompanyToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createCompanyToolStripMenuItem.Text = "Create Company";
+            this.createCompanyToolStripMenuItem.Click += new System.EventHandler(this.createCompanyToolStripMenuItem_Click);
+            // 
+            // dateChangeToolStripMenuItem
+            // 
+            this.dateChangeToolStripMenuItem.Name = "dateChangeToolStripMenuItem";
+            this.dateChangeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.dateChangeToolStripMenuItem.Text = "Date Change";
+            this.dateChangeToolStripMenuItem.Click += new System.EventHandler(this.dateChangeToolStripMenuItem_Click);
+            // 
+            // transferDataToolStripMenuItem
+            // 
+            this.transferDataToolStripMenuItem.Name = "transferDataToolStripMenuItem";
+            this.transferDataToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.transferDataToolStripMenuItem.Text = "Transfer Data";
+            this.transferDataToolStripMenuItem.Click += new System.EventHandler(this.transferDataToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -512,6 +539,9 @@ namespace POS
         public System.Windows.Forms.ToolStripMenuItem transferIssueToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem utilityToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem printBarCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createCompanyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dateChangeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transferDataToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public System.Windows.Forms.ToolStripButton toolStripItem;

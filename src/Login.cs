@@ -125,5 +125,29 @@ namespace POS
             cd.SLVLDATA(userlevel);
             cd.Show();
         }
+
+        #region Start-up and administration screens (issue 11): Utility menu
+        private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CreateCompany cc = new CreateCompany();
+            cc.Owner = this;
+            cc.Show();
+        }
+
+        private void dateChangeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DateChange dc = new DateChange();
+            dc.CDData("", System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim(), ccode, userlevel);
+            dc.Owner = this;
+            dc.Show();
+        }
+
+        private void transferDataToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TransferData td = new TransferData();
+            td.Owner = this;
+            td.Show();
+        }
+        #endregion
     }
 }
