@@ -25,5 +25,13 @@ namespace POS
         {
             subitemclass = iclass;
         }
+
+        // AdminLogin ("BR-Bill Refund") hands over the signed-in name; the first commit's parts lack it (#11).
+        string sname;
+
+        public void SNMDATA(string snm)
+        {
+            sname = snm;
+        }
     }
 }

@@ -143,6 +143,8 @@ namespace POS
             this.createItemToolStripMenuItem.Name = "createItemToolStripMenuItem";
             this.createItemToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createItemToolStripMenuItem.Text = "Create Item";
+            this.createItemToolStripMenuItem.Tag = "IM-Item Master";
+            this.createItemToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // createUOMToolStripMenuItem
             // 
@@ -155,6 +157,8 @@ namespace POS
             this.createCustomerToolStripMenuItem1.Name = "createCustomerToolStripMenuItem1";
             this.createCustomerToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.createCustomerToolStripMenuItem1.Text = "Create Customer";
+            this.createCustomerToolStripMenuItem1.Tag = "CP-Customer Profile";
+            this.createCustomerToolStripMenuItem1.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // salesToolStripMenuItem
             // 
@@ -176,42 +180,56 @@ namespace POS
             this.saleOfGoodsToolStripMenuItem.Name = "saleOfGoodsToolStripMenuItem";
             this.saleOfGoodsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.saleOfGoodsToolStripMenuItem.Text = "Sale of Goods";
+            this.saleOfGoodsToolStripMenuItem.Tag = "PB-POS Billing";
+            this.saleOfGoodsToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsOrderToolStripMenuItem
             // 
             this.goodsOrderToolStripMenuItem.Name = "goodsOrderToolStripMenuItem";
             this.goodsOrderToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsOrderToolStripMenuItem.Text = "Goods Order";
+            this.goodsOrderToolStripMenuItem.Tag = "OB-Order Booking";
+            this.goodsOrderToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // saleReturnToolStripMenuItem
             // 
             this.saleReturnToolStripMenuItem.Name = "saleReturnToolStripMenuItem";
             this.saleReturnToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.saleReturnToolStripMenuItem.Text = "Sale Return";
+            this.saleReturnToolStripMenuItem.Tag = "SR-Sale Return";
+            this.saleReturnToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billModifyToolStripMenuItem
             // 
             this.billModifyToolStripMenuItem.Name = "billModifyToolStripMenuItem";
             this.billModifyToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.billModifyToolStripMenuItem.Text = "Bill Modify";
+            this.billModifyToolStripMenuItem.Tag = "BE-Bill Edit";
+            this.billModifyToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billOperationToolStripMenuItem4
             // 
             this.billOperationToolStripMenuItem4.Name = "billOperationToolStripMenuItem4";
             this.billOperationToolStripMenuItem4.Size = new System.Drawing.Size(180, 22);
             this.billOperationToolStripMenuItem4.Text = "Bill Operation";
+            this.billOperationToolStripMenuItem4.Tag = "BO-Bill Operation";
+            this.billOperationToolStripMenuItem4.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billRefundToolStripMenuItem2
             // 
             this.billRefundToolStripMenuItem2.Name = "billRefundToolStripMenuItem2";
             this.billRefundToolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.billRefundToolStripMenuItem2.Text = "Bill Refund";
+            this.billRefundToolStripMenuItem2.Tag = "BR-Bill Refund";
+            this.billRefundToolStripMenuItem2.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billSplitToolStripMenuItem3
             // 
             this.billSplitToolStripMenuItem3.Name = "billSplitToolStripMenuItem3";
             this.billSplitToolStripMenuItem3.Size = new System.Drawing.Size(180, 22);
             this.billSplitToolStripMenuItem3.Text = "Bill Split";
+            this.billSplitToolStripMenuItem3.Tag = "BSP-Bill Split";
+            this.billSplitToolStripMenuItem3.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // reprintBillToolStripMenuItem
             // 
@@ -236,12 +254,16 @@ namespace POS
             this.goodsPurchaseEntryToolStripMenuItem.Name = "goodsPurchaseEntryToolStripMenuItem";
             this.goodsPurchaseEntryToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsPurchaseEntryToolStripMenuItem.Text = "Purchase Entry";
+            this.goodsPurchaseEntryToolStripMenuItem.Tag = "PE-Purchase Entry";
+            this.goodsPurchaseEntryToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsPurchaseOrderToolStripMenuItem
             // 
             this.goodsPurchaseOrderToolStripMenuItem.Name = "goodsPurchaseOrderToolStripMenuItem";
             this.goodsPurchaseOrderToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsPurchaseOrderToolStripMenuItem.Text = "Purchase Order";
+            this.goodsPurchaseOrderToolStripMenuItem.Tag = "PO-Purchase Order";
+            this.goodsPurchaseOrderToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsWastageToolStripMenuItem
             // 
@@ -276,18 +298,24 @@ namespace POS
             this.transferInternalToolStripMenuItem3.Name = "transferInternalToolStripMenuItem3";
             this.transferInternalToolStripMenuItem3.Size = new System.Drawing.Size(180, 22);
             this.transferInternalToolStripMenuItem3.Text = "Transfer Internal";
+            this.transferInternalToolStripMenuItem3.Tag = "TIN-Transfer Internal";
+            this.transferInternalToolStripMenuItem3.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // transferReceiptToolStripMenuItem1
             // 
             this.transferReceiptToolStripMenuItem1.Name = "transferReceiptToolStripMenuItem1";
             this.transferReceiptToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.transferReceiptToolStripMenuItem1.Text = "Transfer Receipt";
+            this.transferReceiptToolStripMenuItem1.Tag = "TR-Transfer Receipt";
+            this.transferReceiptToolStripMenuItem1.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // transferIssueToolStripMenuItem2
             // 
             this.transferIssueToolStripMenuItem2.Name = "transferIssueToolStripMenuItem2";
             this.transferIssueToolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.transferIssueToolStripMenuItem2.Text = "Transfer Issue";
+            this.transferIssueToolStripMenuItem2.Tag = "TI-Transfer Issue";
+            this.transferIssueToolStripMenuItem2.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // utilityToolStripMenuItem
             // 
@@ -358,6 +386,8 @@ namespace POS
             this.toolStripItem.Name = "toolStripItem";
             this.toolStripItem.Size = new System.Drawing.Size(80, 22);
             this.toolStripItem.Text = "Item";
+            this.toolStripItem.Tag = "IM-Item Master";
+            this.toolStripItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripSaleGoods
             // 
@@ -365,6 +395,8 @@ namespace POS
             this.toolStripSaleGoods.Name = "toolStripSaleGoods";
             this.toolStripSaleGoods.Size = new System.Drawing.Size(80, 22);
             this.toolStripSaleGoods.Text = "Sale";
+            this.toolStripSaleGoods.Tag = "PB-POS Billing";
+            this.toolStripSaleGoods.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsOrder
             // 
@@ -372,6 +404,8 @@ namespace POS
             this.toolStripGoodsOrder.Name = "toolStripGoodsOrder";
             this.toolStripGoodsOrder.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsOrder.Text = "Order";
+            this.toolStripGoodsOrder.Tag = "OB-Order Booking";
+            this.toolStripGoodsOrder.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripBillModify
             // 
@@ -379,6 +413,8 @@ namespace POS
             this.toolStripBillModify.Name = "toolStripBillModify";
             this.toolStripBillModify.Size = new System.Drawing.Size(80, 22);
             this.toolStripBillModify.Text = "Bill Modify";
+            this.toolStripBillModify.Tag = "BE-Bill Edit";
+            this.toolStripBillModify.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripBillOperate
             // 
@@ -386,6 +422,8 @@ namespace POS
             this.toolStripBillOperate.Name = "toolStripBillOperate";
             this.toolStripBillOperate.Size = new System.Drawing.Size(80, 22);
             this.toolStripBillOperate.Text = "Bill Operation";
+            this.toolStripBillOperate.Tag = "BO-Bill Operation";
+            this.toolStripBillOperate.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripRefundBill
             // 
@@ -393,6 +431,8 @@ namespace POS
             this.toolStripRefundBill.Name = "toolStripRefundBill";
             this.toolStripRefundBill.Size = new System.Drawing.Size(80, 22);
             this.toolStripRefundBill.Text = "Refund";
+            this.toolStripRefundBill.Tag = "BR-Bill Refund";
+            this.toolStripRefundBill.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripSplitBill
             // 
@@ -400,6 +440,8 @@ namespace POS
             this.toolStripSplitBill.Name = "toolStripSplitBill";
             this.toolStripSplitBill.Size = new System.Drawing.Size(80, 22);
             this.toolStripSplitBill.Text = "Split Bill";
+            this.toolStripSplitBill.Tag = "BSP-Bill Split";
+            this.toolStripSplitBill.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsPE
             // 
@@ -407,6 +449,8 @@ namespace POS
             this.toolStripGoodsPE.Name = "toolStripGoodsPE";
             this.toolStripGoodsPE.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsPE.Text = "Purchase Entry";
+            this.toolStripGoodsPE.Tag = "PE-Purchase Entry";
+            this.toolStripGoodsPE.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsPO
             // 
@@ -414,6 +458,8 @@ namespace POS
             this.toolStripGoodsPO.Name = "toolStripGoodsPO";
             this.toolStripGoodsPO.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsPO.Text = "Purchase Order";
+            this.toolStripGoodsPO.Tag = "PO-Purchase Order";
+            this.toolStripGoodsPO.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsWastage
             // 

@@ -126,7 +126,7 @@ namespace POS
             cd.Show();
         }
 
-        #region Start-up and administration screens (issue 11): Utility menu
+        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
@@ -147,6 +147,15 @@ namespace POS
             TransferData td = new TransferData();
             td.Owner = this;
             td.Show();
+        }
+
+        /// <summary>The menu items and buttons of the screens AdminLogin guards carry its menuname in their Tag.</summary>
+        private void adminLoginMenu_Click(object sender, EventArgs e)
+        {
+            AdminLogin al = new AdminLogin();
+            al.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
+            al.MdiParent = this;
+            al.Show();
         }
         #endregion
     }
