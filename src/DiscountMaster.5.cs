@@ -81,12 +81,12 @@ namespace POS
                             rbtnFixed.Checked = true;
                         }
 
-                        // Assigning Text makes each picker parse the stored value's ToString()
-                        // form using the current culture.
-                        dateTimePicker8.Text = ds.Tables[0].Rows[0]["From_Date"].ToString();
-                        dateTimePicker7.Text = ds.Tables[0].Rows[0]["To_Date"].ToString();
-                        dateTimePicker6.Text = ds.Tables[0].Rows[0]["From_Time"].ToString();
-                        dateTimePicker5.Text = ds.Tables[0].Rows[0]["To_Time"].ToString();
+                        // The stored values go to Value: Mono's DateTimePicker parses Text with
+                        // the picker's own format only, which a date-and-time ToString() fails.
+                        dateTimePicker8.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["From_Date"]);
+                        dateTimePicker7.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["To_Date"]);
+                        dateTimePicker6.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["From_Time"]);
+                        dateTimePicker5.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["To_Time"]);
                         txtFrom.Text = ds.Tables[0].Rows[0]["DiscRange_From"].ToString();
                         txtTo.Text = ds.Tables[0].Rows[0]["DiscRange_To"].ToString();
 

@@ -534,7 +534,8 @@ namespace POS
             // 
             this.dateTimePicker6.Location = new System.Drawing.Point(390, 6);
             this.dateTimePicker6.Name = "dateTimePicker6";
-            this.dateTimePicker6.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dateTimePicker6.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePicker6.CustomFormat = "HH:mm";
             this.dateTimePicker6.ShowUpDown = true;
             this.dateTimePicker6.Size = new System.Drawing.Size(85, 20);
             this.dateTimePicker6.TabIndex = 2;
@@ -550,7 +551,8 @@ namespace POS
             // 
             this.dateTimePicker5.Location = new System.Drawing.Point(530, 6);
             this.dateTimePicker5.Name = "dateTimePicker5";
-            this.dateTimePicker5.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dateTimePicker5.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePicker5.CustomFormat = "HH:mm";
             this.dateTimePicker5.ShowUpDown = true;
             this.dateTimePicker5.Size = new System.Drawing.Size(85, 20);
             this.dateTimePicker5.TabIndex = 3;

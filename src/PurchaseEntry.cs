@@ -46,7 +46,7 @@ namespace POS
                     cmbPOS.Text = dsPESUPP.Tables["APOS_PurchaseEntry"].Rows[0]["Location"].ToString();
                     txtSupCode.Text = dsPESUPP.Tables["APOS_PurchaseEntry"].Rows[0]["Supplier_Code"].ToString();
                     txtSupName.Text = dsPESUPP.Tables["APOS_PurchaseEntry"].Rows[0]["Supplier_Name"].ToString();
-                    dateInv.Text = dsPESUPP.Tables["APOS_PurchaseEntry"].Rows[0]["Date"].ToString();
+                    dateInv.Value = Convert.ToDateTime(dsPESUPP.Tables["APOS_PurchaseEntry"].Rows[0]["Date"]);
                 }
               
                 // S_No is compared as text, so sorting by length first gives numeric order: "2"
@@ -253,7 +253,7 @@ namespace POS
                     txtPOSupply.Text = ds.Tables["APOS_PETotal"].Rows[0]["POSupply"].ToString();
                     datepe = ds.Tables["APOS_PETotal"].Rows[0]["DatePE"].ToString();
                     txtORDER.Text = ds.Tables["APOS_PETotal"].Rows[0]["OrderNo"].ToString();
-                    dateORDER.Text = ds.Tables["APOS_PETotal"].Rows[0]["OrderDate"].ToString();
+                    dateORDER.Value = Convert.ToDateTime(ds.Tables["APOS_PETotal"].Rows[0]["OrderDate"]);
                     txtREMARK.Text = ds.Tables["APOS_PETotal"].Rows[0]["Remark"].ToString();
                     txtDCNNO.Text = ds.Tables["APOS_PETotal"].Rows[0]["DCNNO"].ToString();
                     txtDCNAMT.Text = ds.Tables["APOS_PETotal"].Rows[0]["DCNAMOUNT"].ToString();

@@ -22,7 +22,7 @@ namespace POS.Tests
         {
             this.db = db;
             // The program reads and writes dates as dd/MM/yyyy.
-            Ui.Run(() => Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB"));
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
             if (db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows.Count == 0)
                 db.Execute("insert into AUTO_CDPOS(POSNAME,PDEFAULT,Firm) values(@p0,'Y',@p1)", Fixture.Db, "POS1", Fixture.Firm);
             pos = db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows[0][0].ToString();
