@@ -270,6 +270,7 @@ namespace POS
             this.chkAllItems.AutoSize = true;
             this.chkAllItems.Location = new System.Drawing.Point(200, 122);
             this.chkAllItems.Name = "chkAllItems";
+            this.chkAllItems.Size = new System.Drawing.Size(85, 17);
             this.chkAllItems.TabIndex = 5;
             this.chkAllItems.Text = "All Items";
             this.chkAllItems.UseVisualStyleBackColor = true;
@@ -280,6 +281,7 @@ namespace POS
             this.radioButton14.AutoSize = true;
             this.radioButton14.Location = new System.Drawing.Point(380, 10);
             this.radioButton14.Name = "radioButton14";
+            this.radioButton14.Size = new System.Drawing.Size(50, 17);
             this.radioButton14.TabIndex = 6;
             this.radioButton14.Text = "Auto";
             this.radioButton14.UseVisualStyleBackColor = true;
@@ -290,6 +292,7 @@ namespace POS
             this.radioButton13.AutoSize = true;
             this.radioButton13.Location = new System.Drawing.Point(450, 10);
             this.radioButton13.Name = "radioButton13";
+            this.radioButton13.Size = new System.Drawing.Size(64, 17);
             this.radioButton13.TabIndex = 7;
             this.radioButton13.Text = "Manual";
             this.radioButton13.UseVisualStyleBackColor = true;
@@ -311,6 +314,7 @@ namespace POS
             this.radioButton12.AutoSize = true;
             this.radioButton12.Location = new System.Drawing.Point(8, 18);
             this.radioButton12.Name = "radioButton12";
+            this.radioButton12.Size = new System.Drawing.Size(50, 17);
             this.radioButton12.TabIndex = 0;
             this.radioButton12.Text = "Item";
             this.radioButton12.UseVisualStyleBackColor = true;
@@ -321,6 +325,7 @@ namespace POS
             this.radioButton11.AutoSize = true;
             this.radioButton11.Location = new System.Drawing.Point(70, 18);
             this.radioButton11.Name = "radioButton11";
+            this.radioButton11.Size = new System.Drawing.Size(78, 17);
             this.radioButton11.TabIndex = 1;
             this.radioButton11.Text = "Category";
             this.radioButton11.UseVisualStyleBackColor = true;
@@ -331,6 +336,7 @@ namespace POS
             this.radioButton10.AutoSize = true;
             this.radioButton10.Location = new System.Drawing.Point(155, 18);
             this.radioButton10.Name = "radioButton10";
+            this.radioButton10.Size = new System.Drawing.Size(57, 17);
             this.radioButton10.TabIndex = 2;
             this.radioButton10.Text = "Group";
             this.radioButton10.UseVisualStyleBackColor = true;
@@ -351,6 +357,7 @@ namespace POS
             this.rbtnOpen.AutoSize = true;
             this.rbtnOpen.Location = new System.Drawing.Point(8, 18);
             this.rbtnOpen.Name = "rbtnOpen";
+            this.rbtnOpen.Size = new System.Drawing.Size(50, 17);
             this.rbtnOpen.TabIndex = 0;
             this.rbtnOpen.Text = "Open";
             this.rbtnOpen.UseVisualStyleBackColor = true;
@@ -361,6 +368,7 @@ namespace POS
             this.rbtnFixed.AutoSize = true;
             this.rbtnFixed.Location = new System.Drawing.Point(70, 18);
             this.rbtnFixed.Name = "rbtnFixed";
+            this.rbtnFixed.Size = new System.Drawing.Size(57, 17);
             this.rbtnFixed.TabIndex = 1;
             this.rbtnFixed.Text = "Fixed";
             this.rbtnFixed.UseVisualStyleBackColor = true;
@@ -575,40 +583,43 @@ namespace POS
             this.rbtnITEMCODE.AutoSize = true;
             this.rbtnITEMCODE.Location = new System.Drawing.Point(6, 16);
             this.rbtnITEMCODE.Name = "rbtnITEMCODE";
+            this.rbtnITEMCODE.Size = new System.Drawing.Size(50, 17);
             this.rbtnITEMCODE.TabIndex = 0;
-            this.rbtnITEMCODE.Text = "Code (F1)";
+            this.rbtnITEMCODE.Text = "Code";
             this.rbtnITEMCODE.UseVisualStyleBackColor = true;
             // 
             // rbtnIDESC
             // 
             this.rbtnIDESC.AutoSize = true;
-            this.rbtnIDESC.Location = new System.Drawing.Point(80, 16);
+            this.rbtnIDESC.Location = new System.Drawing.Point(62, 16);
             this.rbtnIDESC.Name = "rbtnIDESC";
+            this.rbtnIDESC.Size = new System.Drawing.Size(57, 17);
             this.rbtnIDESC.TabIndex = 1;
-            this.rbtnIDESC.Text = "Desc. (F2)";
+            this.rbtnIDESC.Text = "Desc.";
             this.rbtnIDESC.UseVisualStyleBackColor = true;
             // 
             // rbtnIBARCODE
             // 
             this.rbtnIBARCODE.AutoSize = true;
-            this.rbtnIBARCODE.Location = new System.Drawing.Point(160, 16);
+            this.rbtnIBARCODE.Location = new System.Drawing.Point(125, 16);
             this.rbtnIBARCODE.Name = "rbtnIBARCODE";
+            this.rbtnIBARCODE.Size = new System.Drawing.Size(71, 17);
             this.rbtnIBARCODE.TabIndex = 2;
-            this.rbtnIBARCODE.Text = "Barcode (F3)";
+            this.rbtnIBARCODE.Text = "Barcode";
             this.rbtnIBARCODE.UseVisualStyleBackColor = true;
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(250, 18);
+            this.label1.Location = new System.Drawing.Point(200, 18);
             this.label1.Name = "label1";
             this.label1.Text = "Find";
             // 
             // txtGRIDSEARCH
             // 
-            this.txtGRIDSEARCH.Location = new System.Drawing.Point(280, 14);
+            this.txtGRIDSEARCH.Location = new System.Drawing.Point(232, 14);
             this.txtGRIDSEARCH.Name = "txtGRIDSEARCH";
-            this.txtGRIDSEARCH.Size = new System.Drawing.Size(70, 20);
+            this.txtGRIDSEARCH.Size = new System.Drawing.Size(118, 20);
             this.txtGRIDSEARCH.TabIndex = 3;
             // 
             // dgvDISCOUNT

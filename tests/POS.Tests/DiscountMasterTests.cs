@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
