@@ -1,4 +1,4 @@
-using Selenium;
+using OpenQA.Selenium.Chrome;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -20,7 +20,7 @@ namespace POS.Class
         public static string url = "";
         public static string wrongphone = "";
         public static string smstext = "";
-        static ChromeDriver seleniumChromeDriver = new ChromeDriver();
+        static ChromeDriver seleniumChromeDriver; // unused; starting Chrome at class load made every send throw where no driver is found
         static SqlCommand cmd;
 
         public static string SendSuppBalSms(string sccode, string scname, string mobno, string remamount, TextBox smsg, string passdefmsgtype, string firm, string session)

@@ -1,4 +1,4 @@
-using Selenium;
+using OpenQA.Selenium.Chrome;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -19,7 +19,7 @@ namespace POS.Class
         static DataLAccess dlac = new DataLAccess();
         public static string url = "";
         public static string wrongphone = "";
-        static ChromeDriver seleniumChromeDriver = new ChromeDriver();
+        static ChromeDriver seleniumChromeDriver; // unused; starting Chrome at class load made every send throw where no driver is found
         static SqlCommand cmd;
 
         /// <summary>
