@@ -470,6 +470,8 @@ CREATE TABLE APOS_Item_Master (
     Firm nvarchar(200),
     Color nvarchar(200),
     Effect_From nvarchar(200),
+    No_Days nvarchar(200),
+    POS_Balance decimal(18,2),
     Qty_SubItem decimal(18,3),
     Second_Rate decimal(18,2)
 )
@@ -484,6 +486,17 @@ GO
 
 CREATE TABLE APOS_Loyality (
     Loyality_Code nvarchar(200)
+)
+GO
+
+-- opening balances of customers kept by SP_OPNBAL_MASTER / OPNBALSEARCH (columns from their parameters)
+CREATE TABLE APOS_OpeningBalance (
+    OpnBal decimal(18,3),
+    OpnBalType nvarchar(10),
+    OpnFirm nvarchar(120),
+    OpnSCCode nvarchar(200),
+    OpnSession nvarchar(12),
+    OpnType nvarchar(200)
 )
 GO
 
@@ -674,8 +687,16 @@ CREATE TABLE APOS_PurchaseMaster (
     Create_Date datetime,
     Location nvarchar(200),
     Firm nvarchar(200),
+    CreateId nvarchar(200),
+    CreateName nvarchar(200),
+    Item_PrintName nvarchar(200),
+    MFG_Date datetime,
+    ModifyId nvarchar(200),
+    ModifyName nvarchar(200),
+    Modify_Date datetime,
     PRDIMAGE image,
-    Purchase_CostLP decimal(18,2)
+    Purchase_CostLP decimal(18,2),
+    RackLocation nvarchar(200)
 )
 GO
 
@@ -691,7 +712,11 @@ GO
 CREATE TABLE APOS_Return (
     Date datetime,
     Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    MRP decimal(18,2),
     POS_Code nvarchar(200),
+    Quantity decimal(18,3),
     Reference_No nvarchar(200),
     RISTATUS nvarchar(200),
     Session nvarchar(12),
@@ -818,6 +843,8 @@ CREATE TABLE APOS_TempRate (
     Location nvarchar(200),
     Firm nvarchar(200),
     Pur_CostLP decimal(18,2),
+    Sale_Tax nvarchar(200),
+    TRSupplier_Code nvarchar(200),
     TR_Id int IDENTITY(1,1) NOT NULL
 )
 GO
@@ -859,23 +886,42 @@ GO
 
 CREATE TABLE APOS_Transfer_Internal (
     Date datetime,
+    Firm nvarchar(120),
     From_Lcoation nvarchar(200),
     From_Location nvarchar(200),
-    Reference_No nvarchar(200)
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    MRP decimal(18,2),
+    Quantity decimal(18,3),
+    Reference_No nvarchar(200),
+    Session nvarchar(12),
+    To_Location nvarchar(200)
 )
 GO
 
 CREATE TABLE APOS_Transfer_Issue (
     Date datetime,
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
     Location nvarchar(200),
-    Reference_No nvarchar(200)
+    MRP decimal(18,2),
+    Quantity decimal(18,3),
+    Reference_No nvarchar(200),
+    Session nvarchar(12)
 )
 GO
 
 CREATE TABLE APOS_Transfer_Receipt (
     Date datetime,
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
     Location nvarchar(200),
-    Reference_No nvarchar(200)
+    MRP decimal(18,2),
+    Quantity decimal(18,3),
+    Reference_No nvarchar(200),
+    Session nvarchar(12)
 )
 GO
 
@@ -896,7 +942,11 @@ GO
 CREATE TABLE APOS_Wastage (
     Date datetime,
     Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    MRP decimal(18,2),
     POS_Code nvarchar(200),
+    Quantity decimal(18,3),
     Reference_No nvarchar(200),
     Session nvarchar(12),
     WSTATUS nvarchar(200)
@@ -1250,6 +1300,29 @@ CREATE TABLE AUTO_SETGROUP (
 )
 GO
 
+-- day-end stock rows written by IAUTOSTOCK and the AS* procedures (columns from IAUTOSTOCK's parameters, InQty/OutQty for the movements)
+CREATE TABLE AUTO_Stock (
+    ClsFQOHBal decimal(18,3),
+    ClsQOHBal decimal(18,3),
+    Firm nvarchar(120),
+    InQty decimal(18,3),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Location nvarchar(200),
+    MRP decimal(18,2),
+    OpnBal decimal(18,3),
+    OutQty decimal(18,3),
+    Session nvarchar(12),
+    StockDate datetime,
+    StockPCost decimal(18,2),
+    StockPTax nvarchar(200),
+    StockRate decimal(18,2),
+    StockTax nvarchar(200),
+    Type nvarchar(200),
+    UOM nvarchar(200)
+)
+GO
+
 -- only copied whole by TransferData (select *, SqlBulkCopy); no column is named in the code, so these are the fewest the name implies
 CREATE TABLE AUTO_TransactionData (
     TransactionName nvarchar(200),
@@ -1415,4 +1488,1206 @@ CREATE TABLE PCS_INFO (
     Supervisor_Password nvarchar(200),
     User_Level nvarchar(200)
 )
+GO
+
+-- =====================================================================================
+-- Stored procedures. Parameters the callers leave out default to NULL.
+-- =====================================================================================
+
+-- Callers: BillOperation.cs, CurrentDate.cs, DateChange.cs, ImportExportMenuItems.cs,
+-- ItemMaster.2.cs, PhysicalStock.cs (SqlDataAdapter, read Rows[0]["Active"]).
+-- Returns the setting row of one attribute for this machine and firm.
+CREATE PROCEDURE ATTRIBUTESRECORD
+    @Attributes nvarchar(200) = NULL,
+    @Machine_Name nvarchar(200) = NULL,
+    @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    SELECT Attributes, Active, Machine_Name, Firm
+    FROM APOS_Attributes
+    WHERE Attributes = @Attributes AND Machine_Name = @Machine_Name AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.cs, ItemMaster.2.cs, ItemMaster.3.cs, ItemMaster.4.cs, ItemMaster.7.cs,
+-- ItemMaster.8.cs. @Action picks the work: the *BIND/UOM/BRAND/SIZE/COLOR/DISC/POS/ALIAS/
+-- RACKLOCATION actions return the list a combo box or grid binds to; ITEMPOSSELECT returns one
+-- item's row at one POS; ITEMINSERT/ITEMUPDATE/ITEMDELETE write the item master row of one POS.
+CREATE PROCEDURE ITEMRECORD
+    @Action nvarchar(50),
+    @Item_Code nvarchar(200) = NULL, @Short_Code nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL,
+    @Description nvarchar(200) = NULL, @Purchase_Tax nvarchar(200) = NULL, @Tax_Type nvarchar(200) = NULL,
+    @Alias_Name nvarchar(200) = NULL, @Item_Category nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL,
+    @MRP decimal(18,2) = NULL, @Brand nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
+    @IMActAltUOM nvarchar(200) = NULL, @IMAlterUOM nvarchar(200) = NULL, @IMUnitConversion decimal(18,3) = NULL,
+    @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @EANCode nvarchar(200) = NULL,
+    @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL, @Minimum_Level decimal(18,2) = NULL,
+    @Maximum_Level decimal(18,2) = NULL, @Qty_SubItem nvarchar(200) = NULL, @POS_Balance nvarchar(200) = NULL,
+    @Open_Rate nvarchar(200) = NULL, @QOH decimal(18,3) = NULL, @Opening_Balance decimal(18,3) = NULL,
+    @Combo_Item nvarchar(200) = NULL, @Pershiable_Item nvarchar(200) = NULL, @No_Days nvarchar(200) = NULL,
+    @Combo_Type nvarchar(200) = NULL, @MFG_Date datetime = NULL, @Active nvarchar(200) = NULL,
+    @POS_Code nvarchar(200) = NULL, @Tax nvarchar(200) = NULL, @Rate decimal(18,2) = NULL,
+    @Expiry_Date datetime = NULL, @Expire nvarchar(200) = NULL, @Free_Qty decimal(18,3) = NULL,
+    @Size nvarchar(200) = NULL, @Color nvarchar(200) = NULL, @FQOH decimal(18,3) = NULL,
+    @Second_Rate decimal(18,2) = NULL, @HSN nvarchar(200) = NULL, @Location nvarchar(200) = NULL,
+    @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = 'ITEMBIND'
+        SELECT DISTINCT Item_Code FROM APOS_Item_Master WHERE Firm = @Firm ORDER BY Item_Code
+    ELSE IF @Action = 'ITEMUOM'
+        SELECT DISTINCT UOM_Code FROM AUTO_UOM ORDER BY UOM_Code
+    ELSE IF @Action = 'ITEMBRAND'
+        SELECT DISTINCT Brand_Description FROM APOS_Brand ORDER BY Brand_Description
+    ELSE IF @Action = 'ITEMSIZE'
+        SELECT DISTINCT Size FROM APOS_SubItem WHERE Size IS NOT NULL AND Size <> '' ORDER BY Size
+    ELSE IF @Action = 'ITEMCOLOR'
+        SELECT DISTINCT Color FROM APOS_SubItem WHERE Color IS NOT NULL AND Color <> '' ORDER BY Color
+    ELSE IF @Action = 'ITEMDISC'
+        SELECT DISTINCT Discount_Code FROM APOS_Discount_Master WHERE Firm = @Firm ORDER BY Discount_Code
+    ELSE IF @Action = 'ITEMPOS'
+        SELECT POS_Code FROM APOS_SaleInfo WHERE Firm = @Firm ORDER BY POS_Code
+    ELSE IF @Action = 'ITEMPOSBIND'
+        SELECT TOP 1 POS_Code FROM APOS_SaleInfo WHERE Firm = @Firm ORDER BY POS_Code
+    ELSE IF @Action = 'ITEMDGVBIND'
+        SELECT Item_Code, Description, Item_Group, Purchase_Tax, Tax_Type, Item_Category, Purchase_Cost, MRP, Rate, Tax, POS_Code, Active
+        FROM APOS_Item_Master WHERE Firm = @Firm ORDER BY Item_Code
+    ELSE IF @Action = 'ITEMALIAS'
+        SELECT DISTINCT Alias_Name FROM APOS_Item_Master WHERE Firm = @Firm AND Alias_Name IS NOT NULL AND Alias_Name <> '' ORDER BY Alias_Name
+    ELSE IF @Action = 'RACKLOCATION'
+        SELECT DISTINCT RackLocation FROM APOS_PurchaseMaster WHERE Firm = @Firm AND RackLocation IS NOT NULL AND RackLocation <> '' ORDER BY RackLocation
+    ELSE IF @Action = 'ITEMPOSSELECT'
+        SELECT * FROM APOS_Item_Master WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
+    ELSE IF @Action = 'ITEMINSERT'
+    BEGIN
+        IF EXISTS (SELECT Item_Code FROM APOS_Item_Master WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm)
+            RETURN 1
+        INSERT INTO APOS_Item_Master (Item_Code, Short_Code, Item_Group, Description, Purchase_Tax, Tax_Type, Alias_Name,
+            Item_Category, Purchase_Cost, MRP, Brand, UOM, IMActAltUOM, IMAlterUOM, IMUnitConversion, BarCode, BarCode_Print,
+            EANCode, ReOrder_Qty, ReOrder_Level, Minimum_Level, Maximum_Level, Qty_SubItem, POS_Balance, Open_Rate, QOH,
+            Opening_Balance, Combo_Item, Pershiable_Item, No_Days, Combo_Type, MFG_Date, Active, POS_Code, Tax, Rate,
+            Expiry_Date, Expire, Free_Qty, Size, Color, FQOH, Second_Rate, HSN, Location, Firm)
+        VALUES (@Item_Code, @Short_Code, @Item_Group, @Description, @Purchase_Tax, @Tax_Type, @Alias_Name,
+            @Item_Category, @Purchase_Cost, @MRP, @Brand, @UOM, @IMActAltUOM, @IMAlterUOM, @IMUnitConversion, @BarCode, @BarCode_Print,
+            @EANCode, @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @Qty_SubItem, @POS_Balance, @Open_Rate, @QOH,
+            @Opening_Balance, @Combo_Item, @Pershiable_Item, @No_Days, @Combo_Type, @MFG_Date, @Active, @POS_Code, @Tax, @Rate,
+            @Expiry_Date, @Expire, @Free_Qty, @Size, @Color, @FQOH, @Second_Rate, @HSN, @Location, @Firm)
+    END
+    ELSE IF @Action = 'ITEMUPDATE'
+        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) are moved by transactions, not here.
+        UPDATE APOS_Item_Master SET Short_Code = @Short_Code, Item_Group = @Item_Group, Description = @Description,
+            Purchase_Tax = @Purchase_Tax, Tax_Type = @Tax_Type, Alias_Name = @Alias_Name, Item_Category = @Item_Category,
+            Purchase_Cost = @Purchase_Cost, MRP = @MRP, Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
+            IMAlterUOM = @IMAlterUOM, IMUnitConversion = @IMUnitConversion, BarCode = @BarCode, BarCode_Print = @BarCode_Print,
+            EANCode = @EANCode, ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level,
+            Maximum_Level = @Maximum_Level, Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
+            Combo_Item = @Combo_Item, Pershiable_Item = @Pershiable_Item, No_Days = @No_Days, Combo_Type = @Combo_Type,
+            MFG_Date = @MFG_Date, Active = @Active, Tax = @Tax, Rate = @Rate, Expiry_Date = @Expiry_Date, Expire = @Expire,
+            Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location
+        WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
+    ELSE IF @Action = 'ITEMDELETE'
+        DELETE FROM APOS_Item_Master WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.6.cs (TIINSERT/TIUPDATE: the item's rate row of one POS; TIMINSERT/TIMUPDATE:
+-- the row of one MRP), ItemMaster.8.cs (TIDELETE: every rate row of the item at the POS;
+-- TIMDELETE: the row of one MRP). Writes APOS_TempRate, the MRP-wise rates and stock.
+CREATE PROCEDURE TEMPITEMRECORD
+    @Action nvarchar(50),
+    @Item_Code nvarchar(200) = NULL, @Item_Description nvarchar(200) = NULL, @MRP decimal(18,2) = NULL,
+    @MRDDISC nvarchar(200) = NULL, @MRD nvarchar(200) = NULL, @PMRDDISC nvarchar(200) = NULL, @PMRD nvarchar(200) = NULL,
+    @Rate_F decimal(18,2) = NULL, @Rate_S decimal(18,2) = NULL, @Rate_T decimal(18,2) = NULL, @Sale_Tax nvarchar(200) = NULL,
+    @Opn_Bal decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL,
+    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @Pur_Cost decimal(18,2) = NULL, @Pur_Tax nvarchar(200) = NULL,
+    @Pur_CostLP decimal(18,2) = NULL, @TRSupplier_Code nvarchar(200) = NULL, @CreateDate datetime = NULL,
+    @ModifyDate datetime = NULL, @POS_Code nvarchar(200) = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = 'TIINSERT' OR @Action = 'TIMINSERT'
+        INSERT INTO APOS_TempRate (Item_Code, Item_Description, MRP, MRDDISC, MRD, PMRDDISC, PMRD, Rate_F, Rate_S, Rate_T,
+            Sale_Tax, Opn_Bal, QOH, Free_Qty, MFG_Date, Expiry_Date, Pur_Cost, Pur_Tax, Pur_CostLP, TRSupplier_Code,
+            CreateDate, ModifyDate, POS_Code, Location, Firm)
+        VALUES (@Item_Code, @Item_Description, @MRP, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Rate_F, @Rate_S, @Rate_T,
+            @Sale_Tax, @Opn_Bal, @QOH, @Free_Qty, @MFG_Date, @Expiry_Date, @Pur_Cost, @Pur_Tax, @Pur_CostLP, @TRSupplier_Code,
+            @CreateDate, @ModifyDate, @POS_Code, @Location, @Firm)
+    ELSE IF @Action = 'TIUPDATE'
+        UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRP = @MRP, MRDDISC = @MRDDISC, MRD = @MRD,
+            PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
+        WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = 'TIMUPDATE'
+        UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRDDISC = @MRDDISC, MRD = @MRD,
+            PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
+        WHERE Item_Code = @Item_Code AND MRP = @MRP AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = 'TIDELETE'
+        DELETE FROM APOS_TempRate WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
+    ELSE IF @Action = 'TIMDELETE'
+        DELETE FROM APOS_TempRate WHERE Item_Code = @Item_Code AND MRP = @MRP AND POS_Code = @POS_Code AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.2.cs (PMITEMDESC: descriptions for auto-complete), ItemMaster.3.cs
+-- (PMMANUFACTURER), ItemMaster.4.cs (PMSELECT: the item's row at a location), ItemMaster.7.cs
+-- (PMINSERT/PMUPDATE), ItemMaster.8.cs (PMDELETE). Writes APOS_PurchaseMaster, the item's
+-- stock row per location.
+CREATE PROCEDURE PURCHASEMASTERRECORD
+    @Action nvarchar(50),
+    @Item_Code nvarchar(200) = NULL, @Item_Description nvarchar(200) = NULL, @Item_PrintName nvarchar(200) = NULL,
+    @Short_Code nvarchar(200) = NULL, @Alias_Name nvarchar(200) = NULL, @Brand nvarchar(200) = NULL,
+    @Category nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL, @HSN nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
+    @ActAltUOM nvarchar(200) = NULL, @AlterUOM nvarchar(200) = NULL, @UnitConversion decimal(18,3) = NULL,
+    @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @Manufacturer nvarchar(200) = NULL,
+    @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP decimal(18,2) = NULL,
+    @Opening_Balance decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL, @FQOH decimal(18,3) = NULL,
+    @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv nvarchar(200) = NULL,
+    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL,
+    @Minimum_Level decimal(18,2) = NULL, @Maximum_Level decimal(18,2) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
+    @OpnRate nvarchar(200) = NULL, @CessPer decimal(18,2) = NULL, @Disc_Type nvarchar(200) = NULL, @IType nvarchar(200) = NULL,
+    @RackLocation nvarchar(200) = NULL, @Supplier_Code nvarchar(200) = NULL, @MRDDISC nvarchar(200) = NULL, @MRD nvarchar(200) = NULL,
+    @PMRDDISC nvarchar(200) = NULL, @PMRD nvarchar(200) = NULL, @Create_Date datetime = NULL, @CreateId nvarchar(200) = NULL,
+    @CreateName nvarchar(200) = NULL, @Modify_Date datetime = NULL, @ModifyId nvarchar(200) = NULL, @ModifyName nvarchar(200) = NULL,
+    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = 'PMITEMDESC'
+        SELECT DISTINCT Item_Description FROM APOS_PurchaseMaster WHERE Firm = @Firm ORDER BY Item_Description
+    ELSE IF @Action = 'PMMANUFACTURER'
+        SELECT DISTINCT Manufacturer FROM APOS_PurchaseMaster WHERE Firm = @Firm AND Manufacturer IS NOT NULL AND Manufacturer <> '' ORDER BY Manufacturer
+    ELSE IF @Action = 'PMSELECT'
+        SELECT * FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = 'PMINSERT'
+    BEGIN
+        IF EXISTS (SELECT Item_Code FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm)
+            RETURN 1
+        INSERT INTO APOS_PurchaseMaster (Item_Code, Item_Description, Item_PrintName, Short_Code, Alias_Name, Brand, Category,
+            Item_Group, HSN, UOM, ActAltUOM, AlterUOM, UnitConversion, BarCode, BarCode_Print, Manufacturer, Tax, Purchase_Cost,
+            Purchase_CostLP, Opening_Balance, QOH, Free_Qty, FQOH, Expire, SerialNo, SerialNoGrp, TrackInv, MFG_Date, Expiry_Date,
+            ReOrder_Qty, ReOrder_Level, Minimum_Level, Maximum_Level, MRP, Active, OpnRate, CessPer, Disc_Type, IType, RackLocation,
+            Supplier_Code, MRDDISC, MRD, PMRDDISC, PMRD, Create_Date, CreateId, CreateName, Modify_Date, ModifyId, ModifyName,
+            Location, Firm)
+        VALUES (@Item_Code, @Item_Description, @Item_PrintName, @Short_Code, @Alias_Name, @Brand, @Category,
+            @Item_Group, @HSN, @UOM, @ActAltUOM, @AlterUOM, @UnitConversion, @BarCode, @BarCode_Print, @Manufacturer, @Tax, @Purchase_Cost,
+            @Purchase_CostLP, @Opening_Balance, @QOH, @Free_Qty, @FQOH, @Expire, @SerialNo, @SerialNoGrp, @TrackInv, @MFG_Date, @Expiry_Date,
+            @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @MRP, @Active, @OpnRate, @CessPer, @Disc_Type, @IType, @RackLocation,
+            @Supplier_Code, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Create_Date, @CreateId, @CreateName, @Modify_Date, @ModifyId, @ModifyName,
+            @Location, @Firm)
+    END
+    ELSE IF @Action = 'PMUPDATE'
+        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) and the creation stamp stay as they are.
+        UPDATE APOS_PurchaseMaster SET Item_Description = @Item_Description, Item_PrintName = @Item_PrintName,
+            Short_Code = @Short_Code, Alias_Name = @Alias_Name, Brand = @Brand, Category = @Category, Item_Group = @Item_Group,
+            HSN = @HSN, UOM = @UOM, ActAltUOM = @ActAltUOM, AlterUOM = @AlterUOM, UnitConversion = @UnitConversion,
+            BarCode = @BarCode, BarCode_Print = @BarCode_Print, Manufacturer = @Manufacturer, Tax = @Tax,
+            Purchase_Cost = @Purchase_Cost, Purchase_CostLP = @Purchase_CostLP, Expire = @Expire, SerialNo = @SerialNo,
+            SerialNoGrp = @SerialNoGrp, TrackInv = @TrackInv, MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date,
+            ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level, Maximum_Level = @Maximum_Level,
+            MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
+            RackLocation = @RackLocation, Supplier_Code = @Supplier_Code, MRDDISC = @MRDDISC, MRD = @MRD, PMRDDISC = @PMRDDISC,
+            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName
+        WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = 'PMDELETE'
+        DELETE FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.4.cs (DISCOUNTSELECT: the item's discount row, reads Discount_Code, DiscAmt,
+-- Discount), ItemMaster.6.cs (DISCITEM*/DISCITEMFIXED*/DISCCATEGORY*/DISCGROUP* INSERT and UPDATE).
+-- @Code is the item code (or the category / group code for the category and group actions).
+CREATE PROCEDURE DISCOUNTRECORD
+    @Action nvarchar(50),
+    @Code nvarchar(200) = NULL, @Firm nvarchar(120) = NULL, @POS_Code nvarchar(200) = NULL,
+    @Discount_Code nvarchar(200) = NULL, @Description nvarchar(200) = NULL, @Type nvarchar(200) = NULL,
+    @Discount_Type nvarchar(200) = NULL, @DiscRange_From nvarchar(200) = NULL, @DiscRange_To nvarchar(200) = NULL,
+    @From_Date datetime = NULL, @To_Date datetime = NULL, @From_Time datetime = NULL, @To_Time datetime = NULL,
+    @Discount decimal(18,2) = NULL, @DiscAmt decimal(18,2) = NULL, @Discount_Flag nvarchar(200) = NULL,
+    @Discount_Status nvarchar(200) = NULL, @Days nvarchar(200) = NULL, @Applicable_On nvarchar(200) = NULL,
+    @Billed nvarchar(200) = NULL, @Free_Qty decimal(18,3) = NULL, @Free_Item nvarchar(200) = NULL,
+    @Happy_Rate decimal(18,2) = NULL, @Off_Billed nvarchar(200) = NULL, @Off_Discount decimal(18,2) = NULL,
+    @Off_DiscAmt decimal(18,2) = NULL, @Off_BilledS nvarchar(200) = NULL, @Off_DiscountS decimal(18,2) = NULL,
+    @Off_DiscAmtS decimal(18,2) = NULL
+AS
+BEGIN
+    DECLARE @Category nvarchar(200)
+    DECLARE @Group_Code nvarchar(200)
+    IF @Action = 'DISCOUNTSELECT'
+    BEGIN
+        SELECT Discount_Code, Discount, DiscAmt, Discount_Type, Description, POS_Code, Code
+        FROM APOS_Discount_Master WHERE Code = @Code AND Firm = @Firm
+        RETURN 0
+    END
+    IF @Action = 'DISCCATEGORYINSERT' OR @Action = 'DISCCATEGORYUPDATE'
+        SET @Category = @Code
+    IF @Action = 'DISCGROUPINSERT' OR @Action = 'DISCGROUPUPDATE'
+        SET @Group_Code = @Code
+    IF @Action = 'DISCITEMINSERT' OR @Action = 'DISCITEMFIXEDINSERT' OR @Action = 'DISCCATEGORYINSERT' OR @Action = 'DISCGROUPINSERT'
+        INSERT INTO APOS_Discount_Master (POS_Code, Discount_Code, Description, Type, Discount_Type, DiscRange_From, DiscRange_To,
+            From_Date, To_Date, From_Time, To_Time, Discount, DiscAmt, Discount_Flag, Discount_Status, Days, Applicable_On,
+            Code, Category, Group_Code, Billed, Free_Qty, Free_Item, Happy_Rate, Off_Billed, Off_Discount, Off_DiscAmt,
+            Off_BilledS, Off_DiscountS, Off_DiscAmtS, Active, Firm)
+        VALUES (@POS_Code, @Discount_Code, @Description, @Type, @Discount_Type, @DiscRange_From, @DiscRange_To,
+            @From_Date, @To_Date, @From_Time, @To_Time, @Discount, @DiscAmt, @Discount_Flag, @Discount_Status, @Days, @Applicable_On,
+            @Code, @Category, @Group_Code, @Billed, @Free_Qty, @Free_Item, @Happy_Rate, @Off_Billed, @Off_Discount, @Off_DiscAmt,
+            @Off_BilledS, @Off_DiscountS, @Off_DiscAmtS, 'Y', @Firm)
+    ELSE IF @Action = 'DISCITEMUPDATE' OR @Action = 'DISCITEMFIXEDUPDATE' OR @Action = 'DISCCATEGORYUPDATE' OR @Action = 'DISCGROUPUPDATE'
+        UPDATE APOS_Discount_Master SET Discount_Code = @Discount_Code, Description = @Description, Type = @Type,
+            Discount_Type = @Discount_Type, DiscRange_From = @DiscRange_From, DiscRange_To = @DiscRange_To,
+            From_Date = @From_Date, To_Date = @To_Date, From_Time = @From_Time, To_Time = @To_Time, Discount = @Discount,
+            DiscAmt = @DiscAmt, Discount_Flag = @Discount_Flag, Discount_Status = @Discount_Status, Days = @Days,
+            Applicable_On = @Applicable_On, Billed = ISNULL(@Billed, Billed), Free_Qty = ISNULL(@Free_Qty, Free_Qty),
+            Free_Item = ISNULL(@Free_Item, Free_Item), Happy_Rate = ISNULL(@Happy_Rate, Happy_Rate)
+        WHERE Code = @Code AND POS_Code = @POS_Code AND Firm = @Firm
+END
+GO
+-- Callers: CustomerProfile.cs, ItemMaster.2.cs. Returns the plan limits that CurrentDate copied
+-- from the licensed cloud configuration (PCSNP_DBCONFIG) into AUTO_DBConfig, still encrypted (the
+-- callers decrypt them with EDLicense): @TN = the allowed number of records of the kind in @Action
+-- ('Customer' -> TOTCUST, 'Item' -> TOTITEM), @PLANTYPE and @DF as stored. No row: all NULL.
+CREATE PROCEDURE SP_DBCONFIGCHECK
+    @Action nvarchar(50),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @TN varchar(120) = NULL OUTPUT,
+    @PLANTYPE varchar(120) = NULL OUTPUT,
+    @DF varchar(120) = NULL OUTPUT
+AS
+BEGIN
+    SET @TN = NULL
+    SET @PLANTYPE = NULL
+    SET @DF = NULL
+    IF @Action = 'Customer'
+        SELECT TOP 1 @TN = TOTCUST, @PLANTYPE = PLANTYPE, @DF = DF FROM AUTO_DBConfig WHERE Firm = @Firm
+    ELSE IF @Action = 'Item'
+        SELECT TOP 1 @TN = TOTITEM, @PLANTYPE = PLANTYPE, @DF = DF FROM AUTO_DBConfig WHERE Firm = @Firm
+END
+GO
+
+-- Callers: CustomerProfile.3.cs ('Customer', before a new customer is saved), ItemMaster.6.cs
+-- ('Item', before a new item is saved). Gets the decrypted plan limit from SP_DBCONFIGCHECK and
+-- answers @TEXTRETURN = 'Allow' only while the firm holds fewer records of that kind than @TN.
+-- A missing or empty limit (no licensed configuration) never allows.
+CREATE PROCEDURE SP_CHECKDBCONFIG
+    @Action nvarchar(50),
+    @TN varchar(120) = NULL,
+    @PLANTYPE varchar(120) = NULL,
+    @DF varchar(120) = NULL,
+    @TranDate datetime = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @TEXTRETURN varchar(45) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @limit int
+    DECLARE @count int
+    SET @TEXTRETURN = 'Limit not configured'
+    IF @TN IS NULL OR LTRIM(RTRIM(@TN)) = ''
+        RETURN 0
+    SET @limit = CONVERT(int, @TN)
+    SET @count = 0
+    IF @Action = 'Customer'
+        SELECT @count = COUNT(*) FROM APOS_Customer
+    ELSE IF @Action = 'Item'
+        SELECT @count = COUNT(*) FROM APOS_PurchaseMaster WHERE Firm = @Firm
+    IF @count < @limit
+        SET @TEXTRETURN = 'Allow'
+    ELSE
+        SET @TEXTRETURN = 'Limit Exceeded'
+END
+GO
+
+-- Callers: BillOperation.3.cs (undo of a cancelled bill: the bill is live again, so each of its
+-- lines leaves stock once more). Moves quantity on hand of one item by -quantity:
+-- Action 1: the item's stock row at the location (APOS_PurchaseMaster): FQOH (all stock) and
+--   QOH for a 'Billed' line, Free_Qty for a free line;
+-- Action 2: the item's rows in the item master (APOS_Item_Master) at the location, the same way;
+-- Action 3: the MRP-wise row (APOS_TempRate) of the line's MRP;
+-- Actions 4 and 5 (once per bill, item code only): no stock row may stay below zero in
+--   APOS_PurchaseMaster (4) and APOS_TempRate (5).
+CREATE PROCEDURE SP_MANAGEQOH
+    @Action nvarchar(10),
+    @Item_Code nvarchar(200) = NULL, @Item_Desc nvarchar(200) = NULL,
+    @imfqoh decimal(18,3) = NULL, @imqoh decimal(18,3) = NULL, @imfreeqty decimal(18,3) = NULL,
+    @ItemType nvarchar(50) = NULL, @MRP decimal(18,2) = NULL, @TypeSet nvarchar(50) = NULL,
+    @UChildType nvarchar(50) = NULL, @SameMRP nvarchar(50) = NULL,
+    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = '1'
+    BEGIN
+        IF @ItemType = 'Billed'
+            UPDATE APOS_PurchaseMaster SET FQOH = ISNULL(FQOH, 0) - ISNULL(@imfqoh, 0), QOH = ISNULL(QOH, 0) - ISNULL(@imqoh, 0)
+            WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+        ELSE
+            UPDATE APOS_PurchaseMaster SET FQOH = ISNULL(FQOH, 0) - ISNULL(@imfqoh, 0), Free_Qty = ISNULL(Free_Qty, 0) - ISNULL(@imfreeqty, 0)
+            WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+    END
+    ELSE IF @Action = '2'
+    BEGIN
+        IF @ItemType = 'Billed'
+            UPDATE APOS_Item_Master SET FQOH = ISNULL(FQOH, 0) - ISNULL(@imfqoh, 0), QOH = ISNULL(QOH, 0) - ISNULL(@imqoh, 0)
+            WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+        ELSE
+            UPDATE APOS_Item_Master SET FQOH = ISNULL(FQOH, 0) - ISNULL(@imfqoh, 0), Free_Qty = ISNULL(Free_Qty, 0) - ISNULL(@imfreeqty, 0)
+            WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+    END
+    ELSE IF @Action = '3'
+    BEGIN
+        IF @ItemType = 'Billed'
+            UPDATE APOS_TempRate SET QOH = ISNULL(QOH, 0) - ISNULL(@imqoh, 0)
+            WHERE Item_Code = @Item_Code AND MRP = @MRP AND Location = @Location AND Firm = @Firm
+        ELSE
+            UPDATE APOS_TempRate SET Free_Qty = ISNULL(Free_Qty, 0) - ISNULL(@imfreeqty, 0)
+            WHERE Item_Code = @Item_Code AND MRP = @MRP AND Location = @Location AND Firm = @Firm
+    END
+    ELSE IF @Action = '4'
+        UPDATE APOS_PurchaseMaster SET QOH = 0 WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm AND QOH < 0
+    ELSE IF @Action = '5'
+        UPDATE APOS_TempRate SET QOH = 0 WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm AND QOH < 0
+END
+GO
+
+-- Callers: BillOperation.3.cs for set items (TypeSet 'SET' and UChildType not '1'): the set's
+-- child items (AUTO_CHILDITEM rows whose Child_ItemCode is the set's code) leave stock by
+-- quantity x Child_Quantity. Action 1: the children's own QOH in AUTO_CHILDITEM; Action 2: the
+-- set's stock row in APOS_PurchaseMaster, as SP_MANAGEQOH action 1.
+CREATE PROCEDURE SP_MANAGESETQOH
+    @Action nvarchar(10),
+    @Item_Code nvarchar(200) = NULL, @Item_Desc nvarchar(200) = NULL,
+    @imfqoh decimal(18,3) = NULL, @imqoh decimal(18,3) = NULL, @imfreeqty decimal(18,3) = NULL,
+    @ItemType nvarchar(50) = NULL, @MRP decimal(18,2) = NULL, @TypeSet nvarchar(50) = NULL,
+    @UChildType nvarchar(50) = NULL, @SameMRP nvarchar(50) = NULL,
+    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = '1'
+        UPDATE AUTO_CHILDITEM SET QOH = ISNULL(QOH, 0) - ISNULL(@imqoh, 0) * ISNULL(Child_Quantity, 1)
+        WHERE Child_ItemCode = @Item_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = '2'
+        UPDATE APOS_PurchaseMaster SET FQOH = ISNULL(FQOH, 0) - ISNULL(@imfqoh, 0), QOH = ISNULL(QOH, 0) - ISNULL(@imqoh, 0)
+        WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+END
+GO
+
+-- Callers: BillOperation.2.cs (bill cancellation: every line of bill @Bill_No goes back into
+-- stock). Action 1: APOS_PurchaseMaster (FQOH, and QOH or Free_Qty by the line's Type);
+-- Action 2: APOS_Item_Master of the bill's POS; Action 3: the MRP-wise rows in APOS_TempRate;
+-- Actions 4 and 5 (item code only): no stock row stays below zero, as in SP_MANAGEQOH.
+-- Lines are read from APOS_Billing (Quantity, Item_Code, MRP, Type 'Billed' or free).
+CREATE PROCEDURE SP_MANAGEBBMQOH
+    @Action nvarchar(10),
+    @Bill_No nvarchar(200) = NULL, @TypeSet nvarchar(50) = NULL, @UChildType nvarchar(50) = NULL,
+    @SameMRP nvarchar(50) = NULL, @MachName nvarchar(200) = NULL, @POS_Code nvarchar(200) = NULL,
+    @Location nvarchar(200) = NULL, @Session nvarchar(12) = NULL, @Firm nvarchar(120) = NULL,
+    @Item_Code nvarchar(200) = NULL, @ItemType nvarchar(50) = NULL
+AS
+BEGIN
+    IF @Action = '1'
+    BEGIN
+        UPDATE APOS_PurchaseMaster SET
+            FQOH = ISNULL(FQOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_PurchaseMaster.Item_Code), 0),
+            QOH = ISNULL(QOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_PurchaseMaster.Item_Code AND ISNULL(B.Type, 'Billed') = 'Billed'), 0),
+            Free_Qty = ISNULL(Free_Qty, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_PurchaseMaster.Item_Code AND ISNULL(B.Type, 'Billed') <> 'Billed'), 0)
+        WHERE Location = @Location AND Firm = @Firm
+          AND Item_Code IN (SELECT Item_Code FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm)
+    END
+    ELSE IF @Action = '2'
+    BEGIN
+        UPDATE APOS_Item_Master SET
+            FQOH = ISNULL(FQOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_Item_Master.Item_Code), 0),
+            QOH = ISNULL(QOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_Item_Master.Item_Code AND ISNULL(B.Type, 'Billed') = 'Billed'), 0)
+        WHERE POS_Code = @POS_Code AND Firm = @Firm
+          AND Item_Code IN (SELECT Item_Code FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm)
+    END
+    ELSE IF @Action = '3'
+    BEGIN
+        UPDATE APOS_TempRate SET
+            QOH = ISNULL(QOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_TempRate.Item_Code AND B.MRP = APOS_TempRate.MRP), 0)
+        WHERE Location = @Location AND Firm = @Firm
+          AND Item_Code IN (SELECT Item_Code FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm)
+    END
+    ELSE IF @Action = '4'
+        UPDATE APOS_PurchaseMaster SET QOH = 0 WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm AND QOH < 0
+    ELSE IF @Action = '5'
+        UPDATE APOS_TempRate SET QOH = 0 WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm AND QOH < 0
+END
+GO
+
+-- Callers: BillOperation.2.cs for set bills: the set items' children come back into stock.
+-- Action 1: AUTO_CHILDITEM QOH of the children of every set sold on the bill;
+-- Action 2: the sets' own rows in APOS_PurchaseMaster.
+CREATE PROCEDURE SP_MANAGESETBBMQOH
+    @Action nvarchar(10),
+    @Bill_No nvarchar(200) = NULL, @TypeSet nvarchar(50) = NULL, @UChildType nvarchar(50) = NULL,
+    @SameMRP nvarchar(50) = NULL, @MachName nvarchar(200) = NULL, @POS_Code nvarchar(200) = NULL,
+    @Location nvarchar(200) = NULL, @Session nvarchar(12) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = '1'
+        UPDATE AUTO_CHILDITEM SET
+            QOH = ISNULL(QOH, 0) + ISNULL(Child_Quantity, 1) * ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = AUTO_CHILDITEM.Child_ItemCode), 0)
+        WHERE Location = @Location AND Firm = @Firm
+          AND Child_ItemCode IN (SELECT Item_Code FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm)
+    ELSE IF @Action = '2'
+        UPDATE APOS_PurchaseMaster SET
+            FQOH = ISNULL(FQOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_PurchaseMaster.Item_Code), 0),
+            QOH = ISNULL(QOH, 0) + ISNULL((SELECT SUM(B.Quantity) FROM APOS_Billing B WHERE B.Bill_No = @Bill_No AND B.POS_Code = @POS_Code AND B.Session = @Session AND B.Firm = @Firm AND B.Item_Code = APOS_PurchaseMaster.Item_Code), 0)
+        WHERE Location = @Location AND Firm = @Firm
+          AND Item_Code IN (SELECT Item_Code FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm)
+END
+GO
+
+-- Callers: PhysicalStock.cs (Action 1: before a count is posted the item's stock row is cleared,
+-- quantities "0"), ItemMaster.8.cs (Action 2: the counted / opening quantity becomes the stock).
+-- Sets (not moves) the item's stock row in APOS_PurchaseMaster.
+CREATE PROCEDURE SP_MANAGEPHYSTOCKQOH
+    @Action nvarchar(10),
+    @Item_Code nvarchar(200) = NULL,
+    @imfqoh decimal(18,3) = NULL, @imqoh decimal(18,3) = NULL, @imfreeqty decimal(18,3) = NULL,
+    @ItemType nvarchar(50) = NULL, @MRP decimal(18,2) = NULL, @SameMRP nvarchar(50) = NULL,
+    @MachName nvarchar(200) = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = '1'
+        UPDATE APOS_PurchaseMaster SET QOH = ISNULL(@imqoh, 0), FQOH = ISNULL(@imfqoh, 0), Free_Qty = ISNULL(@imfreeqty, 0)
+        WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+    ELSE IF @Action = '2'
+        UPDATE APOS_PurchaseMaster SET QOH = ISNULL(@imqoh, 0), FQOH = ISNULL(@imfqoh, 0)
+        WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.8.cs, PhysicalStock.cs. The MRP-wise counterpart of SP_MANAGEPHYSTOCKQOH:
+-- sets QOH of the item's APOS_TempRate row of @MRP to the counted quantity (Action 1). Action 2
+-- first clears the item's other MRP rows when one MRP is kept for the item (@SameMRP 'True').
+CREATE PROCEDURE SP_MANAGEFPHYSTOCKQOH
+    @Action nvarchar(10),
+    @Item_Code nvarchar(200) = NULL,
+    @imfqoh decimal(18,3) = NULL, @imqoh decimal(18,3) = NULL, @imfreeqty decimal(18,3) = NULL,
+    @ItemType nvarchar(50) = NULL, @MRP decimal(18,2) = NULL, @SameMRP nvarchar(50) = NULL,
+    @MachName nvarchar(200) = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    IF @Action = '2' AND @SameMRP = 'True'
+        UPDATE APOS_TempRate SET QOH = 0 WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm AND MRP <> @MRP
+    UPDATE APOS_TempRate SET QOH = ISNULL(@imqoh, 0)
+    WHERE Item_Code = @Item_Code AND MRP = @MRP AND Location = @Location AND Firm = @Firm
+END
+GO
+-- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.5.cs at save). Returns the number the next document of the series will get (Prefix +
+-- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
+
+CREATE PROCEDURE GETVOUCHERSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrSeries varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrSeries = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrSeries = ISNULL(@Prefix, '') + @Ref
+END
+GO
+
+-- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.5.cs at save). Takes the series number at save time: returns Prefix + Reference_No of the
+-- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
+
+CREATE PROCEDURE GETVOUCHERCURRSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrNo = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrNo = ISNULL(@Prefix, '') + @Ref
+    IF LTRIM(RTRIM(@Ref)) = ''
+        RETURN 0
+    DECLARE @Next nvarchar(200)
+    SET @Next = CONVERT(nvarchar(200), CONVERT(bigint, @Ref) + 1)
+    WHILE LEN(@Next) < LEN(@Ref)
+        SET @Next = '0' + @Next
+    UPDATE APOS_Transaction_Type SET Reference_No = @Next
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+END
+GO
+
+-- Callers: DayBookMngt.cs. Returns the number the next document of the series will get (Prefix +
+-- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
+
+CREATE PROCEDURE GETRECEIPTSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrSeries varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrSeries = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrSeries = ISNULL(@Prefix, '') + @Ref
+END
+GO
+
+-- Callers: DayBookMngt.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
+
+CREATE PROCEDURE GETRECEIPTCURRSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrNo = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrNo = ISNULL(@Prefix, '') + @Ref
+    IF LTRIM(RTRIM(@Ref)) = ''
+        RETURN 0
+    DECLARE @Next nvarchar(200)
+    SET @Next = CONVERT(nvarchar(200), CONVERT(bigint, @Ref) + 1)
+    WHILE LEN(@Next) < LEN(@Ref)
+        SET @Next = '0' + @Next
+    UPDATE APOS_Transaction_Type SET Reference_No = @Next
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+END
+GO
+
+-- Callers: DayBookMngt.cs. Returns the number the next document of the series will get (Prefix +
+-- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
+
+CREATE PROCEDURE GETPAYMENTSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrSeries varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrSeries = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrSeries = ISNULL(@Prefix, '') + @Ref
+END
+GO
+
+-- Callers: DayBookMngt.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
+
+CREATE PROCEDURE GETPAYMENTCURRSERIES
+    @Transaction_Description nvarchar(200),
+    @Transaction_Location nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrNo = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrNo = ISNULL(@Prefix, '') + @Ref
+    IF LTRIM(RTRIM(@Ref)) = ''
+        RETURN 0
+    DECLARE @Next nvarchar(200)
+    SET @Next = CONVERT(nvarchar(200), CONVERT(bigint, @Ref) + 1)
+    WHILE LEN(@Next) < LEN(@Ref)
+        SET @Next = '0' + @Next
+    UPDATE APOS_Transaction_Type SET Reference_No = @Next
+    WHERE Transaction_Description = @Transaction_Description AND Transaction_Location = @Transaction_Location AND (Session = @Session OR LTrnType = 'All') AND Firm = @Firm
+END
+GO
+
+-- Callers: ItemMaster.3.cs. Returns the number the next document of the series will get (Prefix +
+-- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
+
+CREATE PROCEDURE GETITEMSERIES
+    @Transaction_Description nvarchar(200),
+    @Firm nvarchar(120) = NULL,
+    @CurrSeries varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrSeries = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrSeries = ISNULL(@Prefix, '') + @Ref
+END
+GO
+
+-- Callers: ItemMaster.3.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
+
+CREATE PROCEDURE GETITEMCURRSERIES
+    @Transaction_Description nvarchar(200),
+    @Firm nvarchar(120) = NULL,
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrNo = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description AND Firm = @Firm
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrNo = ISNULL(@Prefix, '') + @Ref
+    IF LTRIM(RTRIM(@Ref)) = ''
+        RETURN 0
+    DECLARE @Next nvarchar(200)
+    SET @Next = CONVERT(nvarchar(200), CONVERT(bigint, @Ref) + 1)
+    WHILE LEN(@Next) < LEN(@Ref)
+        SET @Next = '0' + @Next
+    UPDATE APOS_Transaction_Type SET Reference_No = @Next
+    WHERE Transaction_Description = @Transaction_Description AND Firm = @Firm
+END
+GO
+
+-- Callers: CustomerProfile.2.cs. Returns the number the next document of the series will get (Prefix +
+-- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
+
+CREATE PROCEDURE GETCUSTSERIES
+    @Transaction_Description nvarchar(200),
+    @CurrSeries varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrSeries = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrSeries = ISNULL(@Prefix, '') + @Ref
+END
+GO
+
+-- Callers: CustomerProfile.2.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
+
+CREATE PROCEDURE GETCUSTCURRSERIES
+    @Transaction_Description nvarchar(200),
+    @CurrNo varchar(30) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @Prefix nvarchar(200)
+    DECLARE @Ref nvarchar(200)
+    SET @CurrNo = NULL
+    SELECT TOP 1 @Prefix = Prefix, @Ref = Reference_No FROM APOS_Transaction_Type
+    WHERE Transaction_Description = @Transaction_Description
+    IF @Ref IS NULL
+        RETURN 0
+    SET @CurrNo = ISNULL(@Prefix, '') + @Ref
+    IF LTRIM(RTRIM(@Ref)) = ''
+        RETURN 0
+    DECLARE @Next nvarchar(200)
+    SET @Next = CONVERT(nvarchar(200), CONVERT(bigint, @Ref) + 1)
+    WHILE LEN(@Next) < LEN(@Ref)
+        SET @Next = '0' + @Next
+    UPDATE APOS_Transaction_Type SET Reference_No = @Next
+    WHERE Transaction_Description = @Transaction_Description
+END
+GO
+-- Callers: WhatsAppIntialization.cs, Class/SMSBULK.cs. Returns the message type marked as the
+-- default (@DefMsg '1') in AUTO_ConfigApi.
+CREATE PROCEDURE CALLDEFAULTMSGTYPE
+    @DefMsg varchar(10) = NULL,
+    @DEFMSGTYPE varchar(50) = NULL OUTPUT
+AS
+BEGIN
+    SET @DEFMSGTYPE = NULL
+    SELECT TOP 1 @DEFMSGTYPE = MessageType FROM AUTO_ConfigApi WHERE DefMsg = @DefMsg
+END
+GO
+
+-- Callers: WhatsAppIntialization.cs, Class/SMSBULK.cs, Class/SMSSUPPCUSTBALANCE.cs,
+-- Class/SMSWHATSAPP.cs. Returns the gateway URL (with the tokens @MobileNo and @Message) of the
+-- enabled API of that message type and API type ('SMS Bulk', 'SMS WhatsApp').
+CREATE PROCEDURE CALLSMSAPI
+    @MessageType varchar(50) = NULL,
+    @APIType nvarchar(50) = NULL,
+    @IsEnabled varchar(10) = NULL,
+    @SMSAPI varchar(1050) = NULL OUTPUT
+AS
+BEGIN
+    SET @SMSAPI = NULL
+    SELECT TOP 1 @SMSAPI = SMSAPI FROM AUTO_ConfigApi
+    WHERE MessageType = @MessageType AND APIType = @APIType AND IsEnabled = @IsEnabled
+END
+GO
+
+-- Callers: ItemMaster.4.cs. Finds the item typed in the code box by code, bar code, short code or
+-- description among the active items at the location: @ICODE = its code and @TEXTRETURN NULL;
+-- not found: @TEXTRETURN holds the reason.
+CREATE PROCEDURE ITEMCODEMASTERSEARCH
+    @Item_Code nvarchar(200) = NULL, @BarCode nvarchar(200) = NULL, @Short_Code nvarchar(200) = NULL,
+    @Item_Description nvarchar(200) = NULL, @Active nvarchar(10) = NULL,
+    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL,
+    @ICODE varchar(20) = NULL OUTPUT,
+    @TEXTRETURN varchar(35) = NULL OUTPUT
+AS
+BEGIN
+    SET @ICODE = NULL
+    SET @TEXTRETURN = NULL
+    SELECT TOP 1 @ICODE = Item_Code FROM APOS_PurchaseMaster
+    WHERE Location = @Location AND Firm = @Firm AND ISNULL(Active, 'Y') = @Active
+      AND (Item_Code = @Item_Code OR BarCode = @BarCode OR Short_Code = @Short_Code OR Item_Description = @Item_Description)
+    IF @ICODE IS NULL
+        SET @TEXTRETURN = 'Item Code not found or not active'
+END
+GO
+
+-- Callers: PhysicalStock.cs. As ITEMCODEMASTERSEARCH, over the item master of the POS chosen on the
+-- physical stock screen (its @Location is the POS code).
+CREATE PROCEDURE ITEMCODEINVENTORYSEARCH
+    @Item_Code nvarchar(200) = NULL, @BarCode nvarchar(200) = NULL, @Short_Code nvarchar(200) = NULL,
+    @Item_Description nvarchar(200) = NULL, @Active nvarchar(10) = NULL,
+    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL,
+    @ICODE varchar(20) = NULL OUTPUT,
+    @TEXTRETURN varchar(35) = NULL OUTPUT
+AS
+BEGIN
+    SET @ICODE = NULL
+    SET @TEXTRETURN = NULL
+    SELECT TOP 1 @ICODE = Item_Code FROM APOS_Item_Master
+    WHERE (POS_Code = @Location OR Location = @Location) AND Firm = @Firm AND ISNULL(Active, 'Y') = @Active
+      AND (Item_Code = @Item_Code OR BarCode = @BarCode OR Short_Code = @Short_Code OR Description = @Item_Description)
+    IF @ICODE IS NULL
+        SET @TEXTRETURN = 'Item Code not found or not active'
+END
+GO
+
+-- Callers: CustomerProfile.4.cs. Action 1 saves the opening balance of a customer (@OpnType
+-- 'Customer') for the session, Action 2 deletes it. @result tells what was done.
+CREATE PROCEDURE SP_OPNBAL_MASTER
+    @Action nvarchar(10),
+    @OpnType nvarchar(50) = NULL, @OpnSCCode nvarchar(200) = NULL, @OpnBalType nvarchar(10) = NULL,
+    @OpnBal decimal(18,2) = NULL, @OpnSession nvarchar(12) = NULL, @OpnFirm nvarchar(120) = NULL,
+    @result varchar(50) = NULL OUTPUT
+AS
+BEGIN
+    IF @Action = '1'
+    BEGIN
+        IF EXISTS (SELECT OpnSCCode FROM APOS_OpeningBalance WHERE OpnType = @OpnType AND OpnSCCode = @OpnSCCode AND OpnSession = @OpnSession AND OpnFirm = @OpnFirm)
+        BEGIN
+            UPDATE APOS_OpeningBalance SET OpnBalType = @OpnBalType, OpnBal = @OpnBal
+            WHERE OpnType = @OpnType AND OpnSCCode = @OpnSCCode AND OpnSession = @OpnSession AND OpnFirm = @OpnFirm
+            SET @result = 'Updated'
+        END
+        ELSE
+        BEGIN
+            INSERT INTO APOS_OpeningBalance (OpnType, OpnSCCode, OpnBalType, OpnBal, OpnSession, OpnFirm)
+            VALUES (@OpnType, @OpnSCCode, @OpnBalType, @OpnBal, @OpnSession, @OpnFirm)
+            SET @result = 'Saved'
+        END
+    END
+    ELSE IF @Action = '2'
+    BEGIN
+        DELETE FROM APOS_OpeningBalance WHERE OpnType = @OpnType AND OpnSCCode = @OpnSCCode AND OpnSession = @OpnSession AND OpnFirm = @OpnFirm
+        SET @result = 'Deleted'
+    END
+END
+GO
+
+-- Callers: CustomerProfile.4.cs. Returns the saved opening balance type and amount of a
+-- customer; none saved: '' and 0 (the caller converts @GBalAmt to decimal) and a reason.
+CREATE PROCEDURE OPNBALSEARCH
+    @Action nvarchar(10) = NULL,
+    @OpnType nvarchar(50) = NULL, @OpnSCCode nvarchar(200) = NULL,
+    @OpnSession nvarchar(12) = NULL, @OpnFirm nvarchar(120) = NULL,
+    @GBalType varchar(10) = NULL OUTPUT,
+    @GBalAmt decimal(15,2) = NULL OUTPUT,
+    @TEXTRETURN varchar(35) = NULL OUTPUT
+AS
+BEGIN
+    SET @GBalType = NULL
+    SET @GBalAmt = NULL
+    SET @TEXTRETURN = NULL
+    SELECT TOP 1 @GBalType = OpnBalType, @GBalAmt = OpnBal FROM APOS_OpeningBalance
+    WHERE OpnType = @OpnType AND OpnSCCode = @OpnSCCode AND OpnSession = @OpnSession AND OpnFirm = @OpnFirm
+    IF @GBalAmt IS NULL
+    BEGIN
+        SET @GBalType = ''
+        SET @GBalAmt = 0
+        SET @TEXTRETURN = 'No opening balance'
+    END
+END
+GO
+
+-- Callers: CustomerProfile.3.cs (before a customer is saved). When the customer being saved is
+-- made the default one (@DefaultCust 'Yes' / 'Y' / 'True'), no other customer stays default.
+CREATE PROCEDURE CUSTOMERDEFAULTUPDATE
+    @Action nvarchar(50) = NULL,
+    @DefaultCust nvarchar(50) = NULL
+AS
+BEGIN
+    IF @Action = 'DEFAULTUPDATE' AND (@DefaultCust = 'Yes' OR @DefaultCust = 'Y' OR @DefaultCust = 'True')
+        UPDATE APOS_Customer SET DefCust = 'No' WHERE DefCust = @DefaultCust
+END
+GO
+
+-- Callers: CustomerProfile.7.cs. Finds a customer that is not @Cust_Status ('InActive') by card
+-- (identifier) or mobile number, or by code; returns its fields, @TEXTRETURN NULL. Not found:
+-- @TEXTRETURN holds the reason.
+CREATE PROCEDURE CUSTMOBILECARDSEARCH
+    @Cust_Code nvarchar(200) = NULL,
+    @Cust_CardMobileNo nvarchar(200) = NULL,
+    @Cust_Status nvarchar(50) = NULL,
+    @GTitle varchar(20) = NULL OUTPUT, @GCust_Name varchar(120) = NULL OUTPUT, @GCust_FName varchar(48) = NULL OUTPUT,
+    @GCust_AdmNo varchar(30) = NULL OUTPUT, @GCust_School varchar(110) = NULL OUTPUT, @GCust_Class varchar(48) = NULL OUTPUT,
+    @GCust_Section varchar(48) = NULL OUTPUT, @GCust_Code varchar(20) = NULL OUTPUT, @GCust_MobileNo varchar(20) = NULL OUTPUT,
+    @GCust_Identifier varchar(20) = NULL OUTPUT, @GCust_TINNO varchar(20) = NULL OUTPUT, @GCust_Address varchar(120) = NULL OUTPUT,
+    @GCust_City varchar(90) = NULL OUTPUT, @GCust_State varchar(90) = NULL OUTPUT, @GCust_StateCode varchar(8) = NULL OUTPUT,
+    @GCust_Country varchar(90) = NULL OUTPUT, @GCust_EmailId varchar(100) = NULL OUTPUT, @GValue varchar(20) = NULL OUTPUT,
+    @GPoint varchar(20) = NULL OUTPUT, @GMember_Type varchar(25) = NULL OUTPUT, @GCust_StateType varchar(25) = NULL OUTPUT,
+    @TEXTRETURN varchar(35) = NULL OUTPUT
+AS
+BEGIN
+    SET @GCust_Code = NULL
+    SET @TEXTRETURN = NULL
+    SELECT TOP 1 @GTitle = Title, @GCust_Name = Cust_Name, @GCust_FName = Cust_FName, @GCust_AdmNo = Cust_AdmNo,
+        @GCust_School = Cust_School, @GCust_Class = Cust_Class, @GCust_Section = Cust_Section, @GCust_Code = Cust_Code,
+        @GCust_MobileNo = Cust_MobileNo, @GCust_Identifier = Cust_Identifier, @GCust_TINNO = Cust_TINNO,
+        @GCust_Address = Cust_Address, @GCust_City = Cust_City, @GCust_State = Cust_State, @GCust_StateCode = Cust_StateCode,
+        @GCust_Country = Cust_Country, @GCust_EmailId = Cust_EmailId, @GValue = CONVERT(varchar(20), Value),
+        @GPoint = CONVERT(varchar(20), Point), @GMember_Type = Member_Type, @GCust_StateType = Cust_StateType
+    FROM APOS_Customer
+    WHERE ISNULL(Cust_Status, '') <> @Cust_Status
+      AND (Cust_Code = @Cust_Code OR Cust_MobileNo = @Cust_CardMobileNo OR Cust_Identifier = @Cust_CardMobileNo)
+    IF @GCust_Code IS NULL
+        SET @TEXTRETURN = 'Customer not found'
+END
+GO
+
+-- Callers: ItemMaster.8.cs (before an item is deleted; a returned row means the item has been
+-- transacted and may not be deleted). Returns one row naming the first kind of document that
+-- holds the item; none: an empty result.
+CREATE PROCEDURE SP_ASSNTNTI_DELETEITEM
+    @ItemCode nvarchar(200),
+    @ItemSearchType nvarchar(10) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    DECLARE @Doc nvarchar(50)
+    SET @Doc = NULL
+    IF EXISTS (SELECT Item_Code FROM APOS_Billing WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Bill'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_PurchaseEntry WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Purchase'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_Wastage WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Wastage'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_Return WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Return'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_Transfer_Issue WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Transfer Issue'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_Transfer_Receipt WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Transfer Receipt'
+    ELSE IF EXISTS (SELECT Item_Code FROM APOS_Transfer_Internal WHERE Item_Code = @ItemCode AND Firm = @Firm) SET @Doc = 'Transfer Internal'
+    IF @Doc IS NOT NULL
+        SELECT @Doc AS DocType, @ItemCode AS Item_Code
+    ELSE
+        SELECT 'None' AS DocType, Item_Code FROM APOS_Billing WHERE 1 = 0
+END
+GO
+
+-- Callers: RefNoSetup.cs (before a series is saved). Tells whether the reference @CurrRefNo is
+-- already used by a document of the kind the APOS_PreTransactionType row names (@CheckTableType
+-- is the document table; @CheckPos / @CheckLocation / @CheckSsn / @CheckFirm = 'Y' restrict the
+-- check to the series' POS or location (@TranLoc), session and firm). Used: @TEXTRETURN says so;
+-- free or a table this procedure does not know: NULL. (No dynamic SQL: one branch per table.)
+CREATE PROCEDURE SP_CHECKTRANNO
+    @CheckTableType nvarchar(200) = NULL, @CheckColumnType nvarchar(200) = NULL,
+    @CheckColumnPos nvarchar(200) = NULL, @CheckColumnLoc nvarchar(200) = NULL,
+    @CheckPos nvarchar(10) = NULL, @CheckLocation nvarchar(10) = NULL, @CheckSsn nvarchar(10) = NULL,
+    @CheckFirm nvarchar(10) = NULL, @TranLoc nvarchar(200) = NULL, @CurrRefNo nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL, @Firm nvarchar(120) = NULL,
+    @TEXTRETURN varchar(35) = NULL OUTPUT
+AS
+BEGIN
+    DECLARE @used int
+    SET @used = 0
+    SET @TEXTRETURN = NULL
+    IF @CheckTableType = 'APOS_BillPrint'
+    BEGIN
+        IF EXISTS (SELECT Bill_No FROM APOS_BillPrint WHERE Bill_No = @CurrRefNo
+            AND (ISNULL(@CheckPos, '') <> 'Y' OR POS_Code = @TranLoc) AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_DayBook_Management'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_DayBook_Management WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckPos, '') <> 'Y' OR POS_Code = @TranLoc) AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_PurchaseEntry'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_PurchaseEntry WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_PurchaseOrder'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_PurchaseOrder WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_Wastage'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_Wastage WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckPos, '') <> 'Y' OR POS_Code = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_Return'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_Return WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckPos, '') <> 'Y' OR POS_Code = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_Transfer_Issue'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_Transfer_Issue WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_Transfer_Receipt'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_Transfer_Receipt WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    ELSE IF @CheckTableType = 'APOS_Transfer_Internal'
+    BEGIN
+        IF EXISTS (SELECT Reference_No FROM APOS_Transfer_Internal WHERE Reference_No = @CurrRefNo
+            AND (ISNULL(@CheckLocation, '') <> 'Y' OR From_Location = @TranLoc)
+            AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
+            SET @used = 1
+    END
+    IF @used = 1
+        SET @TEXTRETURN = 'Reference No. already exists'
+END
+GO
+
+-- No caller in src/ (the Reprint Bill screen is not in the first commit); listed in design.md.
+-- Returns the bill's print row, then its lines, for a reprint.
+CREATE PROCEDURE REPRINTBILL
+    @Bill_No nvarchar(200),
+    @POS_Code nvarchar(200) = NULL,
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    SELECT * FROM APOS_BillPrint WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm
+    SELECT * FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm ORDER BY S_No
+END
+GO
+-- Callers: CurrentDate.cs, DateChange.cs (day end, once per item of the default location, after
+-- the AS* procedures). Records the item's stock snapshot of the day ('OpnStock') in AUTO_Stock:
+-- opening balance, closing QOH and FQOH, MRP, rates and taxes. A second run for the same day
+-- replaces the snapshot.
+CREATE PROCEDURE IAUTOSTOCK
+    @Item_Code nvarchar(200), @Item_Description nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
+    @OpnBal decimal(18,3) = NULL, @ClsQOHBal decimal(18,3) = NULL, @ClsFQOHBal decimal(18,3) = NULL,
+    @MRP decimal(18,2) = NULL, @StockRate decimal(18,2) = NULL, @StockTax nvarchar(200) = NULL,
+    @StockPCost decimal(18,2) = NULL, @StockPTax nvarchar(200) = NULL, @StockDate datetime = NULL,
+    @Type nvarchar(50) = NULL, @Location nvarchar(200) = NULL, @Session nvarchar(12) = NULL, @Firm nvarchar(120) = NULL
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Item_Code = @Item_Code AND StockDate = @StockDate AND Type = @Type
+        AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, UOM, OpnBal, ClsQOHBal, ClsFQOHBal, MRP, StockRate, StockTax,
+        StockPCost, StockPTax, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    VALUES (@Item_Code, @Item_Description, @UOM, @OpnBal, @ClsQOHBal, @ClsFQOHBal, @MRP, @StockRate, @StockTax,
+        @StockPCost, @StockPTax, @StockDate, @Type, 0, 0, @Location, @Session, @Firm)
+END
+GO
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's bill lines (APOS_Billing, not cancelled, not refund) leave stock
+-- into AUTO_Stock as one row per item of type 'Bill' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASBILL
+    @Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Bill' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Bill', 0, SUM(ISNULL(Quantity, 0)), @Location, @Session, @Firm
+    FROM APOS_Billing
+    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND ISNULL(Bill_Status, '') <> 'Cancelled' AND ISNULL(Bill_Status, '') <> 'Refund'
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's refund (credit note) lines (APOS_Billing with Bill_Status 'Refund') come back into stock
+-- into AUTO_Stock as one row per item of type 'Credit' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASCREDIT
+    @Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Credit' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Credit', SUM(ISNULL(Quantity, 0)), 0, @Location, @Session, @Firm
+    FROM APOS_Billing
+    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND Bill_Status = 'Refund'
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's purchase entry lines (APOS_PurchaseEntry, not cancelled; quantity and free quantity) come into stock
+-- into AUTO_Stock as one row per item of type 'Purchase' dated @PEDATE; a second run for the same day replaces them.
+CREATE PROCEDURE ASPURCHASE
+    @Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @PEDATE datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Purchase' AND StockDate = @PEDATE AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @PEDATE, 'Purchase', SUM(ISNULL(Quantity, 0) + ISNULL(Free_Qty, 0)), 0, @Location, @Session, @Firm
+    FROM APOS_PurchaseEntry
+    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND PEDate = @PEDATE AND ISNULL(PESTATUS, '') <> 'Cancelled'
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's returns to suppliers (APOS_Return, not cancelled) leave stock
+-- into AUTO_Stock as one row per item of type 'Return' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASRETURN
+    @POS_Code nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Return' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Return', 0, SUM(ISNULL(Quantity, 0)), @POS_Code, @Session, @Firm
+    FROM APOS_Return
+    WHERE POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm AND Date = @Date AND ISNULL(RISTATUS, '') <> 'Canceled'
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's wastage (APOS_Wastage, not cancelled) leaves stock
+-- into AUTO_Stock as one row per item of type 'Wastage' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASWASTAGE
+    @POS_Code nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Wastage' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Wastage', 0, SUM(ISNULL(Quantity, 0)), @POS_Code, @Session, @Firm
+    FROM APOS_Wastage
+    WHERE POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm AND Date = @Date AND ISNULL(WSTATUS, '') <> 'Canceled'
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's transfer issues (APOS_Transfer_Issue) leave the location's stock
+-- into AUTO_Stock as one row per item of type 'Transfer Issue' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASTRANSFERISSUE
+    @Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Transfer Issue' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Transfer Issue', 0, SUM(ISNULL(Quantity, 0)), @Location, @Session, @Firm
+    FROM APOS_Transfer_Issue
+    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's transfer receipts (APOS_Transfer_Receipt) come into the location's stock
+-- into AUTO_Stock as one row per item of type 'Transfer Receipt' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASTRANSFERRECEIPT
+    @Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Transfer Receipt' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Transfer Receipt', SUM(ISNULL(Quantity, 0)), 0, @Location, @Session, @Firm
+    FROM APOS_Transfer_Receipt
+    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
+    GROUP BY Item_Code
+END
+GO
+
+-- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
+-- the day's internal transfers out of the location (APOS_Transfer_Internal) leave its stock
+-- into AUTO_Stock as one row per item of type 'Transfer Internal' dated @Date; a second run for the same day replaces them.
+CREATE PROCEDURE ASTRANSFERINTERNAL
+    @From_Location nvarchar(200),
+    @Session nvarchar(12) = NULL,
+    @Firm nvarchar(120) = NULL,
+    @Date datetime
+AS
+BEGIN
+    DELETE FROM AUTO_Stock WHERE Type = 'Transfer Internal' AND StockDate = @Date AND Location = @From_Location AND Session = @Session AND Firm = @Firm
+    INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
+    SELECT Item_Code, MAX(Item_Description), @Date, 'Transfer Internal', 0, SUM(ISNULL(Quantity, 0)), @From_Location, @Session, @Firm
+    FROM APOS_Transfer_Internal
+    WHERE From_Location = @From_Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
+    GROUP BY Item_Code
+END
 GO
