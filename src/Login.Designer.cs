@@ -59,6 +59,9 @@ namespace POS
             this.transferIssueToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.utilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printBarCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createCompanyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dateChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transferDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripItem = new System.Windows.Forms.ToolStripButton();
@@ -140,6 +143,8 @@ namespace POS
             this.createItemToolStripMenuItem.Name = "createItemToolStripMenuItem";
             this.createItemToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createItemToolStripMenuItem.Text = "Create Item";
+            this.createItemToolStripMenuItem.Tag = "IM-Item Master";
+            this.createItemToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // createUOMToolStripMenuItem
             // 
@@ -152,6 +157,8 @@ namespace POS
             this.createCustomerToolStripMenuItem1.Name = "createCustomerToolStripMenuItem1";
             this.createCustomerToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.createCustomerToolStripMenuItem1.Text = "Create Customer";
+            this.createCustomerToolStripMenuItem1.Tag = "CP-Customer Profile";
+            this.createCustomerToolStripMenuItem1.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // salesToolStripMenuItem
             // 
@@ -173,42 +180,56 @@ namespace POS
             this.saleOfGoodsToolStripMenuItem.Name = "saleOfGoodsToolStripMenuItem";
             this.saleOfGoodsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.saleOfGoodsToolStripMenuItem.Text = "Sale of Goods";
+            this.saleOfGoodsToolStripMenuItem.Tag = "PB-POS Billing";
+            this.saleOfGoodsToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsOrderToolStripMenuItem
             // 
             this.goodsOrderToolStripMenuItem.Name = "goodsOrderToolStripMenuItem";
             this.goodsOrderToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsOrderToolStripMenuItem.Text = "Goods Order";
+            this.goodsOrderToolStripMenuItem.Tag = "OB-Order Booking";
+            this.goodsOrderToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // saleReturnToolStripMenuItem
             // 
             this.saleReturnToolStripMenuItem.Name = "saleReturnToolStripMenuItem";
             this.saleReturnToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.saleReturnToolStripMenuItem.Text = "Sale Return";
+            this.saleReturnToolStripMenuItem.Tag = "SR-Sale Return";
+            this.saleReturnToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billModifyToolStripMenuItem
             // 
             this.billModifyToolStripMenuItem.Name = "billModifyToolStripMenuItem";
             this.billModifyToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.billModifyToolStripMenuItem.Text = "Bill Modify";
+            this.billModifyToolStripMenuItem.Tag = "BE-Bill Edit";
+            this.billModifyToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billOperationToolStripMenuItem4
             // 
             this.billOperationToolStripMenuItem4.Name = "billOperationToolStripMenuItem4";
             this.billOperationToolStripMenuItem4.Size = new System.Drawing.Size(180, 22);
             this.billOperationToolStripMenuItem4.Text = "Bill Operation";
+            this.billOperationToolStripMenuItem4.Tag = "BO-Bill Operation";
+            this.billOperationToolStripMenuItem4.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billRefundToolStripMenuItem2
             // 
             this.billRefundToolStripMenuItem2.Name = "billRefundToolStripMenuItem2";
             this.billRefundToolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.billRefundToolStripMenuItem2.Text = "Bill Refund";
+            this.billRefundToolStripMenuItem2.Tag = "BR-Bill Refund";
+            this.billRefundToolStripMenuItem2.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // billSplitToolStripMenuItem3
             // 
             this.billSplitToolStripMenuItem3.Name = "billSplitToolStripMenuItem3";
             this.billSplitToolStripMenuItem3.Size = new System.Drawing.Size(180, 22);
             this.billSplitToolStripMenuItem3.Text = "Bill Split";
+            this.billSplitToolStripMenuItem3.Tag = "BSP-Bill Split";
+            this.billSplitToolStripMenuItem3.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // reprintBillToolStripMenuItem
             // 
@@ -233,12 +254,16 @@ namespace POS
             this.goodsPurchaseEntryToolStripMenuItem.Name = "goodsPurchaseEntryToolStripMenuItem";
             this.goodsPurchaseEntryToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsPurchaseEntryToolStripMenuItem.Text = "Purchase Entry";
+            this.goodsPurchaseEntryToolStripMenuItem.Tag = "PE-Purchase Entry";
+            this.goodsPurchaseEntryToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsPurchaseOrderToolStripMenuItem
             // 
             this.goodsPurchaseOrderToolStripMenuItem.Name = "goodsPurchaseOrderToolStripMenuItem";
             this.goodsPurchaseOrderToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsPurchaseOrderToolStripMenuItem.Text = "Purchase Order";
+            this.goodsPurchaseOrderToolStripMenuItem.Tag = "PO-Purchase Order";
+            this.goodsPurchaseOrderToolStripMenuItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // goodsWastageToolStripMenuItem
             // 
@@ -273,23 +298,32 @@ namespace POS
             this.transferInternalToolStripMenuItem3.Name = "transferInternalToolStripMenuItem3";
             this.transferInternalToolStripMenuItem3.Size = new System.Drawing.Size(180, 22);
             this.transferInternalToolStripMenuItem3.Text = "Transfer Internal";
+            this.transferInternalToolStripMenuItem3.Tag = "TIN-Transfer Internal";
+            this.transferInternalToolStripMenuItem3.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // transferReceiptToolStripMenuItem1
             // 
             this.transferReceiptToolStripMenuItem1.Name = "transferReceiptToolStripMenuItem1";
             this.transferReceiptToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.transferReceiptToolStripMenuItem1.Text = "Transfer Receipt";
+            this.transferReceiptToolStripMenuItem1.Tag = "TR-Transfer Receipt";
+            this.transferReceiptToolStripMenuItem1.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // transferIssueToolStripMenuItem2
             // 
             this.transferIssueToolStripMenuItem2.Name = "transferIssueToolStripMenuItem2";
             this.transferIssueToolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
             this.transferIssueToolStripMenuItem2.Text = "Transfer Issue";
+            this.transferIssueToolStripMenuItem2.Tag = "TI-Transfer Issue";
+            this.transferIssueToolStripMenuItem2.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // utilityToolStripMenuItem
             // 
             this.utilityToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.printBarCodeToolStripMenuItem});
+            this.printBarCodeToolStripMenuItem,
+            this.createCompanyToolStripMenuItem,
+            this.dateChangeToolStripMenuItem,
+            this.transferDataToolStripMenuItem});
             this.utilityToolStripMenuItem.Name = "utilityToolStripMenuItem";
             this.utilityToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.utilityToolStripMenuItem.Text = "&Utility";
@@ -299,6 +333,27 @@ namespace POS
             this.printBarCodeToolStripMenuItem.Name = "printBarCodeToolStripMenuItem";
             this.printBarCodeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.printBarCodeToolStripMenuItem.Text = "Print Bar Code";
+            // 
+            // createCompanyToolStripMenuItem
+            // 
+            this.createCompanyToolStripMenuItem.Name = "createCompanyToolStripMenuItem";
+            this.createCompanyToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createCompanyToolStripMenuItem.Text = "Create Company";
+            this.createCompanyToolStripMenuItem.Click += new System.EventHandler(this.createCompanyToolStripMenuItem_Click);
+            // 
+            // dateChangeToolStripMenuItem
+            // 
+            this.dateChangeToolStripMenuItem.Name = "dateChangeToolStripMenuItem";
+            this.dateChangeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.dateChangeToolStripMenuItem.Text = "Date Change";
+            this.dateChangeToolStripMenuItem.Click += new System.EventHandler(this.dateChangeToolStripMenuItem_Click);
+            // 
+            // transferDataToolStripMenuItem
+            // 
+            this.transferDataToolStripMenuItem.Name = "transferDataToolStripMenuItem";
+            this.transferDataToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.transferDataToolStripMenuItem.Text = "Transfer Data";
+            this.transferDataToolStripMenuItem.Click += new System.EventHandler(this.transferDataToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -331,6 +386,8 @@ namespace POS
             this.toolStripItem.Name = "toolStripItem";
             this.toolStripItem.Size = new System.Drawing.Size(80, 22);
             this.toolStripItem.Text = "Item";
+            this.toolStripItem.Tag = "IM-Item Master";
+            this.toolStripItem.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripSaleGoods
             // 
@@ -338,6 +395,8 @@ namespace POS
             this.toolStripSaleGoods.Name = "toolStripSaleGoods";
             this.toolStripSaleGoods.Size = new System.Drawing.Size(80, 22);
             this.toolStripSaleGoods.Text = "Sale";
+            this.toolStripSaleGoods.Tag = "PB-POS Billing";
+            this.toolStripSaleGoods.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsOrder
             // 
@@ -345,6 +404,8 @@ namespace POS
             this.toolStripGoodsOrder.Name = "toolStripGoodsOrder";
             this.toolStripGoodsOrder.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsOrder.Text = "Order";
+            this.toolStripGoodsOrder.Tag = "OB-Order Booking";
+            this.toolStripGoodsOrder.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripBillModify
             // 
@@ -352,6 +413,8 @@ namespace POS
             this.toolStripBillModify.Name = "toolStripBillModify";
             this.toolStripBillModify.Size = new System.Drawing.Size(80, 22);
             this.toolStripBillModify.Text = "Bill Modify";
+            this.toolStripBillModify.Tag = "BE-Bill Edit";
+            this.toolStripBillModify.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripBillOperate
             // 
@@ -359,6 +422,8 @@ namespace POS
             this.toolStripBillOperate.Name = "toolStripBillOperate";
             this.toolStripBillOperate.Size = new System.Drawing.Size(80, 22);
             this.toolStripBillOperate.Text = "Bill Operation";
+            this.toolStripBillOperate.Tag = "BO-Bill Operation";
+            this.toolStripBillOperate.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripRefundBill
             // 
@@ -366,6 +431,8 @@ namespace POS
             this.toolStripRefundBill.Name = "toolStripRefundBill";
             this.toolStripRefundBill.Size = new System.Drawing.Size(80, 22);
             this.toolStripRefundBill.Text = "Refund";
+            this.toolStripRefundBill.Tag = "BR-Bill Refund";
+            this.toolStripRefundBill.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripSplitBill
             // 
@@ -373,6 +440,8 @@ namespace POS
             this.toolStripSplitBill.Name = "toolStripSplitBill";
             this.toolStripSplitBill.Size = new System.Drawing.Size(80, 22);
             this.toolStripSplitBill.Text = "Split Bill";
+            this.toolStripSplitBill.Tag = "BSP-Bill Split";
+            this.toolStripSplitBill.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsPE
             // 
@@ -380,6 +449,8 @@ namespace POS
             this.toolStripGoodsPE.Name = "toolStripGoodsPE";
             this.toolStripGoodsPE.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsPE.Text = "Purchase Entry";
+            this.toolStripGoodsPE.Tag = "PE-Purchase Entry";
+            this.toolStripGoodsPE.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsPO
             // 
@@ -387,6 +458,8 @@ namespace POS
             this.toolStripGoodsPO.Name = "toolStripGoodsPO";
             this.toolStripGoodsPO.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsPO.Text = "Purchase Order";
+            this.toolStripGoodsPO.Tag = "PO-Purchase Order";
+            this.toolStripGoodsPO.Click += new System.EventHandler(this.adminLoginMenu_Click);
             // 
             // toolStripGoodsWastage
             // 
@@ -512,6 +585,9 @@ namespace POS
         public System.Windows.Forms.ToolStripMenuItem transferIssueToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem utilityToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem printBarCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createCompanyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dateChangeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transferDataToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public System.Windows.Forms.ToolStripButton toolStripItem;
