@@ -80,7 +80,7 @@ namespace POS.Tests
 
         static string[] Item(string code, string description, string pos)
         {
-            return new[] { code, description, "LS", "0", "SOAPS", "G1", "LUX", "PCS", "100G", "8901030" + code, "0", "3401", "HUL", "45", "38", "T", "24", "2", "42", "41", "40", "GST5", "0", "S001", pos };
+            return new[] { code, description, "LS", "0", "SOAPS", "G1", "LUX", "PCS", "100G", "8901030" + code, "0", "3401", "HUL", "45", "38", "GST5", "24", "2", "42", "41", "40", "GST5", "0", "S001", pos };
         }
 
         void DeleteItem(string code)
