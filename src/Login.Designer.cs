@@ -62,6 +62,10 @@ namespace POS
             this.createCompanyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dateChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transferDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importExportItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importExportSuppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importExportEmployeesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.whatsAppInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripItem = new System.Windows.Forms.ToolStripButton();
@@ -323,7 +327,11 @@ namespace POS
             this.printBarCodeToolStripMenuItem,
             this.createCompanyToolStripMenuItem,
             this.dateChangeToolStripMenuItem,
-            this.transferDataToolStripMenuItem});
+            this.transferDataToolStripMenuItem,
+            this.importExportItemsToolStripMenuItem,
+            this.importExportSuppliersToolStripMenuItem,
+            this.importExportEmployeesToolStripMenuItem,
+            this.whatsAppInitializationToolStripMenuItem});
             this.utilityToolStripMenuItem.Name = "utilityToolStripMenuItem";
             this.utilityToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.utilityToolStripMenuItem.Text = "&Utility";
@@ -354,6 +362,34 @@ namespace POS
             this.transferDataToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.transferDataToolStripMenuItem.Text = "Transfer Data";
             this.transferDataToolStripMenuItem.Click += new System.EventHandler(this.transferDataToolStripMenuItem_Click);
+            // 
+            // importExportItemsToolStripMenuItem
+            // 
+            this.importExportItemsToolStripMenuItem.Name = "importExportItemsToolStripMenuItem";
+            this.importExportItemsToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.importExportItemsToolStripMenuItem.Text = "Import/Export Items";
+            this.importExportItemsToolStripMenuItem.Click += new System.EventHandler(this.importExportItemsToolStripMenuItem_Click);
+            // 
+            // importExportSuppliersToolStripMenuItem
+            // 
+            this.importExportSuppliersToolStripMenuItem.Name = "importExportSuppliersToolStripMenuItem";
+            this.importExportSuppliersToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.importExportSuppliersToolStripMenuItem.Text = "Import/Export Suppliers";
+            this.importExportSuppliersToolStripMenuItem.Click += new System.EventHandler(this.importExportSuppliersToolStripMenuItem_Click);
+            // 
+            // importExportEmployeesToolStripMenuItem
+            // 
+            this.importExportEmployeesToolStripMenuItem.Name = "importExportEmployeesToolStripMenuItem";
+            this.importExportEmployeesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.importExportEmployeesToolStripMenuItem.Text = "Import/Export Employees";
+            this.importExportEmployeesToolStripMenuItem.Click += new System.EventHandler(this.importExportEmployeesToolStripMenuItem_Click);
+            // 
+            // whatsAppInitializationToolStripMenuItem
+            // 
+            this.whatsAppInitializationToolStripMenuItem.Name = "whatsAppInitializationToolStripMenuItem";
+            this.whatsAppInitializationToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.whatsAppInitializationToolStripMenuItem.Text = "WhatsApp Initialization";
+            this.whatsAppInitializationToolStripMenuItem.Click += new System.EventHandler(this.whatsAppInitializationToolStripMenuItem_Click);
             // 
             // reportsToolStripMenuItem
             // 
@@ -588,6 +624,10 @@ namespace POS
         private System.Windows.Forms.ToolStripMenuItem createCompanyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dateChangeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem transferDataToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importExportItemsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importExportSuppliersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importExportEmployeesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem whatsAppInitializationToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public System.Windows.Forms.ToolStripButton toolStripItem;

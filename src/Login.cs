@@ -158,5 +158,35 @@ namespace POS
             al.Show();
         }
         #endregion
+
+        #region Excel import/export (issue 12) and messages (issue 13): Utility menu
+        private void importExportItemsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportMenuItems ie = new ImportExportMenuItems();
+            ie.Owner = this;
+            ie.Show();
+        }
+
+        private void importExportSuppliersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportSupplier ies = new ImportExportSupplier();
+            ies.Owner = this;
+            ies.Show();
+        }
+
+        private void importExportEmployeesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportEmployee iee = new ImportExportEmployee();
+            iee.Owner = this;
+            iee.Show();
+        }
+
+        private void whatsAppInitializationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WhatsAppIntialization wa = new WhatsAppIntialization();
+            wa.Owner = this;
+            wa.Show();
+        }
+        #endregion
     }
 }
