@@ -50,10 +50,16 @@ namespace POS.Tests
             }
         }
 
-        T Open<T>() where T : Form, new()
+        /// <summary>Opens the screen from the main window's Utility menu.</summary>
+        T Open<T>(string menuItem) where T : Form
         {
             var login = db.NewLogin();
-            var form = Ui.Run(() => { var f = new T(); f.Owner = login; f.Show(); return f; });
+            var form = Ui.Run(() =>
+            {
+                login.utilityToolStripMenuItem.DropDownItems[menuItem].PerformClick();
+                return Application.OpenForms.OfType<T>().Last();
+            });
+            Assert.Same(login, form.Owner);
             Ui.TakeMessages();
             return form;
         }
@@ -95,7 +101,7 @@ namespace POS.Tests
             SeedItemMasters();
             DeleteItem("1001");
             string dir = Folder("items");
-            var form = Open<ImportExportMenuItems>();
+            var form = Open<ImportExportMenuItems>("importExportItemsToolStripMenuItem");
 
             string sheet = WriteSheet(Path.Combine(dir, "mine.xlsx"), "Inventory", ItemHeader, Item("1001", "LUX SOAP 100G", "P1"));
             Assert.Equal(new[] { "Menu Items Import Successfully" }, Click(form, "btnImport", sheet));
@@ -127,7 +133,7 @@ namespace POS.Tests
             SeedItemMasters();
             DeleteItem("2001");
             string dir = Folder("items-bad");
-            var form = Open<ImportExportMenuItems>();
+            var form = Open<ImportExportMenuItems>("importExportItemsToolStripMenuItem");
 
             string unknown = WriteSheet(Path.Combine(dir, "unknown.xlsx"), "Inventory", ItemHeader, Item("2001", "SHAMPOO", "P9"));
             Assert.Equal(new[] { "POS Code P9 not Found please create POS Code" }, Click(form, "btnImport", unknown));
@@ -148,7 +154,7 @@ namespace POS.Tests
         {
             db.Execute("delete from APOS_Supplier_Master where Supplier_Code in ('S101','S102')");
             string dir = Folder("suppliers");
-            var form = Open<ImportExportSupplier>();
+            var form = Open<ImportExportSupplier>("importExportSuppliersToolStripMenuItem");
 
             string sheet = WriteSheet(Path.Combine(dir, "mine.xlsx"), "SupplierDetail", SupplierHeader, Supplier("S101", "Ravi Traders"), Supplier("S102", "0"));
             Assert.Equal(new[] { "Supplier Detail Import Successfully" }, Click(form, "btnImport", sheet));
@@ -186,7 +192,7 @@ namespace POS.Tests
         {
             db.Execute("delete from AUTO_Employee where Employee_Id in ('E101','E102')");
             string dir = Folder("employees");
-            var form = Open<ImportExportEmployee>();
+            var form = Open<ImportExportEmployee>("importExportEmployeesToolStripMenuItem");
 
             string sheet = WriteSheet(Path.Combine(dir, "mine.xlsx"), "EmployeeDetail", EmployeeHeader, Employee("E101", "Meena"));
             Assert.Equal(new[] { "Employee Detail Import Successfully" }, Click(form, "btnImport", sheet));

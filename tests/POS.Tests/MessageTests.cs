@@ -117,7 +117,12 @@ namespace POS.Tests
         WhatsAppIntialization OpenWhatsApp()
         {
             var login = db.NewLogin();
-            var form = Ui.Run(() => { var f = new WhatsAppIntialization(); f.Owner = login; f.Show(); return f; });
+            var form = Ui.Run(() =>
+            {
+                login.utilityToolStripMenuItem.DropDownItems["whatsAppInitializationToolStripMenuItem"].PerformClick();
+                return Application.OpenForms.OfType<WhatsAppIntialization>().Last();
+            });
+            Assert.Same(login, form.Owner);
             Ui.TakeMessages();
             return form;
         }
