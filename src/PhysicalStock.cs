@@ -781,7 +781,7 @@ namespace POS
                         }
                         if (cmbSCode.SelectedIndex == 1 || cmbSCode.SelectedIndex == 2)
                         {
-                            string query1 = "update APOS_PurhcaseMaster set QOH='0' where Item_Code=@Item_Code and Location=@Location and Firm=@Firm";
+                            string query1 = "update APOS_PurchaseMaster set QOH='0' where Item_Code=@Item_Code and Location=@Location and Firm=@Firm";
                             cmd = new SqlCommand(query1, con);
                             cmd.Parameters.AddWithValue("@Item_Code", dgvPHYSTOCK.Rows[J].Cells[1].Value.ToString());
                             cmd.Parameters.AddWithValue("@Location", cmbPOS.Text.Trim());
