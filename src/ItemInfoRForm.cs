@@ -19,7 +19,7 @@ namespace POS
 
         public void DATAFM(string helptext, string fm)
         {
-            helptext = helptext;
+            this.helptext = helptext;
             firm = fm;
         }
     }
