@@ -16,6 +16,7 @@ public sealed class ColumnInfo
     public byte Precision = 18;
     public byte Scale;
     public bool Nullable = true;
+    public bool Identity;      // numbered by the table (SqlBulkCopy leaves it out unless KeepIdentity)
 }
 
 public abstract class StatementResult { }

@@ -637,7 +637,7 @@ sealed partial class EngineSession
                 var m = Regex.Match(part, @"^(@\S+)\s+(?:AS\s+)?(.+?)(\s+(?:OUTPUT|OUT))?(?:\s*=\s*.*)?$", RegexOptions.IgnoreCase);
                 if (!m.Success) throw new SqlErrorException($"Incorrect syntax near '{part}'.", 102);
                 var t = TT.Parse(m.Groups[2].Value.Trim().Replace("max", "-1", StringComparison.OrdinalIgnoreCase)) ?? throw new SqlErrorException($"Column, parameter, or variable #{list.Count + 1}: Cannot find data type {m.Groups[2].Value}.", 2715);
-                if (t.IsStr && !m.Groups[2].Value.Contains('(')) t = t with { Len = 1 };
+                if (t.IsStr && !m.Groups[2].Value.Contains('(') && !Regex.IsMatch(m.Groups[2].Value, @"^\s*n?text\s*$", RegexOptions.IgnoreCase)) t = t with { Len = 1 };
                 list.Add((m.Groups[1].Value, t, m.Groups[3].Success));
             }
         }
@@ -706,7 +706,7 @@ sealed partial class EngineSession
     public IList<ColumnInfo> GetTableColumns(string table)
     {
         var t = TableOf(table);
-        return t.Cols.Select(c => { var i = c.Type.Info(c.Name); i.Nullable = !c.NotNull; return i; }).ToList();
+        return t.Cols.Select(c => { var i = c.Type.Info(c.Name); i.Nullable = !c.NotNull; i.Identity = c.Type.Identity; return i; }).ToList();
     }
 
     TableInfo TableOf(string table)

@@ -107,7 +107,7 @@ sealed class TdsWriter
         for (int i = 0; i < cols.Count; i++)
         {
             // always flagged nullable: the client reads a NOT NULL column's INTN/BITN/FLTN/... values as the fixed types
-            U32(0); U16(0x05); // nullable, updateable
+            U32(0); U16((ushort)(cols[i].Identity ? 0x15 : 0x05)); // nullable, updateable, identity
             TypeInfo(ws[i]); BVarChar(cols[i].Name);
         }
     }
