@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export POS_ROOT=$PWD POS_PORT=${POS_PORT:-14330} POS_USER=sa POS_PASSWORD=${POS_PASSWORD:-Stand-in1}
 dotnet build src -v q -nologo
 dotnet build stubs/SqlServer -v q -nologo
-mkdir -p run/C:/RENTARO run/data
+mkdir -p run/C:/RENTARO run/data "run/D:/MenuItems" "run/D:/SupplierDetails" "run/D:/EmployeeDetails"
 [ -f run/C:/RENTARO/BPLUS.ini ] || printf '[BSET]\nTERMINALDB=N\nPROCID=N\nHARDID=N\nGENERATEMCHNUID=N\nALOGINTEXT=POS\nUCHILDTYPE=N\nMOBNOLEN=10\nPHYSTOCKTYPE=N\nPATH=%s\nIMTCA=N\nHSNLENCMP=N\nHSNLEN=8\nCLEARSUPP=N\n' "$PWD/run" > run/C:/RENTARO/BPLUS.ini
 (cd run && exec dotnet ../stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$POS_PORT" --data data --user "$POS_USER" --password "$POS_PASSWORD") > run/server.log 2>&1 &
 server=$!
