@@ -20,20 +20,23 @@ namespace POS
             this.cmbFrmCode = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.cmbtoCode = new System.Windows.Forms.ComboBox();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Location = new System.Drawing.Point(20, 21);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.Size = new System.Drawing.Size(130, 14);
             this.label1.TabIndex = 0;
             this.label1.Text = "From Code";
             // 
             // cmbFrmCode
             // 
-            this.cmbFrmCode.Location = new System.Drawing.Point(130, 15);
+            this.cmbFrmCode.FormattingEnabled = true;
+            this.cmbFrmCode.Location = new System.Drawing.Point(160, 18);
             this.cmbFrmCode.Name = "cmbFrmCode";
             this.cmbFrmCode.Size = new System.Drawing.Size(200, 22);
             this.cmbFrmCode.TabIndex = 1;
@@ -41,35 +44,62 @@ namespace POS
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 48);
+            this.label2.Location = new System.Drawing.Point(20, 53);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.Size = new System.Drawing.Size(130, 14);
             this.label2.TabIndex = 2;
             this.label2.Text = "To Code";
             // 
             // cmbtoCode
             // 
-            this.cmbtoCode.Location = new System.Drawing.Point(130, 45);
+            this.cmbtoCode.FormattingEnabled = true;
+            this.cmbtoCode.Location = new System.Drawing.Point(160, 50);
             this.cmbtoCode.Name = "cmbtoCode";
             this.cmbtoCode.Size = new System.Drawing.Size(200, 22);
             this.cmbtoCode.TabIndex = 3;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 92);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 4;
+            this.btnOk.Text = "SHOW";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(280, 92);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 5;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // ItemWiseLedger
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 90);
+            this.ClientSize = new System.Drawing.Size(430, 137);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
             this.Controls.Add(this.cmbtoCode);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.cmbFrmCode);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "ItemWiseLedger";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Item Wise Ledger";
+            this.Text = "ITEM WISE LEDGER";
+            this.Load += new System.EventHandler(this.ItemWiseLedger_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ItemWiseLedger_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -78,5 +108,7 @@ namespace POS
         public System.Windows.Forms.ComboBox cmbFrmCode;
         private System.Windows.Forms.Label label2;
         public System.Windows.Forms.ComboBox cmbtoCode;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

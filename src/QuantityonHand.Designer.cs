@@ -17,66 +17,186 @@ namespace POS
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QuantityonHand));
             this.label1 = new System.Windows.Forms.Label();
-            this.cmbfrmcode = new System.Windows.Forms.ComboBox();
+            this.cmbLocation = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
+            this.cmbReportOn = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbfrmcode = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
             this.cmbtocode = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.dateTO = new System.Windows.Forms.DateTimePicker();
+            this.chkAllLocation = new System.Windows.Forms.CheckBox();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Location = new System.Drawing.Point(20, 21);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.Size = new System.Drawing.Size(130, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "From Code";
+            this.label1.Text = "Location";
             // 
-            // cmbfrmcode
+            // cmbLocation
             // 
-            this.cmbfrmcode.Location = new System.Drawing.Point(130, 15);
-            this.cmbfrmcode.Name = "cmbfrmcode";
-            this.cmbfrmcode.Size = new System.Drawing.Size(200, 22);
-            this.cmbfrmcode.TabIndex = 1;
+            this.cmbLocation.FormattingEnabled = true;
+            this.cmbLocation.Location = new System.Drawing.Point(160, 18);
+            this.cmbLocation.Name = "cmbLocation";
+            this.cmbLocation.Size = new System.Drawing.Size(200, 22);
+            this.cmbLocation.TabIndex = 1;
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 48);
+            this.label2.Location = new System.Drawing.Point(20, 53);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.Size = new System.Drawing.Size(130, 14);
             this.label2.TabIndex = 2;
-            this.label2.Text = "To Code";
+            this.label2.Text = "Report On";
+            // 
+            // cmbReportOn
+            // 
+            this.cmbReportOn.FormattingEnabled = true;
+            this.cmbReportOn.Items.AddRange(new object[] {
+            "Item Code",
+            "Item Group",
+            "Item Category",
+            "Set Item"});
+            this.cmbReportOn.Location = new System.Drawing.Point(160, 50);
+            this.cmbReportOn.Name = "cmbReportOn";
+            this.cmbReportOn.Size = new System.Drawing.Size(200, 22);
+            this.cmbReportOn.TabIndex = 3;
+            this.cmbReportOn.Text = "Item Code";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 85);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "From Code";
+            // 
+            // cmbfrmcode
+            // 
+            this.cmbfrmcode.FormattingEnabled = true;
+            this.cmbfrmcode.Location = new System.Drawing.Point(160, 82);
+            this.cmbfrmcode.Name = "cmbfrmcode";
+            this.cmbfrmcode.Size = new System.Drawing.Size(200, 22);
+            this.cmbfrmcode.TabIndex = 5;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(20, 117);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(130, 14);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "To Code";
             // 
             // cmbtocode
             // 
-            this.cmbtocode.Location = new System.Drawing.Point(130, 45);
+            this.cmbtocode.FormattingEnabled = true;
+            this.cmbtocode.Location = new System.Drawing.Point(160, 114);
             this.cmbtocode.Name = "cmbtocode";
             this.cmbtocode.Size = new System.Drawing.Size(200, 22);
-            this.cmbtocode.TabIndex = 3;
+            this.cmbtocode.TabIndex = 7;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(20, 149);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(130, 14);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "As On Date";
+            // 
+            // dateTO
+            // 
+            this.dateTO.CustomFormat = "dd MMMM yyyy";
+            this.dateTO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTO.Location = new System.Drawing.Point(160, 146);
+            this.dateTO.Name = "dateTO";
+            this.dateTO.Size = new System.Drawing.Size(200, 22);
+            this.dateTO.TabIndex = 9;
+            // 
+            // chkAllLocation
+            // 
+            this.chkAllLocation.AutoSize = true;
+            this.chkAllLocation.Location = new System.Drawing.Point(160, 178);
+            this.chkAllLocation.Name = "chkAllLocation";
+            this.chkAllLocation.Size = new System.Drawing.Size(230, 18);
+            this.chkAllLocation.TabIndex = 10;
+            this.chkAllLocation.Text = "All Locations (group / category)";
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 220);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 11;
+            this.btnOk.Text = "SHOW";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(280, 220);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 12;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // QuantityonHand
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 90);
+            this.ClientSize = new System.Drawing.Size(430, 265);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.chkAllLocation);
+            this.Controls.Add(this.dateTO);
+            this.Controls.Add(this.label5);
             this.Controls.Add(this.cmbtocode);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label4);
             this.Controls.Add(this.cmbfrmcode);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cmbReportOn);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbLocation);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "QuantityonHand";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Quantity on Hand";
+            this.Text = "QUANTITY ON HAND REPORT";
+            this.Load += new System.EventHandler(this.QuantityonHand_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.QuantityonHand_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label label1;
-        public System.Windows.Forms.ComboBox cmbfrmcode;
+        private System.Windows.Forms.ComboBox cmbLocation;
         private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbReportOn;
+        private System.Windows.Forms.Label label3;
+        public System.Windows.Forms.ComboBox cmbfrmcode;
+        private System.Windows.Forms.Label label4;
         public System.Windows.Forms.ComboBox cmbtocode;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.DateTimePicker dateTO;
+        private System.Windows.Forms.CheckBox chkAllLocation;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

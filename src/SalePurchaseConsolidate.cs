@@ -169,6 +169,11 @@ namespace POS
 
         private void btnOk_Click(object sender, EventArgs e)
         {
+            // The item range and period go to the stock ledger, which lists each item's sales and
+            // purchases.
+            Report.StockLedgerForm stockLedger = new Report.StockLedgerForm();
+            stockLedger.GETDATA(this.cmbfrmitem, this.cmbtoitem, this.dateTimePicker1.Text, this.dateTimePicker2.Text, this.firm);
+            stockLedger.Show();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -17,66 +17,121 @@ namespace POS
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StockRegister));
             this.label1 = new System.Windows.Forms.Label();
-            this.cmbfrmCode = new System.Windows.Forms.ComboBox();
+            this.cmbPOS = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
+            this.cmbfrmCode = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
             this.cmbtoCode = new System.Windows.Forms.ComboBox();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Location = new System.Drawing.Point(20, 21);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.Size = new System.Drawing.Size(130, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "From Code";
+            this.label1.Text = "POS Code";
             // 
-            // cmbfrmCode
+            // cmbPOS
             // 
-            this.cmbfrmCode.Location = new System.Drawing.Point(130, 15);
-            this.cmbfrmCode.Name = "cmbfrmCode";
-            this.cmbfrmCode.Size = new System.Drawing.Size(200, 22);
-            this.cmbfrmCode.TabIndex = 1;
+            this.cmbPOS.FormattingEnabled = true;
+            this.cmbPOS.Location = new System.Drawing.Point(160, 18);
+            this.cmbPOS.Name = "cmbPOS";
+            this.cmbPOS.Size = new System.Drawing.Size(200, 22);
+            this.cmbPOS.TabIndex = 1;
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 48);
+            this.label2.Location = new System.Drawing.Point(20, 53);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.Size = new System.Drawing.Size(130, 14);
             this.label2.TabIndex = 2;
-            this.label2.Text = "To Code";
+            this.label2.Text = "From Code";
+            // 
+            // cmbfrmCode
+            // 
+            this.cmbfrmCode.FormattingEnabled = true;
+            this.cmbfrmCode.Location = new System.Drawing.Point(160, 50);
+            this.cmbfrmCode.Name = "cmbfrmCode";
+            this.cmbfrmCode.Size = new System.Drawing.Size(200, 22);
+            this.cmbfrmCode.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 85);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "To Code";
             // 
             // cmbtoCode
             // 
-            this.cmbtoCode.Location = new System.Drawing.Point(130, 45);
+            this.cmbtoCode.FormattingEnabled = true;
+            this.cmbtoCode.Location = new System.Drawing.Point(160, 82);
             this.cmbtoCode.Name = "cmbtoCode";
             this.cmbtoCode.Size = new System.Drawing.Size(200, 22);
-            this.cmbtoCode.TabIndex = 3;
+            this.cmbtoCode.TabIndex = 5;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 124);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 6;
+            this.btnOk.Text = "SHOW";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(280, 124);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 7;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // StockRegister
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 90);
+            this.ClientSize = new System.Drawing.Size(430, 169);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
             this.Controls.Add(this.cmbtoCode);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
             this.Controls.Add(this.cmbfrmCode);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbPOS);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "StockRegister";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Stock Register";
+            this.Text = "STOCK REGISTER REPORT";
+            this.Load += new System.EventHandler(this.StockRegister_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StockRegister_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label label1;
-        public System.Windows.Forms.ComboBox cmbfrmCode;
+        private System.Windows.Forms.ComboBox cmbPOS;
         private System.Windows.Forms.Label label2;
+        public System.Windows.Forms.ComboBox cmbfrmCode;
+        private System.Windows.Forms.Label label3;
         public System.Windows.Forms.ComboBox cmbtoCode;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

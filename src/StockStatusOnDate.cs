@@ -1,16 +1,25 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
+using POS.Class;
 
 namespace POS
 {
     /// <summary>
-    /// Stock Status on Date: the screen the lookup list (ListofUser) and the menus open; it holds the
-    /// fields its callers fill and the methods they call.
+    /// "SSORD-Stock Status On Date Report": location, item code range and date for
+    /// Report.StockStatusForm.
     /// </summary>
     public partial class StockStatusOnDate : Form
     {
+        SqlConnection con = new SqlConnection();
+        DataLAccess dlac = new DataLAccess();
+        public string firm, session, date;
+
         public StockStatusOnDate()
         {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
         }
 
@@ -24,6 +33,50 @@ namespace POS
             else
             {
                 cmbFrmCode.Text = code;
+            }
+        }
+
+        private void StockStatusOnDate_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ReportCriteria.Title(Owner, out firm, out session, out date);
+                ReportCriteria.Dates(date, dateTO);
+                ReportCriteria.Fill(cmbLocation, con, ReportCriteria.Locations, firm, true);
+                ReportCriteria.Fill(cmbFrmCode, con, ReportCriteria.Items, firm, false);
+                ReportCriteria.Fill(cmbtoCode, con, ReportCriteria.Items, firm, false);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Report.StockStatusForm f = new Report.StockStatusForm();
+            f.FTData(cmbFrmCode.Text.Trim(), cmbtoCode.Text.Trim(), cmbLocation.Text.Trim(), dateTO.Text, session, firm);
+            f.Show();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+            {
+                this.Close();
+            }
+        }
+
+        private void StockStatusOnDate_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                btnClose_Click(sender, e);
+            }
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
         }
     }

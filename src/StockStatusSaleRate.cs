@@ -1,16 +1,25 @@
 using System;
+using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
+using POS.Class;
 
 namespace POS
 {
     /// <summary>
-    /// Stock Status on Sale Rate: the screen the lookup list (ListofUser) and the menus open; it holds the
-    /// fields its callers fill and the methods they call.
+    /// "SSSR-Stock Status Sale Report": location, POS code, item code range and date for
+    /// Report.StockStatusonSaleRate.
     /// </summary>
     public partial class StockStatusSaleRate : Form
     {
+        SqlConnection con = new SqlConnection();
+        DataLAccess dlac = new DataLAccess();
+        public string firm, session, date;
+
         public StockStatusSaleRate()
         {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
         }
 
@@ -22,6 +31,51 @@ namespace POS
         public void PassValue2(string code, string desc)
         {
             cmbtoCode.Text = code;
+        }
+
+        private void StockStatusSaleRate_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                ReportCriteria.Title(Owner, out firm, out session, out date);
+                ReportCriteria.Dates(date, dateTO);
+                ReportCriteria.Fill(cmbLocation, con, ReportCriteria.Locations, firm, true);
+                ReportCriteria.Fill(cmbPOS, con, ReportCriteria.POSCodes, firm, true);
+                ReportCriteria.Fill(cmbFrmCode, con, ReportCriteria.Items, firm, false);
+                ReportCriteria.Fill(cmbtoCode, con, ReportCriteria.Items, firm, false);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Report.StockStatusonSaleRate f = new Report.StockStatusonSaleRate();
+            f.FTData(cmbFrmCode.Text.Trim(), cmbtoCode.Text.Trim(), cmbLocation.Text.Trim(), cmbPOS, dateTO.Text, session, firm);
+            f.Show();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+            {
+                this.Close();
+            }
+        }
+
+        private void StockStatusSaleRate_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                btnClose_Click(sender, e);
+            }
+            if (e.KeyCode == Keys.Enter)
+            {
+                e.SuppressKeyPress = true;
+                this.SelectNextControl(this.ActiveControl, true, true, true, true);
+            }
         }
     }
 }

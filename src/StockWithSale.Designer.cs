@@ -15,19 +15,232 @@ namespace POS
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StockWithSale));
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbPOS = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbGroup = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cmbCategory = new System.Windows.Forms.ComboBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cmbSize = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.rbtnGroup = new System.Windows.Forms.RadioButton();
+            this.rbtnCategory = new System.Windows.Forms.RadioButton();
+            this.label6 = new System.Windows.Forms.Label();
+            this.dateFRM = new System.Windows.Forms.DateTimePicker();
+            this.label7 = new System.Windows.Forms.Label();
+            this.dateTO = new System.Windows.Forms.DateTimePicker();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 21);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 14);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "POS Code";
+            // 
+            // cmbPOS
+            // 
+            this.cmbPOS.FormattingEnabled = true;
+            this.cmbPOS.Location = new System.Drawing.Point(160, 18);
+            this.cmbPOS.Name = "cmbPOS";
+            this.cmbPOS.Size = new System.Drawing.Size(200, 22);
+            this.cmbPOS.TabIndex = 1;
+            this.cmbPOS.TextChanged += new System.EventHandler(this.cmbPOS_TextChanged);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(20, 53);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(130, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "Group";
+            // 
+            // cmbGroup
+            // 
+            this.cmbGroup.FormattingEnabled = true;
+            this.cmbGroup.Location = new System.Drawing.Point(160, 50);
+            this.cmbGroup.Name = "cmbGroup";
+            this.cmbGroup.Size = new System.Drawing.Size(200, 22);
+            this.cmbGroup.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 85);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "Category";
+            // 
+            // cmbCategory
+            // 
+            this.cmbCategory.FormattingEnabled = true;
+            this.cmbCategory.Location = new System.Drawing.Point(160, 82);
+            this.cmbCategory.Name = "cmbCategory";
+            this.cmbCategory.Size = new System.Drawing.Size(200, 22);
+            this.cmbCategory.TabIndex = 5;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(20, 117);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(130, 14);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "Size";
+            // 
+            // cmbSize
+            // 
+            this.cmbSize.FormattingEnabled = true;
+            this.cmbSize.Location = new System.Drawing.Point(160, 114);
+            this.cmbSize.Name = "cmbSize";
+            this.cmbSize.Size = new System.Drawing.Size(200, 22);
+            this.cmbSize.TabIndex = 7;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(20, 149);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(130, 14);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "Report On";
+            // 
+            // rbtnGroup
+            // 
+            this.rbtnGroup.AutoSize = true;
+            this.rbtnGroup.Checked = true;
+            this.rbtnGroup.Location = new System.Drawing.Point(160, 146);
+            this.rbtnGroup.Name = "rbtnGroup";
+            this.rbtnGroup.Size = new System.Drawing.Size(90, 18);
+            this.rbtnGroup.TabIndex = 9;
+            this.rbtnGroup.Text = "Group";
+            // 
+            // rbtnCategory
+            // 
+            this.rbtnCategory.AutoSize = true;
+            this.rbtnCategory.Location = new System.Drawing.Point(260, 146);
+            this.rbtnCategory.Name = "rbtnCategory";
+            this.rbtnCategory.Size = new System.Drawing.Size(90, 18);
+            this.rbtnCategory.TabIndex = 10;
+            this.rbtnCategory.Text = "Category";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(20, 181);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(130, 14);
+            this.label6.TabIndex = 11;
+            this.label6.Text = "From Date";
+            // 
+            // dateFRM
+            // 
+            this.dateFRM.CustomFormat = "dd MMMM yyyy";
+            this.dateFRM.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateFRM.Location = new System.Drawing.Point(160, 178);
+            this.dateFRM.Name = "dateFRM";
+            this.dateFRM.Size = new System.Drawing.Size(200, 22);
+            this.dateFRM.TabIndex = 12;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(20, 213);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(130, 14);
+            this.label7.TabIndex = 13;
+            this.label7.Text = "To Date";
+            // 
+            // dateTO
+            // 
+            this.dateTO.CustomFormat = "dd MMMM yyyy";
+            this.dateTO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTO.Location = new System.Drawing.Point(160, 210);
+            this.dateTO.Name = "dateTO";
+            this.dateTO.Size = new System.Drawing.Size(200, 22);
+            this.dateTO.TabIndex = 14;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 252);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 15;
+            this.btnOk.Text = "SHOW";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(280, 252);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 16;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // StockWithSale
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.ClientSize = new System.Drawing.Size(430, 297);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.dateTO);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.dateFRM);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.rbtnCategory);
+            this.Controls.Add(this.rbtnGroup);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.cmbSize);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.cmbCategory);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cmbGroup);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbPOS);
+            this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "StockWithSale";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Stock With Sale Report";
+            this.Text = "STOCK WITH SALE REPORT";
+            this.Load += new System.EventHandler(this.StockWithSale_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StockWithSale_KeyDown);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbPOS;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbGroup;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cmbCategory;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox cmbSize;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.RadioButton rbtnGroup;
+        private System.Windows.Forms.RadioButton rbtnCategory;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.DateTimePicker dateFRM;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.DateTimePicker dateTO;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

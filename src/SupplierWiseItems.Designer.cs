@@ -17,110 +17,213 @@ namespace POS
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SupplierWiseItems));
             this.label1 = new System.Windows.Forms.Label();
-            this.cmbFSupp = new System.Windows.Forms.ComboBox();
+            this.cmbLocation = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.cmbTSupp = new System.Windows.Forms.ComboBox();
+            this.cmbFSupp = new System.Windows.Forms.ComboBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.txtFItem = new System.Windows.Forms.TextBox();
+            this.cmbTSupp = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
+            this.txtFItem = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
             this.txtTItem = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.dateFRM = new System.Windows.Forms.DateTimePicker();
+            this.label7 = new System.Windows.Forms.Label();
+            this.dateTO = new System.Windows.Forms.DateTimePicker();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Location = new System.Drawing.Point(20, 21);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.Size = new System.Drawing.Size(130, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "From Supplier";
+            this.label1.Text = "Location";
             // 
-            // cmbFSupp
+            // cmbLocation
             // 
-            this.cmbFSupp.Location = new System.Drawing.Point(130, 15);
-            this.cmbFSupp.Name = "cmbFSupp";
-            this.cmbFSupp.Size = new System.Drawing.Size(200, 22);
-            this.cmbFSupp.TabIndex = 1;
+            this.cmbLocation.FormattingEnabled = true;
+            this.cmbLocation.Location = new System.Drawing.Point(160, 18);
+            this.cmbLocation.Name = "cmbLocation";
+            this.cmbLocation.Size = new System.Drawing.Size(200, 22);
+            this.cmbLocation.TabIndex = 1;
             // 
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 48);
+            this.label2.Location = new System.Drawing.Point(20, 53);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.Size = new System.Drawing.Size(130, 14);
             this.label2.TabIndex = 2;
-            this.label2.Text = "To Supplier";
+            this.label2.Text = "From Supplier";
             // 
-            // cmbTSupp
+            // cmbFSupp
             // 
-            this.cmbTSupp.Location = new System.Drawing.Point(130, 45);
-            this.cmbTSupp.Name = "cmbTSupp";
-            this.cmbTSupp.Size = new System.Drawing.Size(200, 22);
-            this.cmbTSupp.TabIndex = 3;
+            this.cmbFSupp.FormattingEnabled = true;
+            this.cmbFSupp.Location = new System.Drawing.Point(160, 50);
+            this.cmbFSupp.Name = "cmbFSupp";
+            this.cmbFSupp.Size = new System.Drawing.Size(200, 22);
+            this.cmbFSupp.TabIndex = 3;
             // 
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(12, 78);
+            this.label3.Location = new System.Drawing.Point(20, 85);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(100, 14);
+            this.label3.Size = new System.Drawing.Size(130, 14);
             this.label3.TabIndex = 4;
-            this.label3.Text = "From Item";
+            this.label3.Text = "To Supplier";
             // 
-            // txtFItem
+            // cmbTSupp
             // 
-            this.txtFItem.Location = new System.Drawing.Point(130, 75);
-            this.txtFItem.Name = "txtFItem";
-            this.txtFItem.Size = new System.Drawing.Size(200, 22);
-            this.txtFItem.TabIndex = 5;
+            this.cmbTSupp.FormattingEnabled = true;
+            this.cmbTSupp.Location = new System.Drawing.Point(160, 82);
+            this.cmbTSupp.Name = "cmbTSupp";
+            this.cmbTSupp.Size = new System.Drawing.Size(200, 22);
+            this.cmbTSupp.TabIndex = 5;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(12, 108);
+            this.label4.Location = new System.Drawing.Point(20, 117);
             this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(100, 14);
+            this.label4.Size = new System.Drawing.Size(130, 14);
             this.label4.TabIndex = 6;
-            this.label4.Text = "To Item";
+            this.label4.Text = "From Item";
+            // 
+            // txtFItem
+            // 
+            this.txtFItem.Location = new System.Drawing.Point(160, 114);
+            this.txtFItem.Name = "txtFItem";
+            this.txtFItem.Size = new System.Drawing.Size(200, 22);
+            this.txtFItem.TabIndex = 7;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(20, 149);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(130, 14);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "To Item";
             // 
             // txtTItem
             // 
-            this.txtTItem.Location = new System.Drawing.Point(130, 105);
+            this.txtTItem.Location = new System.Drawing.Point(160, 146);
             this.txtTItem.Name = "txtTItem";
             this.txtTItem.Size = new System.Drawing.Size(200, 22);
-            this.txtTItem.TabIndex = 7;
+            this.txtTItem.TabIndex = 9;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(20, 181);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(130, 14);
+            this.label6.TabIndex = 10;
+            this.label6.Text = "From Date";
+            // 
+            // dateFRM
+            // 
+            this.dateFRM.CustomFormat = "dd MMMM yyyy";
+            this.dateFRM.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateFRM.Location = new System.Drawing.Point(160, 178);
+            this.dateFRM.Name = "dateFRM";
+            this.dateFRM.Size = new System.Drawing.Size(200, 22);
+            this.dateFRM.TabIndex = 11;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(20, 213);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(130, 14);
+            this.label7.TabIndex = 12;
+            this.label7.Text = "To Date";
+            // 
+            // dateTO
+            // 
+            this.dateTO.CustomFormat = "dd MMMM yyyy";
+            this.dateTO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTO.Location = new System.Drawing.Point(160, 210);
+            this.dateTO.Name = "dateTO";
+            this.dateTO.Size = new System.Drawing.Size(200, 22);
+            this.dateTO.TabIndex = 13;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 252);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 14;
+            this.btnOk.Text = "SHOW";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(280, 252);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 15;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // SupplierWiseItems
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 150);
+            this.ClientSize = new System.Drawing.Size(430, 297);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.dateTO);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.dateFRM);
+            this.Controls.Add(this.label6);
             this.Controls.Add(this.txtTItem);
-            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label5);
             this.Controls.Add(this.txtFItem);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label4);
             this.Controls.Add(this.cmbTSupp);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label3);
             this.Controls.Add(this.cmbFSupp);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbLocation);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "SupplierWiseItems";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Supplier Wise Items";
+            this.Text = "SUPPLIER WISE ITEM REPORT";
+            this.Load += new System.EventHandler(this.SupplierWiseItems_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SupplierWiseItems_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label label1;
-        public System.Windows.Forms.ComboBox cmbFSupp;
+        private System.Windows.Forms.ComboBox cmbLocation;
         private System.Windows.Forms.Label label2;
-        public System.Windows.Forms.ComboBox cmbTSupp;
+        public System.Windows.Forms.ComboBox cmbFSupp;
         private System.Windows.Forms.Label label3;
-        public System.Windows.Forms.TextBox txtFItem;
+        public System.Windows.Forms.ComboBox cmbTSupp;
         private System.Windows.Forms.Label label4;
+        public System.Windows.Forms.TextBox txtFItem;
+        private System.Windows.Forms.Label label5;
         public System.Windows.Forms.TextBox txtTItem;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.DateTimePicker dateFRM;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.DateTimePicker dateTO;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

@@ -15,19 +15,162 @@ namespace POS
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TransactionRegister));
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbLocation = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.dateFRM = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.dateTO = new System.Windows.Forms.DateTimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cmbRefNo = new System.Windows.Forms.ComboBox();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnSlip = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(20, 21);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 14);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Location";
+            // 
+            // cmbLocation
+            // 
+            this.cmbLocation.FormattingEnabled = true;
+            this.cmbLocation.Location = new System.Drawing.Point(160, 18);
+            this.cmbLocation.Name = "cmbLocation";
+            this.cmbLocation.Size = new System.Drawing.Size(200, 22);
+            this.cmbLocation.TabIndex = 1;
+            this.cmbLocation.TextChanged += new System.EventHandler(this.cmbLocation_TextChanged);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(20, 53);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(130, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "From Date";
+            // 
+            // dateFRM
+            // 
+            this.dateFRM.CustomFormat = "dd MMMM yyyy";
+            this.dateFRM.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateFRM.Location = new System.Drawing.Point(160, 50);
+            this.dateFRM.Name = "dateFRM";
+            this.dateFRM.Size = new System.Drawing.Size(200, 22);
+            this.dateFRM.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(20, 85);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "To Date";
+            // 
+            // dateTO
+            // 
+            this.dateTO.CustomFormat = "dd MMMM yyyy";
+            this.dateTO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTO.Location = new System.Drawing.Point(160, 82);
+            this.dateTO.Name = "dateTO";
+            this.dateTO.Size = new System.Drawing.Size(200, 22);
+            this.dateTO.TabIndex = 5;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(20, 117);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(130, 14);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "Reference No";
+            // 
+            // cmbRefNo
+            // 
+            this.cmbRefNo.FormattingEnabled = true;
+            this.cmbRefNo.Location = new System.Drawing.Point(160, 114);
+            this.cmbRefNo.Name = "cmbRefNo";
+            this.cmbRefNo.Size = new System.Drawing.Size(200, 22);
+            this.cmbRefNo.TabIndex = 7;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(160, 156);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 8;
+            this.btnOk.Text = "REGISTER";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnSlip
+            // 
+            this.btnSlip.Location = new System.Drawing.Point(280, 156);
+            this.btnSlip.Name = "btnSlip";
+            this.btnSlip.Size = new System.Drawing.Size(100, 28);
+            this.btnSlip.TabIndex = 9;
+            this.btnSlip.Text = "SLIP";
+            this.btnSlip.UseVisualStyleBackColor = true;
+            this.btnSlip.Click += new System.EventHandler(this.btnSlip_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(400, 156);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 10;
+            this.btnClose.Text = "CLOSE";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // TransactionRegister
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.ClientSize = new System.Drawing.Size(550, 201);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnSlip);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.cmbRefNo);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.dateTO);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.dateFRM);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbLocation);
+            this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "TransactionRegister";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Transaction Register Report";
+            this.Text = "TRANSFER REGISTER REPORT";
+            this.Load += new System.EventHandler(this.TransactionRegister_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TransactionRegister_KeyDown);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbLocation;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dateFRM;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DateTimePicker dateTO;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox cmbRefNo;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnSlip;
+        private System.Windows.Forms.Button btnClose;
     }
 }

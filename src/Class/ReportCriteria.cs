@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace POS.Class
+{
+    /// <summary>
+    /// What the stock and purchase report criteria screens share: the firm, session and running
+    /// date read back from the main window's title (CHOOSEFIRM writes it as
+    /// "text -> firm-@-Running Date ->date time--session"), and the look-up lists of their combo
+    /// boxes.
+    /// </summary>
+    public static class ReportCriteria
+    {
+        /// <summary>
+        /// The firm is the trimmed text between "->" and "-@-", the session the first
+        /// digits-dash-digits after "--", the date the first d/d/d; each is empty when absent.
+        /// </summary>
+        public static void Title(Form owner, out string firm, out string session, out string date)
+        {
+            string title = owner == null ? "" : owner.Text;
+            firm = Regex.Match(title, "->(.*?)-@-").Groups[1].Value.Trim();
+            session = new Regex("(\\d+)[-](\\d+)").Match(title.Substring(title.IndexOf("--") + 1)).Value;
+            date = new Regex("(\\d+)[/](\\d+)[/](\\d+)").Match(title).Value;
+        }
+
+        /// <summary>Sets each picker to the running date, when the title has one.</summary>
+        public static void Dates(string date, params DateTimePicker[] pickers)
+        {
+            if (string.IsNullOrEmpty(date)) return;
+            foreach (DateTimePicker p in pickers) p.Text = date;
+        }
+
+        /// <summary>
+        /// Lists the first column of the query in the combo box (a table of its own, so two boxes
+        /// never share a selection). The query takes @Firm; select chooses the first row, otherwise
+        /// the box starts empty.
+        /// </summary>
+        public static void Fill(ComboBox cmb, SqlConnection con, string query, string firm, bool select)
+        {
+            SqlDataAdapter da = new SqlDataAdapter(query, con);
+            da.SelectCommand.Parameters.AddWithValue("@Firm", firm ?? "");
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            cmb.DataSource = dt;
+            cmb.DisplayMember = dt.Columns[0].ColumnName;
+            cmb.SelectedIndex = select && dt.Rows.Count > 0 ? 0 : -1;
+        }
+
+        public const string Locations = "select Location from APOS_DefaultLocation where Firm=@Firm";
+        public const string POSCodes = "select POS_Code from APOS_SaleInfo where Firm=@Firm";
+        public const string Items = "select distinct Item_Code from APOS_PurchaseMaster where Firm=@Firm order by Item_Code";
+    }
+}
