@@ -79,8 +79,7 @@ namespace POS
                 // Periodically begins with a one-day range.
                 Regex date = new Regex(@"(\d+)[/](\d+)[/](\d+)");
                 Match date1 = date.Match(txttittle);
-                dateTimePicker1.Text = date1.Value;
-                dateTimePicker2.Text = date1.Value;
+                POS.Class.ReportCriteria.Dates(date1.Value, dateTimePicker1, dateTimePicker2);
                 label3.Text = "Date";
                 label4.Visible = false;
                 dateTimePicker2.Visible = false;

@@ -88,8 +88,7 @@ namespace POS
             // before the try, so the handlers below do not cover them.
             Regex reg1 = new Regex(@"(\d+)[/](\d+)[/](\d+)");
             Match matcher2 = reg1.Match(log);
-            dateTimePicker1.Text = matcher2.Value;
-            dateTimePicker2.Text = matcher2.Value;
+            POS.Class.ReportCriteria.Dates(matcher2.Value, dateTimePicker1, dateTimePicker2);
             try
             {
                 string qrypos = "select POS_Code from APOS_SaleInfo where Firm=@Firm";

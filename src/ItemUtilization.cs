@@ -83,8 +83,7 @@ namespace POS
                 // single day.
                 Regex dateregex = new Regex("(\\d+)[/](\\d+)[/](\\d+)");
                 Match match1 = dateregex.Match(Title);
-                dateFRM.Text = match1.Value;
-                dateTO.Text = match1.Value;
+                POS.Class.ReportCriteria.Dates(match1.Value, dateFRM, dateTO);
 
                 var firms = "select POS_Code from APOS_SaleInfo where Firm=@Firm";
                 da = new SqlDataAdapter(firms, con);

@@ -76,8 +76,7 @@ namespace POS
                 System.Text.RegularExpressions.Regex regex2 = new System.Text.RegularExpressions.Regex("(\\d+)[/](\\d+)[/](\\d+)");
                 // The date is searched in the whole caption, not in the text after "--".
                 System.Text.RegularExpressions.Match match2 = regex2.Match(text);
-                this.dateTimePicker1.Text = match2.Value;
-                this.dateTimePicker2.Text = match2.Value;
+                POS.Class.ReportCriteria.Dates(match2.Value, this.dateTimePicker1, this.dateTimePicker2);
                 string pattern = "->(.*?)-@-";
                 System.Text.RegularExpressions.Match match3 = System.Text.RegularExpressions.Regex.Match(text, pattern);
                 // The firm is the text between "->" and the first "-@-", trimmed. It is the empty

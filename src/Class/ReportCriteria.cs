@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -26,11 +27,15 @@ namespace POS.Class
             date = new Regex("(\\d+)[/](\\d+)[/](\\d+)").Match(title).Value;
         }
 
-        /// <summary>Sets each picker to the running date, when the title has one.</summary>
+        /// <summary>
+        /// Sets each picker to the running date (day first, as the program writes it), when the
+        /// title has one; a picker's Text does not take that form where its format names the month.
+        /// </summary>
         public static void Dates(string date, params DateTimePicker[] pickers)
         {
-            if (string.IsNullOrEmpty(date)) return;
-            foreach (DateTimePicker p in pickers) p.Text = date;
+            DateTime d;
+            if (!DateTime.TryParseExact(date, "d/M/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return;
+            foreach (DateTimePicker p in pickers) p.Value = d;
         }
 
         /// <summary>
