@@ -15,6 +15,7 @@ CREATE TABLE APOS_ActiveFeature (
 GO
 
 CREATE TABLE APOS_AllHeader (
+    Firm nvarchar(120),
     POS_Code nvarchar(200),
     Report_Header nvarchar(200)
 )
@@ -23,6 +24,7 @@ GO
 CREATE TABLE APOS_ARAttributes (
     Active nvarchar(200),
     Attributes nvarchar(200),
+    Firm nvarchar(120),
     POS_Code nvarchar(200)
 )
 GO
@@ -885,6 +887,7 @@ CREATE TABLE APOS_Transaction_Type (
 GO
 
 CREATE TABLE APOS_Transfer_Internal (
+    Amount decimal(18,2),
     Date datetime,
     Firm nvarchar(120),
     From_Lcoation nvarchar(200),
@@ -893,9 +896,14 @@ CREATE TABLE APOS_Transfer_Internal (
     Item_Description nvarchar(200),
     MRP decimal(18,2),
     Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Received_By nvarchar(200),
+    Received_Name nvarchar(200),
     Reference_No nvarchar(200),
     Session nvarchar(12),
-    To_Location nvarchar(200)
+    Tax_Code nvarchar(200),
+    To_Location nvarchar(200),
+    UOM nvarchar(200)
 )
 GO
 
@@ -1339,6 +1347,13 @@ GO
 
 CREATE TABLE AUTO_Vehical (
     Vehical_Name nvarchar(200)
+)
+GO
+
+CREATE TABLE IXRORIO_INFO (
+    CPrintText nvarchar(200),
+    Office_PhoneNo nvarchar(200),
+    User_Level nvarchar(200)
 )
 GO
 
