@@ -7,7 +7,7 @@ using Xunit;
 namespace POS.Tests
 {
     [Collection("db")]
-    public class PurchaseEntryTests
+    public class PurchaseEntryTests : IDisposable
     {
         const string Loc = "PE STORE";
         readonly Fixture db;
@@ -23,16 +23,28 @@ namespace POS.Tests
             // The program reads and writes dates as dd/MM/yyyy.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
             if (db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows.Count == 0)
-                db.Execute("insert into AUTO_CDPOS(POSNAME,PDEFAULT,Firm) values(@p0,'Y',@p1)", Fixture.Db, "POS1", Fixture.Firm);
+                db.Execute("insert into AUTO_CDPOS(POSNAME,PDEFAULT,Firm) values('PEPOS','Y',@p0)", Fixture.Db, Fixture.Firm);
             pos = db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows[0][0].ToString();
-            if (db.Query("select Location from APOS_DefaultLocation where Location=@p0", Loc).Rows.Count > 0) return;
+            Dispose();
+            db.Execute("delete from APOS_DefaultLocation where Location=@p0", Fixture.Db, Loc);
             db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values(@p0,'False',@p1)", Fixture.Db, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Supplier_Master where Supplier_Code='PSUP1'");
             db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values('PSUP1','Purchase Supplier')");
+            db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='GST12'");
             db.Execute("insert into APOS_Tax_Structure(Tax_Structure_Code,Status) values('GST12','A-Active')");
             db.Execute("insert into APOS_Item_Master(Item_Code,Description,UOM,Purchase_Cost,Purchase_Tax,MRP,Rate,Expire,Item_Group,Item_Category,BarCode,BarCode_Print,POS_Code,Firm) values('PEITEM1','Purchase Item','PCS',90,'GST12',150,130,'N','G1','C1','PEITEM1','N',@p0,@p1)", Fixture.Db, pos, Fixture.Firm);
             db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Tax,Purchase_Cost,Purchase_CostLP,QOH,Free_Qty,FQOH,Expire,Expiry_Date,MRP,CESSPER,Active,Location,Firm) values('PEITEM1','Purchase Item','PCS','GST12',90,100.8,10,0,10,'N',@p0,150,0,'Y',@p1,@p2)", Fixture.Db, new DateTime(2026, 4, 1), Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Transaction_Type where Transaction_Location=@p0", Fixture.Db, Loc);
             foreach (var s in new[] { new[] { "PR", "PE Reference", Loc }, new[] { "PE", "Purchase Entry", Loc }, new[] { "P", "Payment", pos } })
-                db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,LTrnType,Reference_No,Transaction_Location,Prefix,Ref_Auto,Session,Firm) values(@p0,@p1,'Ssn','1',@p2,@p0,1,@p3,@p4)", Fixture.Db, s[0], s[1], s[2], Fixture.Session, Fixture.Firm);
+                if (db.Query("select Prefix from APOS_Transaction_Type where Transaction_Description=@p0 and Transaction_Location=@p1", s[1], s[2]).Rows.Count == 0)
+                    db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,LTrnType,Reference_No,Transaction_Location,Prefix,Ref_Auto,Session,Firm) values(@p0,@p1,'Ssn','1',@p2,@p0,1,@p3,@p4)", Fixture.Db, s[0], s[1], s[2], Fixture.Session, Fixture.Firm);
+        }
+
+        /// <summary>The item leaves the shared database with the test (the item export lists every stocked item).</summary>
+        public void Dispose()
+        {
+            foreach (var t in new[] { "APOS_Item_Master", "APOS_TempRate", "APOS_PurchaseMaster" })
+                db.Execute("delete from " + t + " where Item_Code='PEITEM1'");
         }
 
         PurchaseEntry Open(Login login)
@@ -105,10 +117,10 @@ namespace POS.Tests
             });
             // A line needs a quantity, and an entry needs a line.
             Assert.Equal(0, Ui.Run(() => Ui.Find<DataGridView>(pe, "dgvITEMENTRY").Rows.Count));
-            string refno = Ui.Run(() => Ui.Find<TextBox>(pe, "txtRefNo").Text);
+            int entries = db.Query("select Reference_No from APOS_PETotal where Location=@p0", Loc).Rows.Count;
             Ui.Run(() => Ui.Find<Button>(pe, "btnSave").PerformClick());
             Assert.Contains("Must be one item in data grid", Ui.TakeMessages());
-            Assert.Equal(0, db.Query("select Reference_No from APOS_PETotal where Reference_No=@p0 and Location=@p1", refno, Loc).Rows.Count);
+            Assert.Equal(entries, db.Query("select Reference_No from APOS_PETotal where Location=@p0", Loc).Rows.Count);
             Ui.Close(pe);
             Ui.Close(login);
         }
