@@ -402,7 +402,7 @@ CREATE TABLE APOS_Discount_Master (
     Billed nvarchar(200),
     Free_Qty decimal(18,3),
     Free_Item nvarchar(200),
-    Happy_Rate decimal(18,2),
+    Happy_Rate nvarchar(200),
     Off_Billed nvarchar(200),
     Off_Discount decimal(18,2),
     Off_DiscAmt decimal(18,2),
@@ -542,7 +542,7 @@ CREATE TABLE APOS_PETotal (
     DatePE datetime,
     PurDate datetime,
     Remark nvarchar(200),
-    TaxPayable decimal(18,2),
+    TaxPayable nvarchar(10),
     DCNNO nvarchar(200),
     DCNAMOUNT decimal(18,2),
     CESS decimal(18,2),
@@ -702,10 +702,35 @@ CREATE TABLE APOS_PurchaseMaster (
 )
 GO
 
+CREATE TABLE APOS_OperationalLog (
+    Module_Name nvarchar(200),
+    Operation_Type nvarchar(100),
+    Reference_No nvarchar(200),
+    Code nvarchar(200),
+    User_Id nvarchar(200),
+    Machine_Name nvarchar(200),
+    Value1 decimal(18,3),
+    Value2 decimal(18,3),
+    Value3 decimal(18,3),
+    Value4 decimal(18,3),
+    Value5 decimal(18,3),
+    Value6 decimal(18,3),
+    Value7 decimal(18,3),
+    Value8 decimal(18,3),
+    Value9 decimal(18,3),
+    Def_POS nvarchar(200),
+    POS_Code nvarchar(200),
+    Firm nvarchar(120),
+    Session nvarchar(12),
+    Log_Date datetime
+)
+GO
+
 CREATE TABLE APOS_PurchaseOrder (
     Firm nvarchar(120),
     Location nvarchar(200),
     Pur_OrderNo nvarchar(200),
+    Status nvarchar(20),
     Reference_No nvarchar(200),
     Session nvarchar(12)
 )
@@ -1721,7 +1746,7 @@ CREATE PROCEDURE DISCOUNTRECORD
     @Discount decimal(18,2) = NULL, @DiscAmt decimal(18,2) = NULL, @Discount_Flag nvarchar(200) = NULL,
     @Discount_Status nvarchar(200) = NULL, @Days nvarchar(200) = NULL, @Applicable_On nvarchar(200) = NULL,
     @Billed nvarchar(200) = NULL, @Free_Qty decimal(18,3) = NULL, @Free_Item nvarchar(200) = NULL,
-    @Happy_Rate decimal(18,2) = NULL, @Off_Billed nvarchar(200) = NULL, @Off_Discount decimal(18,2) = NULL,
+    @Happy_Rate nvarchar(200) = NULL, @Off_Billed nvarchar(200) = NULL, @Off_Discount decimal(18,2) = NULL,
     @Off_DiscAmt decimal(18,2) = NULL, @Off_BilledS nvarchar(200) = NULL, @Off_DiscountS decimal(18,2) = NULL,
     @Off_DiscAmtS decimal(18,2) = NULL
 AS

@@ -263,22 +263,22 @@ namespace POS
 
         private void GETPEPRSERIES()
         {
-            txtRefNo.Text = SERIES("GETPEPRSERIES", "PE Reference", cmbPOS.Text.Trim(), "@CurrSeries");
+            txtRefNo.Text = SERIES("GETVOUCHERSERIES", "PE Reference", cmbPOS.Text.Trim(), "@CurrSeries");
         }
 
         private void GETPEPRCURRSERIES()
         {
-            txtRefNo.Text = SERIES("GETPEPRCURRSERIES", "PE Reference", cmbPOS.Text.Trim(), "@CurrNo");
+            txtRefNo.Text = SERIES("GETVOUCHERCURRSERIES", "PE Reference", cmbPOS.Text.Trim(), "@CurrNo");
         }
 
         private void GETPESERIES()
         {
-            txtPENo.Text = SERIES("GETPESERIES", "Purchase Entry", cmbPOS.Text.Trim(), "@CurrSeries");
+            txtPENo.Text = SERIES("GETVOUCHERSERIES", "Purchase Entry", cmbPOS.Text.Trim(), "@CurrSeries");
         }
 
         private void GETPECURRSERIES()
         {
-            txtPENo.Text = SERIES("GETPECURRSERIES", "Purchase Entry", cmbPOS.Text.Trim(), "@CurrNo");
+            txtPENo.Text = SERIES("GETVOUCHERCURRSERIES", "Purchase Entry", cmbPOS.Text.Trim(), "@CurrNo");
         }
 
         /// <summary>

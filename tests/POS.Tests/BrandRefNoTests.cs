@@ -18,8 +18,6 @@ namespace POS.Tests
         public BrandRefNoTests(Fixture db)
         {
             this.db = db;
-            // The program reads and writes dates as dd/MM/yyyy.
-            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
         }
 
         static void Click(Control c)

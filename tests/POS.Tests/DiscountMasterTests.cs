@@ -15,8 +15,6 @@ namespace POS.Tests
         public DiscountMasterTests(Fixture db)
         {
             this.db = db;
-            // The program reads and writes dates as dd/MM/yyyy.
-            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
             if (db.Query("select POS_Code from APOS_SaleInfo where POS_Code=@p0", Pos).Rows.Count > 0) return;
             db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values(@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);
             db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm) values('DITEM1','Discount Item One',50,@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -34,6 +35,9 @@ namespace POS.Tests
 
         public Fixture()
         {
+            // The program reads and writes dates day first (dd/MM/yyyy), as on the shop's machines.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
             Root = FindRoot();
             RunDir = Path.Combine(Path.GetTempPath(), "pos-tests-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             string data = Path.Combine(RunDir, "data");

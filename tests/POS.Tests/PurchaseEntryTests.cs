@@ -20,8 +20,6 @@ namespace POS.Tests
         public PurchaseEntryTests(Fixture db)
         {
             this.db = db;
-            // The program reads and writes dates as dd/MM/yyyy.
-            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
             if (db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows.Count == 0)
                 db.Execute("insert into AUTO_CDPOS(POSNAME,PDEFAULT,Firm) values('PEPOS','Y',@p0)", Fixture.Db, Fixture.Firm);
             pos = db.Query("select POSNAME from AUTO_CDPOS where PDEFAULT='Y' and Firm=@p0", Fixture.Firm).Rows[0][0].ToString();

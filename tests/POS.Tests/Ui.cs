@@ -35,6 +35,7 @@ namespace POS.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
                 host = new Form();
                 IntPtr handle = host.Handle;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
