@@ -445,9 +445,9 @@ CREATE TABLE APOS_Item_Master (
     Purchase_Cost decimal(18,2),
     Opening_Balance decimal(18,2),
     Rate decimal(18,2),
-    Purchase_Tax decimal(18,2),
+    Purchase_Tax nvarchar(200),
     tax nvarchar(200),
-    Open_Rate decimal(18,2),
+    Open_Rate nvarchar(200),
     QOH decimal(18,3),
     Free_Qty decimal(18,3),
     FQOH decimal(18,3),
@@ -471,8 +471,8 @@ CREATE TABLE APOS_Item_Master (
     Color nvarchar(200),
     Effect_From nvarchar(200),
     No_Days nvarchar(200),
-    POS_Balance decimal(18,2),
-    Qty_SubItem decimal(18,3),
+    POS_Balance nvarchar(200),
+    Qty_SubItem nvarchar(200),
     Second_Rate decimal(18,2)
 )
 GO
@@ -836,7 +836,7 @@ CREATE TABLE APOS_TempRate (
     MFG_Date datetime,
     Expiry_Date datetime,
     Pur_Cost decimal(18,2),
-    Pur_Tax decimal(18,2),
+    Pur_Tax nvarchar(200),
     CreateDate datetime,
     ModifyDate datetime,
     POS_Code nvarchar(200),
@@ -1518,11 +1518,11 @@ CREATE PROCEDURE ITEMRECORD
     @Item_Code nvarchar(200) = NULL, @Short_Code nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL,
     @Description nvarchar(200) = NULL, @Purchase_Tax nvarchar(200) = NULL, @Tax_Type nvarchar(200) = NULL,
     @Alias_Name nvarchar(200) = NULL, @Item_Category nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL,
-    @MRP decimal(18,2) = NULL, @Brand nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
+    @MRP nvarchar(200) = NULL, @Brand nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
     @IMActAltUOM nvarchar(200) = NULL, @IMAlterUOM nvarchar(200) = NULL, @IMUnitConversion decimal(18,3) = NULL,
     @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @EANCode nvarchar(200) = NULL,
-    @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL, @Minimum_Level decimal(18,2) = NULL,
-    @Maximum_Level decimal(18,2) = NULL, @Qty_SubItem nvarchar(200) = NULL, @POS_Balance nvarchar(200) = NULL,
+    @ReOrder_Qty nvarchar(200) = NULL, @ReOrder_Level nvarchar(200) = NULL, @Minimum_Level nvarchar(200) = NULL,
+    @Maximum_Level nvarchar(200) = NULL, @Qty_SubItem nvarchar(200) = NULL, @POS_Balance nvarchar(200) = NULL,
     @Open_Rate nvarchar(200) = NULL, @QOH decimal(18,3) = NULL, @Opening_Balance decimal(18,3) = NULL,
     @Combo_Item nvarchar(200) = NULL, @Pershiable_Item nvarchar(200) = NULL, @No_Days nvarchar(200) = NULL,
     @Combo_Type nvarchar(200) = NULL, @MFG_Date datetime = NULL, @Active nvarchar(200) = NULL,
@@ -1568,8 +1568,8 @@ BEGIN
             Opening_Balance, Combo_Item, Pershiable_Item, No_Days, Combo_Type, MFG_Date, Active, POS_Code, Tax, Rate,
             Expiry_Date, Expire, Free_Qty, Size, Color, FQOH, Second_Rate, HSN, Location, Firm)
         VALUES (@Item_Code, @Short_Code, @Item_Group, @Description, @Purchase_Tax, @Tax_Type, @Alias_Name,
-            @Item_Category, @Purchase_Cost, @MRP, @Brand, @UOM, @IMActAltUOM, @IMAlterUOM, @IMUnitConversion, @BarCode, @BarCode_Print,
-            @EANCode, @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @Qty_SubItem, @POS_Balance, @Open_Rate, @QOH,
+            @Item_Category, @Purchase_Cost, NULLIF(@MRP, ''), @Brand, @UOM, @IMActAltUOM, @IMAlterUOM, @IMUnitConversion, @BarCode, @BarCode_Print,
+            @EANCode, NULLIF(@ReOrder_Qty, ''), NULLIF(@ReOrder_Level, ''), NULLIF(@Minimum_Level, ''), NULLIF(@Maximum_Level, ''), @Qty_SubItem, @POS_Balance, @Open_Rate, @QOH,
             @Opening_Balance, @Combo_Item, @Pershiable_Item, @No_Days, @Combo_Type, @MFG_Date, @Active, @POS_Code, @Tax, @Rate,
             @Expiry_Date, @Expire, @Free_Qty, @Size, @Color, @FQOH, @Second_Rate, @HSN, @Location, @Firm)
     END
@@ -1577,10 +1577,10 @@ BEGIN
         -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) are moved by transactions, not here.
         UPDATE APOS_Item_Master SET Short_Code = @Short_Code, Item_Group = @Item_Group, Description = @Description,
             Purchase_Tax = @Purchase_Tax, Tax_Type = @Tax_Type, Alias_Name = @Alias_Name, Item_Category = @Item_Category,
-            Purchase_Cost = @Purchase_Cost, MRP = @MRP, Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
+            Purchase_Cost = @Purchase_Cost, MRP = NULLIF(@MRP, ''), Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
             IMAlterUOM = @IMAlterUOM, IMUnitConversion = @IMUnitConversion, BarCode = @BarCode, BarCode_Print = @BarCode_Print,
-            EANCode = @EANCode, ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level,
-            Maximum_Level = @Maximum_Level, Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
+            EANCode = @EANCode, ReOrder_Qty = NULLIF(@ReOrder_Qty, ''), ReOrder_Level = NULLIF(@ReOrder_Level, ''), Minimum_Level = NULLIF(@Minimum_Level, ''),
+            Maximum_Level = NULLIF(@Maximum_Level, ''), Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
             Combo_Item = @Combo_Item, Pershiable_Item = @Pershiable_Item, No_Days = @No_Days, Combo_Type = @Combo_Type,
             MFG_Date = @MFG_Date, Active = @Active, Tax = @Tax, Rate = @Rate, Expiry_Date = @Expiry_Date, Expire = @Expire,
             Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location
@@ -1600,7 +1600,7 @@ CREATE PROCEDURE TEMPITEMRECORD
     @Rate_F decimal(18,2) = NULL, @Rate_S decimal(18,2) = NULL, @Rate_T decimal(18,2) = NULL, @Sale_Tax nvarchar(200) = NULL,
     @Opn_Bal decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL,
     @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @Pur_Cost decimal(18,2) = NULL, @Pur_Tax nvarchar(200) = NULL,
-    @Pur_CostLP decimal(18,2) = NULL, @TRSupplier_Code nvarchar(200) = NULL, @CreateDate datetime = NULL,
+    @Pur_CostLP nvarchar(200) = NULL, @TRSupplier_Code nvarchar(200) = NULL, @CreateDate datetime = NULL,
     @ModifyDate datetime = NULL, @POS_Code nvarchar(200) = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
 AS
 BEGIN
@@ -1609,18 +1609,18 @@ BEGIN
             Sale_Tax, Opn_Bal, QOH, Free_Qty, MFG_Date, Expiry_Date, Pur_Cost, Pur_Tax, Pur_CostLP, TRSupplier_Code,
             CreateDate, ModifyDate, POS_Code, Location, Firm)
         VALUES (@Item_Code, @Item_Description, @MRP, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Rate_F, @Rate_S, @Rate_T,
-            @Sale_Tax, @Opn_Bal, @QOH, @Free_Qty, @MFG_Date, @Expiry_Date, @Pur_Cost, @Pur_Tax, @Pur_CostLP, @TRSupplier_Code,
+            @Sale_Tax, @Opn_Bal, @QOH, @Free_Qty, @MFG_Date, @Expiry_Date, @Pur_Cost, @Pur_Tax, NULLIF(@Pur_CostLP, ''), @TRSupplier_Code,
             @CreateDate, @ModifyDate, @POS_Code, @Location, @Firm)
     ELSE IF @Action = 'TIUPDATE'
         UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRP = @MRP, MRDDISC = @MRDDISC, MRD = @MRD,
             PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
-            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = NULLIF(@Pur_CostLP, ''),
             TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
         WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'TIMUPDATE'
         UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRDDISC = @MRDDISC, MRD = @MRD,
             PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
-            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = NULLIF(@Pur_CostLP, ''),
             TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
         WHERE Item_Code = @Item_Code AND MRP = @MRP AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'TIDELETE'
@@ -1641,16 +1641,16 @@ CREATE PROCEDURE PURCHASEMASTERRECORD
     @Category nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL, @HSN nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
     @ActAltUOM nvarchar(200) = NULL, @AlterUOM nvarchar(200) = NULL, @UnitConversion decimal(18,3) = NULL,
     @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @Manufacturer nvarchar(200) = NULL,
-    @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP decimal(18,2) = NULL,
+    @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP nvarchar(200) = NULL,
     @Opening_Balance decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL, @FQOH decimal(18,3) = NULL,
     @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv nvarchar(200) = NULL,
-    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL,
-    @Minimum_Level decimal(18,2) = NULL, @Maximum_Level decimal(18,2) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
+    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty nvarchar(200) = NULL, @ReOrder_Level nvarchar(200) = NULL,
+    @Minimum_Level nvarchar(200) = NULL, @Maximum_Level nvarchar(200) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
     @OpnRate nvarchar(200) = NULL, @CessPer decimal(18,2) = NULL, @Disc_Type nvarchar(200) = NULL, @IType nvarchar(200) = NULL,
     @RackLocation nvarchar(200) = NULL, @Supplier_Code nvarchar(200) = NULL, @MRDDISC nvarchar(200) = NULL, @MRD nvarchar(200) = NULL,
     @PMRDDISC nvarchar(200) = NULL, @PMRD nvarchar(200) = NULL, @Create_Date datetime = NULL, @CreateId nvarchar(200) = NULL,
     @CreateName nvarchar(200) = NULL, @Modify_Date datetime = NULL, @ModifyId nvarchar(200) = NULL, @ModifyName nvarchar(200) = NULL,
-    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+    @PRDIMAGE image = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
 AS
 BEGIN
     IF @Action = 'PMITEMDESC'
@@ -1668,13 +1668,13 @@ BEGIN
             Purchase_CostLP, Opening_Balance, QOH, Free_Qty, FQOH, Expire, SerialNo, SerialNoGrp, TrackInv, MFG_Date, Expiry_Date,
             ReOrder_Qty, ReOrder_Level, Minimum_Level, Maximum_Level, MRP, Active, OpnRate, CessPer, Disc_Type, IType, RackLocation,
             Supplier_Code, MRDDISC, MRD, PMRDDISC, PMRD, Create_Date, CreateId, CreateName, Modify_Date, ModifyId, ModifyName,
-            Location, Firm)
+            PRDIMAGE, Location, Firm)
         VALUES (@Item_Code, @Item_Description, @Item_PrintName, @Short_Code, @Alias_Name, @Brand, @Category,
             @Item_Group, @HSN, @UOM, @ActAltUOM, @AlterUOM, @UnitConversion, @BarCode, @BarCode_Print, @Manufacturer, @Tax, @Purchase_Cost,
-            @Purchase_CostLP, @Opening_Balance, @QOH, @Free_Qty, @FQOH, @Expire, @SerialNo, @SerialNoGrp, @TrackInv, @MFG_Date, @Expiry_Date,
-            @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @MRP, @Active, @OpnRate, @CessPer, @Disc_Type, @IType, @RackLocation,
+            NULLIF(@Purchase_CostLP, ''), @Opening_Balance, @QOH, @Free_Qty, @FQOH, @Expire, @SerialNo, @SerialNoGrp, @TrackInv, @MFG_Date, @Expiry_Date,
+            NULLIF(@ReOrder_Qty, ''), NULLIF(@ReOrder_Level, ''), NULLIF(@Minimum_Level, ''), NULLIF(@Maximum_Level, ''), @MRP, @Active, @OpnRate, @CessPer, @Disc_Type, @IType, @RackLocation,
             @Supplier_Code, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Create_Date, @CreateId, @CreateName, @Modify_Date, @ModifyId, @ModifyName,
-            @Location, @Firm)
+            @PRDIMAGE, @Location, @Firm)
     END
     ELSE IF @Action = 'PMUPDATE'
         -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) and the creation stamp stay as they are.
@@ -1682,12 +1682,12 @@ BEGIN
             Short_Code = @Short_Code, Alias_Name = @Alias_Name, Brand = @Brand, Category = @Category, Item_Group = @Item_Group,
             HSN = @HSN, UOM = @UOM, ActAltUOM = @ActAltUOM, AlterUOM = @AlterUOM, UnitConversion = @UnitConversion,
             BarCode = @BarCode, BarCode_Print = @BarCode_Print, Manufacturer = @Manufacturer, Tax = @Tax,
-            Purchase_Cost = @Purchase_Cost, Purchase_CostLP = @Purchase_CostLP, Expire = @Expire, SerialNo = @SerialNo,
+            Purchase_Cost = @Purchase_Cost, Purchase_CostLP = NULLIF(@Purchase_CostLP, ''), Expire = @Expire, SerialNo = @SerialNo,
             SerialNoGrp = @SerialNoGrp, TrackInv = @TrackInv, MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date,
-            ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level, Maximum_Level = @Maximum_Level,
-            MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
+            ReOrder_Qty = NULLIF(@ReOrder_Qty, ''), ReOrder_Level = NULLIF(@ReOrder_Level, ''), Minimum_Level = NULLIF(@Minimum_Level, ''),
+            Maximum_Level = NULLIF(@Maximum_Level, ''), MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
             RackLocation = @RackLocation, Supplier_Code = @Supplier_Code, MRDDISC = @MRDDISC, MRD = @MRD, PMRDDISC = @PMRDDISC,
-            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName
+            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName, PRDIMAGE = @PRDIMAGE
         WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'PMDELETE'
         DELETE FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
@@ -1768,7 +1768,8 @@ GO
 -- Callers: CustomerProfile.3.cs ('Customer', before a new customer is saved), ItemMaster.6.cs
 -- ('Item', before a new item is saved). Gets the decrypted plan limit from SP_DBCONFIGCHECK and
 -- answers @TEXTRETURN = 'Allow' only while the firm holds fewer records of that kind than @TN.
--- A missing or empty limit (no licensed configuration) never allows.
+-- A missing or empty limit (the licence's ActiveDbConfig off, so CurrentDate copied no plan
+-- into AUTO_DBConfig) sets no limit.
 CREATE PROCEDURE SP_CHECKDBCONFIG
     @Action nvarchar(50),
     @TN varchar(120) = NULL,
@@ -1782,7 +1783,7 @@ AS
 BEGIN
     DECLARE @limit int
     DECLARE @count int
-    SET @TEXTRETURN = 'Limit not configured'
+    SET @TEXTRETURN = 'Allow'
     IF @TN IS NULL OR LTRIM(RTRIM(@TN)) = ''
         RETURN 0
     SET @limit = CONVERT(int, @TN)

@@ -1419,18 +1419,19 @@ namespace POS
             // 
             // Column10
             // 
-            this.Column10.HeaderText = "Column10";
+            this.Column10.HeaderText = "POS Code";
             this.Column10.Name = "Column10";
             // 
             // Column11
             // 
-            this.Column11.HeaderText = "Column11";
+            this.Column11.HeaderText = "Rate";
             this.Column11.Name = "Column11";
             // 
             // dgvPOSACTIVE
             // 
             this.dgvPOSACTIVE.AllowUserToAddRows = false;
             this.dgvPOSACTIVE.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPOSACTIVE.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column10, this.Column11});
             this.dgvPOSACTIVE.Location = new System.Drawing.Point(12, 738);
             this.dgvPOSACTIVE.Name = "dgvPOSACTIVE";
             this.dgvPOSACTIVE.Size = new System.Drawing.Size(976, 150);
@@ -1460,7 +1461,7 @@ namespace POS
             // 
             this.dgvBarcode.AllowUserToAddRows = false;
             this.dgvBarcode.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvBarcode.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column9, this.Column12, this.Column13, this.Column10, this.Column11});
+            this.dgvBarcode.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column9, this.Column12, this.Column13});
             this.dgvBarcode.Location = new System.Drawing.Point(12, 1212);
             this.dgvBarcode.Name = "dgvBarcode";
             this.dgvBarcode.Size = new System.Drawing.Size(976, 150);
