@@ -679,7 +679,7 @@ CREATE TABLE APOS_PurchaseMaster (
     Active nvarchar(200),
     SerialNo nvarchar(200),
     SerialNoGrp nvarchar(200),
-    TrackInv nvarchar(200),
+    TrackInv bit,
     MRDDISC nvarchar(200),
     MRD nvarchar(200),
     PMRDDISC nvarchar(200),
@@ -1062,7 +1062,7 @@ CREATE TABLE AUTO_CHILDITEM (
     POS_Code nvarchar(200),
     Location nvarchar(200),
     Firm nvarchar(200),
-    Child_BP decimal(18,2),
+    Child_BP nvarchar(200),
     Child_Disc decimal(18,2),
     DIC bit,
     SCI_Id int IDENTITY(1,1) NOT NULL
@@ -1574,7 +1574,7 @@ BEGIN
             @Expiry_Date, @Expire, @Free_Qty, @Size, @Color, @FQOH, @Second_Rate, @HSN, @Location, @Firm)
     END
     ELSE IF @Action = 'ITEMUPDATE'
-        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) are moved by transactions, not here.
+        -- A changed opening balance moves the stock (QOH, FQOH) by the difference; what transactions moved stays.
         UPDATE APOS_Item_Master SET Short_Code = @Short_Code, Item_Group = @Item_Group, Description = @Description,
             Purchase_Tax = @Purchase_Tax, Tax_Type = @Tax_Type, Alias_Name = @Alias_Name, Item_Category = @Item_Category,
             Purchase_Cost = @Purchase_Cost, MRP = NULLIF(@MRP, ''), Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
@@ -1583,7 +1583,9 @@ BEGIN
             Maximum_Level = NULLIF(@Maximum_Level, ''), Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
             Combo_Item = @Combo_Item, Pershiable_Item = @Pershiable_Item, No_Days = @No_Days, Combo_Type = @Combo_Type,
             MFG_Date = @MFG_Date, Active = @Active, Tax = @Tax, Rate = @Rate, Expiry_Date = @Expiry_Date, Expire = @Expire,
-            Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location
+            Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location,
+            QOH = ISNULL(QOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0), FQOH = ISNULL(FQOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0),
+            Opening_Balance = @Opening_Balance
         WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
     ELSE IF @Action = 'ITEMDELETE'
         DELETE FROM APOS_Item_Master WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
@@ -1643,7 +1645,7 @@ CREATE PROCEDURE PURCHASEMASTERRECORD
     @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @Manufacturer nvarchar(200) = NULL,
     @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP nvarchar(200) = NULL,
     @Opening_Balance decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL, @FQOH decimal(18,3) = NULL,
-    @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv nvarchar(200) = NULL,
+    @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv bit = NULL,
     @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty nvarchar(200) = NULL, @ReOrder_Level nvarchar(200) = NULL,
     @Minimum_Level nvarchar(200) = NULL, @Maximum_Level nvarchar(200) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
     @OpnRate nvarchar(200) = NULL, @CessPer decimal(18,2) = NULL, @Disc_Type nvarchar(200) = NULL, @IType nvarchar(200) = NULL,
@@ -1677,7 +1679,7 @@ BEGIN
             @PRDIMAGE, @Location, @Firm)
     END
     ELSE IF @Action = 'PMUPDATE'
-        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) and the creation stamp stay as they are.
+        -- A changed opening balance moves the stock (QOH, FQOH) by the difference; the creation stamp stays.
         UPDATE APOS_PurchaseMaster SET Item_Description = @Item_Description, Item_PrintName = @Item_PrintName,
             Short_Code = @Short_Code, Alias_Name = @Alias_Name, Brand = @Brand, Category = @Category, Item_Group = @Item_Group,
             HSN = @HSN, UOM = @UOM, ActAltUOM = @ActAltUOM, AlterUOM = @AlterUOM, UnitConversion = @UnitConversion,
@@ -1687,7 +1689,9 @@ BEGIN
             ReOrder_Qty = NULLIF(@ReOrder_Qty, ''), ReOrder_Level = NULLIF(@ReOrder_Level, ''), Minimum_Level = NULLIF(@Minimum_Level, ''),
             Maximum_Level = NULLIF(@Maximum_Level, ''), MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
             RackLocation = @RackLocation, Supplier_Code = @Supplier_Code, MRDDISC = @MRDDISC, MRD = @MRD, PMRDDISC = @PMRDDISC,
-            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName, PRDIMAGE = @PRDIMAGE
+            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName, PRDIMAGE = @PRDIMAGE,
+            QOH = ISNULL(QOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0), FQOH = ISNULL(FQOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0),
+            Opening_Balance = @Opening_Balance
         WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'PMDELETE'
         DELETE FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm

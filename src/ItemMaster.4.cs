@@ -471,6 +471,7 @@ namespace POS
                         da.Fill(dsITEMMASTER, "APOS_Item_Master");
                         if (dsITEMMASTER.Tables["APOS_Item_Master"].Rows.Count > 0)
                         {
+                            poscode = primarypos; // the POS whose row is shown, which Delete removes
                             txtAName.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Alias_Name"].ToString();
                             cmbUOM.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["UOM"].ToString();
                             cmbBrand.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Brand"].ToString();
@@ -485,8 +486,8 @@ namespace POS
                             txtRLevel.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["ReOrder_Level"].ToString();
                             txtMinLevel.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Minimum_Level"].ToString();
                             txtMaxLevel.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Maximum_Level"].ToString();
-                            dateMFG.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["MFG_Date"].ToString();
-                            dateExpiry.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Expiry_Date"].ToString();
+                            dateMFG.Text = string.Format("{0:d}", dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["MFG_Date"]);
+                            dateExpiry.Text = string.Format("{0:d}", dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Expiry_Date"]);
                             txtSCode.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Short_Code"].ToString();
                             txtRate.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Rate"].ToString();
                             cmbSTCODE.Text = dsITEMMASTER.Tables["APOS_Item_Master"].Rows[0]["Tax"].ToString();

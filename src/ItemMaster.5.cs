@@ -80,8 +80,8 @@ namespace POS
                             txtRLevel.Text = dr["ReOrder_Level"].ToString();
                             txtMinLevel.Text = dr["Minimum_Level"].ToString();
                             txtMaxLevel.Text = dr["Maximum_Level"].ToString();
-                            dateMFG.Text = dr["Effect_From"].ToString();
-                            dateExpiry.Text = dr["Expiry_Date"].ToString();
+                            dateMFG.Text = string.Format("{0:d}", dr["Effect_From"]);
+                            dateExpiry.Text = string.Format("{0:d}", dr["Expiry_Date"]);
                             txtPCost.Text = dr["Purchase_Cost"].ToString();
                             poscode = dr["POS_Code"].ToString();
                             tax = dr["Tax"].ToString();
@@ -289,8 +289,8 @@ namespace POS
                             txtRLevel.Text = dr["ReOrder_Level"].ToString();
                             txtMinLevel.Text = dr["Minimum_Level"].ToString();
                             txtMaxLevel.Text = dr["Maximum_Level"].ToString();
-                            dateMFG.Text = dr["Effect_From"].ToString();
-                            dateExpiry.Text = dr["Expiry_Date"].ToString();
+                            dateMFG.Text = string.Format("{0:d}", dr["Effect_From"]);
+                            dateExpiry.Text = string.Format("{0:d}", dr["Expiry_Date"]);
                             txtPCost.Text = dr["Purchase_Cost"].ToString();
                             poscode = dr["POS_Code"].ToString();
                             rate = dr["Rate"].ToString();

@@ -577,7 +577,7 @@ namespace POS
                         txtRate.Text = dsALLRATE.Tables["APOS_TempRate"].Rows[0]["Rate_F"].ToString();
                         txtSecondRate.Text = dsALLRATE.Tables["APOS_TempRate"].Rows[0]["Rate_S"].ToString();
                         txtThirdRate.Text = dsALLRATE.Tables["APOS_TempRate"].Rows[0]["Rate_T"].ToString();                        
-                        dateExpiry.Text = dsALLRATE.Tables["APOS_TempRate"].Rows[0]["Expiry_Date"].ToString();
+                        dateExpiry.Text = string.Format("{0:d}", dsALLRATE.Tables["APOS_TempRate"].Rows[0]["Expiry_Date"]);
                     }
                     else
                     {

@@ -1495,6 +1495,8 @@ namespace POS
             this.dgvPOSACTIVE.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPOSACTIVE_DataBindingComplete);
             this.dgvPOSACTIVE.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPOSACTIVE_CellClick);
             this.dgvPOSACTIVE.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvPOSACTIVE_EditingControlShowing);
+            this.dgvITEMLIST.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dgvITEMLIST.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_RowHeaderMouseClick);
             this.txtCESS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCESS_KeyPress);
             this.txtCESS.Leave += new System.EventHandler(this.txtCESS_Leave);
             this.txtMRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMRP_KeyPress);

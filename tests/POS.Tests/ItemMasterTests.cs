@@ -1,0 +1,270 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POS.Tests
+{
+    /// <summary>
+    /// Item Master (opened as an MDI child of the main window, as AdminLogin opens it): a new item
+    /// takes the next number of the "Item Code" series, is found again by its code, takes a new
+    /// rate and opening stock, and is deleted; the set/child items of an item (CREATECHILD, F9);
+    /// the refusals the screen checks. The tests keep to a firm of their own.
+    /// </summary>
+    [Collection("db")]
+    public class ItemMasterTests
+    {
+        const string Firm = "ITEM TESTS FIRM";
+        readonly Fixture db;
+        public ItemMasterTests(Fixture db)
+        {
+            this.db = db;
+            Ui.Run(() => { Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB"); });
+            foreach (string t in new[] { "APOS_SaleInfo", "APOS_DefaultLocation", "APOS_LocationAssign", "APOS_Group_Master", "APOS_Item_Category_Master" })
+                db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, Firm);
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values('IMPOS',@p0)", Fixture.Db, Firm);
+            db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('IMSTORE','True',@p0)", Fixture.Db, Firm);
+            db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values('IMPOS','IMSTORE',@p0)", Fixture.Db, Firm);
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('IMGROCERY',@p0)", Fixture.Db, Firm);
+            db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('IMFOOD','IMFOOD',@p0)", Fixture.Db, Firm);
+            db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='IMGST5'");
+            db.Execute("insert into APOS_Tax_Structure(Tax_Structure_Code,Tax_Code,Tax_Type,Status) values('IMGST5','IMGST5','T-Taxable','A-Active')");
+            db.Execute("delete from AUTO_UOM where UOM_Code='IMPCS'");
+            db.Execute("insert into AUTO_UOM(UOM_Code,Description,Status) values('IMPCS','Pieces','Active')");
+            db.Execute("delete from AUTO_SETGROUP where Group_Name='IMKIT'");
+            db.Execute("insert into AUTO_SETGROUP(Group_Name,Group_Status) values('IMKIT','True')");
+            if (db.Query("select Reference_No from APOS_Transaction_Type where Transaction_Description='Item Code' and Firm=@p0", Firm).Rows.Count == 0)
+                db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,LTrnType,Reference_No,Transaction_Location,Prefix,Ref_Auto,Session,Firm) values('IC','Item Code','All','101','IMSTORE','','1',@p1,@p0)", Fixture.Db, Firm, Fixture.Session);
+        }
+
+        int Series()
+        {
+            return int.Parse((string)db.Query("select Reference_No from APOS_Transaction_Type where Transaction_Description='Item Code' and Firm=@p0", Firm).Rows[0][0]);
+        }
+
+        /// <summary>
+        /// The main window with this class's firm in its title. Under Mono an MDI child is only
+        /// created inside a created parent, so the never-shown Login is created (its Load runs, as
+        /// at start) without being shown, and so without the licence gate's Shown step.
+        /// </summary>
+        Login NewLogin()
+        {
+            var login = db.NewLogin();
+            Ui.Run(() =>
+            {
+                typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, true);
+                login.CreateControl();
+                login.Text = "POS -> " + Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session;
+            });
+            return login;
+        }
+
+        ItemMaster Open(Login login)
+        {
+            var im = Ui.Run(() => { var f = new ItemMaster(); f.MdiParent = login; f.Show(); return f; });
+            Assert.Empty(Ui.TakeMessages());
+            return im;
+        }
+
+        static void Set(Form f, string name, string text) { Ui.Run(() => Ui.Find<Control>(f, name).Text = text); }
+        static string Get(Form f, string name) { return Ui.Run(() => Ui.Find<Control>(f, name).Text); }
+        static void Click(Form f, string name) { Ui.Run(() => Ui.Find<Button>(f, name).PerformClick()); }
+
+        /// <summary>Types a code into the item code box and leaves it, which looks the item up.</summary>
+        static void Find(ItemMaster im, string code)
+        {
+            Set(im, "txtICode", code);
+            Ui.Run(() => typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<TextBox>(im, "txtICode"), new object[] { EventArgs.Empty }));
+        }
+
+        static void Fill(ItemMaster im, string description, string rate, string opening)
+        {
+            Set(im, "txtDescription", description);
+            Set(im, "cmbIGroup", "IMGROCERY");
+            Set(im, "cmbICategory", "IMFOOD");
+            Set(im, "cmbUOM", "IMPCS");
+            Set(im, "cmbPurcTax", "IMGST5");
+            Set(im, "txtPCost", "90");
+            Set(im, "txtMRP", "120");
+            Set(im, "txtRate", rate);
+            Set(im, "txtOpnBal", opening);
+        }
+
+        /// <summary>Creates an item on the screen and returns its code.</summary>
+        string Create(Login login, string description)
+        {
+            var im = Open(login);
+            string code = Get(im, "txtICode");
+            Fill(im, description, "110", "25");
+            Click(im, "btnSave");
+            Assert.Equal(new[] { "ITEM SAVED SUCCESSFULLY. DO YOU WANT TO SAVE FOR ANOTHER POS ...PRESS CANCEL" }, Ui.TakeMessages());
+            Ui.Close(im);
+            return code;
+        }
+
+        DataRow Row(string sql, string code)
+        {
+            var t = db.Query(sql + " where Item_Code=@p0 and Firm=@p1", code, Firm);
+            return t.Rows.Count == 1 ? t.Rows[0] : null;
+        }
+
+        [Fact]
+        public void A_new_item_takes_the_next_series_number_and_is_saved_with_its_price_and_opening_stock()
+        {
+            int next = Series();
+            var login = NewLogin();
+            var im = Open(login);
+            Assert.Equal(next.ToString(), Get(im, "txtICode"));
+            Assert.Equal("IMPOS", Get(im, "cmbPOS"));
+
+            Fill(im, "IM BASMATI RICE 1KG", "110", "25");
+            Click(im, "btnSave");
+            Assert.Equal(new[] { "ITEM SAVED SUCCESSFULLY. DO YOU WANT TO SAVE FOR ANOTHER POS ...PRESS CANCEL" }, Ui.TakeMessages());
+
+            string code = next.ToString();
+            var item = Row("select Description,Rate,MRP,Opening_Balance,QOH,Tax,POS_Code,Location from APOS_Item_Master", code);
+            Assert.Equal("IM BASMATI RICE 1KG", item["Description"]);
+            Assert.Equal(110m, item["Rate"]);
+            Assert.Equal(120m, item["MRP"]);
+            Assert.Equal(25m, item["Opening_Balance"]);
+            Assert.Equal("IMGST5", item["Tax"]);
+            Assert.Equal("IMPOS", item["POS_Code"]);
+            var stock = Row("select QOH,FQOH,Opening_Balance,Location from APOS_PurchaseMaster", code);
+            Assert.Equal(25m, stock["QOH"]);
+            Assert.Equal("IMSTORE", stock["Location"]);
+            Assert.Equal(110m, Row("select Rate_F from APOS_TempRate", code)["Rate_F"]);
+            // The series moved on, and the cleared screen offers its next number.
+            Assert.Equal(next + 1, Series());
+            Assert.Equal((next + 1).ToString(), Get(im, "txtICode"));
+            Assert.Equal("", Get(im, "txtDescription"));
+            Ui.Close(im);
+        }
+
+        [Fact]
+        public void A_found_item_takes_a_new_price_and_opening_stock_and_is_deleted()
+        {
+            var login = NewLogin();
+            string code = Create(login, "IM SUGAR 1KG");
+
+            var im = Open(login);
+            Find(im, code);
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal("IM SUGAR 1KG", Get(im, "txtDescription"));
+            Assert.Equal("110.00", Get(im, "txtRate"));
+            Assert.Equal("25.00", Get(im, "txtOpnBal"));
+
+            Set(im, "txtRate", "115");
+            Set(im, "txtOpnBal", "30");
+            Click(im, "btnSave");
+            Assert.Equal(new[] { "Item Code Already Exist.Do you want to Update", "ITEM SAVED SUCCESSFULLY. DO YOU WANT TO SAVE FOR ANOTHER POS ...PRESS CANCEL" }, Ui.TakeMessages());
+            var item = Row("select Rate,Opening_Balance,QOH from APOS_Item_Master", code);
+            Assert.Equal(115m, item["Rate"]);
+            Assert.Equal(30m, item["Opening_Balance"]);
+            Assert.Equal(30m, item["QOH"]);
+            Assert.Equal(30m, Row("select QOH from APOS_PurchaseMaster", code)["QOH"]);
+            Assert.Equal(115m, Row("select Rate_F from APOS_TempRate", code)["Rate_F"]);
+            Ui.Close(im);
+
+            // Found again on a fresh screen, it shows what was saved; Delete asks and removes it.
+            im = Open(login);
+            Find(im, code);
+            Assert.Equal("115.00", Get(im, "txtRate"));
+            Assert.Equal("30.00", Get(im, "txtOpnBal"));
+            Click(im, "btnDel");
+            Assert.Equal(new[] { "Do you want to delete ?", "ITEM DELETED SUCCESSFULLY" }, Ui.TakeMessages());
+            Assert.Null(Row("select Item_Code from APOS_Item_Master", code));
+            Assert.Null(Row("select Item_Code from APOS_PurchaseMaster", code));
+            Assert.Null(Row("select Item_Code from APOS_TempRate", code));
+            Ui.Close(im);
+        }
+
+        [Fact]
+        public void The_screen_refuses_an_empty_code_an_existing_code_not_confirmed_and_deleting_a_sold_item()
+        {
+            var login = NewLogin();
+            string code = Create(login, "IM SALT 1KG");
+            var im = Open(login);
+
+            Set(im, "txtICode", "");
+            Click(im, "btnDel");
+            Assert.Equal(new[] { "Item Code Should not Empty" }, Ui.TakeMessages());
+
+            // The code of an existing item, answered Cancel: nothing changes.
+            Set(im, "txtICode", code);
+            Fill(im, "IM SALT 1KG", "99", "5");
+            Ui.Answer = DialogResult.Cancel;
+            try { Click(im, "btnSave"); } finally { Ui.Answer = null; }
+            Assert.Equal(new[] { "Item Code Already Exist.Do you want to Update" }, Ui.TakeMessages());
+            Assert.Equal(110m, Row("select Rate from APOS_Item_Master", code)["Rate"]);
+
+            // A sold item is not deleted.
+            db.Execute("insert into APOS_Billing(Bill_No,Item_Code,Quantity,POS_Code,Session,Firm) values('IMB1',@p0,1,'IMPOS',@p1,@p2)", Fixture.Db, code, Fixture.Session, Firm);
+            Find(im, code);
+            Click(im, "btnDel");
+            Assert.Equal(new[] { "You can't delete this Item beacuse it has been transacted" }, Ui.TakeMessages());
+            Assert.NotNull(Row("select Item_Code from APOS_Item_Master", code));
+            Ui.Close(im);
+        }
+
+        [Fact]
+        public void A_child_item_is_added_to_an_item_and_listed()
+        {
+            var login = NewLogin();
+            string code = Create(login, "IM GIFT HAMPER");
+            var im = Open(login);
+            Find(im, code);
+            Click(im, "btnCSET");
+            var cc = Ui.Run(() => Application.OpenForms.OfType<CREATECHILD>().Single());
+            Assert.Empty(Ui.TakeMessages());
+
+            Click(cc, "btnSave");
+            Assert.Equal(new[] { "Item Description Shouldn't Empty" }, Ui.TakeMessages());
+
+            Set(cc, "cmbDescription", "IM CHOCOLATE BAR");
+            Set(cc, "cmbType", "IMKIT");
+            Set(cc, "txtQUANTITY", "2");
+            Set(cc, "cmbUOM", "IMPCS");
+            Set(cc, "txtRATE", "40");
+            Click(cc, "btnSave");
+            Assert.Equal(new[] { "ITEM SET SAVED SUCCESSFULLY" }, Ui.TakeMessages());
+
+            var child = db.Query("select Child_Item,Child_Quantity,Child_Rate,Child_Tax,CD,POS_Code,Location from AUTO_CHILDITEM where Child_ItemCode=@p0 and Firm=@p1", code, Firm);
+            Assert.Equal(1, child.Rows.Count);
+            Assert.Equal("IM CHOCOLATE BAR", child.Rows[0]["Child_Item"]);
+            Assert.Equal(2m, child.Rows[0]["Child_Quantity"]);
+            Assert.Equal("IM GIFT HAMPER", child.Rows[0]["CD"]);
+            Assert.Equal("IMSTORE", child.Rows[0]["Location"]);
+            var grid = Ui.Find<DataGridView>(cc, "dgvSET");
+            Assert.Equal(new[] { "IM CHOCOLATE BAR" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+            Assert.Equal("40.00", Get(cc, "label8"));
+            Ui.Close(cc);
+            Ui.Close(im);
+        }
+
+        [Fact]
+        public void Create_Item_opens_Item_Master_through_the_admin_password()
+        {
+            db.Execute("delete from AUTO_Login where User_Id='IMADMIN'");
+            db.Execute("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password,Status) values('IMC','IMADMIN','Admin',@p0,'A')", Fixture.Db, POS.Class.EDPassword.Encrypt("items-pw"));
+            var login = NewLogin();
+            var al = Ui.Run(() => { var f = new AdminLogin(); f.ULCode("IMADMIN", "Admin", "IMC", login.createItemToolStripMenuItem.Tag.ToString()); f.MdiParent = login; f.Show(); return f; });
+            Set(al, "txtUserID", "IMADMIN");
+            Set(al, "txtPassword", "wrong");
+            Click(al, "button1");
+            Assert.Equal(new[] { "Incorrect Password" }, Ui.TakeMessages());
+            Assert.Empty(Ui.Run(() => login.MdiChildren.OfType<ItemMaster>().ToList()));
+
+            Set(al, "txtPassword", "items-pw");
+            Click(al, "button1");
+            var im = Ui.Run(() => login.MdiChildren.OfType<ItemMaster>().Single());
+            Assert.Empty(Ui.TakeMessages());
+            Assert.True(Ui.Run(() => im.Visible));
+            Assert.Equal(Series().ToString(), Get(im, "txtICode"));
+            Ui.Close(im);
+            Ui.Close(al);
+        }
+    }
+}
