@@ -6,7 +6,6 @@ namespace POS
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItemMaster));
-            this.tb = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();
@@ -205,7 +204,6 @@ namespace POS
             ((System.ComponentModel.ISupportInitialize)(this.dgvMRP)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBarcode)).BeginInit();
             this.toolStrip1.SuspendLayout();
-            this.captionTb = new System.Windows.Forms.Label();
             this.captionTxtMaxLevel = new System.Windows.Forms.Label();
             this.captionTxtRLevel = new System.Windows.Forms.Label();
             this.captionTxtMinLevel = new System.Windows.Forms.Label();
@@ -253,13 +251,6 @@ namespace POS
             this.captionTxtCESS = new System.Windows.Forms.Label();
             this.captionCmbRackLocation = new System.Windows.Forms.Label();
             this.SuspendLayout();
-            // 
-            // tb
-            // 
-            this.tb.Location = new System.Drawing.Point(112, 30);
-            this.tb.Name = "tb";
-            this.tb.Size = new System.Drawing.Size(130, 22);
-            this.tb.TabIndex = 0;
             // 
             // label6
             // 
@@ -1558,13 +1549,6 @@ namespace POS
             this.btnTEMPMRP.Click += new System.EventHandler(this.btnTEMPMRP_Click);
             this.btnRemoveImage.Click += new System.EventHandler(this.btnRemoveImage_Click);
             // 
-            // captionTb
-            // 
-            this.captionTb.Location = new System.Drawing.Point(12, 33);
-            this.captionTb.Name = "captionTb";
-            this.captionTb.Size = new System.Drawing.Size(98, 16);
-            this.captionTb.Text = "Tb";
-            // 
             // captionTxtMaxLevel
             // 
             this.captionTxtMaxLevel.Location = new System.Drawing.Point(12, 89);
@@ -1894,7 +1878,6 @@ namespace POS
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(1000, 720);
-            this.Controls.Add(this.captionTb);
             this.Controls.Add(this.captionTxtMaxLevel);
             this.Controls.Add(this.captionTxtRLevel);
             this.Controls.Add(this.captionTxtMinLevel);
@@ -2026,7 +2009,6 @@ namespace POS
             this.Controls.Add(this.chkPOSBalance);
             this.Controls.Add(this.chkORate);
             this.Controls.Add(this.chkQSItem);
-            this.Controls.Add(this.tb);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
@@ -2052,7 +2034,6 @@ namespace POS
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label captionTb;
         private System.Windows.Forms.Label captionTxtMaxLevel;
         private System.Windows.Forms.Label captionTxtRLevel;
         private System.Windows.Forms.Label captionTxtMinLevel;

@@ -86,9 +86,9 @@ namespace POS.Tests
             Set(im, "cmbIGroup", "IMGROCERY");
             Set(im, "cmbICategory", "IMFOOD");
             Set(im, "cmbUOM", "IMPCS");
+            Set(im, "txtMRP", "120");
             Set(im, "cmbPurcTax", "IMGST5");
             Set(im, "txtPCost", "90");
-            Set(im, "txtMRP", "120");
             Set(im, "txtRate", rate);
             Set(im, "txtOpnBal", opening);
         }
@@ -125,15 +125,16 @@ namespace POS.Tests
             Assert.Equal(new[] { "ITEM SAVED SUCCESSFULLY. DO YOU WANT TO SAVE FOR ANOTHER POS ...PRESS CANCEL" }, Ui.TakeMessages());
 
             string code = next.ToString();
-            var item = Row("select Description,Rate,MRP,Opening_Balance,QOH,Tax,POS_Code,Location from APOS_Item_Master", code);
+            var item = Row("select Description,Rate,MRP,Opening_Balance,Tax,POS_Code from APOS_Item_Master", code);
             Assert.Equal("IM BASMATI RICE 1KG", item["Description"]);
             Assert.Equal(110m, item["Rate"]);
             Assert.Equal(120m, item["MRP"]);
             Assert.Equal(25m, item["Opening_Balance"]);
             Assert.Equal("IMGST5", item["Tax"]);
             Assert.Equal("IMPOS", item["POS_Code"]);
-            var stock = Row("select QOH,FQOH,Opening_Balance,Location from APOS_PurchaseMaster", code);
+            var stock = Row("select QOH,Purchase_Cost,Location from APOS_PurchaseMaster", code);
             Assert.Equal(25m, stock["QOH"]);
+            Assert.Equal(90m, stock["Purchase_Cost"]);
             Assert.Equal("IMSTORE", stock["Location"]);
             Assert.Equal(110m, Row("select Rate_F from APOS_TempRate", code)["Rate_F"]);
             // The series moved on, and the cleared screen offers its next number.
