@@ -6,7 +6,6 @@ namespace POS
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ItemMaster));
-            this.tb = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();
@@ -205,7 +204,6 @@ namespace POS
             ((System.ComponentModel.ISupportInitialize)(this.dgvMRP)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvBarcode)).BeginInit();
             this.toolStrip1.SuspendLayout();
-            this.captionTb = new System.Windows.Forms.Label();
             this.captionTxtMaxLevel = new System.Windows.Forms.Label();
             this.captionTxtRLevel = new System.Windows.Forms.Label();
             this.captionTxtMinLevel = new System.Windows.Forms.Label();
@@ -253,13 +251,6 @@ namespace POS
             this.captionTxtCESS = new System.Windows.Forms.Label();
             this.captionCmbRackLocation = new System.Windows.Forms.Label();
             this.SuspendLayout();
-            // 
-            // tb
-            // 
-            this.tb.Location = new System.Drawing.Point(112, 30);
-            this.tb.Name = "tb";
-            this.tb.Size = new System.Drawing.Size(130, 22);
-            this.tb.TabIndex = 0;
             // 
             // label6
             // 
@@ -1419,18 +1410,19 @@ namespace POS
             // 
             // Column10
             // 
-            this.Column10.HeaderText = "Column10";
+            this.Column10.HeaderText = "POS Code";
             this.Column10.Name = "Column10";
             // 
             // Column11
             // 
-            this.Column11.HeaderText = "Column11";
+            this.Column11.HeaderText = "Rate";
             this.Column11.Name = "Column11";
             // 
             // dgvPOSACTIVE
             // 
             this.dgvPOSACTIVE.AllowUserToAddRows = false;
             this.dgvPOSACTIVE.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPOSACTIVE.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column10, this.Column11});
             this.dgvPOSACTIVE.Location = new System.Drawing.Point(12, 738);
             this.dgvPOSACTIVE.Name = "dgvPOSACTIVE";
             this.dgvPOSACTIVE.Size = new System.Drawing.Size(976, 150);
@@ -1460,7 +1452,7 @@ namespace POS
             // 
             this.dgvBarcode.AllowUserToAddRows = false;
             this.dgvBarcode.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvBarcode.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column9, this.Column12, this.Column13, this.Column10, this.Column11});
+            this.dgvBarcode.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column9, this.Column12, this.Column13});
             this.dgvBarcode.Location = new System.Drawing.Point(12, 1212);
             this.dgvBarcode.Name = "dgvBarcode";
             this.dgvBarcode.Size = new System.Drawing.Size(976, 150);
@@ -1494,6 +1486,8 @@ namespace POS
             this.dgvPOSACTIVE.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvPOSACTIVE_DataBindingComplete);
             this.dgvPOSACTIVE.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPOSACTIVE_CellClick);
             this.dgvPOSACTIVE.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvPOSACTIVE_EditingControlShowing);
+            this.dgvITEMLIST.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dgvITEMLIST.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_RowHeaderMouseClick);
             this.txtCESS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCESS_KeyPress);
             this.txtCESS.Leave += new System.EventHandler(this.txtCESS_Leave);
             this.txtMRP.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtMRP_KeyPress);
@@ -1554,13 +1548,6 @@ namespace POS
             this.btnCSET.Click += new System.EventHandler(this.btnCSET_Click);
             this.btnTEMPMRP.Click += new System.EventHandler(this.btnTEMPMRP_Click);
             this.btnRemoveImage.Click += new System.EventHandler(this.btnRemoveImage_Click);
-            // 
-            // captionTb
-            // 
-            this.captionTb.Location = new System.Drawing.Point(12, 33);
-            this.captionTb.Name = "captionTb";
-            this.captionTb.Size = new System.Drawing.Size(98, 16);
-            this.captionTb.Text = "Tb";
             // 
             // captionTxtMaxLevel
             // 
@@ -1891,7 +1878,6 @@ namespace POS
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.SkyBlue;
             this.ClientSize = new System.Drawing.Size(1000, 720);
-            this.Controls.Add(this.captionTb);
             this.Controls.Add(this.captionTxtMaxLevel);
             this.Controls.Add(this.captionTxtRLevel);
             this.Controls.Add(this.captionTxtMinLevel);
@@ -2023,7 +2009,6 @@ namespace POS
             this.Controls.Add(this.chkPOSBalance);
             this.Controls.Add(this.chkORate);
             this.Controls.Add(this.chkQSItem);
-            this.Controls.Add(this.tb);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
@@ -2049,7 +2034,6 @@ namespace POS
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Label captionTb;
         private System.Windows.Forms.Label captionTxtMaxLevel;
         private System.Windows.Forms.Label captionTxtRLevel;
         private System.Windows.Forms.Label captionTxtMinLevel;
