@@ -69,7 +69,16 @@ namespace POS.Tests
             return im;
         }
 
-        static void Set(Form f, string name, string text) { Ui.Run(() => Ui.Find<Control>(f, name).Text = text); }
+        static void Set(Form f, string name, string text)
+        {
+            Ui.Run(() =>
+            {
+                var c = Ui.Find<Control>(f, name);
+                var cmb = c as ComboBox;
+                if (cmb != null && cmb.FindStringExact(text) >= 0) cmb.SelectedIndex = cmb.FindStringExact(text);
+                else c.Text = text;
+            });
+        }
         static string Get(Form f, string name) { return Ui.Run(() => Ui.Find<Control>(f, name).Text); }
         static void Click(Form f, string name) { Ui.Run(() => Ui.Find<Button>(f, name).PerformClick()); }
 
@@ -88,6 +97,7 @@ namespace POS.Tests
             Set(im, "cmbUOM", "IMPCS");
             Set(im, "txtMRP", "120");
             Set(im, "cmbPurcTax", "IMGST5");
+            Set(im, "cmbSTCODE", "IMGST5");
             Set(im, "txtPCost", "90");
             Set(im, "txtRate", rate);
             Set(im, "txtOpnBal", opening);
