@@ -26,12 +26,12 @@ namespace POS
 
         private SqlDataReader readerEnroll;
         DataSet ds = new DataSet();
-        System.Data.OleDb.OleDbConnection terminalcon = new System.Data.OleDb.OleDbConnection();
+        System.Data.OleDb.OleDbConnection terminalcon;
         SqlConnection con = new SqlConnection();
         SqlConnection oconn = new SqlConnection();
         DataGAccess dgac = new DataGAccess();
         DataLAccess dlac = new DataLAccess();
-        DataMSAccess dataMSAccess = new DataMSAccess();
+        DataMSAccess dataMSAccess;
         DataSet dsTERMINALINFO = new DataSet();
 
         ToolTip tooltip = new ToolTip();
@@ -48,8 +48,16 @@ namespace POS
         {
             dgac.CreateConnection();
             oconn = new SqlConnection(dgac.SqlCon.ConnectionString);
+            try
+            {
+            // Mono's OleDb types throw NotImplementedException when created (and the Access file's
+            // settings may be missing): the terminal list is then out of reach and CHECKTERMIANLDB
+            // reports it (#11).
+            dataMSAccess = new DataMSAccess();
             dataMSAccess.CreateConnection();
             terminalcon = new System.Data.OleDb.OleDbConnection(dataMSAccess.SqlCon.ConnectionString);
+            }
+            catch (Exception) { }
             InitializeComponent();
         }
 
@@ -749,7 +757,7 @@ namespace POS
             }
             finally
             {
-                terminalcon.Close();
+                terminalcon?.Close();
             }
         }
         static void SetSetting(String key, String value)

@@ -13,18 +13,25 @@ namespace POS
 
          SqlConnection sourcecon;
          SqlConnection destcon;
-        OleDbConnection terminalcon = new OleDbConnection();
+        OleDbConnection terminalcon;
         DataLAccess dlac = new DataLAccess();
-        DataMSAccess dataMSAccess = new DataMSAccess();
+        DataMSAccess dataMSAccess;
         OleDbDataAdapter oda;
         DataSet ds;
 
         public TransferData()
         {
+            try
+            {
+            // Mono's OleDb types throw NotImplementedException when created (and the Access file's
+            // settings may be missing): the terminal list then stays empty and Load reports why (#11).
+            dataMSAccess = new DataMSAccess();
             dataMSAccess.CreateConnection();
             // terminalcon is its own OleDbConnection built from the connection string of
             // dataMSAccess, not the same object as dataMSAccess.SqlCon.
             terminalcon = new OleDbConnection(dataMSAccess.SqlCon.ConnectionString);
+            }
+            catch (Exception) { }
             InitializeComponent();
         }
 
@@ -76,7 +83,7 @@ namespace POS
                
                 // Fill opens and closes the connection itself when it starts out closed, so this
                 // Close matters only if the connection was already open.
-                terminalcon.Close();
+                terminalcon?.Close();
             }
         }
 
