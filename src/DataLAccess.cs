@@ -254,7 +254,9 @@ namespace POS
         /// </summary>
         private static string GetSetting(string key)
         {
-            return System.Configuration.ConfigurationManager.AppSettings[key];
+            // Read from the file each time: Mono's RefreshSection leaves AppSettings stale, so the
+            // value TransferData/ConnectionString have just saved would not be seen (#11).
+            return System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
         }
 
 
