@@ -13,4 +13,4 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 until grep -q listening run/server.log; do sleep 0.2; kill -0 $server || { cat run/server.log; exit 1; }; done
 csharp -r:src/bin/Debug/net48/POS.exe -r:System.Data db/setup.csx
-cd run && MONO_IOMAP=all mono ../src/bin/Debug/net48/POS.exe
+cd run && LANG=en_GB.UTF-8 MONO_IOMAP=all mono ../src/bin/Debug/net48/POS.exe
