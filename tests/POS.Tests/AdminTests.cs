@@ -38,6 +38,21 @@ namespace POS.Tests
             }
         }
 
+        /// <summary>
+        /// A Login the screens can be MDI children of. Mono shows an MDI child (and runs its Load) only
+        /// once its parent is visible, so this Login is shown: the licence gate raises Registration over
+        /// it as at every start, and the test, standing behind the gate as design.md has tests do, closes
+        /// that and gives the window back, with the title CHOOSEFIRM writes.
+        /// </summary>
+        Login ShownLogin(string title)
+        {
+            var login = db.NewLogin();
+            Ui.Run(() => login.Show());
+            Ui.Run(() => { foreach (var reg in Application.OpenForms.OfType<Registration>().ToList()) reg.Close(); login.Enabled = true; login.Text = title; });
+            Ui.TakeMessages();
+            return login;
+        }
+
         [Fact]
         public void Registration_with_a_typed_licence_number_is_refused_by_the_licence_database()
         {
@@ -95,6 +110,169 @@ namespace POS.Tests
                 Assert.Contains("Something wrong or Database Already Exist or You are Client ", Ui.TakeMessages());
                 Assert.True(Ui.Run(() => cc.IsDisposed));
             }
+        }
+
+        const string AdminFirm = "ADMIN TESTS FIRM";
+
+        static string Dmy(DateTime d) { return d.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture); }
+
+        /// <summary>The program reads and writes its dates as short dates in dd/MM/yyyy (as on the shops' Windows): run with LANG=en_GB.UTF-8.</summary>
+        static void DayMonthYearCulture()
+        {
+            Assert.Equal("dd/MM/yyyy", Ui.Run(() => System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern));
+        }
+
+        static T Call<T>(object form, string handler, T args)
+        {
+            Ui.Run(() => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { form, args }));
+            return args;
+        }
+
+        [Fact]
+        public void CHOOSEFIRM_lists_firms_and_sessions_and_Enter_writes_the_title_and_opens_the_running_date()
+        {
+            DayMonthYearCulture();
+            db.Execute("delete from AUTO_Session where Firm=@p0", Fixture.Db, AdminFirm);
+            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, AdminFirm, "2025-2026", "14/03/2026", new DateTime(2025, 4, 1), new DateTime(2026, 3, 31));
+            var login = ShownLogin("POS -> " + Fixture.Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
+            var cf = Ui.Run(() => { var f = new CHOOSEFIRM(); f.Owner = login; f.Show(); return f; });
+            Assert.Empty(Ui.TakeMessages());
+            var grid = Ui.Find<DataGridView>(cf, "dgvFirm");
+            int row = Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == AdminFirm && (string)r.Cells[1].Value == "2025-2026").Index);
+            Assert.False(Ui.Run(() => login.MainMenuStrip.Enabled));
+
+            Ui.Run(() => { grid.ClearSelection(); grid.Rows[row].Selected = true; grid.CurrentCell = grid.Rows[row].Cells[0]; });
+            Call(cf, "dgvFirm_KeyDown", new KeyEventArgs(Keys.Return));
+
+            Assert.True(Ui.Run(() => cf.IsDisposed));
+            string title = Ui.Run(() => login.Text);
+            Assert.StartsWith("POS -> " + AdminFirm + "-@-Running Date ->14/03/2026 ", title);
+            Assert.EndsWith("--2025-2026", title);
+            var cd = Ui.Run(() => login.MdiChildren.OfType<CurrentDate>().Single());
+            Assert.Equal("14/03/2026", Ui.Run(() => Ui.Find<TextBox>(cd, "txtDate").Text));
+            Ui.Close(cd);
+            Ui.Close(login);
+        }
+
+        [Fact]
+        public void DateChange_moves_the_running_date_one_day_rolls_stock_over_and_writes_a_backup()
+        {
+            DayMonthYearCulture();
+            DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
+            string session = (today.Month >= 4 ? today.Year : today.Year - 1) + "-" + (today.Month >= 4 ? today.Year + 1 : today.Year);
+            string backup = Path.Combine(db.RunDir, "backup") + "/";
+            Directory.CreateDirectory(backup);
+            string mname = Environment.MachineName;
+            foreach (string t in new[] { "AUTO_Session", "APOS_Attributes", "AUTO_Firm", "APOS_DefaultLocation", "APOS_PurchaseMaster", "APOS_Item_Master", "APOS_TempRate", "AUTO_DAYENDINFO", "AUTO_Stock" })
+                db.Execute("delete from " + t + " where " + (t == "AUTO_Firm" ? "Company_Name" : "Firm") + "=@p0", Fixture.Db, AdminFirm);
+            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, AdminFirm, session, Dmy(yesterday), today.AddDays(-30), today.AddDays(30));
+            foreach (string a in new[] { "Day End", "Auto Backup", "Active Backup" })
+                db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values(@p0,'True',@p1,@p2)", Fixture.Db, a, mname, AdminFirm);
+            db.Execute("insert into AUTO_Firm(Company_Name) values(@p0)", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_DefaultLocation(Default_Set,Firm,Location) values('True',@p0,'Store')", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,MRP,Purchase_Cost,Location,Firm) values('DC1','Day end pen','PCS',5,7,0,10,6,'Store',@p0)", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values('DC1',10,0,'0',@p0,@p1)", Fixture.Db, "Store", AdminFirm);
+            db.Execute("insert into APOS_TempRate(Item_Code,Item_Description,MRP,Opn_Bal,QOH,Location,Firm) values('DC1','Day end pen',10,5,7,'Store',@p0)", Fixture.Db, AdminFirm);
+            try { db.Execute("create table AUTO_Drive(Drive nvarchar(max))"); } catch (System.Data.SqlClient.SqlException) { }
+            db.Execute("delete from AUTO_Drive");
+            db.Execute("insert into AUTO_Drive(Drive) values(@p0)", Fixture.Db, backup);
+
+            var login = db.NewLogin();
+            Ui.Run(() => { login.Text = "POS -> " + AdminFirm + "-@-Running Date ->" + Dmy(yesterday) + " 10:00:00 AM--" + session; });
+            var dc = Ui.Run(() => { var f = new DateChange(); f.CDData("", AdminFirm, "C01", "Admin"); f.Owner = login; f.Show(); return f; });
+            try
+            {
+                Assert.Empty(Ui.TakeMessages());
+                var picker = Ui.Find<DateTimePicker>(dc, "dateGET");
+                Assert.Equal(Dmy(yesterday), Ui.Run(() => picker.Text));
+                Assert.True(Ui.Run(() => Ui.Find<CheckBox>(dc, "chkAutoBackup").Checked));
+
+                // A date after the system date is refused.
+                Ui.Run(() => { picker.Text = Dmy(today.AddDays(1)); Ui.Find<Button>(dc, "btnSave").PerformClick(); });
+                Assert.Equal(new[] { "Date Should be less or equal to System Date" }, Ui.TakeMessages());
+
+                Ui.Run(() => Ui.Find<Button>(dc, "btnNext").PerformClick());
+                Assert.Equal(Dmy(today), Ui.Run(() => picker.Text));
+                Ui.Run(() => Ui.Find<Button>(dc, "btnSave").PerformClick());
+                Assert.Equal(new[] { "Are you sure want to Day End", "Date Change Successfully", "DAY END SUCCSSFULLY" }, Ui.TakeMessages());
+
+                Assert.Equal(Dmy(today), db.Query("select Running_Date from AUTO_Session where Firm=@p0", AdminFirm).Rows[0][0]);
+                Assert.Contains("Running Date ->" + Dmy(today) + " ", Ui.Run(() => login.Text));
+                Assert.Equal(7m, db.Query("select Opening_Balance from APOS_PurchaseMaster where Item_Code='DC1' and Firm=@p0", AdminFirm).Rows[0][0]);
+                Assert.Equal(7m, db.Query("select Opn_Bal from APOS_TempRate where Item_Code='DC1' and Firm=@p0", AdminFirm).Rows[0][0]);
+                var stock = db.Query("select OpnBal,ClsQOHBal,StockDate from AUTO_Stock where Item_Code='DC1' and Type='OpnStock' and Firm=@p0", AdminFirm);
+                Assert.Equal(1, stock.Rows.Count);
+                Assert.Equal(7m, stock.Rows[0]["ClsQOHBal"]);
+                Assert.Equal(yesterday, (DateTime)stock.Rows[0]["StockDate"]);
+                Assert.Equal("Y", db.Query("select DayEnd from AUTO_DAYENDINFO where Firm=@p0", AdminFirm).Rows[0][0]);
+                var files = Directory.GetFiles(backup, Fixture.Db + "*.bak");
+                Assert.Single(files);
+                Assert.True(new FileInfo(files[0]).Length > 0);
+            }
+            finally { Ui.Close(dc); }
+        }
+
+        [Fact]
+        public void AdminLogin_opens_the_named_screen_for_the_admin_password_and_refuses_a_wrong_one()
+        {
+            db.Execute("delete from AUTO_Login where User_Id=@p0", Fixture.Db, "ADMINTEST");
+            db.Execute("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password) values('C01',@p0,'Admin',@p1)", Fixture.Db, "ADMINTEST", POS.Class.EDPassword.Encrypt("s3cret"));
+            var login = ShownLogin("POS -> " + Fixture.Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
+            var al = Ui.Run(() => { var f = new AdminLogin(); f.ULCode("ADMINTEST", "Admin", "C01", "BSP-Bill Split"); f.MdiParent = login; f.Show(); return f; });
+            try
+            {
+                Assert.False(Ui.Run(() => login.MainMenuStrip.Enabled));
+                var id = Ui.Find<TextBox>(al, "txtUserID");
+                var pwd = Ui.Find<TextBox>(al, "txtPassword");
+                var ok = Ui.Find<Button>(al, "button1");
+                Ui.Run(() => { id.Text = "NOBODY"; pwd.Text = "s3cret"; ok.PerformClick(); });
+                Assert.Equal(new[] { "Incorrect User Id" }, Ui.TakeMessages());
+                Ui.Run(() => { id.Text = "ADMINTEST"; pwd.Text = "wrong"; ok.PerformClick(); });
+                Assert.Equal(new[] { "Incorrect Password" }, Ui.TakeMessages());
+                Assert.Empty(Ui.Run(() => login.MdiChildren.OfType<BillSplit>().ToList()));
+
+                Ui.Run(() => { pwd.Text = "s3cret"; ok.PerformClick(); });
+                Assert.Empty(Ui.TakeMessages());
+                var split = Ui.Run(() => login.MdiChildren.OfType<BillSplit>().Single());
+                Assert.True(Ui.Run(() => split.Visible));
+                Assert.False(Ui.Run(() => al.Visible));
+                Assert.True(Ui.Run(() => login.MainMenuStrip.Enabled));
+                Ui.Close(split);
+            }
+            finally { Ui.Close(al); Ui.Close(login); }
+        }
+
+        [Fact]
+        public void TransferData_copies_the_tables_from_one_company_database_to_another()
+        {
+            db.CreateDatabase("TRANSFERTO", "schema.sql");
+            db.Execute("delete from APOS_Group_Master where Firm=@p0", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('Stationery',@p0)", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('Books',@p0)", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('Old group',@p0)", "TRANSFERTO", AdminFirm);
+            string ini = Rentaro("BPLUS.ini"), oldIni = File.ReadAllText(ini);
+            File.WriteAllText(ini, oldIni.Replace("TERMINALDB=N", "TERMINALDB=Y"));
+            try
+            {
+                using (ConnectionFile("TerminalInfoFROM.txt", Fixture.Db))
+                using (ConnectionFile("TerminalInfoTO.txt", "TRANSFERTO"))
+                {
+                    var td = Ui.Run(() => { var f = new TransferData(); f.Show(); return f; });
+                    // The terminal list lives in an Access database, which has no engine here: the screen says so.
+                    Assert.Single(Ui.TakeMessages());
+                    try
+                    {
+                        Ui.Run(() => { Ui.Find<TextBox>(td, "txtFromDatabase").Text = "TerminalInfoFROM.txt"; Ui.Find<TextBox>(td, "txtToDatabase").Text = "TerminalInfoTO.txt"; });
+                        Ui.Run(() => Ui.Find<Button>(td, "btnTransfer").PerformClick());
+                        Assert.Equal(new[] { "Are you really want to transfer data ?", "DATA SUCCESSFULLY TRANSFER---CHEERS" }, Ui.TakeMessages());
+                        var copied = QueryIn("TRANSFERTO", "select GroupCode from APOS_Group_Master where Firm=@p0 order by GroupCode", AdminFirm);
+                        Assert.Equal(new[] { "Books", "Stationery" }, copied.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).ToArray());
+                        Assert.Equal(2, db.Query("select GroupCode from APOS_Group_Master where Firm=@p0", AdminFirm).Rows.Count);
+                    }
+                    finally { Ui.Close(td); }
+                }
+            }
+            finally { File.WriteAllText(ini, oldIni); }
         }
 
         sealed class Undo : IDisposable

@@ -69,7 +69,7 @@ namespace POS.Tests
             return "Data Source=127.0.0.1," + Port + ";User ID=" + User + ";Password=" + Password + ";MultipleActiveResultSets=true;Initial Catalog=" + db;
         }
 
-        void CreateDatabase(string db, string script)
+        public void CreateDatabase(string db, string script)
         {
             Execute("CREATE DATABASE [" + db + "]", "master");
             string sql = File.ReadAllText(Path.Combine(Root, "db", script));
