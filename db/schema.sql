@@ -1296,7 +1296,7 @@ GO
 CREATE TABLE AUTO_Session (
     enddate datetime,
     Firm nvarchar(120),
-    Running_Date datetime,
+    Running_Date nvarchar(20),
     Session nvarchar(12),
     startdate datetime
 )
@@ -2562,7 +2562,8 @@ CREATE PROCEDURE ASBILL
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Bill' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2581,7 +2582,8 @@ CREATE PROCEDURE ASCREDIT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Credit' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2600,7 +2602,8 @@ CREATE PROCEDURE ASPURCHASE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @PEDATE datetime
+    @PEDATE datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Purchase' AND StockDate = @PEDATE AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2619,7 +2622,8 @@ CREATE PROCEDURE ASRETURN
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Return' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -2638,7 +2642,8 @@ CREATE PROCEDURE ASWASTAGE
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Wastage' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -2657,7 +2662,8 @@ CREATE PROCEDURE ASTRANSFERISSUE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Issue' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2676,7 +2682,8 @@ CREATE PROCEDURE ASTRANSFERRECEIPT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Receipt' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2695,7 +2702,8 @@ CREATE PROCEDURE ASTRANSFERINTERNAL
     @From_Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Internal' AND StockDate = @Date AND Location = @From_Location AND Session = @Session AND Firm = @Firm
