@@ -79,6 +79,39 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void ConnectionString_opens_from_Registration_and_refuses_without_the_internet_or_with_wrong_credentials()
+        {
+            var login = db.NewLogin();
+            var reg = Ui.Run(() => { var r = new Registration(); r.Owner = login; r.Show(); return r; });
+            Ui.Run(() => Ui.Find<Button>(reg, "btnReconfigure").PerformClick());
+            var cs = Ui.Run(() => Application.OpenForms.OfType<ConnectionString>().Single());
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Find<ComboBox>(cs, "cmbDrive").Text = db.RunDir + "/";
+                    Ui.Find<MaskedTextBox>(cs, "txtSESSION").Text = "2026-2027";
+                    Ui.Find<TextBox>(cs, "txtServernm").Text = "127.0.0.1";
+                    Ui.Find<TextBox>(cs, "txtDBName").Text = "NEWSHOP";
+                    Ui.Find<TextBox>(cs, "txtUserId").Text = Fixture.User;
+                    Ui.Find<TextBox>(cs, "txtPwd").Text = "not-the-password";
+                });
+                Ui.TakeMessages();
+                Ui.Run(() => Ui.Find<Button>(cs, "btnCreate").PerformClick());
+                Assert.Equal(new[] { "Net Connection not Available" }, Ui.TakeMessages());
+                using (new Internet())
+                {
+                    Ui.Run(() => Ui.Find<Button>(cs, "btnCreate").PerformClick());
+                }
+                Assert.Equal(new[] { "Wrong Credential" }, Ui.TakeMessages());
+                // Nothing was written: the connection file still names the company database.
+                new DataLAccess().CreateConnection();
+                Assert.Equal(Fixture.Db, DataLAccess.DBName);
+            }
+            finally { Ui.Close(cs); Ui.Close(reg); }
+        }
+
+        [Fact]
         public void CreateCompany_makes_the_database_with_its_tables_cities_and_states()
         {
             string drive = Path.Combine(db.RunDir, "drive") + "/";
