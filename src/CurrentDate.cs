@@ -230,7 +230,8 @@ namespace POS
                 {
                     // The text is parsed back into the picker's value, and the picker shows it in
                     // its own dd/MM/yyyy format.
-                    dateSoftwareRunning.Text = DateTime.Now.ToString("dd/MMMM/yyyy");
+                    // Value, not Text: Mono's picker parses Text only in its own dd/MM/yyyy format (#11).
+                    dateSoftwareRunning.Value = DateTime.Today;
                     dateSoftwareRunning.Enabled = false;
                 }
                 else

@@ -162,11 +162,13 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void CHOOSEFIRM_lists_firms_and_sessions_and_Enter_writes_the_title_and_opens_the_running_date()
+        public void CHOOSEFIRM_lists_firms_and_sessions_and_Enter_writes_the_title_and_opens_the_running_date_screen()
         {
             DayMonthYearCulture();
             db.Execute("delete from AUTO_Session where Firm=@p0", Fixture.Db, AdminFirm);
             db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, AdminFirm, "2025-2026", "14/03/2026", new DateTime(2025, 4, 1), new DateTime(2026, 3, 31));
+            db.Execute("delete from APOS_Attributes where Firm=@p0", Fixture.Db, AdminFirm);
+            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Date Change Automatic','True',@p0,@p1)", Fixture.Db, Environment.MachineName, AdminFirm);
             var login = ShownLogin("POS -> " + Fixture.Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
             var cf = Ui.Run(() => { var f = new CHOOSEFIRM(); f.Owner = login; f.Show(); return f; });
             Assert.Empty(Ui.TakeMessages());
@@ -183,6 +185,11 @@ namespace POS.Tests
             Assert.EndsWith("--2025-2026", title);
             var cd = Ui.Run(() => login.MdiChildren.OfType<CurrentDate>().Single());
             Assert.Equal("14/03/2026", Ui.Run(() => Ui.Find<TextBox>(cd, "txtDate").Text));
+            // "Date Change Automatic" proposes today's date, fixed.
+            var picker = Ui.Find<DateTimePicker>(cd, "dateSoftwareRunning");
+            Assert.Equal(DateTime.Today, Ui.Run(() => picker.Value.Date));
+            Assert.False(Ui.Run(() => picker.Enabled));
+            Assert.Empty(Ui.TakeMessages());
             Ui.Close(cd);
             Ui.Close(login);
         }
