@@ -62,6 +62,55 @@ namespace POS
             this.createCompanyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.dateChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transferDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.discountMasterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.locationMasterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dayBookTransactionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashCreditSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.billHistoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saleRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saleRegisterTaxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salePersonSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.discountRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.taxCollectionReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saleRegisterTimeWiseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cashierCollectionSummaryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dailyCancelledBillToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.billOperationReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.billModifyReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.categorySaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.groupReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.brandGroupReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.brandSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerWiseSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.billWiseMarginReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.billWiseLotMarginReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerLedgerReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerAmountReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockLedgerReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.quantityOnHandReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.purchaseSupplierReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemWisePurchaseReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.receiptIssueSummaryReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockItemCheckReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockStatusPurchaseReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.physicalStockReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockRegisterReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dayStockReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockStatusOnDateReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salePurchaseConsolidateReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transactionChecklistReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transactionRegisterReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.belowReorderReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockWithSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.supplierWiseItemReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockStatusSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.salePurchaseTaxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemUtilizationReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerGCReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemQuantityReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vatSatTaxToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importExportItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importExportSuppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importExportEmployeesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -113,7 +162,9 @@ namespace POS
             this.createCategoryToolStripMenuItem,
             this.createItemToolStripMenuItem,
             this.createUOMToolStripMenuItem,
-            this.createCustomerToolStripMenuItem1});
+            this.createCustomerToolStripMenuItem1,
+            this.discountMasterToolStripMenuItem,
+            this.locationMasterToolStripMenuItem});
             this.masterToolStripMenuItem.Name = "masterToolStripMenuItem";
             this.masterToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.masterToolStripMenuItem.Text = "&Master";
@@ -241,6 +292,8 @@ namespace POS
             this.reprintBillToolStripMenuItem.Name = "reprintBillToolStripMenuItem";
             this.reprintBillToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.reprintBillToolStripMenuItem.Text = "Reprint Bill";
+            this.reprintBillToolStripMenuItem.Tag = "BP-Bill Reprint";
+            this.reprintBillToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // goodsToolStripMenuItem
             // 
@@ -275,18 +328,24 @@ namespace POS
             this.goodsWastageToolStripMenuItem.Name = "goodsWastageToolStripMenuItem";
             this.goodsWastageToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.goodsWastageToolStripMenuItem.Text = "Wastage";
+            this.goodsWastageToolStripMenuItem.Tag = "WS-Wastage";
+            this.goodsWastageToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // goodsReturnToolStripMenuItem1
             // 
             this.goodsReturnToolStripMenuItem1.Name = "goodsReturnToolStripMenuItem1";
             this.goodsReturnToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.goodsReturnToolStripMenuItem1.Text = "Return";
+            this.goodsReturnToolStripMenuItem1.Tag = "RE-Return";
+            this.goodsReturnToolStripMenuItem1.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // goodsPhysicalStockToolStripMenuItem1
             // 
             this.goodsPhysicalStockToolStripMenuItem1.Name = "goodsPhysicalStockToolStripMenuItem1";
             this.goodsPhysicalStockToolStripMenuItem1.Size = new System.Drawing.Size(180, 22);
             this.goodsPhysicalStockToolStripMenuItem1.Text = "Physical Stock";
+            this.goodsPhysicalStockToolStripMenuItem1.Tag = "PS-Physical Stock";
+            this.goodsPhysicalStockToolStripMenuItem1.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // transferToolStripMenuItem
             // 
@@ -332,7 +391,8 @@ namespace POS
             this.importExportItemsToolStripMenuItem,
             this.importExportSuppliersToolStripMenuItem,
             this.importExportEmployeesToolStripMenuItem,
-            this.whatsAppInitializationToolStripMenuItem});
+            this.whatsAppInitializationToolStripMenuItem,
+            this.dayBookTransactionToolStripMenuItem});
             this.utilityToolStripMenuItem.Name = "utilityToolStripMenuItem";
             this.utilityToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.utilityToolStripMenuItem.Text = "&Utility";
@@ -394,9 +454,448 @@ namespace POS
             // 
             // reportsToolStripMenuItem
             // 
+            this.reportsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.saleReportToolStripMenuItem,
+            this.cashCreditSaleReportToolStripMenuItem,
+            this.billHistoryToolStripMenuItem,
+            this.saleRegisterToolStripMenuItem,
+            this.saleRegisterTaxToolStripMenuItem,
+            this.salePersonSaleReportToolStripMenuItem,
+            this.discountRegisterToolStripMenuItem,
+            this.taxCollectionReportToolStripMenuItem,
+            this.saleRegisterTimeWiseToolStripMenuItem,
+            this.cashierCollectionSummaryToolStripMenuItem,
+            this.dailyCancelledBillToolStripMenuItem,
+            this.billOperationReportToolStripMenuItem,
+            this.billModifyReportToolStripMenuItem,
+            this.groupSaleReportToolStripMenuItem,
+            this.categorySaleReportToolStripMenuItem,
+            this.groupReportToolStripMenuItem,
+            this.brandGroupReportToolStripMenuItem,
+            this.brandSaleReportToolStripMenuItem,
+            this.customerWiseSaleReportToolStripMenuItem,
+            this.billWiseMarginReportToolStripMenuItem,
+            this.billWiseLotMarginReportToolStripMenuItem,
+            this.customerLedgerReportToolStripMenuItem,
+            this.customerAmountReportToolStripMenuItem,
+            this.stockLedgerReportToolStripMenuItem,
+            this.quantityOnHandReportToolStripMenuItem,
+            this.purchaseSupplierReportToolStripMenuItem,
+            this.itemWisePurchaseReportToolStripMenuItem,
+            this.receiptIssueSummaryReportToolStripMenuItem,
+            this.stockItemCheckReportToolStripMenuItem,
+            this.stockStatusPurchaseReportToolStripMenuItem,
+            this.physicalStockReportToolStripMenuItem,
+            this.stockRegisterReportToolStripMenuItem,
+            this.dayStockReportToolStripMenuItem,
+            this.stockStatusOnDateReportToolStripMenuItem,
+            this.salePurchaseConsolidateReportToolStripMenuItem,
+            this.transactionChecklistReportToolStripMenuItem,
+            this.transactionRegisterReportToolStripMenuItem,
+            this.belowReorderReportToolStripMenuItem,
+            this.stockWithSaleReportToolStripMenuItem,
+            this.supplierWiseItemReportToolStripMenuItem,
+            this.stockStatusSaleReportToolStripMenuItem,
+            this.salePurchaseTaxToolStripMenuItem,
+            this.itemUtilizationReportToolStripMenuItem,
+            this.customerGCReportToolStripMenuItem,
+            this.itemQuantityReportToolStripMenuItem,
+            this.vatSatTaxToolStripMenuItem});
             this.reportsToolStripMenuItem.Name = "reportsToolStripMenuItem";
             this.reportsToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.reportsToolStripMenuItem.Text = "&Reports";
+            // 
+            // discountMasterToolStripMenuItem
+            // 
+            this.discountMasterToolStripMenuItem.Name = "discountMasterToolStripMenuItem";
+            this.discountMasterToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.discountMasterToolStripMenuItem.Tag = "D-Discount Master";
+            this.discountMasterToolStripMenuItem.Text = "Discount Master";
+            this.discountMasterToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // locationMasterToolStripMenuItem
+            // 
+            this.locationMasterToolStripMenuItem.Name = "locationMasterToolStripMenuItem";
+            this.locationMasterToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.locationMasterToolStripMenuItem.Tag = "LM-Location Master";
+            this.locationMasterToolStripMenuItem.Text = "Location Master";
+            this.locationMasterToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // dayBookTransactionToolStripMenuItem
+            // 
+            this.dayBookTransactionToolStripMenuItem.Name = "dayBookTransactionToolStripMenuItem";
+            this.dayBookTransactionToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.dayBookTransactionToolStripMenuItem.Tag = "DB-Day Book Transaction";
+            this.dayBookTransactionToolStripMenuItem.Text = "Day Book Transaction";
+            this.dayBookTransactionToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // saleReportToolStripMenuItem
+            // 
+            this.saleReportToolStripMenuItem.Name = "saleReportToolStripMenuItem";
+            this.saleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.saleReportToolStripMenuItem.Tag = "SR-Sale Report";
+            this.saleReportToolStripMenuItem.Text = "Sale Report";
+            this.saleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // cashCreditSaleReportToolStripMenuItem
+            // 
+            this.cashCreditSaleReportToolStripMenuItem.Name = "cashCreditSaleReportToolStripMenuItem";
+            this.cashCreditSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.cashCreditSaleReportToolStripMenuItem.Tag = "CCSR-Cash Credit Sale Report";
+            this.cashCreditSaleReportToolStripMenuItem.Text = "Cash Credit Sale Report";
+            this.cashCreditSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // billHistoryToolStripMenuItem
+            // 
+            this.billHistoryToolStripMenuItem.Name = "billHistoryToolStripMenuItem";
+            this.billHistoryToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.billHistoryToolStripMenuItem.Tag = "BH-Bill History";
+            this.billHistoryToolStripMenuItem.Text = "Bill History";
+            this.billHistoryToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // saleRegisterToolStripMenuItem
+            // 
+            this.saleRegisterToolStripMenuItem.Name = "saleRegisterToolStripMenuItem";
+            this.saleRegisterToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.saleRegisterToolStripMenuItem.Tag = "SR-Sale Register";
+            this.saleRegisterToolStripMenuItem.Text = "Sale Register";
+            this.saleRegisterToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // saleRegisterTaxToolStripMenuItem
+            // 
+            this.saleRegisterTaxToolStripMenuItem.Name = "saleRegisterTaxToolStripMenuItem";
+            this.saleRegisterTaxToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.saleRegisterTaxToolStripMenuItem.Tag = "SR-Sale Register(Tax)";
+            this.saleRegisterTaxToolStripMenuItem.Text = "Sale Register(Tax)";
+            this.saleRegisterTaxToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // salePersonSaleReportToolStripMenuItem
+            // 
+            this.salePersonSaleReportToolStripMenuItem.Name = "salePersonSaleReportToolStripMenuItem";
+            this.salePersonSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.salePersonSaleReportToolStripMenuItem.Tag = "SPSR-Sale Person Sale Report";
+            this.salePersonSaleReportToolStripMenuItem.Text = "Sale Person Sale Report";
+            this.salePersonSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // discountRegisterToolStripMenuItem
+            // 
+            this.discountRegisterToolStripMenuItem.Name = "discountRegisterToolStripMenuItem";
+            this.discountRegisterToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.discountRegisterToolStripMenuItem.Tag = "DR-Discount Register";
+            this.discountRegisterToolStripMenuItem.Text = "Discount Register";
+            this.discountRegisterToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // taxCollectionReportToolStripMenuItem
+            // 
+            this.taxCollectionReportToolStripMenuItem.Name = "taxCollectionReportToolStripMenuItem";
+            this.taxCollectionReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.taxCollectionReportToolStripMenuItem.Tag = "TCR-Tax Collection Report";
+            this.taxCollectionReportToolStripMenuItem.Text = "Tax Collection Report";
+            this.taxCollectionReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // saleRegisterTimeWiseToolStripMenuItem
+            // 
+            this.saleRegisterTimeWiseToolStripMenuItem.Name = "saleRegisterTimeWiseToolStripMenuItem";
+            this.saleRegisterTimeWiseToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.saleRegisterTimeWiseToolStripMenuItem.Tag = "SR-Sale Regsiter(Time Wise)";
+            this.saleRegisterTimeWiseToolStripMenuItem.Text = "Sale Register(Time Wise)";
+            this.saleRegisterTimeWiseToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // cashierCollectionSummaryToolStripMenuItem
+            // 
+            this.cashierCollectionSummaryToolStripMenuItem.Name = "cashierCollectionSummaryToolStripMenuItem";
+            this.cashierCollectionSummaryToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.cashierCollectionSummaryToolStripMenuItem.Tag = "CCS-Cashier Collection Summary";
+            this.cashierCollectionSummaryToolStripMenuItem.Text = "Cashier Collection Summary";
+            this.cashierCollectionSummaryToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // dailyCancelledBillToolStripMenuItem
+            // 
+            this.dailyCancelledBillToolStripMenuItem.Name = "dailyCancelledBillToolStripMenuItem";
+            this.dailyCancelledBillToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.dailyCancelledBillToolStripMenuItem.Tag = "DCB-Daily Cancelled Bill";
+            this.dailyCancelledBillToolStripMenuItem.Text = "Daily Cancelled Bill";
+            this.dailyCancelledBillToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // billOperationReportToolStripMenuItem
+            // 
+            this.billOperationReportToolStripMenuItem.Name = "billOperationReportToolStripMenuItem";
+            this.billOperationReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.billOperationReportToolStripMenuItem.Tag = "BOR-Bill Operation Report";
+            this.billOperationReportToolStripMenuItem.Text = "Bill Operation Report";
+            this.billOperationReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // billModifyReportToolStripMenuItem
+            // 
+            this.billModifyReportToolStripMenuItem.Name = "billModifyReportToolStripMenuItem";
+            this.billModifyReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.billModifyReportToolStripMenuItem.Tag = "BMR-Bill Modify Report";
+            this.billModifyReportToolStripMenuItem.Text = "Bill Modify Report";
+            this.billModifyReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // groupSaleReportToolStripMenuItem
+            // 
+            this.groupSaleReportToolStripMenuItem.Name = "groupSaleReportToolStripMenuItem";
+            this.groupSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.groupSaleReportToolStripMenuItem.Tag = "GSR-Group Sale Report";
+            this.groupSaleReportToolStripMenuItem.Text = "Group Sale Report";
+            this.groupSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // categorySaleReportToolStripMenuItem
+            // 
+            this.categorySaleReportToolStripMenuItem.Name = "categorySaleReportToolStripMenuItem";
+            this.categorySaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.categorySaleReportToolStripMenuItem.Tag = "CSR-Category Sale Report";
+            this.categorySaleReportToolStripMenuItem.Text = "Category Sale Report";
+            this.categorySaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // groupReportToolStripMenuItem
+            // 
+            this.groupReportToolStripMenuItem.Name = "groupReportToolStripMenuItem";
+            this.groupReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.groupReportToolStripMenuItem.Tag = "GR-Group Report";
+            this.groupReportToolStripMenuItem.Text = "Group Report";
+            this.groupReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // brandGroupReportToolStripMenuItem
+            // 
+            this.brandGroupReportToolStripMenuItem.Name = "brandGroupReportToolStripMenuItem";
+            this.brandGroupReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.brandGroupReportToolStripMenuItem.Tag = "BGR-Brand Group Report";
+            this.brandGroupReportToolStripMenuItem.Text = "Brand Group Report";
+            this.brandGroupReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // brandSaleReportToolStripMenuItem
+            // 
+            this.brandSaleReportToolStripMenuItem.Name = "brandSaleReportToolStripMenuItem";
+            this.brandSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.brandSaleReportToolStripMenuItem.Tag = "BSR-Brand Sale Report";
+            this.brandSaleReportToolStripMenuItem.Text = "Brand Sale Report";
+            this.brandSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // customerWiseSaleReportToolStripMenuItem
+            // 
+            this.customerWiseSaleReportToolStripMenuItem.Name = "customerWiseSaleReportToolStripMenuItem";
+            this.customerWiseSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.customerWiseSaleReportToolStripMenuItem.Tag = "CWSR-Customer Wise Sale Report";
+            this.customerWiseSaleReportToolStripMenuItem.Text = "Customer Wise Sale Report";
+            this.customerWiseSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // billWiseMarginReportToolStripMenuItem
+            // 
+            this.billWiseMarginReportToolStripMenuItem.Name = "billWiseMarginReportToolStripMenuItem";
+            this.billWiseMarginReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.billWiseMarginReportToolStripMenuItem.Tag = "BWMR-Bill Wise Margin Report";
+            this.billWiseMarginReportToolStripMenuItem.Text = "Bill Wise Margin Report";
+            this.billWiseMarginReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // billWiseLotMarginReportToolStripMenuItem
+            // 
+            this.billWiseLotMarginReportToolStripMenuItem.Name = "billWiseLotMarginReportToolStripMenuItem";
+            this.billWiseLotMarginReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.billWiseLotMarginReportToolStripMenuItem.Tag = "BWLMR-Bill Wise Lot Margin Report";
+            this.billWiseLotMarginReportToolStripMenuItem.Text = "Bill Wise Lot Margin Report";
+            this.billWiseLotMarginReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // customerLedgerReportToolStripMenuItem
+            // 
+            this.customerLedgerReportToolStripMenuItem.Name = "customerLedgerReportToolStripMenuItem";
+            this.customerLedgerReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.customerLedgerReportToolStripMenuItem.Tag = "CLR-Customer Ledger Report";
+            this.customerLedgerReportToolStripMenuItem.Text = "Customer Ledger Report";
+            this.customerLedgerReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // customerAmountReportToolStripMenuItem
+            // 
+            this.customerAmountReportToolStripMenuItem.Name = "customerAmountReportToolStripMenuItem";
+            this.customerAmountReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.customerAmountReportToolStripMenuItem.Tag = "CAR-Customer Amount Report";
+            this.customerAmountReportToolStripMenuItem.Text = "Customer Amount Report";
+            this.customerAmountReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockLedgerReportToolStripMenuItem
+            // 
+            this.stockLedgerReportToolStripMenuItem.Name = "stockLedgerReportToolStripMenuItem";
+            this.stockLedgerReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockLedgerReportToolStripMenuItem.Tag = "SLR-Stock Ledger Report";
+            this.stockLedgerReportToolStripMenuItem.Text = "Stock Ledger Report";
+            this.stockLedgerReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // quantityOnHandReportToolStripMenuItem
+            // 
+            this.quantityOnHandReportToolStripMenuItem.Name = "quantityOnHandReportToolStripMenuItem";
+            this.quantityOnHandReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.quantityOnHandReportToolStripMenuItem.Tag = "QOHR-Quantity On Hand Report";
+            this.quantityOnHandReportToolStripMenuItem.Text = "Quantity On Hand Report";
+            this.quantityOnHandReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // purchaseSupplierReportToolStripMenuItem
+            // 
+            this.purchaseSupplierReportToolStripMenuItem.Name = "purchaseSupplierReportToolStripMenuItem";
+            this.purchaseSupplierReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.purchaseSupplierReportToolStripMenuItem.Tag = "PSR-Purchase Supplier Report";
+            this.purchaseSupplierReportToolStripMenuItem.Text = "Purchase Supplier Report";
+            this.purchaseSupplierReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // itemWisePurchaseReportToolStripMenuItem
+            // 
+            this.itemWisePurchaseReportToolStripMenuItem.Name = "itemWisePurchaseReportToolStripMenuItem";
+            this.itemWisePurchaseReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemWisePurchaseReportToolStripMenuItem.Tag = "IWPER-Item Wise Purchase Report";
+            this.itemWisePurchaseReportToolStripMenuItem.Text = "Item Wise Purchase Report";
+            this.itemWisePurchaseReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // receiptIssueSummaryReportToolStripMenuItem
+            // 
+            this.receiptIssueSummaryReportToolStripMenuItem.Name = "receiptIssueSummaryReportToolStripMenuItem";
+            this.receiptIssueSummaryReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.receiptIssueSummaryReportToolStripMenuItem.Tag = "RISR-Receipt Issue Summary Report";
+            this.receiptIssueSummaryReportToolStripMenuItem.Text = "Receipt Issue Summary Report";
+            this.receiptIssueSummaryReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockItemCheckReportToolStripMenuItem
+            // 
+            this.stockItemCheckReportToolStripMenuItem.Name = "stockItemCheckReportToolStripMenuItem";
+            this.stockItemCheckReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockItemCheckReportToolStripMenuItem.Tag = "SICR-Stock Item Check Report";
+            this.stockItemCheckReportToolStripMenuItem.Text = "Stock Item Check Report";
+            this.stockItemCheckReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockStatusPurchaseReportToolStripMenuItem
+            // 
+            this.stockStatusPurchaseReportToolStripMenuItem.Name = "stockStatusPurchaseReportToolStripMenuItem";
+            this.stockStatusPurchaseReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockStatusPurchaseReportToolStripMenuItem.Tag = "SSPR-Stock Status Purchase Report";
+            this.stockStatusPurchaseReportToolStripMenuItem.Text = "Stock Status Purchase Report";
+            this.stockStatusPurchaseReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // physicalStockReportToolStripMenuItem
+            // 
+            this.physicalStockReportToolStripMenuItem.Name = "physicalStockReportToolStripMenuItem";
+            this.physicalStockReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.physicalStockReportToolStripMenuItem.Tag = "PSR-Physical Stock Report";
+            this.physicalStockReportToolStripMenuItem.Text = "Physical Stock Report";
+            this.physicalStockReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockRegisterReportToolStripMenuItem
+            // 
+            this.stockRegisterReportToolStripMenuItem.Name = "stockRegisterReportToolStripMenuItem";
+            this.stockRegisterReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockRegisterReportToolStripMenuItem.Tag = "SRR-Stock Register Report";
+            this.stockRegisterReportToolStripMenuItem.Text = "Stock Register Report";
+            this.stockRegisterReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // dayStockReportToolStripMenuItem
+            // 
+            this.dayStockReportToolStripMenuItem.Name = "dayStockReportToolStripMenuItem";
+            this.dayStockReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.dayStockReportToolStripMenuItem.Tag = "DSR-Day Stock Report";
+            this.dayStockReportToolStripMenuItem.Text = "Day Stock Report";
+            this.dayStockReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockStatusOnDateReportToolStripMenuItem
+            // 
+            this.stockStatusOnDateReportToolStripMenuItem.Name = "stockStatusOnDateReportToolStripMenuItem";
+            this.stockStatusOnDateReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockStatusOnDateReportToolStripMenuItem.Tag = "SSORD-Stock Status On Date Report";
+            this.stockStatusOnDateReportToolStripMenuItem.Text = "Stock Status On Date Report";
+            this.stockStatusOnDateReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // salePurchaseConsolidateReportToolStripMenuItem
+            // 
+            this.salePurchaseConsolidateReportToolStripMenuItem.Name = "salePurchaseConsolidateReportToolStripMenuItem";
+            this.salePurchaseConsolidateReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.salePurchaseConsolidateReportToolStripMenuItem.Tag = "SPCR-Sale Purchase Consolidate Report";
+            this.salePurchaseConsolidateReportToolStripMenuItem.Text = "Sale Purchase Consolidate Report";
+            this.salePurchaseConsolidateReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // transactionChecklistReportToolStripMenuItem
+            // 
+            this.transactionChecklistReportToolStripMenuItem.Name = "transactionChecklistReportToolStripMenuItem";
+            this.transactionChecklistReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.transactionChecklistReportToolStripMenuItem.Tag = "TCR-Transaction Checklist Report";
+            this.transactionChecklistReportToolStripMenuItem.Text = "Transaction Checklist Report";
+            this.transactionChecklistReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // transactionRegisterReportToolStripMenuItem
+            // 
+            this.transactionRegisterReportToolStripMenuItem.Name = "transactionRegisterReportToolStripMenuItem";
+            this.transactionRegisterReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.transactionRegisterReportToolStripMenuItem.Tag = "TRR-Transaction Register Report";
+            this.transactionRegisterReportToolStripMenuItem.Text = "Transaction Register Report";
+            this.transactionRegisterReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // belowReorderReportToolStripMenuItem
+            // 
+            this.belowReorderReportToolStripMenuItem.Name = "belowReorderReportToolStripMenuItem";
+            this.belowReorderReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.belowReorderReportToolStripMenuItem.Tag = "BRR-Below Reorder Report";
+            this.belowReorderReportToolStripMenuItem.Text = "Below Reorder Report";
+            this.belowReorderReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockWithSaleReportToolStripMenuItem
+            // 
+            this.stockWithSaleReportToolStripMenuItem.Name = "stockWithSaleReportToolStripMenuItem";
+            this.stockWithSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockWithSaleReportToolStripMenuItem.Tag = "SWSR-Stock With Sale Report";
+            this.stockWithSaleReportToolStripMenuItem.Text = "Stock With Sale Report";
+            this.stockWithSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // supplierWiseItemReportToolStripMenuItem
+            // 
+            this.supplierWiseItemReportToolStripMenuItem.Name = "supplierWiseItemReportToolStripMenuItem";
+            this.supplierWiseItemReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.supplierWiseItemReportToolStripMenuItem.Tag = "SWIR-Supplier Wise Item Report";
+            this.supplierWiseItemReportToolStripMenuItem.Text = "Supplier Wise Item Report";
+            this.supplierWiseItemReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // stockStatusSaleReportToolStripMenuItem
+            // 
+            this.stockStatusSaleReportToolStripMenuItem.Name = "stockStatusSaleReportToolStripMenuItem";
+            this.stockStatusSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockStatusSaleReportToolStripMenuItem.Tag = "SSSR-Stock Status Sale Report";
+            this.stockStatusSaleReportToolStripMenuItem.Text = "Stock Status Sale Report";
+            this.stockStatusSaleReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // salePurchaseTaxToolStripMenuItem
+            // 
+            this.salePurchaseTaxToolStripMenuItem.Name = "salePurchaseTaxToolStripMenuItem";
+            this.salePurchaseTaxToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.salePurchaseTaxToolStripMenuItem.Tag = "SPT-Sale Purchase Tax";
+            this.salePurchaseTaxToolStripMenuItem.Text = "Sale Purchase Tax";
+            this.salePurchaseTaxToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // itemUtilizationReportToolStripMenuItem
+            // 
+            this.itemUtilizationReportToolStripMenuItem.Name = "itemUtilizationReportToolStripMenuItem";
+            this.itemUtilizationReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemUtilizationReportToolStripMenuItem.Tag = "IUR-Item Utilization Report";
+            this.itemUtilizationReportToolStripMenuItem.Text = "Item Utilization Report";
+            this.itemUtilizationReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // customerGCReportToolStripMenuItem
+            // 
+            this.customerGCReportToolStripMenuItem.Name = "customerGCReportToolStripMenuItem";
+            this.customerGCReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.customerGCReportToolStripMenuItem.Tag = "CGCR-Customer GC Report";
+            this.customerGCReportToolStripMenuItem.Text = "Customer GC Report";
+            this.customerGCReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // itemQuantityReportToolStripMenuItem
+            // 
+            this.itemQuantityReportToolStripMenuItem.Name = "itemQuantityReportToolStripMenuItem";
+            this.itemQuantityReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemQuantityReportToolStripMenuItem.Tag = "IQR-Item Quantity Report";
+            this.itemQuantityReportToolStripMenuItem.Text = "Item Quantity Report";
+            this.itemQuantityReportToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
+            // 
+            // vatSatTaxToolStripMenuItem
+            // 
+            this.vatSatTaxToolStripMenuItem.Name = "vatSatTaxToolStripMenuItem";
+            this.vatSatTaxToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.vatSatTaxToolStripMenuItem.Tag = "VST-Vat Sat Tax";
+            this.vatSatTaxToolStripMenuItem.Text = "Vat Sat Tax";
+            this.vatSatTaxToolStripMenuItem.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // toolStrip1
             // 
@@ -504,6 +1003,8 @@ namespace POS
             this.toolStripGoodsWastage.Name = "toolStripGoodsWastage";
             this.toolStripGoodsWastage.Size = new System.Drawing.Size(80, 22);
             this.toolStripGoodsWastage.Text = "Wastage";
+            this.toolStripGoodsWastage.Tag = "WS-Wastage";
+            this.toolStripGoodsWastage.Click += new System.EventHandler(this.adminSuperLoginMenu_Click);
             // 
             // pnlLogin
             // 
@@ -625,6 +1126,55 @@ namespace POS
         private System.Windows.Forms.ToolStripMenuItem createCompanyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem dateChangeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem transferDataToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem discountMasterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem locationMasterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dayBookTransactionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cashCreditSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem billHistoryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saleRegisterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saleRegisterTaxToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem salePersonSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem discountRegisterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem taxCollectionReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saleRegisterTimeWiseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cashierCollectionSummaryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dailyCancelledBillToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem billOperationReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem billModifyReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem groupSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem categorySaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem groupReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem brandGroupReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem brandSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customerWiseSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem billWiseMarginReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem billWiseLotMarginReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customerLedgerReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customerAmountReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockLedgerReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem quantityOnHandReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem purchaseSupplierReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemWisePurchaseReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem receiptIssueSummaryReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockItemCheckReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockStatusPurchaseReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem physicalStockReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockRegisterReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dayStockReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockStatusOnDateReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem salePurchaseConsolidateReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transactionChecklistReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transactionRegisterReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem belowReorderReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockWithSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem supplierWiseItemReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockStatusSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem salePurchaseTaxToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemUtilizationReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customerGCReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemQuantityReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem vatSatTaxToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importExportItemsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importExportSuppliersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importExportEmployeesToolStripMenuItem;

@@ -137,7 +137,7 @@ namespace POS
             cd.Show();
         }
 
-        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin
+        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin and ADMINSUPERLOGIN
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
@@ -167,6 +167,15 @@ namespace POS
             al.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
             al.MdiParent = this;
             al.Show();
+        }
+
+        /// <summary>The menu items of the screens ADMINSUPERLOGIN guards carry its menuname in their Tag.</summary>
+        private void adminSuperLoginMenu_Click(object sender, EventArgs e)
+        {
+            ADMINSUPERLOGIN asl = new ADMINSUPERLOGIN();
+            asl.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
+            asl.Owner = this;
+            asl.Show();
         }
         #endregion
 

@@ -283,6 +283,31 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void A_report_from_Login_menu_asks_ADMINSUPERLOGIN_and_opens_for_the_admin_password()
+        {
+            db.Execute("delete from AUTO_Login where User_Id=@p0", Fixture.Db, "SUPERTEST");
+            db.Execute("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password) values('C01',@p0,'T',@p1)", Fixture.Db, "SUPERTEST", POS.Class.EDPassword.Encrypt("pa55"));
+            var login = db.NewLogin();
+            Ui.Run(() => { login.userid = "SUPERTEST"; login.userlevel = "T"; login.ccode = "C01"; }); // as signing in sets them
+            Ui.Run(() => login.reportsToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Sale Report").PerformClick());
+            var asl = Ui.Run(() => Application.OpenForms.OfType<ADMINSUPERLOGIN>().Single());
+            try
+            {
+                Assert.Same(login, Ui.Run(() => asl.Owner));
+                Assert.Equal("SR-Sale Report", asl.menuname);
+                Ui.Run(() => { Ui.Find<TextBox>(asl, "txtUserID").Text = "SUPERTEST"; Ui.Find<TextBox>(asl, "txtPassword").Text = "nope"; Ui.Find<Button>(asl, "btnLogin").PerformClick(); });
+                Assert.Equal(new[] { "Incorrect Password" }, Ui.TakeMessages());
+                Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<DailySaleReport>().ToList()));
+                Ui.Run(() => { Ui.Find<TextBox>(asl, "txtPassword").Text = "pa55"; Ui.Find<Button>(asl, "btnLogin").PerformClick(); });
+                var report = Ui.Run(() => Application.OpenForms.OfType<DailySaleReport>().Single());
+                Assert.Same(login, Ui.Run(() => report.Owner));
+                Assert.True(Ui.Run(() => asl.IsDisposed));
+                Ui.Close(report);
+            }
+            finally { Ui.Close(asl); }
+        }
+
+        [Fact]
         public void TransferData_copies_the_tables_from_one_company_database_to_another()
         {
             db.CreateDatabase("TRANSFERTO", "schema.sql");
