@@ -1321,7 +1321,7 @@ GO
 CREATE TABLE AUTO_Session (
     enddate datetime,
     Firm nvarchar(120),
-    Running_Date datetime,
+    Running_Date nvarchar(20),
     Session nvarchar(12),
     startdate datetime
 )
@@ -2592,7 +2592,8 @@ CREATE PROCEDURE ASBILL
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Bill' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2611,7 +2612,8 @@ CREATE PROCEDURE ASCREDIT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Credit' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2630,7 +2632,8 @@ CREATE PROCEDURE ASPURCHASE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @PEDATE datetime
+    @PEDATE datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Purchase' AND StockDate = @PEDATE AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2649,7 +2652,8 @@ CREATE PROCEDURE ASRETURN
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Return' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -2668,7 +2672,8 @@ CREATE PROCEDURE ASWASTAGE
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Wastage' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -2687,7 +2692,8 @@ CREATE PROCEDURE ASTRANSFERISSUE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Issue' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2706,7 +2712,8 @@ CREATE PROCEDURE ASTRANSFERRECEIPT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Receipt' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2725,7 +2732,8 @@ CREATE PROCEDURE ASTRANSFERINTERNAL
     @From_Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Internal' AND StockDate = @Date AND Location = @From_Location AND Session = @Session AND Firm = @Firm
