@@ -18,43 +18,123 @@ namespace POS
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CustomerLedger));
             this.label1 = new System.Windows.Forms.Label();
             this.txtCustCode = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.dateFRM = new System.Windows.Forms.DateTimePicker();
+            this.label3 = new System.Windows.Forms.Label();
+            this.dateTO = new System.Windows.Forms.DateTimePicker();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
+            this.label1.Location = new System.Drawing.Point(12, 19);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(100, 14);
             this.label1.TabIndex = 0;
-            this.label1.Text = "Customer Code";
+            this.label1.Text = "Customer Code (F1)";
             // 
             // txtCustCode
             // 
-            this.txtCustCode.Location = new System.Drawing.Point(130, 15);
+            this.txtCustCode.Location = new System.Drawing.Point(150, 15);
             this.txtCustCode.Name = "txtCustCode";
-            this.txtCustCode.Size = new System.Drawing.Size(200, 22);
+            this.txtCustCode.Size = new System.Drawing.Size(220, 22);
             this.txtCustCode.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 49);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "From Date";
+            // 
+            // dateFRM
+            // 
+            this.dateFRM.CustomFormat = "dd MMMM yyyy";
+            this.dateFRM.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateFRM.Location = new System.Drawing.Point(150, 45);
+            this.dateFRM.Name = "dateFRM";
+            this.dateFRM.Size = new System.Drawing.Size(220, 22);
+            this.dateFRM.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 79);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(100, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "To Date";
+            // 
+            // dateTO
+            // 
+            this.dateTO.CustomFormat = "dd MMMM yyyy";
+            this.dateTO.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTO.Location = new System.Drawing.Point(150, 75);
+            this.dateTO.Name = "dateTO";
+            this.dateTO.Size = new System.Drawing.Size(220, 22);
+            this.dateTO.TabIndex = 5;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(150, 110);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 6;
+            this.btnOk.Text = "Show";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(270, 110);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 7;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // CustomerLedger
             // 
+            this.AcceptButton = this.btnOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 60);
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(390, 150);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.dateTO);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.dateFRM);
+            this.Controls.Add(this.label2);
             this.Controls.Add(this.txtCustCode);
             this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "CustomerLedger";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Customer Ledger";
+            this.Load += new System.EventHandler(this.CustomerLedger_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CustomerLedger_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         private System.Windows.Forms.Label label1;
         public System.Windows.Forms.TextBox txtCustCode;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.DateTimePicker dateFRM;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DateTimePicker dateTO;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }

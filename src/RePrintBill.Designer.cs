@@ -15,19 +15,220 @@ namespace POS
 
         private void InitializeComponent()
         {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cmbReport = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cmbPOS = new System.Windows.Forms.ComboBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.dateFRM = new System.Windows.Forms.DateTimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cmbBillNo = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cmbToBill = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmbBillType = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.cmbSet = new System.Windows.Forms.ComboBox();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 19);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.TabIndex = 0;
+            this.label1.Text = "Report";
+            // 
+            // cmbReport
+            // 
+            this.cmbReport.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbReport.Items.AddRange(new object[] {
+            "Bill",
+            "Bill (Format 1)",
+            "Bill Range"});
+            this.cmbReport.Location = new System.Drawing.Point(150, 15);
+            this.cmbReport.Name = "cmbReport";
+            this.cmbReport.Size = new System.Drawing.Size(220, 22);
+            this.cmbReport.TabIndex = 1;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 49);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.TabIndex = 2;
+            this.label2.Text = "POS Code";
+            // 
+            // cmbPOS
+            // 
+            this.cmbPOS.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPOS.Location = new System.Drawing.Point(150, 45);
+            this.cmbPOS.Name = "cmbPOS";
+            this.cmbPOS.Size = new System.Drawing.Size(220, 22);
+            this.cmbPOS.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 79);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(100, 14);
+            this.label3.TabIndex = 4;
+            this.label3.Text = "Bill Date";
+            // 
+            // dateFRM
+            // 
+            this.dateFRM.CustomFormat = "dd MMMM yyyy";
+            this.dateFRM.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateFRM.Location = new System.Drawing.Point(150, 75);
+            this.dateFRM.Name = "dateFRM";
+            this.dateFRM.Size = new System.Drawing.Size(220, 22);
+            this.dateFRM.TabIndex = 5;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 109);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(100, 14);
+            this.label4.TabIndex = 6;
+            this.label4.Text = "Bill No / From Bill";
+            // 
+            // cmbBillNo
+            // 
+            this.cmbBillNo.Location = new System.Drawing.Point(150, 105);
+            this.cmbBillNo.Name = "cmbBillNo";
+            this.cmbBillNo.Size = new System.Drawing.Size(220, 22);
+            this.cmbBillNo.TabIndex = 7;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(12, 139);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(100, 14);
+            this.label5.TabIndex = 8;
+            this.label5.Text = "To Bill";
+            // 
+            // cmbToBill
+            // 
+            this.cmbToBill.Location = new System.Drawing.Point(150, 135);
+            this.cmbToBill.Name = "cmbToBill";
+            this.cmbToBill.Size = new System.Drawing.Size(220, 22);
+            this.cmbToBill.TabIndex = 9;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(12, 169);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(100, 14);
+            this.label6.TabIndex = 10;
+            this.label6.Text = "Bill Format";
+            // 
+            // cmbBillType
+            // 
+            this.cmbBillType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBillType.Location = new System.Drawing.Point(150, 165);
+            this.cmbBillType.Name = "cmbBillType";
+            this.cmbBillType.Size = new System.Drawing.Size(220, 22);
+            this.cmbBillType.TabIndex = 11;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(12, 199);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(100, 14);
+            this.label7.TabIndex = 12;
+            this.label7.Text = "Set";
+            // 
+            // cmbSet
+            // 
+            this.cmbSet.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbSet.Items.AddRange(new object[] {
+            "",
+            "SET"});
+            this.cmbSet.Location = new System.Drawing.Point(150, 195);
+            this.cmbSet.Name = "cmbSet";
+            this.cmbSet.Size = new System.Drawing.Size(220, 22);
+            this.cmbSet.TabIndex = 13;
+            // 
+            // btnOk
+            // 
+            this.btnOk.Location = new System.Drawing.Point(150, 230);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(100, 28);
+            this.btnOk.TabIndex = 14;
+            this.btnOk.Text = "Show";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(270, 230);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 28);
+            this.btnClose.TabIndex = 15;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // RePrintBill
             // 
+            this.AcceptButton = this.btnOk;
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(390, 270);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.cmbSet);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.cmbBillType);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.cmbToBill);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.cmbBillNo);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.dateFRM);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.cmbPOS);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cmbReport);
+            this.Controls.Add(this.label1);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
             this.Name = "RePrintBill";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bill Reprint";
+            this.Load += new System.EventHandler(this.RePrintBill_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox cmbReport;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbPOS;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DateTimePicker dateFRM;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox cmbBillNo;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox cmbToBill;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cmbBillType;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.ComboBox cmbSet;
+        private System.Windows.Forms.Button btnOk;
+        private System.Windows.Forms.Button btnClose;
     }
 }
