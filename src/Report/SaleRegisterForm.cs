@@ -49,6 +49,8 @@ namespace POS.Report
             poscode = pcode;
             frmbillno = frmbill;
             tobillno = tobill;
+            session = ssn;
+            firm = fm;
         }
 
         private void SaleRegisterForm_Load(object sender, EventArgs e)

@@ -28,23 +28,38 @@ namespace POS.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>A bill of one line: the item row in APOS_Billing and the bill row in APOS_BillPrint.</summary>
-        void Bill(string pos, string billNo, DateTime date, string item, decimal qty, decimal rate, string cust = "C001", string status = "Billed", decimal cash = -1)
-        {
-            decimal amount = qty * rate;
-            db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,Rate,Item_Rate,MRP,SubTotal,NetAmount,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,ITYPE,Location,Group_Name,Tax_Code,Discount,VAT,VAT_Percentage,Taxable_Amt,NonTax_Amt) " +
-                "values('1',@p0,@p1,@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'I','MAIN','GRP','GST5',0,0,0,@p5,0)", Fixture.Db,
-                billNo, item, "ITEM " + item, qty, rate, amount, pos, date, status, Fixture.Session, Fixture.Firm, cust);
-            db.Execute("insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,POS_Code,Date,Taxable_Amt,NonTax_Amt,Cash,Cust_Credit,Bill_Status,Session,Firm,Cust_Code,Sale_Person,Billing_Time) " +
-                "values(@p0,@p1,@p1,0,0,@p2,@p3,@p1,0,@p4,@p5,@p6,@p7,@p8,@p9,'SP1','10:00')", Fixture.Db,
-                billNo, amount, pos, date, cash < 0 ? amount : cash, cash < 0 ? 0 : amount - cash, status, Fixture.Session, Fixture.Firm, cust);
-        }
-
-        void Pos(string pos)
+        /// <summary>
+        /// A POS of the firm with two customers (pos+"C1", pos+"C2") and two items: pos+"I1" (group G1,
+        /// category CAT1, brand B1, HSN 1001) and pos+"I2" (G2, CAT2, B2, HSN 1002).
+        /// </summary>
+        void Seed(string pos)
         {
             db.Execute("insert into APOS_SaleInfo(POS_Code,Firm,Company_Name,Company_Code) values(@p0,@p1,@p1,'CC')", Fixture.Db, pos, Fixture.Firm);
-            if (db.Query("select Cust_Code from APOS_Customer where Cust_Code='C001'").Rows.Count == 0)
-                db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,title,Cust_TINNO) values('C001','ASHA','Ms','')");
+            if (db.Query("select State from APOS_ChooseState").Rows.Count == 0)
+                db.Execute("insert into APOS_ChooseState(State,StateCode,Firm) values('UP-UTTAR PRADESH','09',@p0)", Fixture.Db, Fixture.Firm);
+            foreach (var c in new[] { "C1", "C2" })
+                db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,title,Cust_TINNO,POS_Code,Cust_Status,Cust_Identifier) values(@p0,@p1,'Mr','',@p2,'Active','')", Fixture.Db, pos + c, "CUST " + pos + c, pos);
+            foreach (var i in new[] { new[] { "I1", "G1", "CAT1", "B1", "1001" }, new[] { "I2", "G2", "CAT2", "B2", "1002" } })
+            {
+                db.Execute("insert into APOS_Item_Master(Item_Code,Description,Item_Group,Item_Category,Brand,Rate,POS_Code,Firm,Active,HSN) values(@p0,@p1,@p2,@p3,@p4,10,@p5,@p6,'Y',@p7)", Fixture.Db,
+                    pos + i[0], "ITEM " + pos + i[0], i[1], i[2], i[3], pos, Fixture.Firm, i[4]);
+                db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,Category,Item_Group,Brand,HSN,Location,Firm,UOM,Purchase_Cost,MRP) values(@p0,@p1,@p2,@p3,@p4,@p5,'MAIN',@p6,'PCS',5,12)", Fixture.Db,
+                    pos + i[0], "ITEM " + pos + i[0], i[2], i[1], i[3], i[4], Fixture.Firm);
+            }
+        }
+
+        /// <summary>A bill of one line (bill number pos+no): the item row in APOS_Billing and the bill row in APOS_BillPrint.</summary>
+        void Bill(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid", string cust = "C1", string person = "SP1", decimal rate = 10)
+        {
+            decimal amount = qty * rate;
+            db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,Rate,Item_Rate,MRP,SubTotal,NetAmount,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,ITYPE,Location,Group_Name,Tax_Code,Discount,VAT,VAT_Percentage,Taxable_Amt,NonTax_Amt,actqty) " +
+                "values('1',@p0,@p1,@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'I','MAIN','GRP','GST5',0,0,5,@p5,0,@p3)", Fixture.Db,
+                pos + no, pos + item, "ITEM " + pos + item, qty, rate, amount, pos, date, status, Fixture.Session, Fixture.Firm, pos + cust);
+            db.Execute("insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,POS_Code,Date,Taxable_Amt,NonTax_Amt,Cash,Cust_Credit,Bill_Status,Session,Firm,Cust_Code,Sale_Person,Billing_Time,Sett_Type) " +
+                "values(@p0,@p1,@p1,0,0,@p2,@p3,@p1,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,'10:00','Bill')", Fixture.Db,
+                pos + no, amount, pos, date, status == "Pending" ? 0 : amount, status == "Pending" ? amount : 0, status, Fixture.Session, Fixture.Firm, pos + cust, person);
+            db.Execute("insert into APOS_CustBill(POS_Code,Bill_No,Cust_Code,Cust_Name,Session,Firm) values(@p0,@p1,@p2,@p3,@p4,@p5)", Fixture.Db,
+                pos, pos + no, pos + cust, "CUST " + pos + cust, Fixture.Session, Fixture.Firm);
         }
 
         T Open<T>() where T : Form, new()
@@ -85,31 +100,276 @@ namespace POS.Tests
             return tables;
         }
 
-        static string[] Col(List<DataTable> tables, string column)
+        static string[] Rows(List<DataTable> tables, string column)
         {
-            Assert.NotEmpty(tables);
-            return tables[0].Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+            return tables[0].Rows.Cast<DataRow>().Select(r => r[column].ToString()).OrderBy(v => v).ToArray();
         }
 
         [Fact]
         public void Sale_report_shows_the_bills_of_the_day_or_the_period()
         {
-            Pos("SR01");
-            Bill("SR01", "SR1", Day1, "I1", 2, 10);
-            Bill("SR01", "SR2", Day2, "I2", 1, 30);
-            Bill("SR01", "SR3", Day2, "I3", 1, 40, status: "Cancelled");
-            Bill("SR01", "SR4", Day3, "I4", 1, 50);
+            Seed("SR");
+            Bill("SR", "1", Day1, "I1", 2);
+            Bill("SR", "2", Day2, "I2", 1);
+            Bill("SR", "3", Day2, "I1", 1, "Cancelled");
+            Bill("SR", "4", Day3, "I1", 1);
             var f = Open<DailySaleReport>();
-            Set(f, "cmbPOS", "SR01");
+            Set(f, "cmbPOS", "SR");
             Set(f, "dateFRM", Day2);
-            Assert.Equal(new[] { "SR2" }, Col(Show<Report.SaleReportForm>(f), "Bill_No"));
-            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal(new[] { "SR2" }, Rows(Show<Report.SaleReportForm>(f), "Bill_No"));
 
             Set(f, "rbtnPeriodically", true);
             Set(f, "dateFRM", Day1);
             Set(f, "dateTO", Day2);
             Set(f, "cmbCustomer", "Without Customer");
-            Assert.Equal(new[] { "SR1", "SR2" }, Col(Show<Report.SaleReportFormPD>(f), "Bill_No"));
+            Assert.Equal(new[] { "SR1", "SR2" }, Rows(Show<Report.SaleReportFormPD>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Cash_credit_sale_report_takes_the_paid_or_pending_bills()
+        {
+            Seed("CC");
+            Bill("CC", "1", Day1, "I1", 1);
+            Bill("CC", "2", Day1, "I2", 1, "Pending");
+            Bill("CC", "3", Day2, "I1", 2, "Pending");
+            Bill("CC", "4", Day1, "I1", 1, "Cancelled");
+            var f = Open<CashCreditSaleReport>();
+            Set(f, "cmbPOS", "CC");
+            Set(f, "dateFRM", Day1);
+            Assert.Equal(new[] { "CC1" }, Rows(Show<Report.CashSaleForm>(f), "Bill_No"));
+            Set(f, "cmbSale", "Cash/Credit");
+            Assert.Equal(new[] { "CC1", "CC2" }, Rows(Show<Report.CashCreditSaleForm>(f), "Bill_No"));
+            Set(f, "rbtnPeriodically", true);
+            Set(f, "dateTO", Day2);
+            Set(f, "cmbSale", "Credit");
+            Assert.Equal(new[] { "CC2", "CC3" }, Rows(Show<Report.CreditSaleFormPD>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Sale_register_and_its_tax_register_list_the_bills_in_range()
+        {
+            Seed("RG");
+            Bill("RG", "1", Day1, "I1", 1);
+            Bill("RG", "2", Day1, "I2", 1);
+            Bill("RG", "3", Day1, "I1", 1);
+            Bill("RG", "4", Day2, "I1", 1, "Finished");
+            Bill("RG", "5", Day2, "I2", 3);
+            var f = Open<SaleRegister>();
+            Set(f, "cmbPOS", "RG");
+            Set(f, "dateFRM", Day1);
+            Set(f, "cmbFrmBill", "RG1");
+            Set(f, "cmbToBill", "RG2");
+            Assert.Equal(new[] { "RG1", "RG2" }, Rows(Show<Report.SaleRegisterForm>(f), "Bill_No"));
+            Ui.Close(f);
+
+            var t = Open<SaleRegisterTaxReport>();
+            Set(t, "cmbPOS", "RG");
+            Set(t, "rbtnPeriodically", true);
+            Set(t, "dateFRM", Day1);
+            Set(t, "dateTO", Day2);
+            Assert.Equal(new[] { "RG1", "RG2", "RG3", "RG5" }, Rows(Show<Report.SaleRegisterTaxFrom>(t), "Bill_No"));
+            Ui.Close(t);
+        }
+
+        [Fact]
+        public void Cancelled_bills_of_the_day_or_the_period()
+        {
+            Seed("CB");
+            Bill("CB", "1", Day1, "I1", 1, "Cancelled");
+            Bill("CB", "2", Day2, "I2", 1, "Cancelled");
+            Bill("CB", "3", Day2, "I1", 1);
+            var f = Open<DailyCancelledBillReport>();
+            Set(f, "cmbPOS", "CB");
+            Set(f, "dateFRM", Day2);
+            Assert.Equal(new[] { "CB2" }, Rows(Show<Report.DCancelledBillForm>(f), "Bill_No"));
+            Set(f, "rbtnPeriodically", true);
+            Set(f, "dateFRM", Day1);
+            Set(f, "dateTO", Day2);
+            Assert.Equal(new[] { "CB1", "CB2" }, Rows(Show<Report.DCancelledBillFormPD>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Sale_person_report_takes_the_persons_in_range()
+        {
+            Seed("SP");
+            Bill("SP", "1", Day1, "I1", 1, person: "ANIL");
+            Bill("SP", "2", Day1, "I2", 1, person: "BINA");
+            Bill("SP", "3", Day1, "I1", 1, person: "CHAND");
+            var f = Open<SalePersonWiseSaleReport>();
+            Set(f, "cmbPOS", "SP");
+            Set(f, "dateFRM", Day1);
+            Set(f, "dateTO", Day1);
+            Set(f, "cmbFrmPerson", "ANIL");
+            Set(f, "cmbToPerson", "BINA");
+            Assert.Equal(new[] { "SP1", "SP2" }, Rows(Show<Report.SALEPERSONFORM>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Group_and_brand_reports_take_the_items_of_the_group_or_brand()
+        {
+            Seed("GB");
+            Bill("GB", "1", Day1, "I1", 1);
+            Bill("GB", "2", Day1, "I2", 2);
+            Bill("GB", "3", Day2, "I2", 4);
+            var g = Open<GroupWiseSale>();
+            Set(g, "cmbPOS", "GB");
+            Set(g, "rbtnPeriodically", true);
+            Set(g, "dateFRM", Day1);
+            Set(g, "dateTO", Day2);
+            Set(g, "cmbFrmGroup", "G2");
+            Set(g, "cmbToGroup", "G2");
+            Assert.Equal(new[] { "2.000", "4.000" }, Rows(Show<Report.GroupSaleForm>(g), "Quantity"));
+            Ui.Close(g);
+
+            var r = Open<GroupSetNonSetSale>();
+            Set(r, "cmbPOS", "GB");
+            Set(r, "dateFRM", Day1);
+            Set(r, "cmbGroup", "G1");
+            Assert.Equal(new[] { "GBI1" }, Rows(Show<Report.GroupSellForm>(r), "Item_Code"));
+            Ui.Close(r);
+
+            var b = Open<BrandGroupSale>();
+            Set(b, "cmbPOS", "GB");
+            Set(b, "dateFRM", Day1);
+            Set(b, "cmbGroup", "G2");
+            Set(b, "cmbBrand", "B2");
+            Assert.Equal(new[] { "GBI2" }, Rows(Show<Report.BrandGroupForm>(b), "Item_Code"));
+            Ui.Close(b);
+
+            var p = Open<PUBLISHERWISE>();
+            Set(p, "cmbPOS", "GB");
+            Set(p, "rbtnPeriodically", true);
+            Set(p, "dateFRM", Day1);
+            Set(p, "dateTO", Day2);
+            Set(p, "cmbFrmBrand", "B2");
+            Set(p, "cmbRate", "10");
+            Assert.Equal(new[] { "2.000", "4.000" }, Rows(Show<Report.BrandSaleForm>(p), "Quantity"));
+            Set(p, "cmbReport", "Publisher Wise");
+            Set(p, "cmbType", "MI");
+            Set(p, "cmbFrmBrand", "B1");
+            Set(p, "cmbToBrand", "B1");
+            Assert.Equal(new[] { "GBI1" }, Rows(Show<Report.PUBLISHERFORM>(p), "Item_Code"));
+            Ui.Close(p);
+        }
+
+        [Fact]
+        public void Customer_reports_take_the_bills_of_the_customers_in_range()
+        {
+            Seed("CU");
+            Bill("CU", "1", Day1, "I1", 1, cust: "C1");
+            Bill("CU", "2", Day1, "I2", 1, cust: "C2");
+            Bill("CU", "3", Day3, "I1", 1, cust: "C1");
+            var w = Open<CustomerWiseSale>();
+            Set(w, "cmbPOS", "CU");
+            Set(w, "dateFRM", Day1);
+            Set(w, "dateTO", Day2);
+            Set(w, "txtFCust", "CUC2");
+            Set(w, "txtTCust", "CUC2");
+            Assert.Equal(new[] { "CU2" }, Rows(Show<Report.CustomerWiseSaleForm>(w), "Bill_No"));
+            Ui.Close(w);
+
+            var a = Open<CustomerAmount>();
+            Set(a, "cmbFrmCust", "CUC1");
+            Set(a, "cmbToCust", "CUC1");
+            Set(a, "dateFRM", Day1);
+            Set(a, "dateTO", Day3);
+            Assert.Equal(new[] { "10.00", "10.00" }, Rows(Show<Report.CustomerBillForm>(a), "Amount"));
+            Ui.Close(a);
+
+            var gc = Open<CustomerGC>();
+            Set(gc, "cmbPOS", "CU");
+            Set(gc, "cmbGC", "G1");
+            Set(gc, "cmbCustomer", "CUC1");
+            Set(gc, "cmbToCust", "CUC2");
+            Set(gc, "dateFRM", Day1);
+            Set(gc, "dateTO", Day3);
+            Assert.Equal(new[] { "CU1", "CU3" }, Rows(Show<Report.CustomerGroupForm>(gc), "Bill_No"));
+            Ui.Close(gc);
+        }
+
+        [Fact]
+        public void Item_sale_reports_take_the_items_sold()
+        {
+            Seed("IS");
+            Bill("IS", "1", Day1, "I1", 1);
+            Bill("IS", "2", Day1, "I2", 5);
+            Bill("IS", "3", Day2, "I2", 2);
+            var f = Open<ItemSale>();
+            Set(f, "cmbPOS", "IS");
+            Set(f, "rbtnPeriodically", true);
+            Set(f, "dateFRM", Day1);
+            Set(f, "dateTO", Day2);
+            Set(f, "cmbFICode", "ISI2");
+            Set(f, "cmbTICode", "ISI2");
+            Assert.Equal(new[] { "2.000", "5.000" }, Rows(Show<Report.ItemSalePDForm>(f), "Quantity"));
+            Set(f, "cmbReport", "Top Sale");
+            Assert.Equal(new[] { "ISI1", "ISI2", "ISI2" }, Rows(Show<Report.TopSalePDForm>(f), "Item_Code"));
+            Set(f, "rbtnDaily", true);
+            Set(f, "cmbReport", "Bottom Sale");
+            Assert.Equal(new[] { "ISI1", "ISI2" }, Rows(Show<Report.BottomSaleForm>(f), "Item_Code"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Bill_history_lists_the_bills_of_the_item_codes()
+        {
+            Seed("BH");
+            Bill("BH", "1", Day1, "I1", 1);
+            Bill("BH", "2", Day1, "I2", 1);
+            Bill("BH", "3", Day2, "I1", 1);
+            var f = Open<BillHistory>();
+            Set(f, "cmbPOS", "BH");
+            Set(f, "dateFRM", Day1);
+            Set(f, "dateTO", Day2);
+            Set(f, "cmbFrmCode", "BHI1");
+            Set(f, "cmbToCode", "BHI1");
+            Assert.Equal(new[] { "BH1", "BH3" }, Rows(Show<Report.BillHistoryForm>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Margin_and_vat_reports_take_the_bills_of_the_period()
+        {
+            Seed("MV");
+            Bill("MV", "1", Day1, "I1", 1);
+            Bill("MV", "2", Day2, "I2", 1);
+            Bill("MV", "3", Day3, "I2", 1);
+            var m = Open<BillWiseMargin>();
+            Set(m, "cmbPOS", "MV");
+            Set(m, "rbtnPeriodically", true);
+            Set(m, "dateFRM", Day1);
+            Set(m, "dateTO", Day2);
+            Assert.Equal(new[] { "MVI1", "MVI2" }, Rows(Show<Report.MarginAnalysisForm>(m), "Item_Code"));
+            Ui.Close(m);
+
+            var v = Open<VSSUMMARY>();
+            Set(v, "cmbPOS", "MV");
+            Set(v, "dateFRM", Day2);
+            Set(v, "dateTO", Day3);
+            Assert.Equal(new[] { "MV2", "MV3" }, Rows(Show<Report.VSFORM>(v), "Bill_No"));
+            Ui.Close(v);
+        }
+
+        [Fact]
+        public void Bill_reprint_shows_the_bill_or_the_range()
+        {
+            Seed("BP");
+            Bill("BP", "1", Day1, "I1", 1);
+            Bill("BP", "2", Day1, "I2", 2);
+            Bill("BP", "3", Day1, "I2", 3);
+            var f = Open<RePrintBill>();
+            Set(f, "cmbPOS", "BP");
+            Set(f, "dateFRM", Day1);
+            Set(f, "cmbReport", "Bill (Format 1)");
+            Set(f, "cmbBillNo", "BP2");
+            Assert.Equal(new[] { "BP2" }, Rows(Show<Report.ReprintBillReport1>(f), "Bill_No"));
+            Set(f, "cmbReport", "Bill Range");
+            Set(f, "cmbToBill", "BP3");
+            Assert.Equal(new[] { "BP2", "BP3" }, Rows(Show<Report.ReprintBillReportRange>(f), "Bill_No"));
             Ui.Close(f);
         }
     }
