@@ -65,11 +65,9 @@ namespace POS
                         CriteriaTitle.Fill(cmbSection, "select distinct SectionName from APOS_ScsMaster", firm);
                         break;
                     case 3:
-                        captions = new[] { "Reference No", "Paper Size", "Location", "", "" };
+                        captions = new[] { "Reference No", "Paper Size", "", "", "" };
                         cmbType.Items.AddRange(new object[] { "A4", "THERMAL" });
                         cmbType.SelectedIndex = 0;
-                        CriteriaTitle.Fill(cmbFrom, "select Location from APOS_DefaultLocation where Firm=@Firm", firm);
-                        if (cmbFrom.Items.Count > 0) cmbFrom.SelectedIndex = 0;
                         break;
                     default:
                         captions = new[] { "Bill No", "Bill Format", "", "", "" };
@@ -112,7 +110,8 @@ namespace POS
                     break;
                 case 3:
                     Report.ReturnReportForm voucher = new Report.ReturnReportForm();
-                    voucher.LRData(cmbFrom.Text.Trim(), txtNo.Text.Trim(), session, firm, cmbType);
+                    // ReturnReportForm reads its location as the POS code of the return.
+                    voucher.LRData(cmbPOS.Text, txtNo.Text.Trim(), session, firm, cmbType);
                     voucher.Show();
                     break;
                 default:

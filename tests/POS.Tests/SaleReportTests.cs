@@ -39,13 +39,23 @@ namespace POS.Tests
                 db.Execute("insert into APOS_ChooseState(State,StateCode,Firm) values('UP-UTTAR PRADESH','09',@p0)", Fixture.Db, Fixture.Firm);
             foreach (var c in new[] { "C1", "C2" })
                 db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,title,Cust_TINNO,POS_Code,Cust_Status,Cust_Identifier) values(@p0,@p1,'Mr','',@p2,'Active','')", Fixture.Db, pos + c, "CUST " + pos + c, pos);
-            foreach (var i in new[] { new[] { "I1", "G1", "CAT1", "B1", "1001" }, new[] { "I2", "G2", "CAT2", "B2", "1002" } })
+            foreach (var i in new[] { new[] { "I1", "G1", pos + "CAT1", "B1", "1001" }, new[] { "I2", "G2", pos + "CAT2", "B2", "1002" } })
             {
                 db.Execute("insert into APOS_Item_Master(Item_Code,Description,Item_Group,Item_Category,Brand,Rate,POS_Code,Firm,Active,HSN) values(@p0,@p1,@p2,@p3,@p4,10,@p5,@p6,'Y',@p7)", Fixture.Db,
                     pos + i[0], "ITEM " + pos + i[0], i[1], i[2], i[3], pos, Fixture.Firm, i[4]);
                 db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,Category,Item_Group,Brand,HSN,Location,Firm,UOM,Purchase_Cost,MRP) values(@p0,@p1,@p2,@p3,@p4,@p5,'MAIN',@p6,'PCS',5,12)", Fixture.Db,
                     pos + i[0], "ITEM " + pos + i[0], i[2], i[1], i[3], i[4], Fixture.Firm);
             }
+        }
+
+        /// <summary>A sale return of one line (bill number pos+no): APOS_Credit and APOS_CreditPrint.</summary>
+        void Return(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid")
+        {
+            db.Execute("insert into APOS_Credit(Bill_No,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,Item_Code,Item_Description,Quantity,Rate,Item_Rate,SubTotal,NetAmount,Location) " +
+                "values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,10,10,@p10,@p10,'MAIN')", Fixture.Db,
+                pos + no, pos, date, status, Fixture.Session, Fixture.Firm, pos + "C1", pos + item, "ITEM " + pos + item, qty, qty * 10);
+            db.Execute("insert into APOS_CreditPrint(Bill_No,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,SubTotal,Amount) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p7)", Fixture.Db,
+                pos + no, pos, date, status, Fixture.Session, Fixture.Firm, pos + "C1", qty * 10);
         }
 
         /// <summary>A bill of one line (bill number pos+no): the item row in APOS_Billing and the bill row in APOS_BillPrint.</summary>
@@ -370,6 +380,163 @@ namespace POS.Tests
             Set(f, "cmbReport", "Bill Range");
             Set(f, "cmbToBill", "BP3");
             Assert.Equal(new[] { "BP2", "BP3" }, Rows(Show<Report.ReprintBillReportRange>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Tax_collection_of_the_day_or_the_period()
+        {
+            Seed("TX");
+            DateTime d1 = new DateTime(2026, 5, 10), d2 = new DateTime(2026, 5, 11);
+            Bill("TX", "1", d1, "I1", 1);
+            Bill("TX", "2", d2, "I2", 1);
+            Bill("TX", "3", d2, "I2", 1, "Cancelled");
+            var f = Open<DailyTaxCollection>();
+            Set(f, "cmbPOS", "TX");
+            Set(f, "dateFRM", d1);
+            Assert.Equal(new[] { "TX1" }, Rows(Show<Report.TaxCollectionDailyForm>(f), "Bill_No"));
+            Set(f, "rbtnPeriodically", true);
+            Set(f, "dateTO", d2);
+            Assert.Equal(new[] { "TX1", "TX2" }, Rows(Show<Report.TaxCollectionPDForm>(f), "Bill_No"));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Customer_ledger_summary_and_list()
+        {
+            Seed("CL");
+            Bill("CL", "1", Day1, "I1", 1, cust: "C1");
+            Bill("CL", "2", Day2, "I2", 1, cust: "C2");
+            db.Execute("insert into APOS_AR_CustSettlement(AR_ReceiptNo,Cust_Code,Cust_Name,Settlement_Mode,Received_Date,Cash_Amt) values('R1','CLC1','CUST CLC1','Cash',@p0,5)", Fixture.Db, Day1);
+            db.Execute("insert into APOS_AR_CustSettlement(AR_ReceiptNo,Cust_Code,Cust_Name,Settlement_Mode,Received_Date,Cash_Amt) values('R2','CLC1','CUST CLC1','Cash',@p0,5)", Fixture.Db, Day3);
+            var l = Open<CustomerLedger>();
+            Ui.Run(() => Click(Ui.Find<Button>(l, "btnOk")));
+            Assert.Contains("Please Select Customer Code", Ui.TakeMessages());
+            Set(l, "txtCustCode", "CLC1");
+            Set(l, "dateFRM", Day1);
+            Set(l, "dateTO", Day2);
+            Assert.Equal(new[] { "R1" }, Rows(Show<Report.CustomerLedgerForm>(l), "AR_ReceiptNo"));
+            Ui.Close(l);
+
+            var gc = Open<CustomerGC>();
+            Set(gc, "cmbPOS", "CL");
+            Set(gc, "cmbType", "Category");
+            Set(gc, "cmbGC", "CLCAT2");
+            Set(gc, "cmbCustomer", "CLC1");
+            Set(gc, "cmbToCust", "CLC2");
+            Set(gc, "dateFRM", Day1);
+            Set(gc, "dateTO", Day2);
+            Set(gc, "cmbReport", "Summary");
+            Assert.Equal(new[] { "CL2" }, Rows(Show<Report.CustomerSummaryForm>(gc), "Bill_No"));
+            Ui.Close(gc);
+
+            var a = Open<CustomerAmount>();
+            Set(a, "cmbReport", "Customer List");
+            Assert.Subset(new HashSet<string>(Rows(Show<Report.CustomerReportForm>(a), "Cust_Code")), new HashSet<string> { "CLC1", "CLC2" });
+            Ui.Close(a);
+        }
+
+        [Fact]
+        public void Item_category_hsn_product_group_and_set_sale()
+        {
+            Seed("IC");
+            db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('K1','ICCAT1',@p0)", Fixture.Db, Fixture.Firm);
+            db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('K2','ICCAT2',@p0)", Fixture.Db, Fixture.Firm);
+            Bill("IC", "1", Day1, "I1", 1);
+            Bill("IC", "2", Day1, "I2", 2);
+            Bill("IC", "3", Day2, "I2", 3);
+            var f = Open<ItemSale>();
+            Set(f, "cmbPOS", "IC");
+            Set(f, "cmbReport", "Item Category Wise Sale");
+            Set(f, "dateFRM", Day1);
+            Set(f, "cmbFICode", "ICCAT2");
+            Set(f, "cmbTICode", "ICCAT2");
+            Assert.Equal(new[] { "K2" }, Rows(Show<Report.ItemCategoryWiseSaleForm>(f), "Item_Code"));
+            Set(f, "rbtnPeriodically", true);
+            Set(f, "dateTO", Day2);
+            Assert.Equal(new[] { "K1", "K2", "K2" }, Rows(Show<Report.ItemCategoryWiseSalePDForm>(f), "Item_Code"));
+            Ui.Close(f);
+
+            var h = Open<SaleReport_HSN_>();
+            Set(h, "cmbPOS", "IC");
+            Set(h, "dateFRM", Day2);
+            Set(h, "dateTO", Day2);
+            Set(h, "cmbType", "MI");
+            Assert.Equal(new[] { "1002" }, Rows(Show<Report.HSNSALEREPORTFORM>(h), "HSN"));
+            Ui.Close(h);
+
+            var p = Open<PRODUCTGROUPSALE>();
+            Set(p, "cmbPOS", "IC");
+            Set(p, "dateFRM", Day1);
+            Set(p, "dateTO", Day1);
+            Assert.Equal(new[] { "IC1", "IC2" }, Rows(Show<Report.PRODUCTGROUPSALEFORM>(p), "Bill_No"));
+            Ui.Close(p);
+
+            var c = Open<CustomerWiseSetSaleReport>();
+            Set(c, "cmbPOS", "IC");
+            Set(c, "dateFRM", Day2);
+            Set(c, "dateTO", Day2);
+            Assert.Equal(new[] { "IC3" }, Rows(Show<Report.CustomerWiseSetSaleForm>(c), "BPBillNo"));
+            Ui.Close(c);
+        }
+
+        [Fact]
+        public void Sale_returns_in_the_register_the_tax_register_and_by_item()
+        {
+            Seed("RT");
+            Return("RT", "R1", Day1, "I1", 1);
+            Return("RT", "R2", Day1, "I2", 2, "Cancelled");
+            Return("RT", "R3", Day2, "I2", 4);
+            var r = Open<SaleRegister>();
+            Set(r, "cmbPOS", "RT");
+            Set(r, "cmbReport", "Sale Return");
+            Set(r, "rbtnPeriodically", true);
+            Set(r, "dateFRM", Day1);
+            Set(r, "dateTO", Day2);
+            Assert.Equal(new[] { "RTR1", "RTR3" }, Rows(Show<Report.ReturnSalePDForm>(r), "Bill_No"));
+            Ui.Close(r);
+
+            var t = Open<SaleRegisterTaxReport>();
+            Set(t, "cmbPOS", "RT");
+            Set(t, "cmbReport", "Sale Return Cancelled");
+            Set(t, "dateFRM", Day1);
+            Assert.Equal(new[] { "RTR2" }, Rows(Show<Report.SaleReturnCancelFrom>(t), "Bill_No"));
+            Ui.Close(t);
+
+            var i = Open<ItemSaleReturn>();
+            Set(i, "cmbPOS", "RT");
+            Set(i, "dateFRM", Day1);
+            Set(i, "dateTO", Day2);
+            Set(i, "cmbFICode", "RTI2");
+            Set(i, "cmbTICode", "RTI2");
+            Assert.Equal(new[] { "4.000" }, Rows(Show<Report.ItemSaleReturnForm>(i), "Quantity"));
+            Ui.Close(i);
+        }
+
+        [Fact]
+        public void Other_reports_day_book_school_sale_and_return_bill()
+        {
+            Seed("OR");
+            Bill("OR", "1", Day1, "I1", 1);
+            Return("OR", "R1", Day1, "I2", 2);
+            db.Execute("insert into APOS_DayBook_Management(Date,POS_Code,DayBook_Type,Reference_No,DayBook_Head,Cash,Amount,Status,Session,Firm) values(@p0,'OR','Receipt','D1','RENT',100,100,'Active',@p1,@p2)", Fixture.Db, Day1, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into APOS_DayBook_Management(Date,POS_Code,DayBook_Type,Reference_No,DayBook_Head,Cash,Amount,Status,Session,Firm) values(@p0,'OR','Payment','D2','SALARY',50,50,'Active',@p1,@p2)", Fixture.Db, Day1, Fixture.Session, Fixture.Firm);
+            var f = Open<OtherReports>();
+            Set(f, "cmbPOS", "OR");
+            Set(f, "dateFRM", Day1);
+            Set(f, "dateTO", Day1);
+            Set(f, "cmbType", "Payment");
+            Assert.Equal(new[] { "D2" }, Rows(Show<Report.DayBookForm>(f), "Reference_No"));
+
+            Set(f, "cmbReport", "School/Class/Section Sale");
+            Set(f, "cmbType", "NDIC");
+            Assert.Equal(new[] { "OR1" }, Rows(Show<Report.SCSWiseSaleForm>(f), "Bill_No"));
+
+            Set(f, "cmbReport", "Sale Return Bill");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnOk")));
+            Assert.Contains("Please Enter Bill No", Ui.TakeMessages());
+            Set(f, "txtNo", "ORR1");
+            Assert.Equal(new[] { "ORR1" }, Rows(Show<Report.SALERETURNFORM>(f), "Bill_No"));
             Ui.Close(f);
         }
     }
