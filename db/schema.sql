@@ -105,7 +105,22 @@ CREATE TABLE APOS_Billing (
     Tax_Code nvarchar(200),
     Type nvarchar(200),
     VT nvarchar(200),
-    VT_Value decimal(18,2)
+    VT_Value decimal(18,2),
+    BTYPE nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    HSN nvarchar(200),
+    ICDIC nvarchar(200),
+    ITYPE nvarchar(200),
+    MUOM nvarchar(200),
+    Other_Tax decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Sett_Type nvarchar(200),
+    SUOM nvarchar(200),
+    TRDDISCAMT decimal(18,2),
+    TRDDISCPER decimal(18,2),
+    UC nvarchar(200),
+    UnitType nvarchar(200)
 )
 GO
 
@@ -149,7 +164,32 @@ CREATE TABLE APOS_BillPrint (
     TBank_Name nvarchar(200),
     Tender_Amt decimal(18,2),
     typeset nvarchar(200),
-    Voucher_No nvarchar(200)
+    Voucher_No nvarchar(200),
+    BarCodeBill nvarchar(200),
+    BCALAVG decimal(18,2),
+    BCALRTOQ decimal(18,2),
+    BillCancel_Date datetime,
+    BillModify_Date datetime,
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    CD nvarchar(200),
+    Class_Name nvarchar(200),
+    Freight decimal(18,2),
+    GPAY decimal(18,2),
+    Offer decimal(18,2),
+    Other_Tax decimal(18,2),
+    PAYTM decimal(18,2),
+    PHONEPE decimal(18,2),
+    PointAmt_Discount decimal(18,2),
+    Round_Value decimal(18,2),
+    RoundOff nvarchar(200),
+    Sales_Tax decimal(18,2),
+    Section_Name nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    UPI decimal(18,2),
+    VT_Value decimal(18,2),
+    Wallet decimal(18,2)
 )
 GO
 
@@ -712,17 +752,37 @@ CREATE TABLE APOS_PurchaseOrder (
 GO
 
 CREATE TABLE APOS_Return (
+    Amount decimal(18,2),
+    Cal_Amt decimal(18,2),
+    Cal_Vat decimal(18,2),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
     Date datetime,
+    DiscAmt decimal(18,2),
+    DiscPer decimal(18,2),
     Firm nvarchar(120),
     Item_Code nvarchar(200),
     Item_Description nvarchar(200),
     MRP decimal(18,2),
+    NonTax_Amt decimal(18,2),
     POS_Code nvarchar(200),
+    Pur_Cost decimal(18,2),
     Quantity decimal(18,3),
+    Rate decimal(18,2),
     Reference_No nvarchar(200),
+    Remark nvarchar(200),
     RISTATUS nvarchar(200),
+    S_No nvarchar(200),
     Session nvarchar(12),
-    Supplier_Name nvarchar(200)
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    Supplier_Code nvarchar(200),
+    Supplier_Name nvarchar(200),
+    Tax decimal(18,2),
+    Tax_Amt decimal(18,2),
+    Unit nvarchar(200),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
 )
 GO
 
@@ -735,9 +795,16 @@ CREATE TABLE APOS_RoundOff (
 GO
 
 CREATE TABLE APOS_SaleInfo (
+    Background_Image image,
+    Bill_Footer nvarchar(200),
+    Bill_Header nvarchar(200),
+    Company_Code nvarchar(200),
+    Company_Name nvarchar(200),
     Default_SettlementMode nvarchar(200),
     Firm nvarchar(120),
-    POS_Code nvarchar(200)
+    Other_Info nvarchar(200),
+    POS_Code nvarchar(200),
+    PrintImage image
 )
 GO
 
@@ -800,7 +867,8 @@ CREATE TABLE APOS_Supplier_Master (
     RegType nvarchar(200),
     SuppType nvarchar(200),
     LST_No nvarchar(200),
-    CST_No nvarchar(200)
+    CST_No nvarchar(200),
+    LST_Date datetime
 )
 GO
 
@@ -1191,8 +1259,17 @@ CREATE TABLE AUTO_EmployeeAttendance (
 GO
 
 CREATE TABLE AUTO_Firm (
+    Address nvarchar(200),
+    Address1 nvarchar(200),
+    City nvarchar(200),
     Company_Name nvarchar(200),
-    Contact_Person nvarchar(200)
+    Contact_Person nvarchar(200),
+    Country nvarchar(200),
+    Email nvarchar(200),
+    Office_PhoneNo nvarchar(200),
+    PinCode nvarchar(200),
+    State nvarchar(200),
+    TIN_No nvarchar(200)
 )
 GO
 
@@ -2705,4 +2782,141 @@ BEGIN
     WHERE From_Location = @From_Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
     GROUP BY Item_Code
 END
+GO
+
+CREATE TABLE APOS_BillModify (
+    Bill_No nvarchar(200),
+    BMVoucher nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_BillModifyPrint (
+    Amount decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    BillModify_Date datetime,
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    BPModifyDate datetime,
+    BPMVoucher nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_Credit (
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    Location nvarchar(200),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    Other_Tax decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_CreditPrint (
+    Amount decimal(18,2),
+    Bal_Amt decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    Freight decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    OInvoice nvarchar(200),
+    PointAmt_Discount decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_BillAmt decimal(18,2),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    Tender_Amt decimal(18,2),
+    VAT decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_RTotal (
+    Amount decimal(18,2),
+    Firm nvarchar(120),
+    Location nvarchar(200),
+    Reference_No nvarchar(200),
+    RoundValue decimal(18,2),
+    Session nvarchar(12)
+)
+GO
+
+CREATE TABLE AUTO_Tax (
+    Tax decimal(18,2)
+)
 GO
