@@ -321,6 +321,8 @@ namespace POS.Tests
             Set(f, "rbtnDaily", true);
             Set(f, "cmbReport", "Bottom Sale");
             Assert.Equal(new[] { "ISI1", "ISI2" }, Rows(Show<Report.BottomSaleForm>(f), "Item_Code"));
+            Set(f, "cmbReport", "Item Sale");
+            Assert.Equal(new[] { "5.000" }, Rows(Show<Report.ItemSaleForm>(f), "Quantity"));
             Ui.Close(f);
         }
 
@@ -356,11 +358,18 @@ namespace POS.Tests
             Assert.Equal(new[] { "MVI1", "MVI2" }, Rows(Show<Report.MarginAnalysisForm>(m), "Item_Code"));
             Ui.Close(m);
 
+            db.Execute("insert into APOS_Temp_ItemMaster(Item_Code,Item_Description,Purchase_Cost,Rate) values('MVI2','ITEM MVI2',6,10)");
+            var lot = Open<BillWiseLOTMargin>();
+            Assert.Contains("MVI2", Rows(Show<Report.ItemMarginForm>(lot), "Expr1"));
+            Ui.Close(lot);
+
             var v = Open<VSSUMMARY>();
             Set(v, "cmbPOS", "MV");
             Set(v, "dateFRM", Day2);
             Set(v, "dateTO", Day3);
             Assert.Equal(new[] { "MV2", "MV3" }, Rows(Show<Report.VSFORM>(v), "Bill_No"));
+            Set(v, "cmbReport", "Group VS");
+            Assert.Equal(new[] { "MV2", "MV3" }, Rows(Show<Report.GVSForm>(v), "Bill_No"));
             Ui.Close(v);
         }
 
@@ -538,6 +547,77 @@ namespace POS.Tests
             Set(f, "txtNo", "ORR1");
             Assert.Equal(new[] { "ORR1" }, Rows(Show<Report.SALERETURNFORM>(f), "Bill_No"));
             Ui.Close(f);
+        }
+
+        [Fact]
+        public void Bill_format_reprint_modified_bills_child_item_history_and_return_voucher()
+        {
+            Seed("BM");
+            if (db.Query("select BillType from AUTO_BILLTYPE where Firm=@p0", Fixture.Firm).Rows.Count == 0)
+                db.Execute("insert into AUTO_BILLTYPE(BillType,Firm) values('GT3-B1',@p0)", Fixture.Db, Fixture.Firm);
+            Bill("BM", "1", Day1, "I1", 1);
+            Bill("BM", "2", Day2, "I2", 2);
+            db.Execute("update APOS_BillPrint set BillModify_Date=@p0 where Bill_No='BM2'", Fixture.Db, Day2);
+            db.Execute("insert into APOS_BillModifyPrint(Bill_No,POS_Code,Session,Firm,Date,Amount) values('BM2','BM',@p0,@p1,@p2,30)", Fixture.Db, Fixture.Session, Fixture.Firm, Day2);
+            db.Execute("insert into APOS_BillModify(Bill_No,POS_Code,Session,Firm,Item_Code,Quantity) values('BM2','BM',@p0,@p1,'BMI2',3)", Fixture.Db, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into AUTO_CHILDITEM(Child_ItemCode,Child_Item,Child_HSN,POS_Code,Location,Firm) values('BMI1','ITEM BMI1','2001','BM','MAIN',@p0)", Fixture.Db, Fixture.Firm);
+
+            var r = Open<RePrintBill>();
+            Set(r, "cmbPOS", "BM");
+            Set(r, "dateFRM", Day2);
+            Set(r, "cmbBillNo", "BM2");
+            Assert.Equal(new[] { "BM2" }, Rows(Show<Report.ReprintBillReport>(r), "Bill_No"));
+            Ui.Close(r);
+
+            var m = Open<BillModifiedReport>();
+            Set(m, "cmbPOS", "BM");
+            Set(m, "dateFRM", Day1);
+            Set(m, "dateTO", Day2);
+            var modified = Show<Report.BillModifyForm>(m);
+            Assert.Equal(new[] { "BM2" }, Rows(modified, "Bill_No"));
+            Ui.Close(m);
+
+            var c = Open<ChildItemHistory>();
+            Set(c, "cmbPOS", "BM");
+            Set(c, "dateFRM", Day1);
+            Set(c, "dateTO", Day2);
+            Set(c, "cmbItemCode", "BMI1");
+            Set(c, "cmbChildItem", "ITEM BMI1");
+            Assert.Equal(new[] { "BM1" }, Rows(Show<Report.ChildItemBillHistoryForm>(c), "Bill_No"));
+            Ui.Close(c);
+
+            db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values('BMS1','BM SUPPLIER')");
+            db.Execute("insert into APOS_Return(S_No,POS_Code,Reference_No,Date,Supplier_Code,Supplier_Name,Item_Code,Item_Description,Quantity,Session,Firm) values('1','BM','RV1',@p0,'BMS1','BM SUPPLIER','BMI1','ITEM BMI1',2,@p1,@p2)", Fixture.Db, Day1, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into APOS_RTotal(Location,Reference_No,Amount,Session,Firm) values('BM','RV1',20,@p0,@p1)", Fixture.Db, Fixture.Session, Fixture.Firm);
+            var o = Open<OtherReports>();
+            Set(o, "cmbPOS", "BM");
+            Set(o, "cmbReport", "Return Voucher");
+            Set(o, "txtNo", "RV1");
+            Assert.Equal(new[] { "BMI1" }, Rows(Show<Report.ReturnReportForm>(o), "Item_Code"));
+            Ui.Close(o);
+        }
+
+        [Fact]
+        public void Every_criteria_screen_reads_firm_session_running_date_and_the_firms_POS_codes()
+        {
+            Seed("EV");
+            var login = db.NewLogin();
+            foreach (var type in new[] { typeof(DailySaleReport), typeof(CashCreditSaleReport), typeof(BillHistory), typeof(SaleRegister), typeof(SaleRegisterTaxReport),
+                typeof(SalePersonWiseSaleReport), typeof(DailyTaxCollection), typeof(DailyCancelledBillReport), typeof(BillModifiedReport), typeof(GroupWiseSale),
+                typeof(GroupSetNonSetSale), typeof(BrandGroupSale), typeof(PUBLISHERWISE), typeof(CustomerWiseSale), typeof(BillWiseMargin), typeof(BillWiseLOTMargin),
+                typeof(CustomerLedger), typeof(CustomerAmount), typeof(CustomerGC), typeof(VSSUMMARY), typeof(RePrintBill), typeof(ItemSale), typeof(ItemSaleReturn),
+                typeof(ChildItemHistory), typeof(PRODUCTGROUPSALE), typeof(SaleReport_HSN_), typeof(CustomerWiseSetSaleReport), typeof(OtherReports) })
+            {
+                var f = Ui.Run(() => { var s = (Form)Activator.CreateInstance(type); s.Owner = login; s.Show(); return s; });
+                Assert.Empty(Ui.TakeMessages());
+                Assert.Equal(Fixture.Firm, (string)type.GetField("firm").GetValue(f));
+                Assert.Equal(Fixture.Session, (string)type.GetField("session").GetValue(f));
+                var date = Ui.Run(() => f.Controls.Find("dateFRM", true).Cast<DateTimePicker>().Select(d => d.Value.Date).FirstOrDefault());
+                if (date != default(DateTime)) Assert.Equal(new DateTime(2026, 4, 1), date);
+                var pos = Ui.Run(() => f.Controls.Find("cmbPOS", true).Cast<ComboBox>().Select(c => c.Items.Cast<object>().Select(i => i.ToString()).ToArray()).FirstOrDefault());
+                if (pos != null) Assert.Contains("EV", pos);
+                Ui.Close(f);
+            }
         }
     }
 }
