@@ -619,5 +619,21 @@ namespace POS.Tests
                 Ui.Close(f);
             }
         }
+
+        [Fact]
+        public void F1_on_the_customer_ledger_lists_the_customers_and_the_pick_lands_in_its_code()
+        {
+            Seed("HL");
+            var l = Open<CustomerLedger>();
+            Ui.Run(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(l, new object[] { new KeyEventArgs(Keys.F1) }));
+            var list = Ui.Run(() => Application.OpenForms.OfType<ListofUser>().Single());
+            Assert.Equal("Customer Ledger Help", Ui.Run(() => list.Text));
+            var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+            Ui.Run(() => Ui.Find<TextBox>(list, "txtSearch").Text = "HLC2");
+            Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => "HLC2".Equals(c.Value))).Selected = true);
+            Ui.Run(() => Click(Ui.Find<Button>(list, "btnSelect")));
+            Assert.Equal("HLC2", Ui.Run(() => Ui.Find<TextBox>(l, "txtCustCode").Text));
+            Ui.Close(l);
+        }
     }
 }
