@@ -442,7 +442,7 @@ CREATE TABLE APOS_Discount_Master (
     Billed nvarchar(200),
     Free_Qty decimal(18,3),
     Free_Item nvarchar(200),
-    Happy_Rate decimal(18,2),
+    Happy_Rate nvarchar(200),
     Off_Billed nvarchar(200),
     Off_Discount decimal(18,2),
     Off_DiscAmt decimal(18,2),
@@ -513,8 +513,8 @@ CREATE TABLE APOS_Item_Master (
     Color nvarchar(200),
     Effect_From nvarchar(200),
     No_Days nvarchar(200),
-    POS_Balance decimal(18,2),
-    Qty_SubItem decimal(18,3),
+    POS_Balance nvarchar(200),
+    Qty_SubItem nvarchar(200),
     Second_Rate decimal(18,2)
 )
 GO
@@ -582,7 +582,7 @@ CREATE TABLE APOS_PETotal (
     DatePE datetime,
     PurDate datetime,
     Remark nvarchar(200),
-    TaxPayable decimal(18,2),
+    TaxPayable nvarchar(10),
     DCNNO nvarchar(200),
     DCNAMOUNT decimal(18,2),
     CESS decimal(18,2),
@@ -721,7 +721,7 @@ CREATE TABLE APOS_PurchaseMaster (
     Active nvarchar(200),
     SerialNo nvarchar(200),
     SerialNoGrp nvarchar(200),
-    TrackInv nvarchar(200),
+    TrackInv bit,
     MRDDISC nvarchar(200),
     MRD nvarchar(200),
     PMRDDISC nvarchar(200),
@@ -742,10 +742,35 @@ CREATE TABLE APOS_PurchaseMaster (
 )
 GO
 
+CREATE TABLE APOS_OperationalLog (
+    Module_Name nvarchar(200),
+    Operation_Type nvarchar(100),
+    Reference_No nvarchar(200),
+    Code nvarchar(200),
+    User_Id nvarchar(200),
+    Machine_Name nvarchar(200),
+    Value1 decimal(18,3),
+    Value2 decimal(18,3),
+    Value3 decimal(18,3),
+    Value4 decimal(18,3),
+    Value5 decimal(18,3),
+    Value6 decimal(18,3),
+    Value7 decimal(18,3),
+    Value8 decimal(18,3),
+    Value9 decimal(18,3),
+    Def_POS nvarchar(200),
+    POS_Code nvarchar(200),
+    Firm nvarchar(120),
+    Session nvarchar(12),
+    Log_Date datetime
+)
+GO
+
 CREATE TABLE APOS_PurchaseOrder (
     Firm nvarchar(120),
     Location nvarchar(200),
     Pur_OrderNo nvarchar(200),
+    Status nvarchar(20),
     Reference_No nvarchar(200),
     Session nvarchar(12)
 )
@@ -1138,7 +1163,7 @@ CREATE TABLE AUTO_CHILDITEM (
     POS_Code nvarchar(200),
     Location nvarchar(200),
     Firm nvarchar(200),
-    Child_BP decimal(18,2),
+    Child_BP nvarchar(200),
     Child_Disc decimal(18,2),
     DIC bit,
     SCI_Id int IDENTITY(1,1) NOT NULL
@@ -1610,11 +1635,11 @@ CREATE PROCEDURE ITEMRECORD
     @Item_Code nvarchar(200) = NULL, @Short_Code nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL,
     @Description nvarchar(200) = NULL, @Purchase_Tax nvarchar(200) = NULL, @Tax_Type nvarchar(200) = NULL,
     @Alias_Name nvarchar(200) = NULL, @Item_Category nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL,
-    @MRP decimal(18,2) = NULL, @Brand nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
+    @MRP nvarchar(200) = NULL, @Brand nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
     @IMActAltUOM nvarchar(200) = NULL, @IMAlterUOM nvarchar(200) = NULL, @IMUnitConversion decimal(18,3) = NULL,
     @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @EANCode nvarchar(200) = NULL,
-    @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL, @Minimum_Level decimal(18,2) = NULL,
-    @Maximum_Level decimal(18,2) = NULL, @Qty_SubItem nvarchar(200) = NULL, @POS_Balance nvarchar(200) = NULL,
+    @ReOrder_Qty nvarchar(200) = NULL, @ReOrder_Level nvarchar(200) = NULL, @Minimum_Level nvarchar(200) = NULL,
+    @Maximum_Level nvarchar(200) = NULL, @Qty_SubItem nvarchar(200) = NULL, @POS_Balance nvarchar(200) = NULL,
     @Open_Rate nvarchar(200) = NULL, @QOH decimal(18,3) = NULL, @Opening_Balance decimal(18,3) = NULL,
     @Combo_Item nvarchar(200) = NULL, @Pershiable_Item nvarchar(200) = NULL, @No_Days nvarchar(200) = NULL,
     @Combo_Type nvarchar(200) = NULL, @MFG_Date datetime = NULL, @Active nvarchar(200) = NULL,
@@ -1660,22 +1685,24 @@ BEGIN
             Opening_Balance, Combo_Item, Pershiable_Item, No_Days, Combo_Type, MFG_Date, Active, POS_Code, Tax, Rate,
             Expiry_Date, Expire, Free_Qty, Size, Color, FQOH, Second_Rate, HSN, Location, Firm)
         VALUES (@Item_Code, @Short_Code, @Item_Group, @Description, @Purchase_Tax, @Tax_Type, @Alias_Name,
-            @Item_Category, @Purchase_Cost, @MRP, @Brand, @UOM, @IMActAltUOM, @IMAlterUOM, @IMUnitConversion, @BarCode, @BarCode_Print,
-            @EANCode, @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @Qty_SubItem, @POS_Balance, @Open_Rate, @QOH,
+            @Item_Category, @Purchase_Cost, NULLIF(@MRP, ''), @Brand, @UOM, @IMActAltUOM, @IMAlterUOM, @IMUnitConversion, @BarCode, @BarCode_Print,
+            @EANCode, NULLIF(@ReOrder_Qty, ''), NULLIF(@ReOrder_Level, ''), NULLIF(@Minimum_Level, ''), NULLIF(@Maximum_Level, ''), @Qty_SubItem, @POS_Balance, @Open_Rate, @QOH,
             @Opening_Balance, @Combo_Item, @Pershiable_Item, @No_Days, @Combo_Type, @MFG_Date, @Active, @POS_Code, @Tax, @Rate,
             @Expiry_Date, @Expire, @Free_Qty, @Size, @Color, @FQOH, @Second_Rate, @HSN, @Location, @Firm)
     END
     ELSE IF @Action = 'ITEMUPDATE'
-        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) are moved by transactions, not here.
+        -- A changed opening balance moves the stock (QOH, FQOH) by the difference; what transactions moved stays.
         UPDATE APOS_Item_Master SET Short_Code = @Short_Code, Item_Group = @Item_Group, Description = @Description,
             Purchase_Tax = @Purchase_Tax, Tax_Type = @Tax_Type, Alias_Name = @Alias_Name, Item_Category = @Item_Category,
-            Purchase_Cost = @Purchase_Cost, MRP = @MRP, Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
+            Purchase_Cost = @Purchase_Cost, MRP = NULLIF(@MRP, ''), Brand = @Brand, UOM = @UOM, IMActAltUOM = @IMActAltUOM,
             IMAlterUOM = @IMAlterUOM, IMUnitConversion = @IMUnitConversion, BarCode = @BarCode, BarCode_Print = @BarCode_Print,
-            EANCode = @EANCode, ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level,
-            Maximum_Level = @Maximum_Level, Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
+            EANCode = @EANCode, ReOrder_Qty = NULLIF(@ReOrder_Qty, ''), ReOrder_Level = NULLIF(@ReOrder_Level, ''), Minimum_Level = NULLIF(@Minimum_Level, ''),
+            Maximum_Level = NULLIF(@Maximum_Level, ''), Qty_SubItem = @Qty_SubItem, POS_Balance = @POS_Balance, Open_Rate = @Open_Rate,
             Combo_Item = @Combo_Item, Pershiable_Item = @Pershiable_Item, No_Days = @No_Days, Combo_Type = @Combo_Type,
             MFG_Date = @MFG_Date, Active = @Active, Tax = @Tax, Rate = @Rate, Expiry_Date = @Expiry_Date, Expire = @Expire,
-            Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location
+            Size = @Size, Color = @Color, Second_Rate = @Second_Rate, HSN = @HSN, Location = @Location,
+            QOH = ISNULL(QOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0), FQOH = ISNULL(FQOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0),
+            Opening_Balance = @Opening_Balance
         WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
     ELSE IF @Action = 'ITEMDELETE'
         DELETE FROM APOS_Item_Master WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Firm = @Firm
@@ -1692,7 +1719,7 @@ CREATE PROCEDURE TEMPITEMRECORD
     @Rate_F decimal(18,2) = NULL, @Rate_S decimal(18,2) = NULL, @Rate_T decimal(18,2) = NULL, @Sale_Tax nvarchar(200) = NULL,
     @Opn_Bal decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL,
     @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @Pur_Cost decimal(18,2) = NULL, @Pur_Tax nvarchar(200) = NULL,
-    @Pur_CostLP decimal(18,2) = NULL, @TRSupplier_Code nvarchar(200) = NULL, @CreateDate datetime = NULL,
+    @Pur_CostLP nvarchar(200) = NULL, @TRSupplier_Code nvarchar(200) = NULL, @CreateDate datetime = NULL,
     @ModifyDate datetime = NULL, @POS_Code nvarchar(200) = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
 AS
 BEGIN
@@ -1701,18 +1728,18 @@ BEGIN
             Sale_Tax, Opn_Bal, QOH, Free_Qty, MFG_Date, Expiry_Date, Pur_Cost, Pur_Tax, Pur_CostLP, TRSupplier_Code,
             CreateDate, ModifyDate, POS_Code, Location, Firm)
         VALUES (@Item_Code, @Item_Description, @MRP, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Rate_F, @Rate_S, @Rate_T,
-            @Sale_Tax, @Opn_Bal, @QOH, @Free_Qty, @MFG_Date, @Expiry_Date, @Pur_Cost, @Pur_Tax, @Pur_CostLP, @TRSupplier_Code,
+            @Sale_Tax, @Opn_Bal, @QOH, @Free_Qty, @MFG_Date, @Expiry_Date, @Pur_Cost, @Pur_Tax, NULLIF(@Pur_CostLP, ''), @TRSupplier_Code,
             @CreateDate, @ModifyDate, @POS_Code, @Location, @Firm)
     ELSE IF @Action = 'TIUPDATE'
         UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRP = @MRP, MRDDISC = @MRDDISC, MRD = @MRD,
             PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
-            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = NULLIF(@Pur_CostLP, ''),
             TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
         WHERE Item_Code = @Item_Code AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'TIMUPDATE'
         UPDATE APOS_TempRate SET Item_Description = @Item_Description, MRDDISC = @MRDDISC, MRD = @MRD,
             PMRDDISC = @PMRDDISC, PMRD = @PMRD, Rate_F = @Rate_F, Rate_S = @Rate_S, Rate_T = @Rate_T, Sale_Tax = @Sale_Tax,
-            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = @Pur_CostLP,
+            MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date, Pur_Cost = @Pur_Cost, Pur_Tax = @Pur_Tax, Pur_CostLP = NULLIF(@Pur_CostLP, ''),
             TRSupplier_Code = @TRSupplier_Code, ModifyDate = @ModifyDate
         WHERE Item_Code = @Item_Code AND MRP = @MRP AND POS_Code = @POS_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'TIDELETE'
@@ -1733,16 +1760,16 @@ CREATE PROCEDURE PURCHASEMASTERRECORD
     @Category nvarchar(200) = NULL, @Item_Group nvarchar(200) = NULL, @HSN nvarchar(200) = NULL, @UOM nvarchar(200) = NULL,
     @ActAltUOM nvarchar(200) = NULL, @AlterUOM nvarchar(200) = NULL, @UnitConversion decimal(18,3) = NULL,
     @BarCode nvarchar(200) = NULL, @BarCode_Print nvarchar(200) = NULL, @Manufacturer nvarchar(200) = NULL,
-    @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP decimal(18,2) = NULL,
+    @Tax nvarchar(200) = NULL, @Purchase_Cost decimal(18,2) = NULL, @Purchase_CostLP nvarchar(200) = NULL,
     @Opening_Balance decimal(18,3) = NULL, @QOH decimal(18,3) = NULL, @Free_Qty decimal(18,3) = NULL, @FQOH decimal(18,3) = NULL,
-    @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv nvarchar(200) = NULL,
-    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty decimal(18,3) = NULL, @ReOrder_Level decimal(18,2) = NULL,
-    @Minimum_Level decimal(18,2) = NULL, @Maximum_Level decimal(18,2) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
+    @Expire nvarchar(200) = NULL, @SerialNo nvarchar(200) = NULL, @SerialNoGrp nvarchar(200) = NULL, @TrackInv bit = NULL,
+    @MFG_Date datetime = NULL, @Expiry_Date datetime = NULL, @ReOrder_Qty nvarchar(200) = NULL, @ReOrder_Level nvarchar(200) = NULL,
+    @Minimum_Level nvarchar(200) = NULL, @Maximum_Level nvarchar(200) = NULL, @MRP decimal(18,2) = NULL, @Active nvarchar(200) = NULL,
     @OpnRate nvarchar(200) = NULL, @CessPer decimal(18,2) = NULL, @Disc_Type nvarchar(200) = NULL, @IType nvarchar(200) = NULL,
     @RackLocation nvarchar(200) = NULL, @Supplier_Code nvarchar(200) = NULL, @MRDDISC nvarchar(200) = NULL, @MRD nvarchar(200) = NULL,
     @PMRDDISC nvarchar(200) = NULL, @PMRD nvarchar(200) = NULL, @Create_Date datetime = NULL, @CreateId nvarchar(200) = NULL,
     @CreateName nvarchar(200) = NULL, @Modify_Date datetime = NULL, @ModifyId nvarchar(200) = NULL, @ModifyName nvarchar(200) = NULL,
-    @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
+    @PRDIMAGE image = NULL, @Location nvarchar(200) = NULL, @Firm nvarchar(120) = NULL
 AS
 BEGIN
     IF @Action = 'PMITEMDESC'
@@ -1760,26 +1787,28 @@ BEGIN
             Purchase_CostLP, Opening_Balance, QOH, Free_Qty, FQOH, Expire, SerialNo, SerialNoGrp, TrackInv, MFG_Date, Expiry_Date,
             ReOrder_Qty, ReOrder_Level, Minimum_Level, Maximum_Level, MRP, Active, OpnRate, CessPer, Disc_Type, IType, RackLocation,
             Supplier_Code, MRDDISC, MRD, PMRDDISC, PMRD, Create_Date, CreateId, CreateName, Modify_Date, ModifyId, ModifyName,
-            Location, Firm)
+            PRDIMAGE, Location, Firm)
         VALUES (@Item_Code, @Item_Description, @Item_PrintName, @Short_Code, @Alias_Name, @Brand, @Category,
             @Item_Group, @HSN, @UOM, @ActAltUOM, @AlterUOM, @UnitConversion, @BarCode, @BarCode_Print, @Manufacturer, @Tax, @Purchase_Cost,
-            @Purchase_CostLP, @Opening_Balance, @QOH, @Free_Qty, @FQOH, @Expire, @SerialNo, @SerialNoGrp, @TrackInv, @MFG_Date, @Expiry_Date,
-            @ReOrder_Qty, @ReOrder_Level, @Minimum_Level, @Maximum_Level, @MRP, @Active, @OpnRate, @CessPer, @Disc_Type, @IType, @RackLocation,
+            NULLIF(@Purchase_CostLP, ''), @Opening_Balance, @QOH, @Free_Qty, @FQOH, @Expire, @SerialNo, @SerialNoGrp, @TrackInv, @MFG_Date, @Expiry_Date,
+            NULLIF(@ReOrder_Qty, ''), NULLIF(@ReOrder_Level, ''), NULLIF(@Minimum_Level, ''), NULLIF(@Maximum_Level, ''), @MRP, @Active, @OpnRate, @CessPer, @Disc_Type, @IType, @RackLocation,
             @Supplier_Code, @MRDDISC, @MRD, @PMRDDISC, @PMRD, @Create_Date, @CreateId, @CreateName, @Modify_Date, @ModifyId, @ModifyName,
-            @Location, @Firm)
+            @PRDIMAGE, @Location, @Firm)
     END
     ELSE IF @Action = 'PMUPDATE'
-        -- Stock columns (QOH, FQOH, Free_Qty, Opening_Balance) and the creation stamp stay as they are.
+        -- A changed opening balance moves the stock (QOH, FQOH) by the difference; the creation stamp stays.
         UPDATE APOS_PurchaseMaster SET Item_Description = @Item_Description, Item_PrintName = @Item_PrintName,
             Short_Code = @Short_Code, Alias_Name = @Alias_Name, Brand = @Brand, Category = @Category, Item_Group = @Item_Group,
             HSN = @HSN, UOM = @UOM, ActAltUOM = @ActAltUOM, AlterUOM = @AlterUOM, UnitConversion = @UnitConversion,
             BarCode = @BarCode, BarCode_Print = @BarCode_Print, Manufacturer = @Manufacturer, Tax = @Tax,
-            Purchase_Cost = @Purchase_Cost, Purchase_CostLP = @Purchase_CostLP, Expire = @Expire, SerialNo = @SerialNo,
+            Purchase_Cost = @Purchase_Cost, Purchase_CostLP = NULLIF(@Purchase_CostLP, ''), Expire = @Expire, SerialNo = @SerialNo,
             SerialNoGrp = @SerialNoGrp, TrackInv = @TrackInv, MFG_Date = @MFG_Date, Expiry_Date = @Expiry_Date,
-            ReOrder_Qty = @ReOrder_Qty, ReOrder_Level = @ReOrder_Level, Minimum_Level = @Minimum_Level, Maximum_Level = @Maximum_Level,
-            MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
+            ReOrder_Qty = NULLIF(@ReOrder_Qty, ''), ReOrder_Level = NULLIF(@ReOrder_Level, ''), Minimum_Level = NULLIF(@Minimum_Level, ''),
+            Maximum_Level = NULLIF(@Maximum_Level, ''), MRP = @MRP, Active = @Active, OpnRate = @OpnRate, CessPer = @CessPer, Disc_Type = @Disc_Type, IType = @IType,
             RackLocation = @RackLocation, Supplier_Code = @Supplier_Code, MRDDISC = @MRDDISC, MRD = @MRD, PMRDDISC = @PMRDDISC,
-            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName
+            PMRD = @PMRD, Modify_Date = @Modify_Date, ModifyId = @ModifyId, ModifyName = @ModifyName, PRDIMAGE = @PRDIMAGE,
+            QOH = ISNULL(QOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0), FQOH = ISNULL(FQOH, 0) + @Opening_Balance - ISNULL(Opening_Balance, 0),
+            Opening_Balance = @Opening_Balance
         WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
     ELSE IF @Action = 'PMDELETE'
         DELETE FROM APOS_PurchaseMaster WHERE Item_Code = @Item_Code AND Location = @Location AND Firm = @Firm
@@ -1798,7 +1827,7 @@ CREATE PROCEDURE DISCOUNTRECORD
     @Discount decimal(18,2) = NULL, @DiscAmt decimal(18,2) = NULL, @Discount_Flag nvarchar(200) = NULL,
     @Discount_Status nvarchar(200) = NULL, @Days nvarchar(200) = NULL, @Applicable_On nvarchar(200) = NULL,
     @Billed nvarchar(200) = NULL, @Free_Qty decimal(18,3) = NULL, @Free_Item nvarchar(200) = NULL,
-    @Happy_Rate decimal(18,2) = NULL, @Off_Billed nvarchar(200) = NULL, @Off_Discount decimal(18,2) = NULL,
+    @Happy_Rate nvarchar(200) = NULL, @Off_Billed nvarchar(200) = NULL, @Off_Discount decimal(18,2) = NULL,
     @Off_DiscAmt decimal(18,2) = NULL, @Off_BilledS nvarchar(200) = NULL, @Off_DiscountS decimal(18,2) = NULL,
     @Off_DiscAmtS decimal(18,2) = NULL
 AS
@@ -1860,7 +1889,8 @@ GO
 -- Callers: CustomerProfile.3.cs ('Customer', before a new customer is saved), ItemMaster.6.cs
 -- ('Item', before a new item is saved). Gets the decrypted plan limit from SP_DBCONFIGCHECK and
 -- answers @TEXTRETURN = 'Allow' only while the firm holds fewer records of that kind than @TN.
--- A missing or empty limit (no licensed configuration) never allows.
+-- A missing or empty limit (the licence's ActiveDbConfig off, so CurrentDate copied no plan
+-- into AUTO_DBConfig) sets no limit.
 CREATE PROCEDURE SP_CHECKDBCONFIG
     @Action nvarchar(50),
     @TN varchar(120) = NULL,
@@ -1874,7 +1904,7 @@ AS
 BEGIN
     DECLARE @limit int
     DECLARE @count int
-    SET @TEXTRETURN = 'Limit not configured'
+    SET @TEXTRETURN = 'Allow'
     IF @TN IS NULL OR LTRIM(RTRIM(@TN)) = ''
         RETURN 0
     SET @limit = CONVERT(int, @TN)
