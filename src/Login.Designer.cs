@@ -116,6 +116,20 @@ namespace POS
             this.importExportEmployeesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.whatsAppInitializationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.reportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemSaleReturnReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.childItemHistoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.productGroupSaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.hsnSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerWiseSetSaleReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.otherReportsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dailyGroupWiseItemReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockReportCriteriaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemWiseLedgerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.purchaseEntryReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.itemPurchaseReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.wastageReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.purchaseOrderReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.toolStripItem = new System.Windows.Forms.ToolStripButton();
             this.toolStripSaleGoods = new System.Windows.Forms.ToolStripButton();
@@ -402,6 +416,8 @@ namespace POS
             this.printBarCodeToolStripMenuItem.Name = "printBarCodeToolStripMenuItem";
             this.printBarCodeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.printBarCodeToolStripMenuItem.Text = "Print Bar Code";
+            this.printBarCodeToolStripMenuItem.Tag = "BarCodePrinting";
+            this.printBarCodeToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
             // 
             // createCompanyToolStripMenuItem
             // 
@@ -500,10 +516,136 @@ namespace POS
             this.itemUtilizationReportToolStripMenuItem,
             this.customerGCReportToolStripMenuItem,
             this.itemQuantityReportToolStripMenuItem,
-            this.vatSatTaxToolStripMenuItem});
+            this.vatSatTaxToolStripMenuItem,
+            this.itemSaleReportToolStripMenuItem,
+            this.itemSaleReturnReportToolStripMenuItem,
+            this.childItemHistoryToolStripMenuItem,
+            this.productGroupSaleToolStripMenuItem,
+            this.hsnSaleReportToolStripMenuItem,
+            this.customerWiseSetSaleReportToolStripMenuItem,
+            this.otherReportsToolStripMenuItem,
+            this.dailyGroupWiseItemReportToolStripMenuItem,
+            this.stockReportCriteriaToolStripMenuItem,
+            this.itemWiseLedgerToolStripMenuItem,
+            this.purchaseEntryReportToolStripMenuItem,
+            this.itemPurchaseReportToolStripMenuItem,
+            this.wastageReportToolStripMenuItem,
+            this.purchaseOrderReportToolStripMenuItem});
             this.reportsToolStripMenuItem.Name = "reportsToolStripMenuItem";
             this.reportsToolStripMenuItem.Size = new System.Drawing.Size(60, 20);
             this.reportsToolStripMenuItem.Text = "&Reports";
+            // 
+            // itemSaleReportToolStripMenuItem
+            // 
+            this.itemSaleReportToolStripMenuItem.Name = "itemSaleReportToolStripMenuItem";
+            this.itemSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemSaleReportToolStripMenuItem.Tag = "ItemSale";
+            this.itemSaleReportToolStripMenuItem.Text = "Item Sale Report";
+            this.itemSaleReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // itemSaleReturnReportToolStripMenuItem
+            // 
+            this.itemSaleReturnReportToolStripMenuItem.Name = "itemSaleReturnReportToolStripMenuItem";
+            this.itemSaleReturnReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemSaleReturnReportToolStripMenuItem.Tag = "ItemSaleReturn";
+            this.itemSaleReturnReportToolStripMenuItem.Text = "Item Sale Return Report";
+            this.itemSaleReturnReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // childItemHistoryToolStripMenuItem
+            // 
+            this.childItemHistoryToolStripMenuItem.Name = "childItemHistoryToolStripMenuItem";
+            this.childItemHistoryToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.childItemHistoryToolStripMenuItem.Tag = "ChildItemHistory";
+            this.childItemHistoryToolStripMenuItem.Text = "Child Item Bill History";
+            this.childItemHistoryToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // productGroupSaleToolStripMenuItem
+            // 
+            this.productGroupSaleToolStripMenuItem.Name = "productGroupSaleToolStripMenuItem";
+            this.productGroupSaleToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.productGroupSaleToolStripMenuItem.Tag = "PRODUCTGROUPSALE";
+            this.productGroupSaleToolStripMenuItem.Text = "Product Group Sale Report";
+            this.productGroupSaleToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // hsnSaleReportToolStripMenuItem
+            // 
+            this.hsnSaleReportToolStripMenuItem.Name = "hsnSaleReportToolStripMenuItem";
+            this.hsnSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.hsnSaleReportToolStripMenuItem.Tag = "SaleReport_HSN_";
+            this.hsnSaleReportToolStripMenuItem.Text = "HSN Sale Report";
+            this.hsnSaleReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // customerWiseSetSaleReportToolStripMenuItem
+            // 
+            this.customerWiseSetSaleReportToolStripMenuItem.Name = "customerWiseSetSaleReportToolStripMenuItem";
+            this.customerWiseSetSaleReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.customerWiseSetSaleReportToolStripMenuItem.Tag = "CustomerWiseSetSaleReport";
+            this.customerWiseSetSaleReportToolStripMenuItem.Text = "Customer Wise Set Sale Report";
+            this.customerWiseSetSaleReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // otherReportsToolStripMenuItem
+            // 
+            this.otherReportsToolStripMenuItem.Name = "otherReportsToolStripMenuItem";
+            this.otherReportsToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.otherReportsToolStripMenuItem.Tag = "OtherReports";
+            this.otherReportsToolStripMenuItem.Text = "Day Book and Return Reports";
+            this.otherReportsToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // dailyGroupWiseItemReportToolStripMenuItem
+            // 
+            this.dailyGroupWiseItemReportToolStripMenuItem.Name = "dailyGroupWiseItemReportToolStripMenuItem";
+            this.dailyGroupWiseItemReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.dailyGroupWiseItemReportToolStripMenuItem.Tag = "DailyGroupWiseItemReport";
+            this.dailyGroupWiseItemReportToolStripMenuItem.Text = "Daily Group Wise Item Report";
+            this.dailyGroupWiseItemReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // stockReportCriteriaToolStripMenuItem
+            // 
+            this.stockReportCriteriaToolStripMenuItem.Name = "stockReportCriteriaToolStripMenuItem";
+            this.stockReportCriteriaToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.stockReportCriteriaToolStripMenuItem.Tag = "StockReportCriteria";
+            this.stockReportCriteriaToolStripMenuItem.Text = "Child Item Set and Re-Order Reports";
+            this.stockReportCriteriaToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // itemWiseLedgerToolStripMenuItem
+            // 
+            this.itemWiseLedgerToolStripMenuItem.Name = "itemWiseLedgerToolStripMenuItem";
+            this.itemWiseLedgerToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemWiseLedgerToolStripMenuItem.Tag = "ItemWiseLedger";
+            this.itemWiseLedgerToolStripMenuItem.Text = "Item Wise Ledger";
+            this.itemWiseLedgerToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // purchaseEntryReportToolStripMenuItem
+            // 
+            this.purchaseEntryReportToolStripMenuItem.Name = "purchaseEntryReportToolStripMenuItem";
+            this.purchaseEntryReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.purchaseEntryReportToolStripMenuItem.Tag = "PurchaseEntryReport";
+            this.purchaseEntryReportToolStripMenuItem.Text = "Purchase Entry Report";
+            this.purchaseEntryReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // itemPurchaseReportToolStripMenuItem
+            // 
+            this.itemPurchaseReportToolStripMenuItem.Name = "itemPurchaseReportToolStripMenuItem";
+            this.itemPurchaseReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.itemPurchaseReportToolStripMenuItem.Tag = "ITEMPURCHASE";
+            this.itemPurchaseReportToolStripMenuItem.Text = "Item Purchase Report";
+            this.itemPurchaseReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // wastageReportToolStripMenuItem
+            // 
+            this.wastageReportToolStripMenuItem.Name = "wastageReportToolStripMenuItem";
+            this.wastageReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.wastageReportToolStripMenuItem.Tag = "WastageReport";
+            this.wastageReportToolStripMenuItem.Text = "Wastage Report";
+            this.wastageReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
+            // 
+            // purchaseOrderReportToolStripMenuItem
+            // 
+            this.purchaseOrderReportToolStripMenuItem.Name = "purchaseOrderReportToolStripMenuItem";
+            this.purchaseOrderReportToolStripMenuItem.Size = new System.Drawing.Size(260, 22);
+            this.purchaseOrderReportToolStripMenuItem.Tag = "PurchaseOrderReport";
+            this.purchaseOrderReportToolStripMenuItem.Text = "Purchase Order Report";
+            this.purchaseOrderReportToolStripMenuItem.Click += new System.EventHandler(this.reportScreenMenu_Click);
             // 
             // discountMasterToolStripMenuItem
             // 
@@ -1180,6 +1322,20 @@ namespace POS
         private System.Windows.Forms.ToolStripMenuItem importExportEmployeesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem whatsAppInitializationToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem reportsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemSaleReturnReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem childItemHistoryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem productGroupSaleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hsnSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customerWiseSetSaleReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem otherReportsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dailyGroupWiseItemReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem stockReportCriteriaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemWiseLedgerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem purchaseEntryReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem itemPurchaseReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem wastageReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem purchaseOrderReportToolStripMenuItem;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public System.Windows.Forms.ToolStripButton toolStripItem;
         public System.Windows.Forms.ToolStripButton toolStripSaleGoods;

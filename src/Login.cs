@@ -179,6 +179,44 @@ namespace POS
         }
         #endregion
 
+        #region Report criteria screens no admin gate names (issues 14 and 15): Reports menu, Print Bar Code
+        private void reportScreenMenu_Click(object sender, EventArgs e)
+        {
+            Form f;
+            switch (((ToolStripItem)sender).Tag.ToString())
+            {
+                case "ItemSale": f = new ItemSale(); break;
+                case "ItemSaleReturn": f = new ItemSaleReturn(); break;
+                case "ChildItemHistory": f = new ChildItemHistory(); break;
+                case "PRODUCTGROUPSALE": f = new PRODUCTGROUPSALE(); break;
+                case "SaleReport_HSN_": f = new SaleReport_HSN_(); break;
+                case "CustomerWiseSetSaleReport": f = new CustomerWiseSetSaleReport(); break;
+                case "OtherReports": f = new OtherReports(); break;
+                case "DailyGroupWiseItemReport": f = new DailyGroupWiseItemReport(); break;
+                case "StockReportCriteria": f = new StockReportCriteria(); break;
+                case "ItemWiseLedger": f = new ItemWiseLedger(); break;
+                case "PurchaseEntryReport": f = new PurchaseEntryReport(); break;
+                case "ITEMPURCHASE": f = new ITEMPURCHASE(); break;
+                case "WastageReport": WastageReport wr = new WastageReport(); wr.SSFDATA(SESSION(), FIRM()); f = wr; break;
+                case "PurchaseOrderReport": PurchaseOrderReport por = new PurchaseOrderReport(); por.SSFDATA(SESSION(), FIRM()); f = por; break;
+                default: f = new BarCodePrinting(); break;
+            }
+            f.Owner = this;
+            f.Show();
+        }
+
+        /// <summary>The firm and session of the title, as CHOOSEFIRM writes them.</summary>
+        private string FIRM()
+        {
+            return System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim();
+        }
+
+        private string SESSION()
+        {
+            return System.Text.RegularExpressions.Regex.Match(Text.Substring(Text.IndexOf("--") + 1), @"(\d+)[-](\d+)").Value;
+        }
+        #endregion
+
         #region Excel import/export (issue 12) and messages (issue 13): Utility menu
         private void importExportItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
