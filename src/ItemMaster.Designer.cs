@@ -568,7 +568,7 @@ namespace POS
             // 
             // pbBrand
             // 
-            this.pbBrand.Location = new System.Drawing.Point(512, 226);
+            this.pbBrand.Location = new System.Drawing.Point(262, 310);
             this.pbBrand.Name = "pbBrand";
             this.pbBrand.Size = new System.Drawing.Size(22, 22);
             this.pbBrand.TabIndex = 23;
@@ -739,7 +739,7 @@ namespace POS
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(262, 310);
+            this.pictureBox2.Location = new System.Drawing.Point(762, 170);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(22, 22);
             this.pictureBox2.TabIndex = 34;
@@ -749,7 +749,7 @@ namespace POS
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(292, 310);
+            this.pictureBox1.Location = new System.Drawing.Point(762, 394);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(22, 22);
             this.pictureBox1.TabIndex = 35;
@@ -1521,6 +1521,7 @@ namespace POS
             this.itemPrintSetToolStripMenuItem.Click += new System.EventHandler(this.itemPrintSetToolStripMenuItem_Click);
             this.pictureBox2.Click += new System.EventHandler(this.pictureBox2_Click);
             this.pictureBox1.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.pbBrand.Click += new System.EventHandler(this.pictureBox4_Click);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             this.btnDel.Click += new System.EventHandler(this.btnDel_Click);

@@ -30,7 +30,7 @@ namespace POS.Tests
         {
             var login = db.NewLogin();
             var im = Ui.Run(() => { var f = new ItemMaster(); f.MdiParent = login; f.Show(); return f; });
-            Ui.Run(() => typeof(ItemMaster).GetMethod("pictureBox4_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(im, new object[] { null, EventArgs.Empty }));
+            Ui.Run(() => Click(Ui.Find<PictureBox>(im, "pbBrand")));
             var brand = Ui.Run(() => Application.OpenForms.OfType<Brand>().Single());
             Ui.TakeMessages();
             Ui.Run(() =>
