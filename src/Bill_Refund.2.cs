@@ -21,6 +21,7 @@ namespace POS
 		private void btnSaveBill_Click(Object eventSender, EventArgs eventArgs)
 		{
 			string tdate = MdiParent.Text;
+			// Grid cells as Bill_Refund.cs binds the columns (4 ActQty, 5 Quantity, 6 SubTotal, 7 NetAmount, 14-18, 28 Type, 30 NonTax_Amt).
 			// Takes the first "digits/digits/digits" group from the MDI parent's caption as the
 			// business date. Every Date, Sett_Date and LO_Date below is parsed from it by
 			// Convert.ToDateTime under the current culture, so the caption must hold a date in
@@ -87,7 +88,7 @@ namespace POS
 						// in the database and in the grid, before the remaining lines are saved.
 						foreach (DataGridViewRow row in dataGridView1.Rows)
 						{
-							if (row.Cells[4].Value.ToString().Equals("0"))
+							if (row.Cells[5].Value.ToString().Equals("0"))
 							{
 								rowd = row.Index;
 								string qry = "delete from APOS_Billing where Bill_No=@Bill_No and POS_Code=@POS_Code and Item_Code=@Item_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -118,17 +119,17 @@ namespace POS
 							string str = "update APOS_Billing set S_No=@S_No, Quantity=@Quantity,SubTotal=@SubTotal,NetAmount=@NetAmount,Discount_Percentage=@Discount_Percentage,VAT_Percentage=@VAT_Percentage,Discount=@Discount,VAT=@VAT,Taxable_Amt=@Taxable_Amt,NonTax_Amt=@NonTax_Amt where Item_Code=@Item_Code and POS_Code=@POS_Code and Bill_No=@Bill_No and Location=@Location and Session=@Session and Firm=@Firm";
 							cmd = new SqlCommand(str, con);
 							cmd.Parameters.AddWithValue("@S_No", dataGridView1.Rows[i].Cells[0].Value.ToString());
-							cmd.Parameters.AddWithValue("@Quantity", dataGridView1.Rows[i].Cells[4].Value.ToString());
-							cmd.Parameters.AddWithValue("@SubTotal", dataGridView1.Rows[i].Cells[5].Value.ToString());
-							cmd.Parameters.AddWithValue("@NetAmount", dataGridView1.Rows[i].Cells[6].Value.ToString());
-							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView1.Rows[i].Cells[13].Value.ToString());
-							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView1.Rows[i].Cells[14].Value.ToString());
-							cmd.Parameters.AddWithValue("@Discount", dataGridView1.Rows[i].Cells[15].Value.ToString());
-							cmd.Parameters.AddWithValue("@VAT", dataGridView1.Rows[i].Cells[16].Value.ToString());
-							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView1.Rows[i].Cells[17].Value.ToString());
+							cmd.Parameters.AddWithValue("@Quantity", dataGridView1.Rows[i].Cells[5].Value.ToString());
+							cmd.Parameters.AddWithValue("@SubTotal", dataGridView1.Rows[i].Cells[6].Value.ToString());
+							cmd.Parameters.AddWithValue("@NetAmount", dataGridView1.Rows[i].Cells[7].Value.ToString());
+							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView1.Rows[i].Cells[14].Value.ToString());
+							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView1.Rows[i].Cells[15].Value.ToString());
+							cmd.Parameters.AddWithValue("@Discount", dataGridView1.Rows[i].Cells[16].Value.ToString());
+							cmd.Parameters.AddWithValue("@VAT", dataGridView1.Rows[i].Cells[17].Value.ToString());
+							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView1.Rows[i].Cells[18].Value.ToString());
 							// NonTax_Amt uses FormattedValue, unlike the other cells, so the
 							// grid's display formatting decides what text is stored.
-							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView1.Rows[i].Cells[29].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView1.Rows[i].Cells[30].FormattedValue.ToString());
 							cmd.Parameters.AddWithValue("@Item_Code", dataGridView1.Rows[i].Cells[1].Value.ToString());
 							cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 							cmd.Parameters.AddWithValue("@Bill_No", cmbBillNo.Text.Trim());
@@ -152,16 +153,16 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Bill_No", txtBillNo.Text.Trim());
 							cmd.Parameters.AddWithValue("@Item_Code", dataGridView2.Rows[j].Cells[1].FormattedValue.ToString());
 							cmd.Parameters.AddWithValue("@Item_Description", dataGridView2.Rows[j].Cells[2].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@Quantity", dataGridView2.Rows[j].Cells[4].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@Quantity", dataGridView2.Rows[j].Cells[5].FormattedValue.ToString());
 							cmd.Parameters.AddWithValue("@Rate", dataGridView2.Rows[j].Cells[3].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@SubTotal", dataGridView2.Rows[j].Cells[5].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@NetAmount", dataGridView2.Rows[j].Cells[6].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView2.Rows[j].Cells[13].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView2.Rows[j].Cells[14].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@Discount", dataGridView2.Rows[j].Cells[15].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@VAT", dataGridView2.Rows[j].Cells[16].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView2.Rows[j].Cells[17].FormattedValue.ToString());
-							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView2.Rows[j].Cells[29].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@SubTotal", dataGridView2.Rows[j].Cells[6].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@NetAmount", dataGridView2.Rows[j].Cells[7].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView2.Rows[j].Cells[14].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView2.Rows[j].Cells[15].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@Discount", dataGridView2.Rows[j].Cells[16].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@VAT", dataGridView2.Rows[j].Cells[17].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView2.Rows[j].Cells[18].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView2.Rows[j].Cells[30].FormattedValue.ToString());
 							cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 							cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(h));
 							cmd.Parameters.AddWithValue("@Bill_Status", "Refund");
@@ -215,29 +216,29 @@ namespace POS
 								if (rsltqoh == "")
 								{
 									qoh = 0;
-									qoh2 = Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value.ToString());
+									qoh2 = Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value.ToString());
 								}
 								else
 								{
 									qoh = Convert.ToDouble(rsltqoh);
-									qoh2 = qoh + Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value.ToString());
+									qoh2 = qoh + Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value.ToString());
 								}
 								// A returned "Billed" line whose code matches goes back into QOH.
 								// Any other line goes back into Free_Qty. Free_Qty is rewritten
 								// unchanged in the first case, and in the second case QOH is
 								// rewritten with whatever iqoh1 currently holds.
-								if (dataGridView2.Rows[j].Cells[1].Value.ToString().Equals((row["Item_Code"]).ToString()) && dataGridView2.Rows[j].Cells[27].Value.ToString().Equals("Billed"))
+								if (dataGridView2.Rows[j].Cells[1].Value.ToString().Equals((row["Item_Code"]).ToString()) && dataGridView2.Rows[j].Cells[28].Value.ToString().Equals("Billed"))
 								{
 									if (iqoh == "")
 									{
 										iqoh2 = 0;
-										iqoh1 = Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value).ToString("0.00");
+										iqoh1 = Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value).ToString("0.00");
 										ifqty1 = ifqty;
 									}
 									else
 									{
 										iqoh2 = Convert.ToDouble(iqoh);
-										iqoh1 = (iqoh2 + Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value.ToString())).ToString("0.00");
+										iqoh1 = (iqoh2 + Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value.ToString())).ToString("0.00");
 										ifqty1 = ifqty;
 									}
 								}
@@ -246,12 +247,12 @@ namespace POS
 									if (ifqty == "")
 									{
 										ifqty2 = 0;
-										ifqty1 = Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value).ToString("0.00");
+										ifqty1 = Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value).ToString("0.00");
 									}
 									else
 									{
 										ifqty2 = Convert.ToDouble(ifqty);
-										ifqty1 = (ifqty2 + Convert.ToDouble(dataGridView2.Rows[j].Cells[4].Value.ToString())).ToString("0.00");
+										ifqty1 = (ifqty2 + Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value.ToString())).ToString("0.00");
 									}
 								}
 								string upqry = "update APOS_PurchaseMaster set FQOH=@FQOH, QOH=@QOH, Free_Qty=@Free_Qty where Item_Code=@Item_Code and Item_Description=@Item_Description and Location=@Location and Firm=@Firm";
@@ -435,27 +436,27 @@ namespace POS
 								if (rsltqoh == "")
 								{
 									qoh = 0;
-									qoh2 = Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value.ToString());
+									qoh2 = Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value.ToString());
 								}
 								else
 								{
 									qoh = Convert.ToDouble(rsltqoh);
-									qoh2 = qoh + Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value.ToString());
+									qoh2 = qoh + Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value.ToString());
 								}
 								// Same stock rule as the item refund path: "Billed" lines go back
 								// to QOH and others go back to Free_Qty.
-								if (dataGridView1.Rows[i].Cells[1].Value.ToString().Equals((row["Item_Code"]).ToString()) && dataGridView1.Rows[i].Cells[27].Value.ToString().Equals("Billed"))
+								if (dataGridView1.Rows[i].Cells[1].Value.ToString().Equals((row["Item_Code"]).ToString()) && dataGridView1.Rows[i].Cells[28].Value.ToString().Equals("Billed"))
 								{
 									if (iqoh == "")
 									{
 										iqoh2 = 0;
-										iqoh1 = Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value).ToString("0.00");
+										iqoh1 = Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value).ToString("0.00");
 										ifqty1 = ifqty;
 									}
 									else
 									{
 										iqoh2 = Convert.ToDouble(iqoh);
-										iqoh1 = (iqoh2 + Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value.ToString())).ToString("0.00");
+										iqoh1 = (iqoh2 + Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value.ToString())).ToString("0.00");
 										ifqty1 = ifqty;
 									}
 								}
@@ -464,12 +465,12 @@ namespace POS
 									if (ifqty == "")
 									{
 										ifqty2 = 0;
-										ifqty1 = Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value).ToString("0.00");
+										ifqty1 = Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value).ToString("0.00");
 									}
 									else
 									{
 										ifqty2 = Convert.ToDouble(ifqty);
-										ifqty1 = (ifqty2 + Convert.ToDouble(dataGridView1.Rows[i].Cells[4].Value.ToString())).ToString("0.00");
+										ifqty1 = (ifqty2 + Convert.ToDouble(dataGridView1.Rows[i].Cells[5].Value.ToString())).ToString("0.00");
 									}
 								}
 								string upqry = "update APOS_PurchaseMaster set FQOH=@FQOH, QOH=@QOH, Free_Qty=@Free_Qty where Item_Code=@Item_Code and Item_Description=@Item_Description and Location=@Location and Firm=@Firm";
@@ -499,16 +500,16 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Bill_No", txtBillNo.Text.Trim());
 							cmd.Parameters.AddWithValue("@Item_Code", dataGridView1.Rows[i].Cells[1].Value.ToString());
 							cmd.Parameters.AddWithValue("@Item_Description", dataGridView1.Rows[i].Cells[2].Value.ToString());
-							cmd.Parameters.AddWithValue("@Quantity", dataGridView1.Rows[i].Cells[4].Value.ToString());
+							cmd.Parameters.AddWithValue("@Quantity", dataGridView1.Rows[i].Cells[5].Value.ToString());
 							cmd.Parameters.AddWithValue("@Rate", dataGridView1.Rows[i].Cells[3].Value.ToString());
-							cmd.Parameters.AddWithValue("@SubTotal", dataGridView1.Rows[i].Cells[5].Value.ToString());
-							cmd.Parameters.AddWithValue("@NetAmount", dataGridView1.Rows[i].Cells[6].Value.ToString());
-							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView1.Rows[i].Cells[13].Value.ToString());
-							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView1.Rows[i].Cells[14].Value.ToString());
-							cmd.Parameters.AddWithValue("@Discount", dataGridView1.Rows[i].Cells[15].Value.ToString());
-							cmd.Parameters.AddWithValue("@VAT", dataGridView1.Rows[i].Cells[16].Value.ToString());
-							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView1.Rows[i].Cells[17].Value.ToString());
-							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView1.Rows[i].Cells[29].FormattedValue.ToString());
+							cmd.Parameters.AddWithValue("@SubTotal", dataGridView1.Rows[i].Cells[6].Value.ToString());
+							cmd.Parameters.AddWithValue("@NetAmount", dataGridView1.Rows[i].Cells[7].Value.ToString());
+							cmd.Parameters.AddWithValue("@Discount_Percentage", dataGridView1.Rows[i].Cells[14].Value.ToString());
+							cmd.Parameters.AddWithValue("@VAT_Percentage", dataGridView1.Rows[i].Cells[15].Value.ToString());
+							cmd.Parameters.AddWithValue("@Discount", dataGridView1.Rows[i].Cells[16].Value.ToString());
+							cmd.Parameters.AddWithValue("@VAT", dataGridView1.Rows[i].Cells[17].Value.ToString());
+							cmd.Parameters.AddWithValue("@Taxable_Amt", dataGridView1.Rows[i].Cells[18].Value.ToString());
+							cmd.Parameters.AddWithValue("@NonTax_Amt", dataGridView1.Rows[i].Cells[30].FormattedValue.ToString());
 							cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 							cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(h));
 							cmd.Parameters.AddWithValue("@Bill_Status", "Refund");
