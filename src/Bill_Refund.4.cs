@@ -98,7 +98,7 @@ namespace POS
                 cmbSalePerson.SelectedIndex = -1;
 
                 // Binding the tills selects the first one, and its handler loads the location and
-                // the bills.
+                // the bills (DisplayMember first, so the handler sees the till's code).
                 str = "select POS_Code from APOS_SaleInfo where Firm=@Firm";
                 da = new SqlDataAdapter(str, con);
                 da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
@@ -106,8 +106,8 @@ namespace POS
                 da.Fill(ds, "APOS_SaleInfo");
                 if (ds.Tables["APOS_SaleInfo"].Rows.Count > 0)
                 {
-                    cmbPOS.DataSource = ds.Tables["APOS_SaleInfo"];
                     cmbPOS.DisplayMember = "POS_Code";
+                    cmbPOS.DataSource = ds.Tables["APOS_SaleInfo"];
                     cmbPOS.SelectedIndex = 0;
                 }
                 this.ActiveControl = cmbBillNo;

@@ -1,0 +1,341 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POS.Tests
+{
+    /// <summary>
+    /// Bills the tests write themselves (one till BP1 at location BLOC), refunded, cancelled, held
+    /// and paid by QR code through the project's screens.
+    /// </summary>
+    [Collection("db")]
+    public class BillTests
+    {
+        const string Pos = "BP1", Loc = "BLOC", Item = "BI-01", Desc = "BILL TEST SOAP";
+        readonly Fixture db;
+
+        public BillTests(Fixture db)
+        {
+            this.db = db;
+            foreach (var t in new[] { "APOS_Billing", "APOS_BillPrint", "APOS_CustBill" })
+                db.Execute("delete from " + t + " where POS_Code=@p0 and Bill_No like 'RF%'", Fixture.Db, Pos);
+            db.Execute("delete from APOS_SaleInfo where POS_Code=@p0", Fixture.Db, Pos);
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm,Default_SettlementMode) values(@p0,@p1,'Cash')", Fixture.Db, Pos, Fixture.Firm);
+            db.Execute("delete from APOS_LocationAssign where POS_Code=@p0", Fixture.Db, Pos);
+            db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values(@p0,@p1,@p2)", Fixture.Db, Pos, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Settlement_Master where Description='Cash'");
+            db.Execute("insert into APOS_Settlement_Master(Settlement_Code,Description,Settlement_Mode) values('CS','Cash','Cash')");
+            db.Execute("delete from APOS_Series_Master where POS_Code=@p0", Fixture.Db, Pos);
+            db.Execute("insert into APOS_Series_Master(POS_Code,OrderBill,Current_No,Session,Firm) values(@p0,'R-Refund Bill','RF0001',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Fixture.Firm);
+            db.Execute("delete from APOS_Item_Master where Item_Code=@p0", Fixture.Db, Item);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,POS_Code,Active,Rate,tax,Location,Firm) values(@p0,@p1,@p2,'Y',100,'GST5',@p3,@p4)", Fixture.Db, Item, Desc, Pos, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_PurchaseMaster where Item_Code=@p0", Fixture.Db, Item);
+            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,QOH,FQOH,Free_Qty,Location,Firm) values(@p0,@p1,20,20,0,@p2,@p3)", Fixture.Db, Item, Desc, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='GST5'");
+            db.Execute("insert into APOS_Tax_Structure(Status,Tax_Code,Tax_Structure_Code,Tax_Type,Tax_Calc,Tax_On,Cum_Type,Round_Type,Round_Tax) values('A-Active','GST5','GST5','T-Taxable','Extra','On Discounted Value','Percentage','',0)");
+        }
+
+        /// <summary>A bill of one line: qty × 100 with 5% tax on top, as the billing screen stores it.</summary>
+        void WriteBill(string billNo, int qty, string status)
+        {
+            db.Execute("delete from APOS_Billing where Bill_No=@p0", Fixture.Db, billNo);
+            db.Execute("delete from APOS_BillPrint where Bill_No=@p0", Fixture.Db, billNo);
+            db.Execute("delete from APOS_CustBill where Bill_No=@p0", Fixture.Db, billNo);
+            decimal sub = qty * 100m, tax = sub * 5 / 100;
+            db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,ActQty,SubTotal,Discount_Percentage,Rate,Item_Rate,VAT_Percentage,Discount,VAT,Taxable_Amt,NonTax_Amt,NetAmount,POS_Code,Date,Bill_Status,Type,FreeWith,RoundOff,Tax_Code,ST,ST_Value,VT,VT_Value,MRP,Group_Name,Location,Session,Firm) " +
+                "values('1',@p0,@p1,@p2,@p3,@p3,@p4,0,100,100,5,0,@p5,@p4,0,@p6,@p7,'2026-04-01',@p8,'Billed','','','GST5','NT',0,'NT',0,120,'SOAPS',@p9,@p10,@p11)",
+                Fixture.Db, billNo, Item, Desc, qty, sub, tax, sub + tax, Pos, status, Loc, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,Taxable_Amt,NonTax_Amt,POS_Code,Date,Sett_Mode,Cash,Bill_Status,TypeSet,Location,Session,Firm) " +
+                "values(@p0,@p1,@p2,0,@p3,@p1,0,@p4,'2026-04-01','Cash',@p2,@p5,'',@p6,@p7,@p8)",
+                Fixture.Db, billNo, sub, sub + tax, tax, Pos, status, Loc, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into APOS_CustBill(POS_Code,Bill_No,Cust_Code,Cust_Name,Address,EmailId,Mobile_No,Credit_Limit,LO_Date,Comments,Location,Session,Firm) values(@p0,@p1,'C01','WALK IN','','','',0,'2026-04-01','',@p2,@p3,@p4)",
+                Fixture.Db, Pos, billNo, Loc, Fixture.Session, Fixture.Firm);
+        }
+
+        object Value(string sql, params object[] args)
+        {
+            var t = db.Query(sql, args);
+            return t.Rows.Count == 0 ? null : t.Rows[0][0];
+        }
+
+        static void Select(ComboBox combo, string text)
+        {
+            for (int i = 0; i < combo.Items.Count; i++)
+                if (combo.GetItemText(combo.Items[i]) == text) { combo.SelectedIndex = i; return; }
+            throw new InvalidOperationException(text + " is not in " + combo.Name + " (" + combo.Items.Count + ": " + string.Join(",", combo.Items.Cast<object>().Select(combo.GetItemText)) + ") " + ((Form)combo.TopLevelControl ?? combo.FindForm())?.Text);
+        }
+
+        /// <summary>A click as the button raises it (PerformClick needs a visible, created window).</summary>
+        static void Click(Control c)
+        {
+            Invoke(c, "OnClick", EventArgs.Empty);
+        }
+
+        static void Invoke(object target, string method, params object[] args)
+        {
+            var t = target.GetType();
+            MethodInfo m;
+            while ((m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) == null) t = t.BaseType;
+            m.Invoke(target, args);
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Under Mono an MDI child of a Login that was never shown is not created, so its Load
+        /// event is raised here as showing it would.
+        /// </summary>
+        static void Load(Form f)
+        {
+            Ui.Run(() => typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty }));
+        }
+
+        Bill_Refund OpenRefund(string billNo)
+        {
+            var login = db.NewLogin();
+            var f = Ui.Run(() => { var r = new Bill_Refund(); r.MdiParent = login; r.Show(); return r; });
+            Load(f);
+            Ui.Run(() => Select(Ui.Find<ComboBox>(f, "cmbPOS"), Pos));
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbBillNo").Text = billNo);
+            Ui.TakeMessages();
+            return f;
+        }
+
+        [Fact]
+        public void Refunding_part_of_a_bill_books_a_refund_bill_and_returns_the_quantity_to_stock()
+        {
+            WriteBill("BR1001", 5, "Paid");
+            var f = OpenRefund("BR1001");
+            var bill = Ui.Find<DataGridView>(f, "dataGridView1");
+            Assert.Equal(1, Ui.Run(() => bill.Rows.Count));
+
+            // Double-clicking the bill's line takes it into the entry boxes.
+            Ui.Run(() => { bill.ClearSelection(); bill.Rows[0].Selected = true; });
+            Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)));
+            Assert.Equal(Item, Ui.Run(() => Ui.Find<TextBox>(f, "txtCode").Text));
+            Assert.Equal(Desc, Ui.Run(() => Ui.Find<TextBox>(f, "txtDescription").Text));
+            Ui.Run(() => Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = 2);
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnAdd")));
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal("RF0001", Ui.Run(() => Ui.Find<TextBox>(f, "txtBillNo").Text));
+            Assert.Equal("-210.00", Ui.Run(() => Ui.Find<TextBox>(f, "txtNAmount").Text));
+            Assert.Equal("3", Ui.Run(() => bill.Rows[0].Cells[5].Value.ToString()));
+
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Item Refund Successfully" }, Ui.TakeMessages());
+
+            var refund = db.Query("select Quantity,NetAmount,Bill_Status from APOS_Billing where Bill_No='RF0001' and POS_Code=@p0", Pos);
+            Assert.Equal(1, refund.Rows.Count);
+            Assert.Equal(2m, refund.Rows[0]["Quantity"]);
+            Assert.Equal(210m, refund.Rows[0]["NetAmount"]);
+            Assert.Equal("Refund", refund.Rows[0]["Bill_Status"]);
+            Assert.Equal(3m, Value("select Quantity from APOS_Billing where Bill_No='BR1001'"));
+            Assert.Equal(315m, Value("select Amount from APOS_BillPrint where Bill_No='BR1001'"));
+            Assert.Equal(210m, Value("select Cash from APOS_BillPrint where Bill_No='RF0001' and Bill_Status='Refund'"));
+            Assert.Equal(22m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Assert.Equal("RF0002", Value("select Current_No from APOS_Series_Master where POS_Code=@p0 and OrderBill='R-Refund Bill'", Pos));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Refunding_a_whole_bill_marks_it_finished_and_returns_all_its_stock()
+        {
+            WriteBill("BR1002", 4, "Paid");
+            var f = OpenRefund("BR1002");
+            Ui.Run(() => Ui.Find<RadioButton>(f, "rbtnBillRefund").Checked = true);
+            Assert.Equal("RF0001", Ui.Run(() => Ui.Find<TextBox>(f, "txtBillNo").Text));
+            Assert.Equal("-420.00", Ui.Run(() => Ui.Find<TextBox>(f, "txtNAmount").Text));
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Bill Refund Successfully" }, Ui.TakeMessages());
+
+            Assert.Equal("Finished", Value("select Bill_Status from APOS_BillPrint where Bill_No='BR1002'"));
+            Assert.Equal("Finished", Value("select Bill_Status from APOS_Billing where Bill_No='BR1002'"));
+            Assert.Equal(4m, Value("select Quantity from APOS_Billing where Bill_No='RF0001' and Bill_Status='Refund'"));
+            Assert.Equal(24m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void A_refund_from_a_bill_number_that_does_not_exist_is_refused()
+        {
+            var f = OpenRefund("NOSUCHBILL");
+            Assert.Equal(0, Ui.Run(() => Ui.Find<DataGridView>(f, "dataGridView1").Rows.Count));
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(f, "txtCode").Text = Item;
+                Ui.Find<TextBox>(f, "txtDescription").Text = Desc;
+                Ui.Find<TextBox>(f, "txtRate").Text = "100";
+                Click(Ui.Find<Button>(f, "btnAdd"));
+            });
+            Assert.Equal(new[] { "Item Code not found in Selected Bill No." }, Ui.TakeMessages());
+            Assert.Equal(0, Ui.Run(() => Ui.Find<DataGridView>(f, "dataGridView2").Rows.Count));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Refunding_more_than_the_bill_holds_is_refused()
+        {
+            WriteBill("BR1003", 3, "Paid");
+            var f = OpenRefund("BR1003");
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(f, "txtCode").Text = Item;
+                Ui.Find<TextBox>(f, "txtDescription").Text = Desc;
+                Ui.Find<TextBox>(f, "txtRate").Text = "100";
+                Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = 4;
+                Click(Ui.Find<Button>(f, "btnAdd"));
+            });
+            Assert.Equal(new[] { "Quantity should be less than or equal to refundable item quantity" }, Ui.TakeMessages());
+            Assert.Equal(0, Ui.Run(() => Ui.Find<DataGridView>(f, "dataGridView2").Rows.Count));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Bill_Refund_and_Bill_Operation_open_from_the_menus_through_the_admin_sign_in()
+        {
+            db.Execute("delete from AUTO_Login where User_Id='BILLADMIN'");
+            db.Execute("insert into AUTO_Login(User_Id,User_Password,User_Level,Company_Code,Status) values('BILLADMIN',@p0,'Admin','','Active')", Fixture.Db, POS.Class.EDPassword.Encrypt("secret"));
+            var login = db.NewLogin();
+            foreach (var item in new ToolStripItem[] { login.billRefundToolStripMenuItem2, login.toolStripBillOperate })
+            {
+                Ui.Run(() => item.PerformClick());
+                var al = Ui.Run(() => login.MdiChildren.OfType<AdminLogin>().Last());
+                Load(al);
+                Ui.Run(() =>
+                {
+                    Ui.Find<TextBox>(al, "txtUserID").Text = "BILLADMIN";
+                    Ui.Find<TextBox>(al, "txtPassword").Text = "secret";
+                    Click(Ui.Find<Button>(al, "button1"));
+                });
+            }
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Single(Ui.Run(() => login.MdiChildren.OfType<Bill_Refund>().ToList()));
+            Assert.Single(Ui.Run(() => login.MdiChildren.OfType<BillOperation>().ToList()));
+            Ui.Run(() => { foreach (var c in login.MdiChildren) c.Close(); });
+        }
+
+        void WriteHold(string holdNo, string remark)
+        {
+            db.Execute("delete from AUTO_SAVEITEM where Hold_No=@p0", Fixture.Db, holdNo);
+            db.Execute("insert into AUTO_SAVEITEM(Hold_No,HoldRemark,Item_Code,POS_Code,Session,Firm) values(@p0,@p1,@p2,@p3,@p4,@p5)", Fixture.Db, holdNo, remark, Item, Pos, Fixture.Session, Fixture.Firm);
+        }
+
+        [Fact]
+        public void A_held_bill_keeps_its_remark_is_listed_and_recalled()
+        {
+            WriteHold("HB01", "TABLE 4");
+            var pb = Ui.Run(() => new POSBilling());
+            var ownerPos = Ui.Run(() => new ComboBox { Text = Pos });
+
+            // The remark box shows the saved remark and hands the edited one to the billing screen.
+            var rm = Ui.Run(() => { var r = new HOLDREMARK(pb); r.ODDATA("PB", "HB01", ownerPos, Fixture.Session, Fixture.Firm); r.Owner = pb; r.Show(); return r; });
+            Assert.Equal("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text));
+            Ui.Run(() => { Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text = "TABLE 4, NO ONION"; Click(Ui.Find<Button>(rm, "btnOK")); });
+            Assert.True(rm.IsDisposed);
+            Assert.Equal("TABLE 4, NO ONION", Ui.Run(() => Field(pb, "holdremark")));
+
+            // The hold list offers the held number, shows its remark, and OK recalls it.
+            var hb = Ui.Run(() => { var h = new HOLDBILL(pb); h.DATA(Pos, Fixture.Session, Fixture.Firm); h.Owner = pb; h.Show(); return h; });
+            var combo = Ui.Find<ComboBox>(hb, "cmbBillNo");
+            Assert.Contains("HB01", Ui.Run(() => combo.Items.Cast<object>().Select(combo.GetItemText).ToList()));
+            Ui.Run(() => Select(combo, "HB01"));
+            Assert.Equal("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(hb, "txtHoldRemark").Text));
+            Ui.Run(() => Click(Ui.Find<Button>(hb, "btnOK")));
+            Assert.True(hb.IsDisposed);
+            Assert.Equal("HB01", Ui.Run(() => Field(pb, "holdbillno")));
+            Assert.True(Ui.Run(() => pb.Enabled));
+            Ui.Close(pb);
+        }
+
+        [Fact]
+        public void Deleting_a_hold_removes_it_and_a_hold_that_does_not_exist_is_refused()
+        {
+            WriteHold("HB02", "PARCEL");
+            var pb = Ui.Run(() => new POSBilling());
+            var hb = Ui.Run(() => { var h = new HOLDBILL(pb); h.DATA(Pos, Fixture.Session, Fixture.Firm); h.Owner = pb; h.Show(); return h; });
+            var combo = Ui.Find<ComboBox>(hb, "cmbBillNo");
+
+            Ui.Run(() => { combo.Text = "HB99"; Click(Ui.Find<Button>(hb, "btnDELETE")); });
+            Assert.Equal(new[] { "HOLD BILL DOESN'T EXIST" }, Ui.TakeMessages());
+
+            Ui.Run(() => { Select(combo, "HB02"); Click(Ui.Find<Button>(hb, "btnDELETE")); });
+            Assert.Equal(new[] { "Are You Sure About to delete ?", "HOLD BILL DELETED SUCCESSFULLY" }, Ui.TakeMessages());
+            Assert.Equal(0, db.Query("select Hold_No from AUTO_SAVEITEM where Hold_No='HB02'").Rows.Count);
+            Assert.DoesNotContain("HB02", Ui.Run(() => combo.Items.Cast<object>().Select(combo.GetItemText).ToList()));
+            Ui.Close(hb);
+            Ui.Close(pb);
+        }
+
+        PAYMENTQRCODE OpenQr(POSBilling pb, string amount)
+        {
+            return Ui.Run(() =>
+            {
+                var q = new PAYMENTQRCODE(pb);
+                q.FMSSNDATA("PB", new TextBox { Text = amount }, new TextBox { Text = "B0001" }, new TextBox { Text = "9800000000" }, Fixture.Firm, Fixture.Session);
+                q.Owner = pb;
+                q.Show();
+                return q;
+            });
+        }
+
+        /// <summary>Reads the code as the picture box shows it, enlarged (one pixel a module at 70 pixels).</summary>
+        static string Read(Image image)
+        {
+            var big = new Bitmap(image.Width * 4, image.Height * 4);
+            using (var g = Graphics.FromImage(big))
+            {
+                g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
+                g.DrawImage(image, 0, 0, big.Width, big.Height);
+            }
+            var reader = new ZXing.BarcodeReader { Options = { TryHarder = true, PossibleFormats = new[] { ZXing.BarcodeFormat.QR_CODE } } };
+            return reader.Decode(big).Text;
+        }
+
+        [Fact]
+        public void The_payment_QR_code_carries_the_amount_to_the_default_bank()
+        {
+            db.Execute("delete from AUTO_Bank");
+            db.Execute("insert into AUTO_Bank(Bank_Name,AccountName,AccountNo,UPI,IFSCCode,DefQR,DefBank) values('TEST BANK','BILL TEST SHOP','001122334455','shop@testbank','TEST0001234','UPI QR',1)");
+            var pb = Ui.Run(() => new POSBilling());
+            var q = OpenQr(pb, "250.00");
+            Assert.Empty(Ui.TakeMessages());
+            var pic = Ui.Find<PictureBox>(q, "pbPAYMENTQRCODE");
+            Assert.Equal("upi://pay?pa=shop@testbank&pn=BILL TEST SHOP&am=250.00&tn=NO REMARK&cu=INR", Ui.Run(() => Read(pic.Image)));
+
+            // The account QR pays the account through its IFSC address instead.
+            Ui.Run(() => Ui.Find<CheckBox>(q, "chkACCOUNTQR").Checked = true);
+            Assert.False(Ui.Run(() => Ui.Find<CheckBox>(q, "chkUPIQR").Checked));
+            Assert.Equal("upi://pay?pa=001122334455@TEST0001234.ifsc.npci&pn=BILL TEST SHOP&am=250.00&tn=NO REMARK&cu=INR", Ui.Run(() => Read(pic.Image)));
+
+            // Escape closes it and unticks the billing screen's Payment QR box.
+            Ui.Run(() => pb.chkPaymentQR.Checked = true);
+            Ui.Run(() => Invoke(q, "PAYMENTQRCODE_KeyDown", q, new KeyEventArgs(Keys.Escape)));
+            Assert.True(q.IsDisposed);
+            Assert.False(Ui.Run(() => pb.chkPaymentQR.Checked));
+            Ui.Close(pb);
+        }
+
+        [Fact]
+        public void Without_a_default_bank_no_QR_code_is_drawn()
+        {
+            db.Execute("delete from AUTO_Bank");
+            db.Execute("insert into AUTO_Bank(Bank_Name,AccountName,AccountNo,UPI,IFSCCode,DefQR,DefBank) values('OTHER BANK','X','1','x@y','Y0001','UPI QR',0)");
+            var pb = Ui.Run(() => new POSBilling());
+            var q = OpenQr(pb, "99.00");
+            Assert.Null(Ui.Run(() => Ui.Find<PictureBox>(q, "pbPAYMENTQRCODE").Image));
+            Assert.False(Ui.Run(() => Ui.Find<CheckBox>(q, "chkUPIQR").Checked || Ui.Find<CheckBox>(q, "chkACCOUNTQR").Checked));
+            Ui.Close(q);
+            Ui.Close(pb);
+        }
+    }
+}
