@@ -600,6 +600,8 @@ namespace POS
             // 
             // pictureBox1
             // 
+            this.pictureBox1.BackgroundImage = global::POS.Properties.Resources.help;
+            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox1.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pictureBox1.Location = new System.Drawing.Point(252, 228);

@@ -66,7 +66,7 @@ namespace POS.Tests
         {
             for (int i = 0; i < combo.Items.Count; i++)
                 if (combo.GetItemText(combo.Items[i]) == text) { combo.SelectedIndex = i; return; }
-            throw new InvalidOperationException(text + " is not in " + combo.Name + " (" + combo.Items.Count + ": " + string.Join(",", combo.Items.Cast<object>().Select(combo.GetItemText)) + ") " + ((Form)combo.TopLevelControl ?? combo.FindForm())?.Text);
+            throw new InvalidOperationException(text + " is not in " + combo.Name);
         }
 
         /// <summary>A click as the button raises it (PerformClick needs a visible, created window).</summary>
@@ -221,6 +221,50 @@ namespace POS.Tests
             Assert.Single(Ui.Run(() => login.MdiChildren.OfType<Bill_Refund>().ToList()));
             Assert.Single(Ui.Run(() => login.MdiChildren.OfType<BillOperation>().ToList()));
             Ui.Run(() => { foreach (var c in login.MdiChildren) c.Close(); });
+        }
+
+        BillOperation OpenCancellation(string billNo)
+        {
+            var login = db.NewLogin();
+            var f = Ui.Run(() => { var b = new BillOperation(); b.MdiParent = login; b.Show(); return b; });
+            Load(f);
+            // The tab's handler as a click on it runs it (Mono raises it only for a created control).
+            Ui.Run(() => { var tabs = Ui.Find<TabControl>(f, "tabControl1"); tabs.SelectedIndex = 2; Invoke(tabs, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Ui.Run(() => Select(Ui.Find<ComboBox>(f, "cmbBPOS"), Pos));
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbBBillNo").Text = billNo);
+            Ui.TakeMessages();
+            return f;
+        }
+
+        [Fact]
+        public void Cancelling_a_pending_bill_marks_it_cancelled_and_returns_its_stock()
+        {
+            WriteBill("BC1001", 3, "Pending");
+            var f = OpenCancellation("BC1001");
+            Assert.Equal("Bill Cancellation", Ui.Run(() => Ui.Find<TabControl>(f, "tabControl1").SelectedTab.Text));
+            Assert.Equal(1, Ui.Run(() => Ui.Find<DataGridView>(f, "dgvBC").Rows.Count));
+            Assert.Equal("315.00", Ui.Run(() => Ui.Find<TextBox>(f, "txtNAmt").Text));
+            Ui.Run(() => Ui.Find<TextBox>(f, "txtComment").Text = "WRONG ITEM");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btrnBOk")));
+            Assert.Equal(new[] { "Bill Cancelled Successfully" }, Ui.TakeMessages());
+
+            Assert.Equal("Cancelled", Value("select Bill_Status from APOS_Billing where Bill_No='BC1001'"));
+            Assert.Equal("Cancelled", Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1001'"));
+            Assert.Equal("WRONG ITEM", Value("select Comments from APOS_CustBill where Bill_No='BC1001'"));
+            Assert.Equal(23m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void Cancelling_without_a_bill_number_is_refused()
+        {
+            WriteBill("BC1002", 2, "Pending");
+            var f = OpenCancellation("");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btrnBOk")));
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal("Pending", Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1002'"));
+            Assert.Equal(20m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Ui.Close(f);
         }
 
         void WriteHold(string holdNo, string remark)
