@@ -813,11 +813,25 @@ CREATE TABLE APOS_Tax_Code_Setup (
 )
 GO
 
+-- Tax_Calc .. Tax_OD: how the structure charges its tax, as Bill Refund's GetVAT reads them
+-- (Extra/Inclusive, On Value/On Discounted Value/On Tax, Percentage/Amount, Low/Both/High rounding
+-- at Round_Tax hundredths, the second-tier rates VAT1/VAT2 for "On Tax").
 CREATE TABLE APOS_Tax_Structure (
     Status nvarchar(200),
     Tax_Code nvarchar(200),
     Tax_Structure_Code nvarchar(200),
-    Tax_Type nvarchar(200)
+    Tax_Type nvarchar(200),
+    Tax_Calc nvarchar(200),
+    Tax_On nvarchar(200),
+    Cum_Type nvarchar(200),
+    Round_Type nvarchar(200),
+    Round_Tax decimal(18,2),
+    Tax_Enbl nvarchar(200),
+    VAT1 decimal(18,2),
+    Tax_Calc1 nvarchar(200),
+    Tax_On1 nvarchar(200),
+    VAT2 decimal(18,2),
+    Tax_OD nvarchar(200)
 )
 GO
 
@@ -997,7 +1011,7 @@ CREATE TABLE AUTO_Bank (
     DefBank int,
     defqr nvarchar(200),
     ifsccode nvarchar(200),
-    upi decimal(18,2)
+    upi nvarchar(200)
 )
 GO
 

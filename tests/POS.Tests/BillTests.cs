@@ -75,6 +75,16 @@ namespace POS.Tests
             Invoke(c, "OnClick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Types into a combo box: Mono raises TextChanged of a combo in a window that was never
+        /// created only sometimes, so it is raised here as the typing raises it.
+        /// </summary>
+        static void Type(ComboBox combo, string text)
+        {
+            combo.Text = text;
+            Invoke(combo, "OnTextChanged", EventArgs.Empty);
+        }
+
         static void Invoke(object target, string method, params object[] args)
         {
             var t = target.GetType();
@@ -103,8 +113,8 @@ namespace POS.Tests
             var f = Ui.Run(() => { var r = new Bill_Refund(); r.MdiParent = login; r.Show(); return r; });
             Load(f);
             Ui.Run(() => Select(Ui.Find<ComboBox>(f, "cmbPOS"), Pos));
-            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbBillNo").Text = billNo);
-            Ui.TakeMessages();
+            Ui.Run(() => Type(Ui.Find<ComboBox>(f, "cmbBillNo"), billNo));
+            Assert.Empty(Ui.TakeMessages());
             return f;
         }
 
@@ -230,9 +240,10 @@ namespace POS.Tests
             Load(f);
             // The tab's handler as a click on it runs it (Mono raises it only for a created control).
             Ui.Run(() => { var tabs = Ui.Find<TabControl>(f, "tabControl1"); tabs.SelectedIndex = 2; Invoke(tabs, "OnSelectedIndexChanged", EventArgs.Empty); });
-            Ui.Run(() => Select(Ui.Find<ComboBox>(f, "cmbBPOS"), Pos));
-            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbBBillNo").Text = billNo);
-            Ui.TakeMessages();
+            // The tab's till list answers its TextChanged, which Mono leaves out here as for Type.
+            Ui.Run(() => { var pos = Ui.Find<ComboBox>(f, "cmbBPOS"); Select(pos, Pos); Invoke(pos, "OnTextChanged", EventArgs.Empty); });
+            Ui.Run(() => Type(Ui.Find<ComboBox>(f, "cmbBBillNo"), billNo));
+            Assert.Empty(Ui.TakeMessages());
             return f;
         }
 
