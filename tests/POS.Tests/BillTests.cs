@@ -233,18 +233,41 @@ namespace POS.Tests
             Ui.Run(() => { foreach (var c in login.MdiChildren) c.Close(); });
         }
 
-        BillOperation OpenCancellation(string billNo)
+        /// <summary>Bill Operation on one of its tabs (2 cancel, 3 undo a cancellation) with a bill typed in.</summary>
+        BillOperation OpenBillOperation(int tab, string posCombo, string billCombo, string billNo)
         {
             var login = db.NewLogin();
             var f = Ui.Run(() => { var b = new BillOperation(); b.MdiParent = login; b.Show(); return b; });
             Load(f);
             // The tab's handler as a click on it runs it (Mono raises it only for a created control).
-            Ui.Run(() => { var tabs = Ui.Find<TabControl>(f, "tabControl1"); tabs.SelectedIndex = 2; Invoke(tabs, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Ui.Run(() => { var tabs = Ui.Find<TabControl>(f, "tabControl1"); tabs.SelectedIndex = tab; Invoke(tabs, "OnSelectedIndexChanged", EventArgs.Empty); });
             // The tab's till list answers its TextChanged, which Mono leaves out here as for Type.
-            Ui.Run(() => { var pos = Ui.Find<ComboBox>(f, "cmbBPOS"); Select(pos, Pos); Invoke(pos, "OnTextChanged", EventArgs.Empty); });
-            Ui.Run(() => Type(Ui.Find<ComboBox>(f, "cmbBBillNo"), billNo));
+            Ui.Run(() => { var pos = Ui.Find<ComboBox>(f, posCombo); Select(pos, Pos); Invoke(pos, "OnTextChanged", EventArgs.Empty); });
+            Ui.Run(() => Type(Ui.Find<ComboBox>(f, billCombo), billNo));
             Assert.Empty(Ui.TakeMessages());
             return f;
+        }
+
+        BillOperation OpenCancellation(string billNo)
+        {
+            return OpenBillOperation(2, "cmbBPOS", "cmbBBillNo", billNo);
+        }
+
+        [Fact]
+        public void Undoing_a_cancellation_makes_the_bill_pending_and_takes_its_stock_again()
+        {
+            WriteBill("BC1003", 4, "Cancelled");
+            var f = OpenBillOperation(3, "cmbUBPOS", "cmbUBBillNo", "BC1003");
+            Assert.Equal("Undo Bill Cancellation", Ui.Run(() => Ui.Find<TabControl>(f, "tabControl1").SelectedTab.Text));
+            Assert.Equal(1, Ui.Run(() => Ui.Find<DataGridView>(f, "dgvUBC").Rows.Count));
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbUBComments").Text = "CANCELLED BY MISTAKE");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnUBOk")));
+            Assert.Equal(new[] { "Bill Undo Successfully" }, Ui.TakeMessages());
+
+            Assert.Equal("Pending", Value("select Bill_Status from APOS_Billing where Bill_No='BC1003'"));
+            Assert.Equal("Pending", Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1003'"));
+            Assert.Equal(16m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Ui.Close(f);
         }
 
         [Fact]
