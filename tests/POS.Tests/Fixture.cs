@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -34,6 +35,9 @@ namespace POS.Tests
 
         public Fixture()
         {
+            // The program reads and writes dates day first (dd/MM/yyyy), as on the shop's machines.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
             Root = FindRoot();
             RunDir = Path.Combine(Path.GetTempPath(), "pos-tests-" + Guid.NewGuid().ToString("N").Substring(0, 8));
             string data = Path.Combine(RunDir, "data");
@@ -69,7 +73,7 @@ namespace POS.Tests
             return "Data Source=127.0.0.1," + Port + ";User ID=" + User + ";Password=" + Password + ";MultipleActiveResultSets=true;Initial Catalog=" + db;
         }
 
-        void CreateDatabase(string db, string script)
+        public void CreateDatabase(string db, string script)
         {
             Execute("CREATE DATABASE [" + db + "]", "master");
             string sql = File.ReadAllText(Path.Combine(Root, "db", script));
