@@ -30,12 +30,7 @@ namespace POS
         /// <summary>Sets the pickers to the running date of the title; they keep today when it has none.</summary>
         public static void SetDate(Form owner, params DateTimePicker[] pickers)
         {
-            DateTime date;
-            Match match = new Regex(@"(\d+)[/](\d+)[/](\d+)").Match(owner.Text);
-            if (DateTime.TryParseExact(match.Value, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
-            {
-                foreach (DateTimePicker picker in pickers) picker.Value = date;
-            }
+            POS.Class.ReportCriteria.Dates(new Regex(@"(\d+)[/](\d+)[/](\d+)").Match(owner.Text).Value, pickers);
         }
 
         /// <summary>Lists the first column of the query's rows in the combo; @Firm is the firm given.</summary>

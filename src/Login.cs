@@ -148,7 +148,7 @@ namespace POS
         private void dateChangeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DateChange dc = new DateChange();
-            dc.CDData("", System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim(), ccode, userlevel);
+            dc.CDData("", CriteriaTitle.Firm(this), ccode, userlevel);
             dc.Owner = this;
             dc.Show();
         }
@@ -197,23 +197,12 @@ namespace POS
                 case "ItemWiseLedger": f = new ItemWiseLedger(); break;
                 case "PurchaseEntryReport": f = new PurchaseEntryReport(); break;
                 case "ITEMPURCHASE": f = new ITEMPURCHASE(); break;
-                case "WastageReport": WastageReport wr = new WastageReport(); wr.SSFDATA(SESSION(), FIRM()); f = wr; break;
-                case "PurchaseOrderReport": PurchaseOrderReport por = new PurchaseOrderReport(); por.SSFDATA(SESSION(), FIRM()); f = por; break;
+                case "WastageReport": WastageReport wr = new WastageReport(); wr.SSFDATA(CriteriaTitle.Session(this), CriteriaTitle.Firm(this)); f = wr; break;
+                case "PurchaseOrderReport": PurchaseOrderReport por = new PurchaseOrderReport(); por.SSFDATA(CriteriaTitle.Session(this), CriteriaTitle.Firm(this)); f = por; break;
                 default: f = new BarCodePrinting(); break;
             }
             f.Owner = this;
             f.Show();
-        }
-
-        /// <summary>The firm and session of the title, as CHOOSEFIRM writes them.</summary>
-        private string FIRM()
-        {
-            return System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim();
-        }
-
-        private string SESSION()
-        {
-            return System.Text.RegularExpressions.Regex.Match(Text.Substring(Text.IndexOf("--") + 1), @"(\d+)[-](\d+)").Value;
         }
         #endregion
 

@@ -21,10 +21,11 @@ namespace POS.Class
         /// </summary>
         public static void Title(Form owner, out string firm, out string session, out string date)
         {
-            string title = owner == null ? "" : owner.Text;
-            firm = Regex.Match(title, "->(.*?)-@-").Groups[1].Value.Trim();
-            session = new Regex("(\\d+)[-](\\d+)").Match(title.Substring(title.IndexOf("--") + 1)).Value;
-            date = new Regex("(\\d+)[/](\\d+)[/](\\d+)").Match(title).Value;
+            firm = session = date = "";
+            if (owner == null) return;
+            firm = CriteriaTitle.Firm(owner);
+            session = CriteriaTitle.Session(owner);
+            date = new Regex("(\\d+)[/](\\d+)[/](\\d+)").Match(owner.Text).Value;
         }
 
         /// <summary>
