@@ -386,6 +386,9 @@ namespace POS
                 cm1.ExecuteNonQuery();
                 CMdrive.ExecuteNonQuery();
                 c80.ExecuteNonQuery();
+                // The company's other tables and procedures: db/schema.sql, shipped beside the program.
+                foreach (string batch in Regex.Split(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    if (batch.Trim().Length > 0) new SqlCommand(batch, sqlCon1).ExecuteNonQuery();
                 // The connection is closed again here. SqlDataAdapter.Fill opens a closed
                 // connection itself and closes it afterwards.
                 sqlCon1.Close();

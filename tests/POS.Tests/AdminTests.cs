@@ -135,6 +135,8 @@ namespace POS.Tests
                     Assert.Equal("07", QueryIn("NEWCOMPANY", "select StateCode from AUTO_State where State=@p0", "Delhi").Rows[0][0]);
                     Assert.Equal(3, Ui.Run(() => Ui.Find<ComboBox>(cc, "cmbCountry").Items.Count));
                     Assert.Equal(drive, QueryIn("NEWCOMPANY", "select Drive from AUTO_Drive").Rows[0][0]);
+                    // The rest of the company's tables come from db/schema.sql.
+                    Assert.Equal(0, QueryIn("NEWCOMPANY", "select Item_Code from APOS_Item_Master").Rows.Count);
                 }
                 finally { Ui.Close(cc); }
 
