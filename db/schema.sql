@@ -299,6 +299,19 @@ CREATE TABLE APOS_Customer_Disc (
 )
 GO
 
+CREATE TABLE APOS_CustOrder (
+    Order_No nvarchar(200),
+    Cust_Name nvarchar(200),
+    Address nvarchar(200),
+    Mobile_No nvarchar(200),
+    OB_Date datetime,
+    OB_Time nvarchar(200),
+    OD_Date datetime,
+    OD_Time nvarchar(200),
+    POS_Code nvarchar(200)
+)
+GO
+
 CREATE TABLE APOS_DayBook_CashHand (
     CashIn_Hand decimal(18,2),
     Date datetime,
@@ -499,6 +512,45 @@ CREATE TABLE APOS_OpeningBalance (
     OpnSCCode nvarchar(200),
     OpnSession nvarchar(12),
     OpnType nvarchar(200)
+)
+GO
+
+CREATE TABLE APOS_OrderBooking (
+    Order_No nvarchar(200),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Quantity decimal(18,3),
+    Item_Rate decimal(18,2),
+    Rate decimal(18,2),
+    SubTotal decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Discount decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VAT decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    NetAmount decimal(18,2),
+    Date datetime,
+    POS_Code nvarchar(200),
+    Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_OrderPrint (
+    Order_No nvarchar(200),
+    Order_Type nvarchar(200),
+    Discount decimal(18,2),
+    VAT decimal(18,2),
+    Amount decimal(18,2),
+    Advance_Amt decimal(18,2),
+    Service_ChargePer decimal(18,2),
+    Service_ChargeAmt decimal(18,2),
+    Delivery_Message nvarchar(500),
+    Billing_Instruction nvarchar(500),
+    POS_Code nvarchar(200),
+    Location nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
 )
 GO
 
@@ -867,6 +919,27 @@ CREATE TABLE APOS_Temp_ItemMaster (
 )
 GO
 
+CREATE TABLE APOS_TEMPSI (
+    IROW int,
+    ICODECOL1 nvarchar(200),
+    IDESCCOL1 nvarchar(200),
+    IPBCODECOL1 nvarchar(200),
+    IBCODECOL1 nvarchar(200),
+    IRATECOL1 nvarchar(200),
+    IMRPCOL1 nvarchar(200),
+    IBBD1 nvarchar(200),
+    IFIRMCOL1 nvarchar(120),
+    ICODECOL2 nvarchar(200),
+    IDESCCOL2 nvarchar(200),
+    IPBCODECOL2 nvarchar(200),
+    IBCODECOL2 nvarchar(200),
+    IRATECOL2 nvarchar(200),
+    IMRPCOL2 nvarchar(200),
+    IBBD2 nvarchar(200),
+    IFIRMCOL2 nvarchar(120)
+)
+GO
+
 CREATE TABLE APOS_Title (
     title nvarchar(200)
 )
@@ -958,6 +1031,28 @@ CREATE TABLE APOS_Wastage (
     Reference_No nvarchar(200),
     Session nvarchar(12),
     WSTATUS nvarchar(200)
+)
+GO
+
+CREATE TABLE AUTO_SUBITEM (
+    ID int IDENTITY(1,1) NOT NULL,
+    Code nvarchar(200),
+    Description nvarchar(200),
+    BarCode nvarchar(200),
+    BarCode_Print nvarchar(200),
+    MRP decimal(18,2),
+    SaleRate decimal(18,2),
+    PKDDATE datetime,
+    BBDNYMD nvarchar(200),
+    BBDYMD nvarchar(200),
+    BATCHNO nvarchar(200),
+    BBD nvarchar(200),
+    FSSAI nvarchar(200),
+    VPRINT nvarchar(200),
+    BTYPE nvarchar(200),
+    WQTY decimal(18,3),
+    PRNTPKD nvarchar(200),
+    Firm nvarchar(120)
 )
 GO
 
