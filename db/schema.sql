@@ -105,7 +105,81 @@ CREATE TABLE APOS_Billing (
     Tax_Code nvarchar(200),
     Type nvarchar(200),
     VT nvarchar(200),
-    VT_Value decimal(18,2)
+    VT_Value decimal(18,2),
+    HSN nvarchar(200),
+    ITYPE nvarchar(200),
+    BTYPE nvarchar(200),
+    ICDIC bit,
+    Sett_Type nvarchar(200),
+    CessPer decimal(18,2),
+    CessAmt decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Other_Tax decimal(18,2),
+    TRDDISCPER decimal(18,2),
+    TRDDISCAMT decimal(18,2),
+    SUOM nvarchar(200),
+    MUOM nvarchar(200),
+    UC decimal(18,3),
+    UnitType nvarchar(200)
+)
+GO
+
+CREATE TABLE APOS_BillModify (
+    BMVoucher nvarchar(200),
+    Bill_No nvarchar(200),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Quantity decimal(18,3),
+    Item_Rate decimal(18,2),
+    Rate decimal(18,2),
+    MRP decimal(18,2),
+    SubTotal decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Discount decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VAT decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    NetAmount decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    CessPer decimal(18,2),
+    CessAmt decimal(18,2),
+    POS_Code nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_BillModifyPrint (
+    BPMVoucher nvarchar(200),
+    Bill_No nvarchar(200),
+    SubTotal decimal(18,2),
+    Discount decimal(18,2),
+    Special_DiscAmt decimal(18,2),
+    VAT decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    VT_Value decimal(18,2),
+    ST_Value decimal(18,2),
+    Round_Value decimal(18,2),
+    Amount decimal(18,2),
+    Date datetime,
+    BPModifyDate datetime,
+    Bill_Status nvarchar(200),
+    Sett_Mode nvarchar(200),
+    Sale_Person nvarchar(200),
+    Billing_Time nvarchar(200),
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    BillModify_Date datetime,
+    Cust_Code nvarchar(200),
+    POS_Code nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
 )
 GO
 
@@ -149,7 +223,32 @@ CREATE TABLE APOS_BillPrint (
     TBank_Name nvarchar(200),
     Tender_Amt decimal(18,2),
     typeset nvarchar(200),
-    Voucher_No nvarchar(200)
+    Voucher_No nvarchar(200),
+    Round_Value decimal(18,2),
+    RoundOff nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    PointAmt_Discount decimal(18,2),
+    Freight decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Other_Tax decimal(18,2),
+    VT_Value decimal(18,2),
+    ST_Value decimal(18,2),
+    Offer decimal(18,2),
+    Wallet decimal(18,2),
+    PAYTM decimal(18,2),
+    GPAY decimal(18,2),
+    PHONEPE decimal(18,2),
+    UPI decimal(18,2),
+    BarCodeBill nvarchar(200),
+    CD nvarchar(200),
+    Class_Name nvarchar(200),
+    Section_Name nvarchar(200),
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    BillModify_Date datetime,
+    BillCancel_Date datetime,
+    BCALAVG nvarchar(200),
+    BCALRTOQ nvarchar(200)
 )
 GO
 
@@ -182,6 +281,69 @@ GO
 CREATE TABLE APOS_ChooseState (
     State nvarchar(50),
     StateCode varchar(7),
+    Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_Credit (
+    Bill_No nvarchar(200),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Quantity decimal(18,3),
+    Item_Rate decimal(18,2),
+    Rate decimal(18,2),
+    MRP decimal(18,2),
+    SubTotal decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Discount decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VAT decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    NetAmount decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    CessPer decimal(18,2),
+    CessAmt decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Other_Tax decimal(18,2),
+    Cust_Code nvarchar(200),
+    Bill_Status nvarchar(200),
+    Date datetime,
+    POS_Code nvarchar(200),
+    Location nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_CreditPrint (
+    Bill_No nvarchar(200),
+    OInvoice nvarchar(200),
+    SubTotal decimal(18,2),
+    Discount decimal(18,2),
+    Special_DiscAmt decimal(18,2),
+    PointAmt_Discount decimal(18,2),
+    Freight decimal(18,2),
+    VAT decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    Round_Value decimal(18,2),
+    Amount decimal(18,2),
+    Tender_Amt decimal(18,2),
+    Bal_Amt decimal(18,2),
+    Sett_Mode nvarchar(200),
+    Sett_BillAmt decimal(18,2),
+    Bill_Status nvarchar(200),
+    Sale_Person nvarchar(200),
+    Billing_Time nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    POS_Code nvarchar(200),
+    Session nvarchar(12),
     Firm nvarchar(120)
 )
 GO
@@ -515,6 +677,30 @@ CREATE TABLE APOS_OpeningBalance (
 )
 GO
 
+CREATE TABLE APOS_OperationalLog (
+    Module_Name nvarchar(200),
+    Operation_Type nvarchar(200),
+    Reference_No nvarchar(200),
+    Code nvarchar(200),
+    User_Id nvarchar(200),
+    Machine_Name nvarchar(200),
+    Value1 decimal(18,3),
+    Value2 decimal(18,3),
+    Value3 decimal(18,3),
+    Value4 decimal(18,3),
+    Value5 decimal(18,3),
+    Value6 decimal(18,3),
+    Value7 decimal(18,3),
+    Value8 decimal(18,3),
+    Value9 decimal(18,3),
+    Def_POS nvarchar(200),
+    POS_Code nvarchar(200),
+    Firm nvarchar(120),
+    Session nvarchar(12),
+    Log_Date datetime
+)
+GO
+
 CREATE TABLE APOS_OrderBooking (
     Order_No nvarchar(200),
     Item_Code nvarchar(200),
@@ -774,7 +960,27 @@ CREATE TABLE APOS_Return (
     Reference_No nvarchar(200),
     RISTATUS nvarchar(200),
     Session nvarchar(12),
-    Supplier_Name nvarchar(200)
+    Supplier_Name nvarchar(200),
+    S_No nvarchar(200),
+    Supplier_Code nvarchar(200),
+    Remark nvarchar(200),
+    Unit nvarchar(200),
+    Rate decimal(18,2),
+    Amount decimal(18,2),
+    Tax nvarchar(200),
+    Cal_Vat nvarchar(200),
+    Cal_Amt decimal(18,2),
+    Pur_Cost decimal(18,2),
+    Tax_Amt decimal(18,2),
+    DiscPer decimal(18,2),
+    DiscAmt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    CessPer decimal(18,2),
+    CessAmt decimal(18,2)
 )
 GO
 
@@ -786,10 +992,27 @@ CREATE TABLE APOS_RoundOff (
 )
 GO
 
+CREATE TABLE APOS_RTotal (
+    Reference_No nvarchar(200),
+    Amount decimal(18,2),
+    RoundValue decimal(18,2),
+    Location nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
+)
+GO
+
 CREATE TABLE APOS_SaleInfo (
     Default_SettlementMode nvarchar(200),
     Firm nvarchar(120),
-    POS_Code nvarchar(200)
+    POS_Code nvarchar(200),
+    Company_Name nvarchar(200),
+    Company_Code nvarchar(200),
+    Bill_Header nvarchar(500),
+    Bill_Footer nvarchar(500),
+    Other_Info nvarchar(500),
+    Background_Image image,
+    PrintImage image
 )
 GO
 
@@ -852,7 +1075,8 @@ CREATE TABLE APOS_Supplier_Master (
     RegType nvarchar(200),
     SuppType nvarchar(200),
     LST_No nvarchar(200),
-    CST_No nvarchar(200)
+    CST_No nvarchar(200),
+    LST_Date datetime
 )
 GO
 
@@ -1053,6 +1277,11 @@ CREATE TABLE AUTO_SUBITEM (
     WQTY decimal(18,3),
     PRNTPKD nvarchar(200),
     Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE AUTO_Tax (
+    Tax nvarchar(200)
 )
 GO
 
@@ -1287,7 +1516,16 @@ GO
 
 CREATE TABLE AUTO_Firm (
     Company_Name nvarchar(200),
-    Contact_Person nvarchar(200)
+    Contact_Person nvarchar(200),
+    Address nvarchar(200),
+    Address1 nvarchar(200),
+    City nvarchar(200),
+    State nvarchar(200),
+    Country nvarchar(200),
+    PinCode nvarchar(200),
+    Office_PhoneNo nvarchar(200),
+    Email nvarchar(200),
+    TIN_No nvarchar(200)
 )
 GO
 
@@ -1422,7 +1660,25 @@ CREATE TABLE AUTO_Stock (
     StockRate decimal(18,2),
     StockTax nvarchar(200),
     Type nvarchar(200),
-    UOM nvarchar(200)
+    UOM nvarchar(200),
+    Quantity decimal(18,3),
+    Amount decimal(18,2),
+    Issued decimal(18,3),
+    SaleValue decimal(18,2),
+    CreditQty decimal(18,3),
+    CreditValue decimal(18,2),
+    PurchaseIn decimal(18,3),
+    PurchaseValue decimal(18,2),
+    WOut decimal(18,3),
+    WValue decimal(18,2),
+    ROut decimal(18,3),
+    RValue decimal(18,2),
+    TISOut decimal(18,3),
+    TISValue decimal(18,2),
+    TINOut decimal(18,3),
+    TINValue decimal(18,2),
+    TRIn decimal(18,3),
+    TRValue decimal(18,2)
 )
 GO
 
@@ -1596,7 +1852,14 @@ CREATE TABLE PCS_INFO (
     Office_PhoneNo nvarchar(200),
     Residence_PhoneNo nvarchar(200),
     Supervisor_Password nvarchar(200),
-    User_Level nvarchar(200)
+    User_Level nvarchar(200),
+    Address nvarchar(200),
+    Address1 nvarchar(200),
+    City nvarchar(200),
+    State nvarchar(200),
+    Country nvarchar(200),
+    PinCode nvarchar(200),
+    TIN_No nvarchar(200)
 )
 GO
 
