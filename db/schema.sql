@@ -677,30 +677,6 @@ CREATE TABLE APOS_OpeningBalance (
 )
 GO
 
-CREATE TABLE APOS_OperationalLog (
-    Module_Name nvarchar(200),
-    Operation_Type nvarchar(200),
-    Reference_No nvarchar(200),
-    Code nvarchar(200),
-    User_Id nvarchar(200),
-    Machine_Name nvarchar(200),
-    Value1 decimal(18,3),
-    Value2 decimal(18,3),
-    Value3 decimal(18,3),
-    Value4 decimal(18,3),
-    Value5 decimal(18,3),
-    Value6 decimal(18,3),
-    Value7 decimal(18,3),
-    Value8 decimal(18,3),
-    Value9 decimal(18,3),
-    Def_POS nvarchar(200),
-    POS_Code nvarchar(200),
-    Firm nvarchar(120),
-    Session nvarchar(12),
-    Log_Date datetime
-)
-GO
-
 CREATE TABLE APOS_OrderBooking (
     Order_No nvarchar(200),
     Item_Code nvarchar(200),
