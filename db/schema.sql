@@ -106,80 +106,21 @@ CREATE TABLE APOS_Billing (
     Type nvarchar(200),
     VT nvarchar(200),
     VT_Value decimal(18,2),
-    HSN nvarchar(200),
-    ITYPE nvarchar(200),
     BTYPE nvarchar(200),
-    ICDIC bit,
-    Sett_Type nvarchar(200),
-    CessPer decimal(18,2),
     CessAmt decimal(18,2),
-    Sales_Tax decimal(18,2),
-    Other_Tax decimal(18,2),
-    TRDDISCPER decimal(18,2),
-    TRDDISCAMT decimal(18,2),
-    SUOM nvarchar(200),
+    CessPer decimal(18,2),
+    HSN nvarchar(200),
+    ICDIC nvarchar(200),
+    ITYPE nvarchar(200),
     MUOM nvarchar(200),
-    UC decimal(18,3),
+    Other_Tax decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Sett_Type nvarchar(200),
+    SUOM nvarchar(200),
+    TRDDISCAMT decimal(18,2),
+    TRDDISCPER decimal(18,2),
+    UC nvarchar(200),
     UnitType nvarchar(200)
-)
-GO
-
-CREATE TABLE APOS_BillModify (
-    BMVoucher nvarchar(200),
-    Bill_No nvarchar(200),
-    Item_Code nvarchar(200),
-    Item_Description nvarchar(200),
-    Quantity decimal(18,3),
-    Item_Rate decimal(18,2),
-    Rate decimal(18,2),
-    MRP decimal(18,2),
-    SubTotal decimal(18,2),
-    Discount_Percentage decimal(18,2),
-    Discount decimal(18,2),
-    VAT_Percentage decimal(18,2),
-    VAT decimal(18,2),
-    Tax_Code nvarchar(200),
-    Taxable_Amt decimal(18,2),
-    NonTax_Amt decimal(18,2),
-    NetAmount decimal(18,2),
-    VT nvarchar(200),
-    VT_Value decimal(18,2),
-    ST nvarchar(200),
-    ST_Value decimal(18,2),
-    CessPer decimal(18,2),
-    CessAmt decimal(18,2),
-    POS_Code nvarchar(200),
-    Session nvarchar(12),
-    Firm nvarchar(120)
-)
-GO
-
-CREATE TABLE APOS_BillModifyPrint (
-    BPMVoucher nvarchar(200),
-    Bill_No nvarchar(200),
-    SubTotal decimal(18,2),
-    Discount decimal(18,2),
-    Special_DiscAmt decimal(18,2),
-    VAT decimal(18,2),
-    Taxable_Amt decimal(18,2),
-    NonTax_Amt decimal(18,2),
-    VT_Value decimal(18,2),
-    ST_Value decimal(18,2),
-    Round_Value decimal(18,2),
-    Amount decimal(18,2),
-    Date datetime,
-    BPModifyDate datetime,
-    Bill_Status nvarchar(200),
-    Sett_Mode nvarchar(200),
-    Sale_Person nvarchar(200),
-    Billing_Time nvarchar(200),
-    BillModify_Person nvarchar(200),
-    BillModify_Time nvarchar(200),
-    BillModify_Date datetime,
-    Cust_Code nvarchar(200),
-    POS_Code nvarchar(200),
-    Session nvarchar(12),
-    Firm nvarchar(120)
 )
 GO
 
@@ -224,31 +165,31 @@ CREATE TABLE APOS_BillPrint (
     Tender_Amt decimal(18,2),
     typeset nvarchar(200),
     Voucher_No nvarchar(200),
-    Round_Value decimal(18,2),
-    RoundOff nvarchar(200),
-    Special_DiscAmt decimal(18,2),
-    PointAmt_Discount decimal(18,2),
-    Freight decimal(18,2),
-    Sales_Tax decimal(18,2),
-    Other_Tax decimal(18,2),
-    VT_Value decimal(18,2),
-    ST_Value decimal(18,2),
-    Offer decimal(18,2),
-    Wallet decimal(18,2),
-    PAYTM decimal(18,2),
-    GPAY decimal(18,2),
-    PHONEPE decimal(18,2),
-    UPI decimal(18,2),
     BarCodeBill nvarchar(200),
-    CD nvarchar(200),
-    Class_Name nvarchar(200),
-    Section_Name nvarchar(200),
+    BCALAVG decimal(18,2),
+    BCALRTOQ decimal(18,2),
+    BillCancel_Date datetime,
+    BillModify_Date datetime,
     BillModify_Person nvarchar(200),
     BillModify_Time nvarchar(200),
-    BillModify_Date datetime,
-    BillCancel_Date datetime,
-    BCALAVG nvarchar(200),
-    BCALRTOQ nvarchar(200)
+    CD nvarchar(200),
+    Class_Name nvarchar(200),
+    Freight decimal(18,2),
+    GPAY decimal(18,2),
+    Offer decimal(18,2),
+    Other_Tax decimal(18,2),
+    PAYTM decimal(18,2),
+    PHONEPE decimal(18,2),
+    PointAmt_Discount decimal(18,2),
+    Round_Value decimal(18,2),
+    RoundOff nvarchar(200),
+    Sales_Tax decimal(18,2),
+    Section_Name nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    UPI decimal(18,2),
+    VT_Value decimal(18,2),
+    Wallet decimal(18,2)
 )
 GO
 
@@ -281,69 +222,6 @@ GO
 CREATE TABLE APOS_ChooseState (
     State nvarchar(50),
     StateCode varchar(7),
-    Firm nvarchar(120)
-)
-GO
-
-CREATE TABLE APOS_Credit (
-    Bill_No nvarchar(200),
-    Item_Code nvarchar(200),
-    Item_Description nvarchar(200),
-    Quantity decimal(18,3),
-    Item_Rate decimal(18,2),
-    Rate decimal(18,2),
-    MRP decimal(18,2),
-    SubTotal decimal(18,2),
-    Discount_Percentage decimal(18,2),
-    Discount decimal(18,2),
-    VAT_Percentage decimal(18,2),
-    VAT decimal(18,2),
-    Tax_Code nvarchar(200),
-    Taxable_Amt decimal(18,2),
-    NonTax_Amt decimal(18,2),
-    NetAmount decimal(18,2),
-    VT nvarchar(200),
-    VT_Value decimal(18,2),
-    ST nvarchar(200),
-    ST_Value decimal(18,2),
-    CessPer decimal(18,2),
-    CessAmt decimal(18,2),
-    Sales_Tax decimal(18,2),
-    Other_Tax decimal(18,2),
-    Cust_Code nvarchar(200),
-    Bill_Status nvarchar(200),
-    Date datetime,
-    POS_Code nvarchar(200),
-    Location nvarchar(200),
-    Session nvarchar(12),
-    Firm nvarchar(120)
-)
-GO
-
-CREATE TABLE APOS_CreditPrint (
-    Bill_No nvarchar(200),
-    OInvoice nvarchar(200),
-    SubTotal decimal(18,2),
-    Discount decimal(18,2),
-    Special_DiscAmt decimal(18,2),
-    PointAmt_Discount decimal(18,2),
-    Freight decimal(18,2),
-    VAT decimal(18,2),
-    Taxable_Amt decimal(18,2),
-    NonTax_Amt decimal(18,2),
-    Round_Value decimal(18,2),
-    Amount decimal(18,2),
-    Tender_Amt decimal(18,2),
-    Bal_Amt decimal(18,2),
-    Sett_Mode nvarchar(200),
-    Sett_BillAmt decimal(18,2),
-    Bill_Status nvarchar(200),
-    Sale_Person nvarchar(200),
-    Billing_Time nvarchar(200),
-    Cust_Code nvarchar(200),
-    Date datetime,
-    POS_Code nvarchar(200),
-    Session nvarchar(12),
     Firm nvarchar(120)
 )
 GO
@@ -951,37 +829,37 @@ CREATE TABLE APOS_PurchaseOrder (
 GO
 
 CREATE TABLE APOS_Return (
+    Amount decimal(18,2),
+    Cal_Amt decimal(18,2),
+    Cal_Vat decimal(18,2),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
     Date datetime,
+    DiscAmt decimal(18,2),
+    DiscPer decimal(18,2),
     Firm nvarchar(120),
     Item_Code nvarchar(200),
     Item_Description nvarchar(200),
     MRP decimal(18,2),
-    POS_Code nvarchar(200),
-    Quantity decimal(18,3),
-    Reference_No nvarchar(200),
-    RISTATUS nvarchar(200),
-    Session nvarchar(12),
-    Supplier_Name nvarchar(200),
-    S_No nvarchar(200),
-    Supplier_Code nvarchar(200),
-    Remark nvarchar(200),
-    Unit nvarchar(200),
-    Rate decimal(18,2),
-    Amount decimal(18,2),
-    Tax nvarchar(200),
-    Cal_Vat nvarchar(200),
-    Cal_Amt decimal(18,2),
-    Pur_Cost decimal(18,2),
-    Tax_Amt decimal(18,2),
-    DiscPer decimal(18,2),
-    DiscAmt decimal(18,2),
     NonTax_Amt decimal(18,2),
-    VT nvarchar(200),
-    VT_Value decimal(18,2),
+    POS_Code nvarchar(200),
+    Pur_Cost decimal(18,2),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Reference_No nvarchar(200),
+    Remark nvarchar(200),
+    RISTATUS nvarchar(200),
+    S_No nvarchar(200),
+    Session nvarchar(12),
     ST nvarchar(200),
     ST_Value decimal(18,2),
-    CessPer decimal(18,2),
-    CessAmt decimal(18,2)
+    Supplier_Code nvarchar(200),
+    Supplier_Name nvarchar(200),
+    Tax decimal(18,2),
+    Tax_Amt decimal(18,2),
+    Unit nvarchar(200),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
 )
 GO
 
@@ -993,26 +871,16 @@ CREATE TABLE APOS_RoundOff (
 )
 GO
 
-CREATE TABLE APOS_RTotal (
-    Reference_No nvarchar(200),
-    Amount decimal(18,2),
-    RoundValue decimal(18,2),
-    Location nvarchar(200),
-    Session nvarchar(12),
-    Firm nvarchar(120)
-)
-GO
-
 CREATE TABLE APOS_SaleInfo (
+    Background_Image image,
+    Bill_Footer nvarchar(200),
+    Bill_Header nvarchar(200),
+    Company_Code nvarchar(200),
+    Company_Name nvarchar(200),
     Default_SettlementMode nvarchar(200),
     Firm nvarchar(120),
+    Other_Info nvarchar(200),
     POS_Code nvarchar(200),
-    Company_Name nvarchar(200),
-    Company_Code nvarchar(200),
-    Bill_Header nvarchar(500),
-    Bill_Footer nvarchar(500),
-    Other_Info nvarchar(500),
-    Background_Image image,
     PrintImage image
 )
 GO
@@ -1281,11 +1149,6 @@ CREATE TABLE AUTO_SUBITEM (
 )
 GO
 
-CREATE TABLE AUTO_Tax (
-    Tax nvarchar(200)
-)
-GO
-
 CREATE TABLE AUTOENROLL (
     Firm nvarchar(120),
     Location nvarchar(200),
@@ -1516,16 +1379,16 @@ CREATE TABLE AUTO_EmployeeAttendance (
 GO
 
 CREATE TABLE AUTO_Firm (
-    Company_Name nvarchar(200),
-    Contact_Person nvarchar(200),
     Address nvarchar(200),
     Address1 nvarchar(200),
     City nvarchar(200),
-    State nvarchar(200),
+    Company_Name nvarchar(200),
+    Contact_Person nvarchar(200),
     Country nvarchar(200),
-    PinCode nvarchar(200),
-    Office_PhoneNo nvarchar(200),
     Email nvarchar(200),
+    Office_PhoneNo nvarchar(200),
+    PinCode nvarchar(200),
+    State nvarchar(200),
     TIN_No nvarchar(200)
 )
 GO
@@ -1630,7 +1493,7 @@ GO
 CREATE TABLE AUTO_Session (
     enddate datetime,
     Firm nvarchar(120),
-    Running_Date datetime,
+    Running_Date nvarchar(20),
     Session nvarchar(12),
     startdate datetime
 )
@@ -2926,7 +2789,8 @@ CREATE PROCEDURE ASBILL
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Bill' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2945,7 +2809,8 @@ CREATE PROCEDURE ASCREDIT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Credit' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2964,7 +2829,8 @@ CREATE PROCEDURE ASPURCHASE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @PEDATE datetime
+    @PEDATE datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Purchase' AND StockDate = @PEDATE AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -2983,7 +2849,8 @@ CREATE PROCEDURE ASRETURN
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Return' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -3002,7 +2869,8 @@ CREATE PROCEDURE ASWASTAGE
     @POS_Code nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Wastage' AND StockDate = @Date AND Location = @POS_Code AND Session = @Session AND Firm = @Firm
@@ -3021,7 +2889,8 @@ CREATE PROCEDURE ASTRANSFERISSUE
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Issue' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -3040,7 +2909,8 @@ CREATE PROCEDURE ASTRANSFERRECEIPT
     @Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Receipt' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
@@ -3059,7 +2929,8 @@ CREATE PROCEDURE ASTRANSFERINTERNAL
     @From_Location nvarchar(200),
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL,
-    @Date datetime
+    @Date datetime,
+    @result int = NULL OUTPUT
 AS
 BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Transfer Internal' AND StockDate = @Date AND Location = @From_Location AND Session = @Session AND Firm = @Firm
@@ -3069,4 +2940,141 @@ BEGIN
     WHERE From_Location = @From_Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
     GROUP BY Item_Code
 END
+GO
+
+CREATE TABLE APOS_BillModify (
+    Bill_No nvarchar(200),
+    BMVoucher nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_BillModifyPrint (
+    Amount decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    BillModify_Date datetime,
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    BPModifyDate datetime,
+    BPMVoucher nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_Credit (
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    Location nvarchar(200),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    Other_Tax decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_CreditPrint (
+    Amount decimal(18,2),
+    Bal_Amt decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    Freight decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    OInvoice nvarchar(200),
+    PointAmt_Discount decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_BillAmt decimal(18,2),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    Tender_Amt decimal(18,2),
+    VAT decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_RTotal (
+    Amount decimal(18,2),
+    Firm nvarchar(120),
+    Location nvarchar(200),
+    Reference_No nvarchar(200),
+    RoundValue decimal(18,2),
+    Session nvarchar(12)
+)
+GO
+
+CREATE TABLE AUTO_Tax (
+    Tax decimal(18,2)
+)
 GO

@@ -137,7 +137,7 @@ namespace POS
             cd.Show();
         }
 
-        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin
+        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin and ADMINSUPERLOGIN
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
@@ -167,6 +167,53 @@ namespace POS
             al.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
             al.MdiParent = this;
             al.Show();
+        }
+
+        /// <summary>The menu items of the screens ADMINSUPERLOGIN guards carry its menuname in their Tag.</summary>
+        private void adminSuperLoginMenu_Click(object sender, EventArgs e)
+        {
+            ADMINSUPERLOGIN asl = new ADMINSUPERLOGIN();
+            asl.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
+            asl.Owner = this;
+            asl.Show();
+        }
+        #endregion
+
+        #region Report criteria screens no admin gate names (issues 14 and 15): Reports menu, Print Bar Code
+        private void reportScreenMenu_Click(object sender, EventArgs e)
+        {
+            Form f;
+            switch (((ToolStripItem)sender).Tag.ToString())
+            {
+                case "ItemSale": f = new ItemSale(); break;
+                case "ItemSaleReturn": f = new ItemSaleReturn(); break;
+                case "ChildItemHistory": f = new ChildItemHistory(); break;
+                case "PRODUCTGROUPSALE": f = new PRODUCTGROUPSALE(); break;
+                case "SaleReport_HSN_": f = new SaleReport_HSN_(); break;
+                case "CustomerWiseSetSaleReport": f = new CustomerWiseSetSaleReport(); break;
+                case "OtherReports": f = new OtherReports(); break;
+                case "DailyGroupWiseItemReport": f = new DailyGroupWiseItemReport(); break;
+                case "StockReportCriteria": f = new StockReportCriteria(); break;
+                case "ItemWiseLedger": f = new ItemWiseLedger(); break;
+                case "PurchaseEntryReport": f = new PurchaseEntryReport(); break;
+                case "ITEMPURCHASE": f = new ITEMPURCHASE(); break;
+                case "WastageReport": WastageReport wr = new WastageReport(); wr.SSFDATA(SESSION(), FIRM()); f = wr; break;
+                case "PurchaseOrderReport": PurchaseOrderReport por = new PurchaseOrderReport(); por.SSFDATA(SESSION(), FIRM()); f = por; break;
+                default: f = new BarCodePrinting(); break;
+            }
+            f.Owner = this;
+            f.Show();
+        }
+
+        /// <summary>The firm and session of the title, as CHOOSEFIRM writes them.</summary>
+        private string FIRM()
+        {
+            return System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim();
+        }
+
+        private string SESSION()
+        {
+            return System.Text.RegularExpressions.Regex.Match(Text.Substring(Text.IndexOf("--") + 1), @"(\d+)[-](\d+)").Value;
         }
         #endregion
 
