@@ -2763,17 +2763,27 @@ BEGIN
 END
 GO
 
--- No caller in src/ (the Reprint Bill screen is not in the first commit); listed in design.md.
--- Returns the bill's print row, then its lines, for a reprint.
+-- Callers: Report/ReprintBillReport.cs (the set bill layouts, @Action 'GW2'). Returns the bill's lines
+-- with its print row, sale header and customer, as the reprint layout reads them.
 CREATE PROCEDURE REPRINTBILL
+    @Action nvarchar(20) = NULL,
     @Bill_No nvarchar(200),
     @POS_Code nvarchar(200) = NULL,
+    @Date datetime = NULL,
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL
 AS
 BEGIN
-    SELECT * FROM APOS_BillPrint WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm
-    SELECT * FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm ORDER BY S_No
+    SELECT APOS_Billing.*, APOS_BillPrint.Sett_Mode, APOS_BillPrint.Tender_Amt, APOS_BillPrint.Bal_Amt, APOS_BillPrint.Amount,
+        APOS_BillPrint.Round_Value, APOS_BillPrint.Sale_Person, APOS_SaleInfo.Company_Name, APOS_SaleInfo.Bill_Header,
+        APOS_SaleInfo.Bill_Footer, APOS_Customer.Cust_Name, APOS_Customer.Cust_MobileNo
+    FROM APOS_Billing INNER JOIN APOS_BillPrint ON APOS_Billing.Bill_No = APOS_BillPrint.Bill_No AND APOS_Billing.POS_Code = APOS_BillPrint.POS_Code
+        AND APOS_Billing.Session = APOS_BillPrint.Session AND APOS_Billing.Firm = APOS_BillPrint.Firm
+    LEFT JOIN APOS_SaleInfo ON APOS_Billing.POS_Code = APOS_SaleInfo.POS_Code AND APOS_Billing.Firm = APOS_SaleInfo.Firm
+    LEFT JOIN APOS_Customer ON APOS_Billing.Cust_Code = APOS_Customer.Cust_Code
+    WHERE APOS_BillPrint.Bill_No = @Bill_No AND APOS_BillPrint.Date = @Date AND APOS_BillPrint.POS_Code = @POS_Code
+        AND APOS_BillPrint.Session = @Session AND APOS_BillPrint.Firm = @Firm
+    ORDER BY APOS_Billing.S_No
 END
 GO
 -- Callers: CurrentDate.cs, DateChange.cs (day end, once per item of the default location, after
