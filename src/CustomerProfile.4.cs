@@ -368,8 +368,8 @@ namespace POS
                             // Only the first row is used; if the customer's rows disagree on
                             // validity dates or flags, which row wins depends on the order SQL
                             // Server returns them.
-                            dateTimePicker6.Text = ds.Tables[0].Rows[0]["Discount_Valid"].ToString();
-                            dateTimePicker7.Text = ds.Tables[0].Rows[0]["Valid_To"].ToString();
+                            dateTimePicker6.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["Discount_Valid"]);
+                            dateTimePicker7.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["Valid_To"]);
                             if (ds.Tables[0].Rows[0]["Active"].ToString().Equals("Y"))
                             {
                                 chkACTIVEDISC.Checked = true;

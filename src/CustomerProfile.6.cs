@@ -47,11 +47,11 @@ namespace POS
                     txtMobileNo.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_MobileNo"].ToString();
                     txtEmailId.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_EmailId"].ToString();
                     txtIdentifier.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_Identifier"].ToString();
-                    dateDOB.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_DOB"].ToString();
-                    dateSDOB.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_SpouseDOB"].ToString();
-                    dateMARRIAGE.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_MarriageDate"].ToString();
-                    dateTimePicker4.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_InfoDate"].ToString();
-                    dateTimePicker5.Text = dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_LoyalityEffDate"].ToString();
+                    dateDOB.Value = Convert.ToDateTime(dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_DOB"]);
+                    dateSDOB.Value = Convert.ToDateTime(dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_SpouseDOB"]);
+                    dateMARRIAGE.Value = Convert.ToDateTime(dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_MarriageDate"]);
+                    dateTimePicker4.Value = Convert.ToDateTime(dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_InfoDate"]);
+                    dateTimePicker5.Value = Convert.ToDateTime(dsCUSTDETAIL.Tables["APOS_Customer"].Rows[0]["Cust_LoyalityEffDate"]);
 
                     // Cleared first so a customer with a null Cust_Image does not keep the
                     // previous customer's photo.
@@ -236,8 +236,8 @@ namespace POS
                         da.Fill(dsCUSTACT, "APOS_Customer_Disc");
                         if (dsCUSTACT.Tables["APOS_Customer_Disc"].Rows.Count > 0)
                         {
-                            dateTimePicker6.Text = dsCUSTACT.Tables["APOS_Customer_Disc"].Rows[0]["Discount_Valid"].ToString();
-                            dateTimePicker7.Text = dsCUSTACT.Tables["APOS_Customer_Disc"].Rows[0]["Valid_To"].ToString();
+                            dateTimePicker6.Value = Convert.ToDateTime(dsCUSTACT.Tables["APOS_Customer_Disc"].Rows[0]["Discount_Valid"]);
+                            dateTimePicker7.Value = Convert.ToDateTime(dsCUSTACT.Tables["APOS_Customer_Disc"].Rows[0]["Valid_To"]);
                             if (dsCUSTACT.Tables["APOS_Customer_Disc"].Rows[0]["Active"].ToString().Equals("Y"))
                             {
                                 chkACTIVEDISC.Checked = true;

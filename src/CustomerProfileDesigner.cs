@@ -705,11 +705,13 @@ namespace POS
             // 
             // groupBox1
             // 
+            this.groupBox1.Location = new System.Drawing.Point(262, 220);
             this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(480, 32);
             // 
             // rbtnF
             // 
-            this.rbtnF.Location = new System.Drawing.Point(262, 226);
+            this.rbtnF.Location = new System.Drawing.Point(0, 6);
             this.rbtnF.Name = "rbtnF";
             this.rbtnF.Size = new System.Drawing.Size(230, 22);
             this.rbtnF.TabIndex = 27;
@@ -717,7 +719,7 @@ namespace POS
             // 
             // rbtnM
             // 
-            this.rbtnM.Location = new System.Drawing.Point(512, 226);
+            this.rbtnM.Location = new System.Drawing.Point(250, 6);
             this.rbtnM.Name = "rbtnM";
             this.rbtnM.Size = new System.Drawing.Size(230, 22);
             this.rbtnM.TabIndex = 28;
@@ -1086,11 +1088,13 @@ namespace POS
             // 
             // groupBox3
             // 
+            this.groupBox3.Location = new System.Drawing.Point(542, 416);
             this.groupBox3.Name = "groupBox3";
+            this.groupBox3.Size = new System.Drawing.Size(460, 32);
             // 
             // rbtnCat
             // 
-            this.rbtnCat.Location = new System.Drawing.Point(542, 422);
+            this.rbtnCat.Location = new System.Drawing.Point(0, 6);
             this.rbtnCat.Name = "rbtnCat";
             this.rbtnCat.Size = new System.Drawing.Size(230, 22);
             this.rbtnCat.TabIndex = 52;
@@ -1098,7 +1102,7 @@ namespace POS
             // 
             // rbtnGrp
             // 
-            this.rbtnGrp.Location = new System.Drawing.Point(12, 450);
+            this.rbtnGrp.Location = new System.Drawing.Point(230, 6);
             this.rbtnGrp.Name = "rbtnGrp";
             this.rbtnGrp.Size = new System.Drawing.Size(230, 22);
             this.rbtnGrp.TabIndex = 53;
@@ -1554,6 +1558,7 @@ namespace POS
             // 
             this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column2, this.Column3});
             this.dataGridView2.Location = new System.Drawing.Point(12, 924);
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.Size = new System.Drawing.Size(976, 150);
@@ -1573,6 +1578,7 @@ namespace POS
             // 
             this.dataGridView4.AllowUserToAddRows = false;
             this.dataGridView4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView4.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column7, this.Column9, this.Column10, this.Column18, this.Column19, this.Column11});
             this.dataGridView4.Location = new System.Drawing.Point(12, 1240);
             this.dataGridView4.Name = "dataGridView4";
             this.dataGridView4.Size = new System.Drawing.Size(976, 150);
@@ -1582,6 +1588,7 @@ namespace POS
             // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column1, this.Column8, this.Column12, this.Column13, this.Column14, this.Column15});
             this.dataGridView1.Location = new System.Drawing.Point(12, 1398);
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.Size = new System.Drawing.Size(976, 150);
@@ -1591,7 +1598,7 @@ namespace POS
             // 
             this.dataGridView5.AllowUserToAddRows = false;
             this.dataGridView5.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView5.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column16, this.Column17, this.Column2, this.Column3, this.Column7, this.Column9, this.Column10, this.Column18, this.Column19, this.Column11, this.Column1, this.Column8, this.Column12, this.Column13, this.Column14, this.Column15});
+            this.dataGridView5.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Column16, this.Column17});
             this.dataGridView5.Location = new System.Drawing.Point(12, 1556);
             this.dataGridView5.Name = "dataGridView5";
             this.dataGridView5.Size = new System.Drawing.Size(976, 150);
@@ -2225,8 +2232,9 @@ namespace POS
             this.Controls.Add(this.cmbPOS);
             this.Controls.Add(this.checkBox1);
             this.Controls.Add(this.checkedListBox1);
-            this.Controls.Add(this.rbtnGrp);
-            this.Controls.Add(this.rbtnCat);
+            this.groupBox3.Controls.Add(this.rbtnGrp);
+            this.groupBox3.Controls.Add(this.rbtnCat);
+            this.Controls.Add(this.groupBox3);
             this.Controls.Add(this.listBill);
             this.Controls.Add(this.picCUSTIMAGE);
             this.Controls.Add(this.cmbCustCode);
@@ -2250,8 +2258,9 @@ namespace POS
             this.Controls.Add(this.dateMARRIAGE);
             this.Controls.Add(this.dateDOB);
             this.Controls.Add(this.txtSpouseName);
-            this.Controls.Add(this.rbtnM);
-            this.Controls.Add(this.rbtnF);
+            this.groupBox1.Controls.Add(this.rbtnM);
+            this.groupBox1.Controls.Add(this.rbtnF);
+            this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.cmbCustSource);
             this.Controls.Add(this.cmbCCRating);
             this.Controls.Add(this.cmbCategory);

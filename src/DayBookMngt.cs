@@ -163,7 +163,7 @@ namespace POS
         public void PassValue(string refno, string dbt)
         {
             txtRefNo.Text = refno;
-            dateTimePicker1.Text = dbt;
+            dateTimePicker1.Value = Convert.ToDateTime(dbt);
             try
             {
                 string sqlquery = "select DayBook_Head,Amount,Narration,Settlement_Mode,DayBook_Type,Pay_Amount,ChequeNo,ChequeBank,TransferBank,CSBANK from APOS_DayBook_Management where POS_Code=@POS_Code and Reference_No=@Reference_No and DayBook_Type=@DayBook_Type and Session=@Session and Firm=@Firm";
@@ -255,7 +255,7 @@ namespace POS
                 string pattern = @"->(.*?)-@-";
                 Match m = Regex.Match(frm1, pattern);
                 firm = m.Groups[1].Value.Trim();
-                dateTimePicker1.Text = this.getdate;
+                dateTimePicker1.Value = Convert.ToDateTime(this.getdate);
                 label10.Visible = false;
                 label11.Visible = false;
                 txtOpening.Visible = false;
@@ -938,7 +938,7 @@ namespace POS
                     txtNarration.Text = "";
                     txtAmount.Text = "";
                     cmbDBHead.Text = "";
-                    dateTimePicker1.Text = DateTime.Now.ToString("dd/MM/yyyy");
+                    dateTimePicker1.Value = DateTime.Today;
                 }
             }
             catch (SqlException ex)
@@ -1006,7 +1006,7 @@ namespace POS
             cmbCBANKNAME.Text = "";
             cmbTBANKNAME.Text = "";
             txtNarration.Text = "";
-            dateTimePicker1.Text = System.DateTime.Today.ToShortDateString();
+            dateTimePicker1.Value = System.DateTime.Today;
         }
         /// <summary>
         /// Same as GETRESET except that txtRefNo is kept, so a series number fetched just before
@@ -1016,14 +1016,13 @@ namespace POS
         {
             dataGridView1.Rows.Clear();
             cmbDBHead.Text = "";
-            cmbDBType.Text = "";
             cmbSMode.Text = "";
             txtCCCheque.Text = "";
             cmbBANKNAME.Text = "";
             cmbCBANKNAME.Text = "";
             cmbTBANKNAME.Text = "";
             txtNarration.Text = "";
-            dateTimePicker1.Text = System.DateTime.Today.ToShortDateString();
+            dateTimePicker1.Value = System.DateTime.Today;
         }
         private void btnClose_Click(object sender, EventArgs e)
         {
@@ -1307,7 +1306,7 @@ namespace POS
                 cmbCBANKNAME.Text = "";
                 cmbTBANKNAME.Text = "";
                 pictureBox1.Enabled = false;
-                dateTimePicker1.Text = System.DateTime.Today.ToShortDateString();
+                dateTimePicker1.Value = System.DateTime.Today;
                 cmbDBType.Focus();
             }
         }
@@ -1550,7 +1549,7 @@ namespace POS
             cmbCBANKNAME.Text = "";
             cmbTBANKNAME.Text = "";
             txtNarration.Text = "";
-            dateTimePicker1.Text = System.DateTime.Today.ToShortDateString();
+            dateTimePicker1.Value = System.DateTime.Today;
         }
         private void pictureBox2_Click(object sender, EventArgs e)
         {

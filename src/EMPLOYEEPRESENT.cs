@@ -121,16 +121,16 @@ namespace POS
                 dgvAttendance.Columns.Insert(1, EMPLOYEENAME);
                 EMPLOYEENAME.HeaderText = "EMPLOYEE NAME";
                 EMPLOYEENAME.Width = 180;
-                dgvAttendance.Columns.Insert(2, PRESENT);
+                dgvAttendance.Columns.Insert(0, PRESENT);
                 PRESENT.HeaderText = "PRESENT";
                 PRESENT.Width = 60;
-                dgvAttendance.Columns.Insert(3, ABSENT);
+                dgvAttendance.Columns.Insert(1, ABSENT);
                 ABSENT.HeaderText = "ABSENT";
                 ABSENT.Width = 60;
-                dgvAttendance.Columns.Insert(4, LEAVE);
+                dgvAttendance.Columns.Insert(2, LEAVE);
                 LEAVE.HeaderText = "LEAVE";
                 LEAVE.Width = 60;
-                dgvAttendance.Columns.Insert(5, HOLIDAY);
+                dgvAttendance.Columns.Insert(3, HOLIDAY);
                 HOLIDAY.HeaderText = "HOLIDAY";
                 HOLIDAY.Width = 60;
 
@@ -146,8 +146,8 @@ namespace POS
                     {
                         // DataColumn.ToString() yields the column name, so these columns bind to
                         // Employee_Id and Employee_Name.
-                        dgvAttendance.Columns[0].DataPropertyName = ds.Tables[0].Columns["Employee_Id"].ToString();
-                        dgvAttendance.Columns[1].DataPropertyName = ds.Tables[0].Columns["Employee_Name"].ToString();
+                        dgvAttendance.Columns[4].DataPropertyName = ds.Tables[0].Columns["Employee_Id"].ToString();
+                        dgvAttendance.Columns[5].DataPropertyName = ds.Tables[0].Columns["Employee_Name"].ToString();
 
                         dgvAttendance.DataSource = ds.Tables[0];
                         dgvAttendance.ClearSelection();
@@ -177,8 +177,8 @@ namespace POS
                     da.Fill(dt);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        dgvAttendance.Columns[0].DataPropertyName = ds.Tables[0].Columns["Employee_Id"].ToString();
-                        dgvAttendance.Columns[1].DataPropertyName = ds.Tables[0].Columns["Employee_Name"].ToString();
+                        dgvAttendance.Columns[4].DataPropertyName = ds.Tables[0].Columns["Employee_Id"].ToString();
+                        dgvAttendance.Columns[5].DataPropertyName = ds.Tables[0].Columns["Employee_Name"].ToString();
 
                         dgvAttendance.DataSource = dt;
                         dgvAttendance.ClearSelection();

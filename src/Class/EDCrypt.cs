@@ -32,6 +32,7 @@ namespace POS.Class
 
         internal static string Decrypt(string cipherText, string key)
         {
+            if (cipherText.Length == 0) return ""; // nothing stored (e.g. a NULL output parameter): nothing to decrypt
             byte[] cipherBytes = Convert.FromBase64String(cipherText.Replace(" ", "+"));
             using (Aes encryptor = Aes.Create())
             {
