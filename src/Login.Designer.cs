@@ -548,6 +548,39 @@ namespace POS
             this.toolStrip1.PerformLayout();
             this.pnlLogin.ResumeLayout(false);
             this.pnlLogin.PerformLayout();
+            // 
+            // Customer and accounts screens nothing else opens (issues 8 and 12)
+            // 
+            this.customerLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pointDiscountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dayBookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.arSettlementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.employeeAttendanceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerLevelToolStripMenuItem.Name = "customerLevelToolStripMenuItem";
+            this.customerLevelToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.customerLevelToolStripMenuItem.Text = "Customer Levels";
+            this.customerLevelToolStripMenuItem.Click += new System.EventHandler(this.customerLevelToolStripMenuItem_Click);
+            this.masterToolStripMenuItem.DropDownItems.Add(this.customerLevelToolStripMenuItem);
+            this.pointDiscountToolStripMenuItem.Name = "pointDiscountToolStripMenuItem";
+            this.pointDiscountToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.pointDiscountToolStripMenuItem.Text = "Point Discount";
+            this.pointDiscountToolStripMenuItem.Click += new System.EventHandler(this.pointDiscountToolStripMenuItem_Click);
+            this.salesToolStripMenuItem.DropDownItems.Add(this.pointDiscountToolStripMenuItem);
+            this.dayBookToolStripMenuItem.Name = "dayBookToolStripMenuItem";
+            this.dayBookToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.dayBookToolStripMenuItem.Text = "Day Book";
+            this.dayBookToolStripMenuItem.Click += new System.EventHandler(this.dayBookToolStripMenuItem_Click);
+            this.utilityToolStripMenuItem.DropDownItems.Add(this.dayBookToolStripMenuItem);
+            this.arSettlementToolStripMenuItem.Name = "arSettlementToolStripMenuItem";
+            this.arSettlementToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.arSettlementToolStripMenuItem.Text = "AR Settlement";
+            this.arSettlementToolStripMenuItem.Click += new System.EventHandler(this.arSettlementToolStripMenuItem_Click);
+            this.utilityToolStripMenuItem.DropDownItems.Add(this.arSettlementToolStripMenuItem);
+            this.employeeAttendanceToolStripMenuItem.Name = "employeeAttendanceToolStripMenuItem";
+            this.employeeAttendanceToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.employeeAttendanceToolStripMenuItem.Text = "Employee Attendance";
+            this.employeeAttendanceToolStripMenuItem.Click += new System.EventHandler(this.employeeAttendanceToolStripMenuItem_Click);
+            this.utilityToolStripMenuItem.DropDownItems.Add(this.employeeAttendanceToolStripMenuItem);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -606,5 +639,10 @@ namespace POS
         private System.Windows.Forms.Label lblPassword;
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Button btnLogin;
+        public System.Windows.Forms.ToolStripMenuItem customerLevelToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem pointDiscountToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem dayBookToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem arSettlementToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem employeeAttendanceToolStripMenuItem;
     }
 }

@@ -158,5 +158,44 @@ namespace POS
             al.Show();
         }
         #endregion
+
+        #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus
+        private void customerLevelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CUSTOMERLEVELMASTER cl = new CUSTOMERLEVELMASTER();
+            cl.Owner = this;
+            cl.Show();
+        }
+
+        private void pointDiscountToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            USEPOINTDISCOUNT pd = new USEPOINTDISCOUNT();
+            pd.Owner = this;
+            pd.Show();
+        }
+
+        /// <summary>The day book reads the running date, firm and session from its owner's title (as ADMINSUPERLOGIN opens it).</summary>
+        private void dayBookToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DayBookMngt db = new DayBookMngt();
+            db.SNMDATA(userid);
+            db.Owner = this;
+            db.Show();
+        }
+
+        private void arSettlementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ARSettlement ar = new ARSettlement();
+            ar.Owner = this;
+            ar.Show();
+        }
+
+        private void employeeAttendanceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EMPLOYEEPRESENT ep = new EMPLOYEEPRESENT();
+            ep.Owner = this;
+            ep.Show();
+        }
+        #endregion
     }
 }
