@@ -1,0 +1,228 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace POS.Tests
+{
+    /// <summary>
+    /// Customer profile (as AdminLogin opens it: MDI child of Login), customer levels and point
+    /// discount (owned by Login, as its menu opens them).
+    /// </summary>
+    [Collection("db")]
+    public class CustomerTests
+    {
+        readonly Fixture db;
+
+        public CustomerTests(Fixture db)
+        {
+            this.db = db;
+            // The program reads and writes dates as dd/MM/yyyy.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
+            // City and state tables are made by CreateCompany, not by db/schema.sql.
+            if (db.Query("select Transaction_Description from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows.Count > 0) return;
+            db.Execute("create table AUTO_City(City nvarchar(50),State nvarchar(50),Country nvarchar(50),Firm nvarchar(120),Session nvarchar(12))");
+            db.Execute("create table AUTO_State(Country nvarchar(50),State nvarchar(50),StateCode varchar(7),Firm nvarchar(120),Session nvarchar(12))");
+            db.Execute("insert into APOS_Transaction_Type(Transaction_Description,Reference_No,prefix) values('Customer Code','0101','CU')");
+        }
+
+        static void Raise(Control c, string on)
+        {
+            typeof(Control).GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        void AddCustomer(string code, string name, string mobile, string card, decimal points)
+        {
+            db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_MobileNo,Cust_Identifier,Point,Value,Cust_Status,Cust_DOB,Cust_SpouseDOB,Cust_MarriageDate,Cust_InfoDate,Cust_LoyalityEffDate) values(@p0,@p1,@p2,@p3,@p4,0,'Active','1990-05-01','1990-05-01','1990-05-01','2026-04-01','2026-04-01')",
+                Fixture.Db, code, name, mobile, card, points);
+        }
+
+        /// <summary>
+        /// Login as the program holds it once shown (MDI children are created only under a shown
+        /// parent in Mono), without its Shown handler, so no Registration comes up.
+        /// </summary>
+        Login ShownLogin()
+        {
+            var login = db.NewLogin();
+            Ui.Run(() =>
+            {
+                string title = login.Text;
+                typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, true);
+                login.CreateControl();
+                login.Text = title; // Login's Load puts back the bare ALOGINTEXT
+            });
+            return login;
+        }
+
+        CustomerProfile OpenProfile()
+        {
+            var login = ShownLogin();
+            var cp = Ui.Run(() => { var f = new CustomerProfile(); f.SNMDATA("Admin", "Admin"); f.MdiParent = login; f.Show(); return f; });
+            Assert.Empty(Ui.TakeMessages());
+            return cp;
+        }
+
+        static string Text(Form f, string name) { return Ui.Run(() => f.Controls.Find(name, true).First().Text); }
+
+        void Search(CustomerProfile cp, string mobileOrCard)
+        {
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtSMob").Text = mobileOrCard);
+            Ui.Run(() => Raise(Ui.Find<TextBox>(cp, "txtSMob"), "OnLeave"));
+        }
+
+        [Fact]
+        public void A_new_customer_gets_the_next_series_number_and_is_refused_while_no_licensed_plan_allows_customers()
+        {
+            var series = db.Query("select prefix+Reference_No from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows[0][0].ToString();
+            var cp = OpenProfile();
+            Assert.Equal(series, Text(cp, "cmbCustCode"));
+            Assert.True(Ui.Run(() => Ui.Find<RadioButton>(cp, "rbtnCUSTN").Checked));
+
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "NEW CUSTOMER");
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            // The plan limit comes from the licence (AUTO_DBConfig): this machine holds none.
+            Assert.Contains(Ui.TakeMessages(), m => m.StartsWith("You can't create more than"));
+            Assert.Empty(db.Query("select Cust_Code from APOS_Customer where Cust_Code=@p0", series).Rows);
+            Assert.Equal(series, db.Query("select prefix+Reference_No from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows[0][0]);
+            Ui.Close(cp);
+        }
+
+        [Fact]
+        public void A_customer_found_by_mobile_or_card_is_edited_and_given_a_level_made_in_the_level_master()
+        {
+            AddCustomer("CT101", "MEERA", "9800000101", "CARD101", 120);
+            var login = db.NewLogin();
+            var lm = Ui.Run(() => { var f = new CUSTOMERLEVELMASTER(); f.Owner = login; f.Show(); return f; });
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtMemType").Text = "PLATINUM");
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtAmount").Text = "25000");
+            Ui.Run(() => Ui.Find<Button>(lm, "btnSAVE").PerformClick());
+            Assert.Equal(new[] { "MEMBERSHIP DETAIL SAVED SUCCESSFULLY" }, Ui.TakeMessages());
+            Assert.Contains("PLATINUM", Ui.Run(() => Ui.Find<DataGridView>(lm, "dgvMember").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+            Ui.Close(lm);
+
+            var cp = OpenProfile();
+            Search(cp, "9800000101");
+            Assert.Equal("CT101", Text(cp, "cmbCustCode"));
+            Assert.Equal("MEERA", Text(cp, "txtCName"));
+            Assert.True(Ui.Run(() => Ui.Find<RadioButton>(cp, "rbtnCUSTM").Checked));
+
+            Ui.Run(() => Ui.Find<Button>(cp, "btnNew").PerformClick());
+            Search(cp, "CARD101");
+            Assert.Equal("CT101", Text(cp, "cmbCustCode"));
+            Assert.Equal("120.00", Text(cp, "txtPoint"));
+
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "MEERA NAIR");
+            Ui.Run(() => { var c = Ui.Find<ComboBox>(cp, "cmbMemType"); c.SelectedIndex = c.FindStringExact("PLATINUM"); });
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            Assert.Equal(new[] { "Customer Record Updated Successfully" }, Ui.TakeMessages());
+            var row = db.Query("select Cust_Name,Member_Type,Cust_MobileNo from APOS_Customer where Cust_Code='CT101'").Rows[0];
+            Assert.Equal(new object[] { "MEERA NAIR", "PLATINUM", "9800000101" }, row.ItemArray);
+            Ui.Close(cp);
+        }
+
+        [Fact]
+        public void A_customer_without_a_name_is_not_saved()
+        {
+            AddCustomer("CT102", "RAVI", "9800000102", "", 0);
+            var cp = OpenProfile();
+            Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT102");
+            Assert.Equal("RAVI", Text(cp, "txtCName"));
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "  ");
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtMobileNo").Text = "9800009999");
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal(new object[] { "RAVI", "9800000102" }, db.Query("select Cust_Name,Cust_MobileNo from APOS_Customer where Cust_Code='CT102'").Rows[0].ItemArray);
+            Ui.Close(cp);
+        }
+
+        [Fact]
+        public void An_existing_level_changes_its_amount_only_when_the_user_confirms()
+        {
+            db.Execute("insert into APOS_CustomerLevel(Member_Type,Amount) values('BRONZE',1000)");
+            var lm = Ui.Run(() => { var f = new CUSTOMERLEVELMASTER(); f.Owner = db.NewLogin(); f.Show(); return f; });
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtMemType").Text = "BRONZE");
+            Assert.Equal("1000.00", Text(lm, "txtAmount"));
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtAmount").Text = "1500");
+            Ui.Answer = DialogResult.Cancel;
+            try { Ui.Run(() => Ui.Find<Button>(lm, "btnSAVE").PerformClick()); }
+            finally { Ui.Answer = null; }
+            Assert.Equal(new[] { "MEMBER TYPE ALREADY EXIST. DO YOU WANT TO UPDATE?" }, Ui.TakeMessages());
+            Assert.Equal(1000m, db.Query("select Amount from APOS_CustomerLevel where Member_Type='BRONZE'").Rows[0][0]);
+
+            Ui.Run(() => Ui.Find<Button>(lm, "btnSAVE").PerformClick());
+            Assert.Equal(new[] { "MEMBER TYPE ALREADY EXIST. DO YOU WANT TO UPDATE?", "MEMBERSHIP DETAIL UPDATED SUCCESSFULLY" }, Ui.TakeMessages());
+            Assert.Equal(1500m, db.Query("select Amount from APOS_CustomerLevel where Member_Type='BRONZE'").Rows[0][0]);
+            Ui.Close(lm);
+        }
+
+        [Fact]
+        public void Points_are_redeemed_as_a_discount_for_the_customer_found_by_mobile_and_listed()
+        {
+            AddCustomer("CT103", "ASHA", "9800000103", "CARD103", 250);
+            var pd = Ui.Run(() => { var f = new USEPOINTDISCOUNT(); f.Owner = db.NewLogin(); f.Show(); return f; });
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtCONTACT").Text = "9800000103");
+            Assert.Equal("CARD103", Text(pd, "txtCARD"));
+            Assert.Equal("ASHA", Text(pd, "txtCUSTNAME"));
+            Assert.Equal("250.00", Text(pd, "txtTPOINT"));
+
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtUPOINT").Text = "100");
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtDISCOUNT").Text = "50");
+            Ui.Run(() => Ui.Find<Button>(pd, "btnSAVE").PerformClick());
+            Assert.Equal(new[] { "Point As Discount Saved Successfully" }, Ui.TakeMessages());
+            Assert.Equal(new object[] { "CARD103", "ASHA", 100m, 50m }, db.Query("select Card_No,Customer_Name,UPoint,DAmt from APOS_USEDPoint where Mobile_No='9800000103'").Rows[0].ItemArray);
+            Assert.Contains("ASHA", Ui.Run(() => Ui.Find<DataGridView>(pd, "dgvPDISC").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+
+            // Saved again for the same customer, the redemption is updated, not added.
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtCONTACT").Text = "9800000103");
+            Assert.Equal("100.00", Text(pd, "txtUPOINT"));
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtUPOINT").Text = "200");
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtDISCOUNT").Text = "100");
+            Ui.Run(() => Ui.Find<Button>(pd, "btnSAVE").PerformClick());
+            Assert.Equal(new[] { "Point As Discount Updated Successfully" }, Ui.TakeMessages());
+            Assert.Equal(new object[] { 200m, 100m }, db.Query("select UPoint,DAmt from APOS_USEDPoint where Mobile_No='9800000103'").Rows.Cast<DataRow>().Single().ItemArray);
+            Ui.Close(pd);
+        }
+
+        [Fact]
+        public void A_point_discount_without_a_mobile_number_is_not_saved()
+        {
+            var pd = Ui.Run(() => { var f = new USEPOINTDISCOUNT(); f.Owner = db.NewLogin(); f.Show(); return f; });
+            int before = db.Query("select Mobile_No from APOS_USEDPoint").Rows.Count;
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtUPOINT").Text = "10");
+            Ui.Run(() => Ui.Find<Button>(pd, "btnSAVE").PerformClick());
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal(before, db.Query("select Mobile_No from APOS_USEDPoint").Rows.Count);
+            Ui.Close(pd);
+        }
+
+        [Fact]
+        public void With_the_school_master_on_the_customer_list_finds_a_customer_by_mobile_and_hands_it_to_the_profile()
+        {
+            AddCustomer("CT104", "KIRAN", "9800000104", "", 0);
+            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name) values('SCS Master','True',@p0)", Fixture.Db, Environment.MachineName);
+            try
+            {
+                var cp = OpenProfile();
+                Ui.Run(() => Raise(Ui.Find<PictureBox>(cp, "pictureBox5"), "OnClick"));
+                var list = Ui.Run(() => Application.OpenForms.OfType<CustomerList>().Single());
+                var grid = Ui.Find<DataGridView>(list, "dgvLIST");
+                Ui.Run(() => Ui.Find<TextBox>(list, "txtMOBILENO").Text = "9800000104");
+                Ui.Run(() => typeof(CustomerList).GetMethod("txtMOBILENO_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, new KeyEventArgs(Keys.D4) }));
+                Assert.Equal(new[] { "CT104" }, Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToArray()));
+                Ui.Run(() => { grid.CurrentCell = grid.Rows[0].Cells[1]; });
+                Ui.Run(() => typeof(CustomerList).GetMethod("dgvLIST_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { grid, new DataGridViewCellEventArgs(1, 0) }));
+                Assert.True(list.IsDisposed);
+                Assert.Equal("CT104", Text(cp, "cmbCustCode"));
+                Assert.Equal("KIRAN", Text(cp, "txtCName"));
+                Ui.Close(cp);
+            }
+            finally
+            {
+                db.Execute("delete from APOS_Attributes where Attributes='SCS Master'");
+            }
+        }
+    }
+}
