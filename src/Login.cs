@@ -79,6 +79,17 @@ namespace POS
             }
         }
 
+        /// <summary>
+        /// Master menu, Create Series: the reference number setup (issue 10), which reads the
+        /// firm and session from its owner's title.
+        /// </summary>
+        private void createSeriesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RefNoSetup rs = new RefNoSetup();
+            rs.Owner = this;
+            rs.Show();
+        }
+
         private void btnLogin_Click(object sender, EventArgs e)
         {
             try
@@ -126,7 +137,7 @@ namespace POS
             cd.Show();
         }
 
-        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin
+        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin and ADMINSUPERLOGIN
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
@@ -156,6 +167,45 @@ namespace POS
             al.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
             al.MdiParent = this;
             al.Show();
+        }
+
+        /// <summary>The menu items of the screens ADMINSUPERLOGIN guards carry its menuname in their Tag.</summary>
+        private void adminSuperLoginMenu_Click(object sender, EventArgs e)
+        {
+            ADMINSUPERLOGIN asl = new ADMINSUPERLOGIN();
+            asl.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
+            asl.Owner = this;
+            asl.Show();
+        }
+        #endregion
+
+        #region Excel import/export (issue 12) and messages (issue 13): Utility menu
+        private void importExportItemsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportMenuItems ie = new ImportExportMenuItems();
+            ie.Owner = this;
+            ie.Show();
+        }
+
+        private void importExportSuppliersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportSupplier ies = new ImportExportSupplier();
+            ies.Owner = this;
+            ies.Show();
+        }
+
+        private void importExportEmployeesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ImportExportEmployee iee = new ImportExportEmployee();
+            iee.Owner = this;
+            iee.Show();
+        }
+
+        private void whatsAppInitializationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WhatsAppIntialization wa = new WhatsAppIntialization();
+            wa.Owner = this;
+            wa.Show();
         }
         #endregion
 
