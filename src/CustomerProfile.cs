@@ -707,10 +707,10 @@ namespace POS
                 this.da = new SqlDataAdapter(str, this.con);
                 this.dt = new DataTable();
                 this.da.Fill(this.dt);
-                // The grid's first column is bound to GroupCode by name. The grid must already
-                // have at least one designed column, or this throws.
-                this.dataGridView2.Columns[0].Name = "GroupCode";
-                this.dataGridView2.Columns[0].DataPropertyName = "GroupCode";
+                // The grid's group column (the second designed one, after the discount) is bound
+                // to GroupCode by name. The grid must already have its designed columns, or this throws.
+                this.dataGridView2.Columns[1].Name = "GroupCode";
+                this.dataGridView2.Columns[1].DataPropertyName = "GroupCode";
                 this.dataGridView2.DataSource = this.dt;
 
 
@@ -723,10 +723,10 @@ namespace POS
                 this.rbtnCUSTN.Checked = true;
                 this.GETCUSTSERIES();
 
-                // The tax code column is inserted at position 2, after the designed columns it
-                // shifts. Anything that reads grid columns by index must allow for this.
+                // The tax code column is inserted at position 1, between the discount and the group
+                // code, the order the save and the customer load read the cells in (0, 1, 2).
                 DataGridViewComboBoxColumn combo = new DataGridViewComboBoxColumn();
-                this.dataGridView2.Columns.Insert(2, combo);
+                this.dataGridView2.Columns.Insert(1, combo);
                 combo.HeaderText = "Tax Code";
                 combo.FlatStyle = FlatStyle.Popup;
                 str = "select Tax_Structure_Code from APOS_Tax_Structure where Status='A-Active' order by Tax_Structure_Code";

@@ -1348,12 +1348,12 @@ namespace POS
             // 
             // Column2
             // 
-            this.Column2.HeaderText = "Column2";
+            this.Column2.HeaderText = "Discount";
             this.Column2.Name = "Column2";
             // 
             // Column3
             // 
-            this.Column3.HeaderText = "Column3";
+            this.Column3.HeaderText = "Group Code";
             this.Column3.Name = "Column3";
             // 
             // chkTAXACTIVE
