@@ -1087,11 +1087,10 @@ namespace POS
             this.pnlLogin.ResumeLayout(false);
             this.pnlLogin.PerformLayout();
             // 
-            // Customer and accounts screens nothing else opens (issues 8 and 12)
+            // Customer and accounts screens nothing else opens (issues 8 and 12; the day book opens through ADMINSUPERLOGIN)
             // 
             this.customerLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pointDiscountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.dayBookToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.arSettlementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.employeeAttendanceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.customerLevelToolStripMenuItem.Name = "customerLevelToolStripMenuItem";
@@ -1104,11 +1103,6 @@ namespace POS
             this.pointDiscountToolStripMenuItem.Text = "Point Discount";
             this.pointDiscountToolStripMenuItem.Click += new System.EventHandler(this.pointDiscountToolStripMenuItem_Click);
             this.salesToolStripMenuItem.DropDownItems.Add(this.pointDiscountToolStripMenuItem);
-            this.dayBookToolStripMenuItem.Name = "dayBookToolStripMenuItem";
-            this.dayBookToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.dayBookToolStripMenuItem.Text = "Day Book";
-            this.dayBookToolStripMenuItem.Click += new System.EventHandler(this.dayBookToolStripMenuItem_Click);
-            this.utilityToolStripMenuItem.DropDownItems.Add(this.dayBookToolStripMenuItem);
             this.arSettlementToolStripMenuItem.Name = "arSettlementToolStripMenuItem";
             this.arSettlementToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.arSettlementToolStripMenuItem.Text = "AR Settlement";
@@ -1232,7 +1226,6 @@ namespace POS
         private System.Windows.Forms.Button btnLogin;
         public System.Windows.Forms.ToolStripMenuItem customerLevelToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem pointDiscountToolStripMenuItem;
-        public System.Windows.Forms.ToolStripMenuItem dayBookToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem arSettlementToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem employeeAttendanceToolStripMenuItem;
     }

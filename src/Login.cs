@@ -209,7 +209,7 @@ namespace POS
         }
         #endregion
 
-        #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus
+        #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus (the day book opens through ADMINSUPERLOGIN)
         private void customerLevelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CUSTOMERLEVELMASTER cl = new CUSTOMERLEVELMASTER();
@@ -222,15 +222,6 @@ namespace POS
             USEPOINTDISCOUNT pd = new USEPOINTDISCOUNT();
             pd.Owner = this;
             pd.Show();
-        }
-
-        /// <summary>The day book reads the running date, firm and session from its owner's title (as ADMINSUPERLOGIN opens it).</summary>
-        private void dayBookToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            DayBookMngt db = new DayBookMngt();
-            db.SNMDATA(userid);
-            db.Owner = this;
-            db.Show();
         }
 
         private void arSettlementToolStripMenuItem_Click(object sender, EventArgs e)
