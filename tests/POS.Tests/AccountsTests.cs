@@ -11,13 +11,13 @@ namespace POS.Tests
 {
     /// <summary>
     /// Day book, customer credit settlement and employee attendance, each owned by Login as its
-    /// menu opens them. POS AP1 of the test firm, location ALOC1, cash settlement mode, a day book
-    /// head and the receipt and AR receipt series of AP1.
+    /// menu opens them, in a firm of their own (the screens take the firm's first POS): POS AP1 at
+    /// location ALOC1, a cash settlement mode, a day book head, AP1's receipt and AR receipt series.
     /// </summary>
     [Collection("db")]
     public class AccountsTests
     {
-        const string Pos = "AP1";
+        const string Firm = "ACCOUNTS FIRM", Pos = "AP1";
         readonly Fixture db;
 
         public AccountsTests(Fixture db)
@@ -25,14 +25,16 @@ namespace POS.Tests
             this.db = db;
             // The program reads and writes dates as dd/MM/yyyy.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
-            if (db.Query("select POS_Code from APOS_SaleInfo where POS_Code=@p0", Pos).Rows.Count > 0) return;
-            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values(@p0,@p1)", Fixture.Db, Pos, Fixture.Firm);
-            db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values(@p0,'ALOC1',@p1)", Fixture.Db, Pos, Fixture.Firm);
-            db.Execute("insert into APOS_Settlement_Master(Description,Settlement_Code,Settlement_Mode) values('Cash','C','C - CASH PAYMENT')");
-            db.Execute("insert into APOS_DayBook_Master(DBHead) values('SHOP RENT')");
+            if (db.Query("select Description from APOS_Settlement_Master where Description='Cash'").Rows.Count == 0)
+                db.Execute("insert into APOS_Settlement_Master(Description,Settlement_Code,Settlement_Mode) values('Cash','C','C - CASH PAYMENT')");
+            if (db.Query("select DBHead from APOS_DayBook_Master where DBHead='SHOP RENT'").Rows.Count == 0)
+                db.Execute("insert into APOS_DayBook_Master(DBHead) values('SHOP RENT')");
+            if (db.Query("select POS_Code from APOS_SaleInfo where Firm=@p0", Firm).Rows.Count > 0) return;
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values(@p0,@p1)", Fixture.Db, Pos, Firm);
+            db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values(@p0,'ALOC1',@p1)", Fixture.Db, Pos, Firm);
             foreach (var s in new[] { "Receipt:R", "AR Receipt:AR" })
                 db.Execute("insert into APOS_Transaction_Type(Transaction_Description,Reference_No,Transaction_Location,prefix,Session,Firm) values(@p0,'0001',@p1,@p2,@p3,@p4)",
-                    Fixture.Db, s.Split(':')[0], Pos, s.Split(':')[1], Fixture.Session, Fixture.Firm);
+                    Fixture.Db, s.Split(':')[0], Pos, s.Split(':')[1], Fixture.Session, Firm);
         }
 
         static void Invoke(object target, string method, params object[] args)
@@ -43,6 +45,7 @@ namespace POS.Tests
         T Open<T>(Func<T> make) where T : Form
         {
             var login = db.NewLogin();
+            Ui.Run(() => login.Text = "POS -> " + Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
             var f = Ui.Run(() => { var x = make(); x.Owner = login; x.Show(); return x; });
             Assert.Empty(Ui.TakeMessages());
             return f;
@@ -121,7 +124,7 @@ namespace POS.Tests
             db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_Status) values(@p0,@p1,'Active')", Fixture.Db, cust, "CREDIT " + cust);
             // A bill settled partly on the customer's credit, as Bill Operation records it.
             db.Execute("insert into APOS_AR_CustSettlement(AR_ReceiptNo,Cust_Code,Cust_Name,Settlement_Mode,Received_Date,Cash_Amt,Credit_Amt,Status,POS_Code,Session,Firm) values(@p0,@p1,@p2,'Credit','2026-04-01',100,@p3,'Paid',@p4,@p5,@p6)",
-                Fixture.Db, "B" + cust, cust, "CREDIT " + cust, credit, Pos, Fixture.Session, Fixture.Firm);
+                Fixture.Db, "B" + cust, cust, "CREDIT " + cust, credit, Pos, Fixture.Session, Firm);
             return Open(() => new ARSettlement());
         }
 

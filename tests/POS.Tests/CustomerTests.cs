@@ -74,19 +74,29 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void A_new_customer_gets_the_next_series_number_and_is_refused_while_no_licensed_plan_allows_customers()
+        public void A_new_customer_is_saved_under_the_next_series_number_and_the_series_moves_on()
         {
-            var series = db.Query("select prefix+Reference_No from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows[0][0].ToString();
+            string Series() { return db.Query("select prefix+Reference_No from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows[0][0].ToString(); }
+            var code = Series();
             var cp = OpenProfile();
-            Assert.Equal(series, Text(cp, "cmbCustCode"));
+            Assert.Equal(code, Text(cp, "cmbCustCode"));
             Assert.True(Ui.Run(() => Ui.Find<RadioButton>(cp, "rbtnCUSTN").Checked));
 
             Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "NEW CUSTOMER");
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtMobileNo").Text = "9800000100");
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtIdentifier").Text = "CARD100");
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
-            // The plan limit comes from the licence (AUTO_DBConfig): this machine holds none.
-            Assert.Contains(Ui.TakeMessages(), m => m.StartsWith("You can't create more than"));
-            Assert.Empty(db.Query("select Cust_Code from APOS_Customer where Cust_Code=@p0", series).Rows);
-            Assert.Equal(series, db.Query("select prefix+Reference_No from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows[0][0]);
+            Assert.Equal(new[] { "Customer Record Saved Successfully" }, Ui.TakeMessages());
+            Assert.Equal(new object[] { "NEW CUSTOMER", "9800000100", "CARD100", "Active" }, db.Query("select Cust_Name,Cust_MobileNo,Cust_Identifier,Cust_Status from APOS_Customer where Cust_Code=@p0", code).Rows[0].ItemArray);
+            Assert.NotEqual(code, Series());
+            Assert.Equal(Series(), Text(cp, "cmbCustCode"));
+
+            // The card now belongs to that customer: the next one may not take it.
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "OTHER CUSTOMER");
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtIdentifier").Text = "CARD100");
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            Assert.Equal(new[] { "CARD NO. ALREADY ASSIGNED TO ANOTHER CUSTOMER" }, Ui.TakeMessages());
+            Assert.Empty(db.Query("select Cust_Code from APOS_Customer where Cust_Name='OTHER CUSTOMER'").Rows);
             Ui.Close(cp);
         }
 
