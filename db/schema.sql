@@ -105,7 +105,22 @@ CREATE TABLE APOS_Billing (
     Tax_Code nvarchar(200),
     Type nvarchar(200),
     VT nvarchar(200),
-    VT_Value decimal(18,2)
+    VT_Value decimal(18,2),
+    BTYPE nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    HSN nvarchar(200),
+    ICDIC nvarchar(200),
+    ITYPE nvarchar(200),
+    MUOM nvarchar(200),
+    Other_Tax decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Sett_Type nvarchar(200),
+    SUOM nvarchar(200),
+    TRDDISCAMT decimal(18,2),
+    TRDDISCPER decimal(18,2),
+    UC nvarchar(200),
+    UnitType nvarchar(200)
 )
 GO
 
@@ -149,7 +164,32 @@ CREATE TABLE APOS_BillPrint (
     TBank_Name nvarchar(200),
     Tender_Amt decimal(18,2),
     typeset nvarchar(200),
-    Voucher_No nvarchar(200)
+    Voucher_No nvarchar(200),
+    BarCodeBill nvarchar(200),
+    BCALAVG decimal(18,2),
+    BCALRTOQ decimal(18,2),
+    BillCancel_Date datetime,
+    BillModify_Date datetime,
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    CD nvarchar(200),
+    Class_Name nvarchar(200),
+    Freight decimal(18,2),
+    GPAY decimal(18,2),
+    Offer decimal(18,2),
+    Other_Tax decimal(18,2),
+    PAYTM decimal(18,2),
+    PHONEPE decimal(18,2),
+    PointAmt_Discount decimal(18,2),
+    Round_Value decimal(18,2),
+    RoundOff nvarchar(200),
+    Sales_Tax decimal(18,2),
+    Section_Name nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    UPI decimal(18,2),
+    VT_Value decimal(18,2),
+    Wallet decimal(18,2)
 )
 GO
 
@@ -296,6 +336,19 @@ CREATE TABLE APOS_Customer_Disc (
     TaxActive nvarchar(200),
     TaxCode nvarchar(200),
     Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_CustOrder (
+    Order_No nvarchar(200),
+    Cust_Name nvarchar(200),
+    Address nvarchar(200),
+    Mobile_No nvarchar(200),
+    OB_Date datetime,
+    OB_Time nvarchar(200),
+    OD_Date datetime,
+    OD_Time nvarchar(200),
+    POS_Code nvarchar(200)
 )
 GO
 
@@ -499,6 +552,45 @@ CREATE TABLE APOS_OpeningBalance (
     OpnSCCode nvarchar(200),
     OpnSession nvarchar(12),
     OpnType nvarchar(200)
+)
+GO
+
+CREATE TABLE APOS_OrderBooking (
+    Order_No nvarchar(200),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Quantity decimal(18,3),
+    Item_Rate decimal(18,2),
+    Rate decimal(18,2),
+    SubTotal decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Discount decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VAT decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    NetAmount decimal(18,2),
+    Date datetime,
+    POS_Code nvarchar(200),
+    Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_OrderPrint (
+    Order_No nvarchar(200),
+    Order_Type nvarchar(200),
+    Discount decimal(18,2),
+    VAT decimal(18,2),
+    Amount decimal(18,2),
+    Advance_Amt decimal(18,2),
+    Service_ChargePer decimal(18,2),
+    Service_ChargeAmt decimal(18,2),
+    Delivery_Message nvarchar(500),
+    Billing_Instruction nvarchar(500),
+    POS_Code nvarchar(200),
+    Location nvarchar(200),
+    Session nvarchar(12),
+    Firm nvarchar(120)
 )
 GO
 
@@ -737,17 +829,37 @@ CREATE TABLE APOS_PurchaseOrder (
 GO
 
 CREATE TABLE APOS_Return (
+    Amount decimal(18,2),
+    Cal_Amt decimal(18,2),
+    Cal_Vat decimal(18,2),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
     Date datetime,
+    DiscAmt decimal(18,2),
+    DiscPer decimal(18,2),
     Firm nvarchar(120),
     Item_Code nvarchar(200),
     Item_Description nvarchar(200),
     MRP decimal(18,2),
+    NonTax_Amt decimal(18,2),
     POS_Code nvarchar(200),
+    Pur_Cost decimal(18,2),
     Quantity decimal(18,3),
+    Rate decimal(18,2),
     Reference_No nvarchar(200),
+    Remark nvarchar(200),
     RISTATUS nvarchar(200),
+    S_No nvarchar(200),
     Session nvarchar(12),
-    Supplier_Name nvarchar(200)
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    Supplier_Code nvarchar(200),
+    Supplier_Name nvarchar(200),
+    Tax decimal(18,2),
+    Tax_Amt decimal(18,2),
+    Unit nvarchar(200),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
 )
 GO
 
@@ -760,9 +872,16 @@ CREATE TABLE APOS_RoundOff (
 GO
 
 CREATE TABLE APOS_SaleInfo (
+    Background_Image image,
+    Bill_Footer nvarchar(200),
+    Bill_Header nvarchar(200),
+    Company_Code nvarchar(200),
+    Company_Name nvarchar(200),
     Default_SettlementMode nvarchar(200),
     Firm nvarchar(120),
-    POS_Code nvarchar(200)
+    Other_Info nvarchar(200),
+    POS_Code nvarchar(200),
+    PrintImage image
 )
 GO
 
@@ -825,7 +944,8 @@ CREATE TABLE APOS_Supplier_Master (
     RegType nvarchar(200),
     SuppType nvarchar(200),
     LST_No nvarchar(200),
-    CST_No nvarchar(200)
+    CST_No nvarchar(200),
+    LST_Date datetime
 )
 GO
 
@@ -838,11 +958,25 @@ CREATE TABLE APOS_Tax_Code_Setup (
 )
 GO
 
+-- Tax_Calc .. Tax_OD: how the structure charges its tax, as Bill Refund's GetVAT reads them
+-- (Extra/Inclusive, On Value/On Discounted Value/On Tax, Percentage/Amount, Low/Both/High rounding
+-- at Round_Tax hundredths, the second-tier rates VAT1/VAT2 for "On Tax").
 CREATE TABLE APOS_Tax_Structure (
     Status nvarchar(200),
     Tax_Code nvarchar(200),
     Tax_Structure_Code nvarchar(200),
-    Tax_Type nvarchar(200)
+    Tax_Type nvarchar(200),
+    Tax_Calc nvarchar(200),
+    Tax_On nvarchar(200),
+    Cum_Type nvarchar(200),
+    Round_Type nvarchar(200),
+    Round_Tax decimal(18,2),
+    Tax_Enbl nvarchar(200),
+    VAT1 decimal(18,2),
+    Tax_Calc1 nvarchar(200),
+    Tax_On1 nvarchar(200),
+    VAT2 decimal(18,2),
+    Tax_OD nvarchar(200)
 )
 GO
 
@@ -889,6 +1023,27 @@ CREATE TABLE APOS_Temp_ItemMaster (
     Rate decimal(18,2),
     Location nvarchar(200),
     Firm nvarchar(120)
+)
+GO
+
+CREATE TABLE APOS_TEMPSI (
+    IROW int,
+    ICODECOL1 nvarchar(200),
+    IDESCCOL1 nvarchar(200),
+    IPBCODECOL1 nvarchar(200),
+    IBCODECOL1 nvarchar(200),
+    IRATECOL1 nvarchar(200),
+    IMRPCOL1 nvarchar(200),
+    IBBD1 nvarchar(200),
+    IFIRMCOL1 nvarchar(120),
+    ICODECOL2 nvarchar(200),
+    IDESCCOL2 nvarchar(200),
+    IPBCODECOL2 nvarchar(200),
+    IBCODECOL2 nvarchar(200),
+    IRATECOL2 nvarchar(200),
+    IMRPCOL2 nvarchar(200),
+    IBBD2 nvarchar(200),
+    IFIRMCOL2 nvarchar(120)
 )
 GO
 
@@ -986,6 +1141,28 @@ CREATE TABLE APOS_Wastage (
 )
 GO
 
+CREATE TABLE AUTO_SUBITEM (
+    ID int IDENTITY(1,1) NOT NULL,
+    Code nvarchar(200),
+    Description nvarchar(200),
+    BarCode nvarchar(200),
+    BarCode_Print nvarchar(200),
+    MRP decimal(18,2),
+    SaleRate decimal(18,2),
+    PKDDATE datetime,
+    BBDNYMD nvarchar(200),
+    BBDYMD nvarchar(200),
+    BATCHNO nvarchar(200),
+    BBD nvarchar(200),
+    FSSAI nvarchar(200),
+    VPRINT nvarchar(200),
+    BTYPE nvarchar(200),
+    WQTY decimal(18,3),
+    PRNTPKD nvarchar(200),
+    Firm nvarchar(120)
+)
+GO
+
 CREATE TABLE AUTOENROLL (
     Firm nvarchar(120),
     Location nvarchar(200),
@@ -1022,7 +1199,7 @@ CREATE TABLE AUTO_Bank (
     DefBank int,
     defqr nvarchar(200),
     ifsccode nvarchar(200),
-    upi decimal(18,2)
+    upi nvarchar(200)
 )
 GO
 
@@ -1216,8 +1393,17 @@ CREATE TABLE AUTO_EmployeeAttendance (
 GO
 
 CREATE TABLE AUTO_Firm (
+    Address nvarchar(200),
+    Address1 nvarchar(200),
+    City nvarchar(200),
     Company_Name nvarchar(200),
-    Contact_Person nvarchar(200)
+    Contact_Person nvarchar(200),
+    Country nvarchar(200),
+    Email nvarchar(200),
+    Office_PhoneNo nvarchar(200),
+    PinCode nvarchar(200),
+    State nvarchar(200),
+    TIN_No nvarchar(200)
 )
 GO
 
@@ -1352,7 +1538,25 @@ CREATE TABLE AUTO_Stock (
     StockRate decimal(18,2),
     StockTax nvarchar(200),
     Type nvarchar(200),
-    UOM nvarchar(200)
+    UOM nvarchar(200),
+    Quantity decimal(18,3),
+    Amount decimal(18,2),
+    Issued decimal(18,3),
+    SaleValue decimal(18,2),
+    CreditQty decimal(18,3),
+    CreditValue decimal(18,2),
+    PurchaseIn decimal(18,3),
+    PurchaseValue decimal(18,2),
+    WOut decimal(18,3),
+    WValue decimal(18,2),
+    ROut decimal(18,3),
+    RValue decimal(18,2),
+    TISOut decimal(18,3),
+    TISValue decimal(18,2),
+    TINOut decimal(18,3),
+    TINValue decimal(18,2),
+    TRIn decimal(18,3),
+    TRValue decimal(18,2)
 )
 GO
 
@@ -1526,7 +1730,14 @@ CREATE TABLE PCS_INFO (
     Office_PhoneNo nvarchar(200),
     Residence_PhoneNo nvarchar(200),
     Supervisor_Password nvarchar(200),
-    User_Level nvarchar(200)
+    User_Level nvarchar(200),
+    Address nvarchar(200),
+    Address1 nvarchar(200),
+    City nvarchar(200),
+    State nvarchar(200),
+    Country nvarchar(200),
+    PinCode nvarchar(200),
+    TIN_No nvarchar(200)
 )
 GO
 
@@ -2552,17 +2763,27 @@ BEGIN
 END
 GO
 
--- No caller in src/ (the Reprint Bill screen is not in the first commit); listed in design.md.
--- Returns the bill's print row, then its lines, for a reprint.
+-- Callers: Report/ReprintBillReport.cs (the set bill layouts, @Action 'GW2'). Returns the bill's lines
+-- with its print row, sale header and customer, as the reprint layout reads them.
 CREATE PROCEDURE REPRINTBILL
+    @Action nvarchar(20) = NULL,
     @Bill_No nvarchar(200),
     @POS_Code nvarchar(200) = NULL,
+    @Date datetime = NULL,
     @Session nvarchar(12) = NULL,
     @Firm nvarchar(120) = NULL
 AS
 BEGIN
-    SELECT * FROM APOS_BillPrint WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm
-    SELECT * FROM APOS_Billing WHERE Bill_No = @Bill_No AND POS_Code = @POS_Code AND Session = @Session AND Firm = @Firm ORDER BY S_No
+    SELECT APOS_Billing.*, APOS_BillPrint.Sett_Mode, APOS_BillPrint.Tender_Amt, APOS_BillPrint.Bal_Amt, APOS_BillPrint.Amount,
+        APOS_BillPrint.Round_Value, APOS_BillPrint.Sale_Person, APOS_SaleInfo.Company_Name, APOS_SaleInfo.Bill_Header,
+        APOS_SaleInfo.Bill_Footer, APOS_Customer.Cust_Name, APOS_Customer.Cust_MobileNo
+    FROM APOS_Billing INNER JOIN APOS_BillPrint ON APOS_Billing.Bill_No = APOS_BillPrint.Bill_No AND APOS_Billing.POS_Code = APOS_BillPrint.POS_Code
+        AND APOS_Billing.Session = APOS_BillPrint.Session AND APOS_Billing.Firm = APOS_BillPrint.Firm
+    LEFT JOIN APOS_SaleInfo ON APOS_Billing.POS_Code = APOS_SaleInfo.POS_Code AND APOS_Billing.Firm = APOS_SaleInfo.Firm
+    LEFT JOIN APOS_Customer ON APOS_Billing.Cust_Code = APOS_Customer.Cust_Code
+    WHERE APOS_BillPrint.Bill_No = @Bill_No AND APOS_BillPrint.Date = @Date AND APOS_BillPrint.POS_Code = @POS_Code
+        AND APOS_BillPrint.Session = @Session AND APOS_BillPrint.Firm = @Firm
+    ORDER BY APOS_Billing.S_No
 END
 GO
 -- Callers: CurrentDate.cs, DateChange.cs (day end, once per item of the default location, after
@@ -2743,4 +2964,141 @@ BEGIN
     WHERE From_Location = @From_Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND 1 = 1
     GROUP BY Item_Code
 END
+GO
+
+CREATE TABLE APOS_BillModify (
+    Bill_No nvarchar(200),
+    BMVoucher nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_BillModifyPrint (
+    Amount decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    BillModify_Date datetime,
+    BillModify_Person nvarchar(200),
+    BillModify_Time nvarchar(200),
+    BPModifyDate datetime,
+    BPMVoucher nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    NonTax_Amt decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_Credit (
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    CessAmt decimal(18,2),
+    CessPer decimal(18,2),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Discount_Percentage decimal(18,2),
+    Firm nvarchar(120),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    Item_Rate decimal(18,2),
+    Location nvarchar(200),
+    MRP decimal(18,2),
+    NetAmount decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    Other_Tax decimal(18,2),
+    POS_Code nvarchar(200),
+    Quantity decimal(18,3),
+    Rate decimal(18,2),
+    Sales_Tax decimal(18,2),
+    Session nvarchar(12),
+    ST nvarchar(200),
+    ST_Value decimal(18,2),
+    SubTotal decimal(18,2),
+    Tax_Code nvarchar(200),
+    Taxable_Amt decimal(18,2),
+    VAT decimal(18,2),
+    VAT_Percentage decimal(18,2),
+    VT nvarchar(200),
+    VT_Value decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_CreditPrint (
+    Amount decimal(18,2),
+    Bal_Amt decimal(18,2),
+    Bill_No nvarchar(200),
+    Bill_Status nvarchar(200),
+    Billing_Time nvarchar(200),
+    Cust_Code nvarchar(200),
+    Date datetime,
+    Discount decimal(18,2),
+    Firm nvarchar(120),
+    Freight decimal(18,2),
+    NonTax_Amt decimal(18,2),
+    OInvoice nvarchar(200),
+    PointAmt_Discount decimal(18,2),
+    POS_Code nvarchar(200),
+    Round_Value decimal(18,2),
+    Sale_Person nvarchar(200),
+    Session nvarchar(12),
+    Sett_BillAmt decimal(18,2),
+    Sett_Mode nvarchar(200),
+    Special_DiscAmt decimal(18,2),
+    SubTotal decimal(18,2),
+    Taxable_Amt decimal(18,2),
+    Tender_Amt decimal(18,2),
+    VAT decimal(18,2)
+)
+GO
+
+CREATE TABLE APOS_RTotal (
+    Amount decimal(18,2),
+    Firm nvarchar(120),
+    Location nvarchar(200),
+    Reference_No nvarchar(200),
+    RoundValue decimal(18,2),
+    Session nvarchar(12)
+)
+GO
+
+CREATE TABLE AUTO_Tax (
+    Tax decimal(18,2)
+)
 GO

@@ -148,7 +148,7 @@ namespace POS
         private void dateChangeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DateChange dc = new DateChange();
-            dc.CDData("", System.Text.RegularExpressions.Regex.Match(Text, "->(.*?)-@-").Groups[1].Value.Trim(), ccode, userlevel);
+            dc.CDData("", CriteriaTitle.Firm(this), ccode, userlevel);
             dc.Owner = this;
             dc.Show();
         }
@@ -176,6 +176,33 @@ namespace POS
             asl.ULCode(userid, userlevel, ccode, ((ToolStripItem)sender).Tag.ToString());
             asl.Owner = this;
             asl.Show();
+        }
+        #endregion
+
+        #region Report criteria screens no admin gate names (issues 14 and 15): Reports menu, Print Bar Code
+        private void reportScreenMenu_Click(object sender, EventArgs e)
+        {
+            Form f;
+            switch (((ToolStripItem)sender).Tag.ToString())
+            {
+                case "ItemSale": f = new ItemSale(); break;
+                case "ItemSaleReturn": f = new ItemSaleReturn(); break;
+                case "ChildItemHistory": f = new ChildItemHistory(); break;
+                case "PRODUCTGROUPSALE": f = new PRODUCTGROUPSALE(); break;
+                case "SaleReport_HSN_": f = new SaleReport_HSN_(); break;
+                case "CustomerWiseSetSaleReport": f = new CustomerWiseSetSaleReport(); break;
+                case "OtherReports": f = new OtherReports(); break;
+                case "DailyGroupWiseItemReport": f = new DailyGroupWiseItemReport(); break;
+                case "StockReportCriteria": f = new StockReportCriteria(); break;
+                case "ItemWiseLedger": f = new ItemWiseLedger(); break;
+                case "PurchaseEntryReport": f = new PurchaseEntryReport(); break;
+                case "ITEMPURCHASE": f = new ITEMPURCHASE(); break;
+                case "WastageReport": WastageReport wr = new WastageReport(); wr.SSFDATA(CriteriaTitle.Session(this), CriteriaTitle.Firm(this)); f = wr; break;
+                case "PurchaseOrderReport": PurchaseOrderReport por = new PurchaseOrderReport(); por.SSFDATA(CriteriaTitle.Session(this), CriteriaTitle.Firm(this)); f = por; break;
+                default: f = new BarCodePrinting(); break;
+            }
+            f.Owner = this;
+            f.Show();
         }
         #endregion
 
