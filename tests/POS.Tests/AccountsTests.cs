@@ -25,8 +25,10 @@ namespace POS.Tests
             this.db = db;
             // The program reads and writes dates as dd/MM/yyyy.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
-            if (db.Query("select Description from APOS_Settlement_Master where Description='Cash'").Rows.Count == 0)
-                db.Execute("insert into APOS_Settlement_Master(Description,Settlement_Code,Settlement_Mode) values('Cash','C','C - CASH PAYMENT')");
+            // Cash is the mode code the day book and purchase entry put in the cash column (other
+            // tests set the row up their own way).
+            db.Execute("delete from APOS_Settlement_Master where Description='Cash'");
+            db.Execute("insert into APOS_Settlement_Master(Description,Settlement_Code,Settlement_Mode) values('Cash','C','C - CASH PAYMENT')");
             if (db.Query("select DBHead from APOS_DayBook_Master where DBHead='SHOP RENT'").Rows.Count == 0)
                 db.Execute("insert into APOS_DayBook_Master(DBHead) values('SHOP RENT')");
             if (db.Query("select POS_Code from APOS_SaleInfo where Firm=@p0", Firm).Rows.Count > 0) return;
