@@ -235,5 +235,35 @@ namespace POS
             wa.Show();
         }
         #endregion
+
+        #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus (the day book opens through ADMINSUPERLOGIN)
+        private void customerLevelToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CUSTOMERLEVELMASTER cl = new CUSTOMERLEVELMASTER();
+            cl.Owner = this;
+            cl.Show();
+        }
+
+        private void pointDiscountToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            USEPOINTDISCOUNT pd = new USEPOINTDISCOUNT();
+            pd.Owner = this;
+            pd.Show();
+        }
+
+        private void arSettlementToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ARSettlement ar = new ARSettlement();
+            ar.Owner = this;
+            ar.Show();
+        }
+
+        private void employeeAttendanceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EMPLOYEEPRESENT ep = new EMPLOYEEPRESENT();
+            ep.Owner = this;
+            ep.Show();
+        }
+        #endregion
     }
 }
