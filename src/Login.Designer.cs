@@ -1255,6 +1255,12 @@ namespace POS
             this.employeeAttendanceToolStripMenuItem.Text = "Employee Attendance";
             this.employeeAttendanceToolStripMenuItem.Click += new System.EventHandler(this.employeeAttendanceToolStripMenuItem_Click);
             this.utilityToolStripMenuItem.DropDownItems.Add(this.employeeAttendanceToolStripMenuItem);
+            this.childItemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.childItemToolStripMenuItem.Name = "childItemToolStripMenuItem";
+            this.childItemToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.childItemToolStripMenuItem.Text = "Child Items";
+            this.childItemToolStripMenuItem.Click += new System.EventHandler(this.childItemToolStripMenuItem_Click);
+            this.masterToolStripMenuItem.DropDownItems.Add(this.childItemToolStripMenuItem);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1381,6 +1387,7 @@ namespace POS
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Button btnLogin;
         public System.Windows.Forms.ToolStripMenuItem customerLevelToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem childItemToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem pointDiscountToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem arSettlementToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem employeeAttendanceToolStripMenuItem;

@@ -237,6 +237,15 @@ namespace POS
         #endregion
 
         #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus (the day book opens through ADMINSUPERLOGIN)
+        /// <summary>Child items of the firm in the title (CHILDITEM reads it from its owner when the type is not ITEM).</summary>
+        private void childItemToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CHILDITEM ci = new CHILDITEM();
+            ci.DATA("", "");
+            ci.Owner = this;
+            ci.Show();
+        }
+
         private void customerLevelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CUSTOMERLEVELMASTER cl = new CUSTOMERLEVELMASTER();
