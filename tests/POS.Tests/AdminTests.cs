@@ -38,21 +38,6 @@ namespace POS.Tests
             }
         }
 
-        /// <summary>
-        /// A Login the screens can be MDI children of. Mono shows an MDI child (and runs its Load) only
-        /// once its parent is visible, so this Login is shown: the licence gate raises Registration over
-        /// it as at every start, and the test, standing behind the gate as design.md has tests do, closes
-        /// that and gives the window back, with the title CHOOSEFIRM writes.
-        /// </summary>
-        Login ShownLogin(string title)
-        {
-            var login = db.NewLogin();
-            Ui.Run(() => login.Show());
-            Ui.Run(() => { foreach (var reg in Application.OpenForms.OfType<Registration>().ToList()) reg.Close(); login.Enabled = true; login.Text = title; });
-            Ui.TakeMessages();
-            return login;
-        }
-
         [Fact]
         public void Registration_with_a_typed_licence_number_is_refused_by_the_licence_database()
         {
@@ -171,7 +156,7 @@ namespace POS.Tests
             db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, AdminFirm, "2025-2026", "14/03/2026", new DateTime(2025, 4, 1), new DateTime(2026, 3, 31));
             db.Execute("delete from APOS_Attributes where Firm=@p0", Fixture.Db, AdminFirm);
             db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Date Change Automatic','True',@p0,@p1)", Fixture.Db, Environment.MachineName, AdminFirm);
-            var login = ShownLogin("POS -> " + Fixture.Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
+            var login = db.ShownLogin();
             var cf = Ui.Run(() => { var f = new CHOOSEFIRM(); f.Owner = login; f.Show(); return f; });
             Assert.Empty(Ui.TakeMessages());
             var grid = Ui.Find<DataGridView>(cf, "dgvFirm");
@@ -259,7 +244,7 @@ namespace POS.Tests
         {
             db.Execute("delete from AUTO_Login where User_Id=@p0", Fixture.Db, "ADMINTEST");
             db.Execute("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password) values('C01',@p0,'Admin',@p1)", Fixture.Db, "ADMINTEST", POS.Class.EDPassword.Encrypt("s3cret"));
-            var login = ShownLogin("POS -> " + Fixture.Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session);
+            var login = db.ShownLogin();
             var al = Ui.Run(() => { var f = new AdminLogin(); f.ULCode("ADMINTEST", "Admin", "C01", "BSP-Bill Split"); f.MdiParent = login; f.Show(); return f; });
             try
             {

@@ -40,26 +40,9 @@ namespace POS.Tests
                 Fixture.Db, code, name, mobile, card, points);
         }
 
-        /// <summary>
-        /// Login as the program holds it once shown (MDI children are created only under a shown
-        /// parent in Mono), without its Shown handler, so no Registration comes up.
-        /// </summary>
-        Login ShownLogin()
-        {
-            var login = db.NewLogin();
-            Ui.Run(() =>
-            {
-                string title = login.Text;
-                typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, true);
-                login.CreateControl();
-                login.Text = title; // Login's Load puts back the bare ALOGINTEXT
-            });
-            return login;
-        }
-
         CustomerProfile OpenProfile()
         {
-            var login = ShownLogin();
+            var login = db.ShownLogin();
             var cp = Ui.Run(() => { var f = new CustomerProfile(); f.SNMDATA("Admin", "Admin"); f.MdiParent = login; f.Show(); return f; });
             Assert.Empty(Ui.TakeMessages());
             return cp;

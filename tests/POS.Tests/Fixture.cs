@@ -111,14 +111,30 @@ namespace POS.Tests
         /// The main window as the program holds it after the firm is chosen: never shown, its
         /// title written in CHOOSEFIRM's format.
         /// </summary>
-        public Login NewLogin()
+        public Login NewLogin(string firm = Firm)
         {
             return Ui.Run(() =>
             {
                 var login = new Login();
-                login.Text = "POS -> " + Firm + "-@-Running Date ->" + RunningDate + " 10:00:00 AM--" + Session;
+                login.Text = "POS -> " + firm + "-@-Running Date ->" + RunningDate + " 10:00:00 AM--" + Session;
                 return login;
             });
+        }
+
+        /// <summary>
+        /// The main window for screens that are its MDI children: Mono shows an MDI child (and runs
+        /// its Load) only once its parent is visible, so this Login is shown. The licence gate raises
+        /// Registration over it as at every start; the test, behind the gate, closes that and gives
+        /// the window back with the title CHOOSEFIRM writes.
+        /// </summary>
+        public Login ShownLogin(string firm = Firm)
+        {
+            var login = NewLogin(firm);
+            string title = Ui.Run(() => login.Text);
+            Ui.Run(() => login.Show());
+            Ui.Run(() => { foreach (var reg in System.Windows.Forms.Application.OpenForms.OfType<Registration>().ToList()) reg.Close(); login.Enabled = true; login.Text = title; });
+            Ui.TakeMessages();
+            return login;
         }
 
         static int FreePort()

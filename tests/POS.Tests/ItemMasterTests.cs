@@ -45,23 +45,6 @@ namespace POS.Tests
             return int.Parse((string)db.Query("select Reference_No from APOS_Transaction_Type where Transaction_Description='Item Code' and Firm=@p0", Firm).Rows[0][0]);
         }
 
-        /// <summary>
-        /// The main window with this class's firm in its title. Under Mono an MDI child is only
-        /// created inside a created parent, so the never-shown Login is created (its Load runs, as
-        /// at start) without being shown, and so without the licence gate's Shown step.
-        /// </summary>
-        Login NewLogin()
-        {
-            var login = db.NewLogin();
-            Ui.Run(() =>
-            {
-                typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(login, true);
-                login.CreateControl();
-                login.Text = "POS -> " + Firm + "-@-Running Date ->" + Fixture.RunningDate + " 10:00:00 AM--" + Fixture.Session;
-            });
-            return login;
-        }
-
         ItemMaster Open(Login login)
         {
             var im = Ui.Run(() => { var f = new ItemMaster(); f.MdiParent = login; f.Show(); return f; });
@@ -125,7 +108,7 @@ namespace POS.Tests
         public void A_new_item_takes_the_next_series_number_and_is_saved_with_its_price_and_opening_stock()
         {
             int next = Series();
-            var login = NewLogin();
+            var login = db.ShownLogin(Firm);
             var im = Open(login);
             Assert.Equal(next.ToString(), Get(im, "txtICode"));
             Assert.Equal("IMPOS", Get(im, "cmbPOS"));
@@ -157,7 +140,7 @@ namespace POS.Tests
         [Fact]
         public void A_found_item_takes_a_new_price_and_opening_stock_and_is_deleted()
         {
-            var login = NewLogin();
+            var login = db.ShownLogin(Firm);
             string code = Create(login, "IM SUGAR 1KG");
 
             var im = Open(login);
@@ -195,7 +178,7 @@ namespace POS.Tests
         [Fact]
         public void The_screen_refuses_an_empty_code_an_existing_code_not_confirmed_and_deleting_a_sold_item()
         {
-            var login = NewLogin();
+            var login = db.ShownLogin(Firm);
             string code = Create(login, "IM SALT 1KG");
             var im = Open(login);
 
@@ -223,7 +206,7 @@ namespace POS.Tests
         [Fact]
         public void A_child_item_is_added_to_an_item_and_listed()
         {
-            var login = NewLogin();
+            var login = db.ShownLogin(Firm);
             string code = Create(login, "IM GIFT HAMPER");
             var im = Open(login);
             Find(im, code);
@@ -260,7 +243,7 @@ namespace POS.Tests
         {
             db.Execute("delete from AUTO_Login where User_Id='IMADMIN'");
             db.Execute("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password,Status) values('IMC','IMADMIN','Admin',@p0,'A')", Fixture.Db, POS.Class.EDPassword.Encrypt("items-pw"));
-            var login = NewLogin();
+            var login = db.ShownLogin(Firm);
             var al = Ui.Run(() => { var f = new AdminLogin(); f.ULCode("IMADMIN", "Admin", "IMC", login.createItemToolStripMenuItem.Tag.ToString()); f.MdiParent = login; f.Show(); return f; });
             Set(al, "txtUserID", "IMADMIN");
             Set(al, "txtPassword", "wrong");
