@@ -89,10 +89,13 @@ public sealed class Engine : IEngine
         c.Open();
         using (var cmd = c.CreateCommand())
         {
-            cmd.CommandText = "PRAGMA busy_timeout=30000; PRAGMA journal_mode=WAL; PRAGMA synchronous=NORMAL;" +
-                "CREATE TABLE IF NOT EXISTS __tsql_procs(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);" +
-                "CREATE TABLE IF NOT EXISTS __tsql_ident(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT, cur INTEGER, incr INTEGER);";
-            try { cmd.ExecuteNonQuery(); } catch (SqliteException) { /* another writer holds the lock: the tables exist already */ }
+            cmd.CommandText = "PRAGMA busy_timeout=30000; PRAGMA synchronous=NORMAL; SELECT count(*) FROM sqlite_master WHERE name IN ('__tsql_procs', '__tsql_ident')";
+            if (Convert.ToInt64(cmd.ExecuteScalar()) < 2)
+            {   // a file made elsewhere: add the stand-in's own tables (file creation adds them, so this rarely writes)
+                cmd.CommandText = "PRAGMA journal_mode=WAL; CREATE TABLE IF NOT EXISTS __tsql_procs(name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);" +
+                    "CREATE TABLE IF NOT EXISTS __tsql_ident(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT, cur INTEGER, incr INTEGER);";
+                cmd.ExecuteNonQuery();
+            }
         }
         SqlFunctions.Register(c, s);
         return c;

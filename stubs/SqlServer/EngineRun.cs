@@ -571,9 +571,9 @@ sealed partial class EngineSession
             foreach (var d in decls)
                 if (!ctx.Vars.ContainsKey(d.Name))
                     throw new SqlErrorException($"The parameterized query '({Convert.ToString(args[1].Value)})' expects the parameter '{d.Name}', which was not supplied.", 8178);
-            bool nc = NoCount;
+            bool nc = NoCount, dmy = Dmy;
             try { RunScript(sql, ctx); }
-            finally { DropTableVars(ctx); }
+            finally { DropTableVars(ctx); NoCount = nc; Dmy = dmy; }
             foreach (var (d, i) in bound) if (args[i].IsOutput) outs[i] = ctx.Vars[d].V;
             return 0;
         }
@@ -598,9 +598,9 @@ sealed partial class EngineSession
                 throw new SqlErrorException($"Procedure or function '{name}' expects parameter '{p.VariableName.Value}', which was not supplied.", 201);
             ctx.Vars[p.VariableName.Value] = v;
         }
-        bool saved = NoCount;
+        bool saved = NoCount, savedDmy = Dmy;
         try { ExecList(proc.StatementList?.Statements ?? new List<TSqlStatement>(), ctx, ""); }
-        finally { NoCount = saved; DropTableVars(ctx); }
+        finally { NoCount = saved; Dmy = savedDmy; DropTableVars(ctx); }
         foreach (var (k, i) in given)
             if (args[i].IsOutput && pars[k].Modifier == ParameterModifier.Output) outs[i] = ctx.Vars[pars[k].VariableName.Value].V;
         return ctx.Return;
