@@ -234,6 +234,8 @@ sealed class SqlGen
                 case SelectScalarExpression ss:
                     {
                         var e = X(ss.Expression, sc);
+                        if (qs.UniqueRowFilter == UniqueRowFilter.Distinct && e.T?.IsStr == true && ss.Expression is not ColumnReferenceExpression && wrap == null)
+                            e = e with { S = e.S + " COLLATE NOCASE" };   // DISTINCT compares strings case-insensitively
                         string name = ss.ColumnName?.Value ?? (ss.Expression is ColumnReferenceExpression cr && cr.ColumnType != ColumnType.Wildcard ? cr.MultiPartIdentifier.Identifiers.Last().Value : "");
                         items.Add(Item(e, outs.Count, wrap) + (name != "" ? " AS " + Q(name) : ""));
                         outs.Add(new SCol(name, WrapT(e.T, outs.Count, wrap)));
@@ -258,7 +260,7 @@ sealed class SqlGen
         string group = "";
         if (qs.GroupByClause != null)
             group = " GROUP BY " + string.Join(", ", qs.GroupByClause.GroupingSpecifications.Select(g =>
-                g is ExpressionGroupingSpecification eg ? X(eg.Expression, sc).S : throw NotSupported(g)));
+                g is ExpressionGroupingSpecification eg ? (X(eg.Expression, sc) is var ge && ge.T?.IsStr == true && eg.Expression is not ColumnReferenceExpression ? ge.S + " COLLATE NOCASE" : X(eg.Expression, sc).S) : throw NotSupported(g)));
         string having = qs.HavingClause != null ? " HAVING " + B(qs.HavingClause.SearchCondition, sc) : "";
         sc.Outputs = outs;
         string order = OrderBy(qs.OrderByClause, sc);
@@ -354,7 +356,7 @@ sealed class SqlGen
 
     /// <summary>A derived table's SQL with its columns named as the outer query sees them.</summary>
     static string Rename(string sql, List<SCol> outs, bool force = false) => !force && !outs.Any(c => c.Name == "") && outs.Select(c => c.Name.ToLowerInvariant()).Distinct().Count() == outs.Count ? sql :
-        $"SELECT {string.Join(", ", outs.Select((c, i) => $"column{i + 1} AS {Q(c.Name == "" ? "__c" + i : c.Name)}"))} FROM (VALUES({string.Join(",", outs.Select(_ => "NULL"))}) LIMIT 0) UNION ALL SELECT * FROM ({sql})";
+        $"SELECT {string.Join(", ", outs.Select((c, i) => $"NULL AS {Q(c.Name == "" ? "__c" + i : c.Name)}"))} WHERE 0 UNION ALL SELECT * FROM ({sql})";
 
     /// <summary>sys.* and INFORMATION_SCHEMA look-ups, computed from SQLite's own catalog.</summary>
     (string, List<SCol>)? SystemView(SchemaObjectName o)
