@@ -2,6 +2,7 @@
 // Usage: dotnet SqlServer.dll --port N --data DIR --user U --password P
 // Listens on 127.0.0.1:N and serves TDS (SQL Server's protocol) for the SQLite databases in DIR;
 // prints "listening on 127.0.0.1:N" once ready; stops on SIGTERM or Ctrl-C.
+// With the environment variable TDS_TRACE=1 it logs each request (and the start of each reply) to stderr.
 using System;
 using System.Collections.Generic;
 using System.Net;
