@@ -245,12 +245,14 @@ sealed class TdsChannel
                 while (!r.End && r.Peek() is not (0xFF or 0x80 or 0xFE))
                 {
                     var p = new RpcParam { Name = r.BVarChar() };
-                    p.IsOutput = (r.U8() & 0x01) != 0;
+                    int flags = r.U8();
+                    p.IsOutput = (flags & 0x01) != 0;
                     var t = r.TypeInfo();
                     p.Type = TdsReader.SqlTypeOf(t); p.MaxLength = TdsReader.MaxLenOf(t);
                     if (t.Tds is 0x6A or 0x6C or 0x37 or 0x3F) { p.Precision = t.Prec; p.Scale = t.Scale; }
                     p.Value = r.Value(t, false);
-                    call.Add(p);
+                    if ((flags & 0x02) == 0) call.Add(p); // fDefaultValue: as if not passed, so the procedure's default applies
+
                 }
             }
             catch (Exception e) { bad = e; r.Pos = data.Length; }
