@@ -56,21 +56,23 @@ sealed class TdsChannel
                 }
                 catch (Exception e) { Error(w, e, ""); w.Done(0xFD, TdsWriter.DoneError, 0, 0); send(4, w.ToArray()); continue; }
                 if (Trace) Console.Error.WriteLine($"[{conn.Spid}] message {type} status {status} {data.Length} bytes");
-                switch (type)
+                try
                 {
-                    case 1: SqlBatch(data, w); break;
-                    case 3: Rpc(data, w); break;
-                    case 14: TransactionRequest(data, w); break;
-                    case 7: BulkLoad(data, w); break;
-                    default:
-                        w.Error(50000, 16, $"TDS message type {type} is not supported", "");
-                        w.Done(0xFD, TdsWriter.DoneError, 0, 0); break;
+                    switch (type)
+                    {
+                        case 1: SqlBatch(data, w); break;
+                        case 3: Rpc(data, w); break;
+                        case 14: TransactionRequest(data, w); break;
+                        case 7: BulkLoad(data, w); break;
+                        default: throw new SqlErrorException($"TDS message type {type} is not supported");
+                    }
                 }
+                catch (Exception e) { w = new TdsWriter(); Error(w, e, ""); w.Done(0xFD, TdsWriter.DoneError, 0, 0); } // a malformed request
                 if (Trace) Console.Error.WriteLine($"[{conn.Spid}] reply {w.Ms.Length} bytes: {Convert.ToHexString(w.ToArray(), 0, (int)Math.Min(w.Ms.Length, 1000))}");
                 send(4, w.ToArray());
             }
         }
-        catch (Exception e) when (e is InvalidOperationException or System.IO.IOException or ObjectDisposedException or System.Net.Sockets.SocketException) { }
+        catch (Exception e) { if (e is not (System.IO.IOException or ObjectDisposedException or System.Net.Sockets.SocketException)) Console.Error.WriteLine(e); }
         finally { DropSession(); }
     }
 

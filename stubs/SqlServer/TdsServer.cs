@@ -80,7 +80,7 @@ sealed class TdsConnection
                 if (ack) SendSmp(s, 0x02, Array.Empty<byte>());
             }
         }
-        catch (Exception e) when (e is IOException or SocketException or ObjectDisposedException) { }
+        catch (Exception e) { if (e is not (IOException or SocketException or ObjectDisposedException)) Console.Error.WriteLine(e); }
         finally
         {
             closed = true;
