@@ -201,6 +201,8 @@ sealed class TdsChannel
         }, 0xFD, "");
     }
 
+    static string Shorten(object? v) => v == null ? "NULL" : v is byte[] b ? $"<{b.Length} bytes>" : TdsWriter.ToStr(v) is var t && t.Length > 200 ? t[..200] + "..." : TdsWriter.ToStr(v);
+
     static string TableName(string multipart) => NamePart.Matches(multipart).Last().Groups["p"].Value;
 
     /// <summary>SqlBulkCopy's first batch: @@trancount, the table's columns (FMTONLY), their collations.</summary>
@@ -258,6 +260,7 @@ sealed class TdsChannel
                 }
             }
             catch (Exception e) { bad = e; r.Pos = data.Length; }
+            if (Trace) Console.Error.WriteLine($"[{conn.Spid}] rpc {proc}: " + string.Join(", ", call.Select(p => $"{p.Name} {p.Type}({p.MaxLength}){(p.IsOutput ? " out" : "")}={Shorten(p.Value)}")));
             bool last = r.End;
             if (!last) r.U8(); // batch separator
             Execute(s, w, () =>
