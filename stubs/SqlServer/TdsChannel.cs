@@ -212,7 +212,7 @@ sealed class TdsChannel
         Results(w, new StatementResult[] { trancount }, null, 0xFD);
         var cols = s.GetTableColumns(table);
         FlushPending(w, true);
-        w.ColMetadata(cols, TdsWriter.WiresFor(cols, Array.Empty<object?[]>()));
+        w.ColMetadata(cols, TdsWriter.WiresFor(cols, Array.Empty<object?[]>()), noRows: true);
         Done(w, 0xFD, 0, SelectCmd, 0);
         if (!collations) return;
         var coll = new ResultSetResult

@@ -154,6 +154,7 @@ sealed class TdsConnection
             int len = h[2] << 8 | h[3];
             var d = new byte[len - 8];
             if (!ReadExact(st, d, 0, d.Length)) return null;
+            if (h[0] == 6 && !first) return (6, h[1], Array.Empty<byte>()); // attention cuts a request short
             if (first) { type = h[0]; status = h[1]; first = false; }
             if ((h[1] & 0x02) != 0) ignore = true;
             ms.Write(d);

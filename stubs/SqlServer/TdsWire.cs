@@ -101,13 +101,14 @@ sealed class TdsWriter
         return ws;
     }
 
-    public void ColMetadata(IList<ColumnInfo> cols, Wire[] ws)
+    /// <summary>Columns flagged nullable unless <paramref name="noRows"/>: the client reads a NOT NULL column's
+    /// INTN/BITN/FLTN/... values in the fixed-length form (it does so in bulk load rows, which the reader here accepts).</summary>
+    public void ColMetadata(IList<ColumnInfo> cols, Wire[] ws, bool noRows = false)
     {
         U8(0x81); U16(cols.Count);
         for (int i = 0; i < cols.Count; i++)
         {
-            // always flagged nullable: the client reads a NOT NULL column's INTN/BITN/FLTN/... values as the fixed types
-            U32(0); U16(0x05); // nullable, updateable
+            U32(0); U16(0x04 | (cols[i].Nullable || !noRows ? 0x01 : 0)); // updateable, nullable
             TypeInfo(ws[i]); BVarChar(cols[i].Name);
         }
     }
