@@ -56,21 +56,23 @@ sealed class TdsChannel
                 }
                 catch (Exception e) { Error(w, e, ""); w.Done(0xFD, TdsWriter.DoneError, 0, 0); send(4, w.ToArray()); continue; }
                 if (Trace) Console.Error.WriteLine($"[{conn.Spid}] message {type} status {status} {data.Length} bytes");
-                switch (type)
+                try
                 {
-                    case 1: SqlBatch(data, w); break;
-                    case 3: Rpc(data, w); break;
-                    case 14: TransactionRequest(data, w); break;
-                    case 7: BulkLoad(data, w); break;
-                    default:
-                        w.Error(50000, 16, $"TDS message type {type} is not supported", "");
-                        w.Done(0xFD, TdsWriter.DoneError, 0, 0); break;
+                    switch (type)
+                    {
+                        case 1: SqlBatch(data, w); break;
+                        case 3: Rpc(data, w); break;
+                        case 14: TransactionRequest(data, w); break;
+                        case 7: BulkLoad(data, w); break;
+                        default: throw new SqlErrorException($"TDS message type {type} is not supported");
+                    }
                 }
+                catch (Exception e) { w = new TdsWriter(); Error(w, e, ""); w.Done(0xFD, TdsWriter.DoneError, 0, 0); } // a malformed request
                 if (Trace) Console.Error.WriteLine($"[{conn.Spid}] reply {w.Ms.Length} bytes: {Convert.ToHexString(w.ToArray(), 0, (int)Math.Min(w.Ms.Length, 1000))}");
                 send(4, w.ToArray());
             }
         }
-        catch (Exception e) when (e is InvalidOperationException or System.IO.IOException or ObjectDisposedException or System.Net.Sockets.SocketException) { }
+        catch (Exception e) { if (e is not (System.IO.IOException or ObjectDisposedException or System.Net.Sockets.SocketException)) Console.Error.WriteLine(e); }
         finally { DropSession(); }
     }
 
@@ -199,6 +201,8 @@ sealed class TdsChannel
         }, 0xFD, "");
     }
 
+    static string Shorten(object? v) => v == null ? "NULL" : v is byte[] b ? $"<{b.Length} bytes>" : TdsWriter.ToStr(v) is var t && t.Length > 200 ? t[..200] + "..." : TdsWriter.ToStr(v);
+
     static string TableName(string multipart) => NamePart.Matches(multipart).Last().Groups["p"].Value;
 
     /// <summary>SqlBulkCopy's first batch: @@trancount, the table's columns (FMTONLY), their collations.</summary>
@@ -208,7 +212,7 @@ sealed class TdsChannel
         Results(w, new StatementResult[] { trancount }, null, 0xFD);
         var cols = s.GetTableColumns(table);
         FlushPending(w, true);
-        w.ColMetadata(cols, TdsWriter.WiresFor(cols, Array.Empty<object?[]>()));
+        w.ColMetadata(cols, TdsWriter.WiresFor(cols, Array.Empty<object?[]>()), noRows: true);
         Done(w, 0xFD, 0, SelectCmd, 0);
         if (!collations) return;
         var coll = new ResultSetResult
@@ -245,15 +249,18 @@ sealed class TdsChannel
                 while (!r.End && r.Peek() is not (0xFF or 0x80 or 0xFE))
                 {
                     var p = new RpcParam { Name = r.BVarChar() };
-                    p.IsOutput = (r.U8() & 0x01) != 0;
+                    int flags = r.U8();
+                    p.IsOutput = (flags & 0x01) != 0;
                     var t = r.TypeInfo();
                     p.Type = TdsReader.SqlTypeOf(t); p.MaxLength = TdsReader.MaxLenOf(t);
                     if (t.Tds is 0x6A or 0x6C or 0x37 or 0x3F) { p.Precision = t.Prec; p.Scale = t.Scale; }
                     p.Value = r.Value(t, false);
-                    call.Add(p);
+                    if ((flags & 0x02) == 0) call.Add(p); // fDefaultValue: as if not passed, so the procedure's default applies
+
                 }
             }
             catch (Exception e) { bad = e; r.Pos = data.Length; }
+            if (Trace) Console.Error.WriteLine($"[{conn.Spid}] rpc {proc}: " + string.Join(", ", call.Select(p => $"{p.Name} {p.Type}({p.MaxLength}){(p.IsOutput ? " out" : "")}={Shorten(p.Value)}")));
             bool last = r.End;
             if (!last) r.U8(); // batch separator
             Execute(s, w, () =>

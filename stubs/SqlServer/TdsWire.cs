@@ -101,13 +101,15 @@ sealed class TdsWriter
         return ws;
     }
 
-    public void ColMetadata(IList<ColumnInfo> cols, Wire[] ws)
+    /// <summary>Columns flagged nullable unless <paramref name="noRows"/>: the client reads a NOT NULL column's
+    /// INTN/BITN/FLTN/... values in the fixed-length form (it does so in bulk load rows, which the reader here accepts).</summary>
+    public void ColMetadata(IList<ColumnInfo> cols, Wire[] ws, bool noRows = false)
     {
         U8(0x81); U16(cols.Count);
         for (int i = 0; i < cols.Count; i++)
         {
-            // always flagged nullable: the client reads a NOT NULL column's INTN/BITN/FLTN/... values as the fixed types
-            U32(0); U16((ushort)(cols[i].Identity ? 0x15 : 0x05)); // nullable, updateable, identity
+            // updateable; nullable unless a NOT NULL column of a metadata-only answer (bulk copy); identity
+            U32(0); U16((ushort)(0x04 | (cols[i].Nullable || !noRows ? 0x01 : 0) | (cols[i].Identity ? 0x10 : 0)));
             TypeInfo(ws[i]); BVarChar(cols[i].Name);
         }
     }
