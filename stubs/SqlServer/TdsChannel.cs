@@ -255,7 +255,7 @@ sealed class TdsChannel
                     p.Type = TdsReader.SqlTypeOf(t); p.MaxLength = TdsReader.MaxLenOf(t);
                     if (t.Tds is 0x6A or 0x6C or 0x37 or 0x3F) { p.Precision = t.Prec; p.Scale = t.Scale; }
                     p.Value = r.Value(t, false);
-                    if ((flags & 0x02) == 0) call.Add(p); // fDefaultValue: as if not passed, so the procedure's default applies
+                    call.Add(p); // a DEFAULT-flagged value (C# null from AddWithValue) is taken as NULL, as this program's screens rely on
 
                 }
             }
