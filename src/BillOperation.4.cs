@@ -309,8 +309,8 @@ namespace POS
                     da.Fill(ds, "APOS_CustBill");
                     if (ds.Tables["APOS_CustBill"].Rows.Count > 0)
                     {
-                        cmbCCode.Text = ds.Tables["APOS_CustBill"].Rows[0]["Cust_Code"].ToString();
                         txtCName.Text = ds.Tables["APOS_CustBill"].Rows[0]["Cust_Name"].ToString();
+                        cmbCCode.Text = ds.Tables["APOS_CustBill"].Rows[0]["Cust_Code"].ToString();
                     }
                 }
                 // An unknown or partly typed bill number blanks the customer and amounts, and sets
