@@ -386,10 +386,8 @@ namespace POS
 						txtDiscount.Text = "";
 						txtNAmount.Text = "";
 						txtOtherTax.Text = "";
+						MessageBox.Show("Item Refund Successfully");
 					}
-					// This message is also shown after the empty bill number and empty grid
-					// warnings above.
-					MessageBox.Show("Item Refund Successfully");
 				}
 				if (rbtnBillRefund.Checked)
 				{
@@ -624,9 +622,8 @@ namespace POS
 						txtDiscount.Text = "";
 						txtNAmount.Text = "";
 						txtOtherTax.Text = "";
+						MessageBox.Show("Bill Refund Successfully");
 					}
-					// This message is also shown after the empty bill number warning above.
-					MessageBox.Show("Bill Refund Successfully");
 				}
 			}
 			catch (SqlException ex)

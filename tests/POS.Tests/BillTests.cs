@@ -192,7 +192,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void Refunding_more_than_the_bill_holds_is_refused()
+        public void Refunding_more_than_the_bill_holds_or_saving_no_refund_line_is_refused()
         {
             WriteBill("BR1003", 3, "Paid");
             var f = OpenRefund("BR1003");
@@ -206,6 +206,8 @@ namespace POS.Tests
             });
             Assert.Equal(new[] { "Quantity should be less than or equal to refundable item quantity" }, Ui.TakeMessages());
             Assert.Equal(0, Ui.Run(() => Ui.Find<DataGridView>(f, "dataGridView2").Rows.Count));
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Refund Bill No. Should not empty" }, Ui.TakeMessages());
             Ui.Close(f);
         }
 
