@@ -240,10 +240,44 @@ namespace POS
             txtCONTACT.Focus();
         }
         
+        /// <summary>
+        /// Deletes the customer's used-point row, matched on card and mobile number as Save writes
+        /// it; a row that doesn't exist gets a message.
+        /// </summary>
         private void btnDELETE_Click(object sender, EventArgs e)
         {
             try
-            { }
+            {
+                string select = "select Card_No from APOS_USEDPoint where Card_No=@Card_No and Mobile_No=@Mobile_No";
+                da = new SqlDataAdapter(select, con);
+                da.SelectCommand.Parameters.AddWithValue("@Card_No", txtCARD.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@Mobile_No", txtCONTACT.Text.Trim());
+                ds = new DataSet();
+                da.Fill(ds);
+                if (ds.Tables[0].Rows.Count > 0)
+                {
+                    cmd = new SqlCommand("delete from APOS_USEDPoint where Card_No=@Card_No and Mobile_No=@Mobile_No", con);
+                    cmd.Parameters.AddWithValue("@Card_No", txtCARD.Text.Trim());
+                    cmd.Parameters.AddWithValue("@Mobile_No", txtCONTACT.Text.Trim());
+                    con.Open();
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    MessageBox.Show("Point As Discount Deleted Successfully");
+                    dgvBIND();
+                    txtCONTACT.Text = ""; txtCARD.Text = ""; txtCUSTNAME.Text = "";
+                    txtTPOINT.Text = ""; txtUPOINT.Text = ""; txtDISCOUNT.Text = "";
+                    txtCONTACT.Focus();
+                }
+                else
+                {
+                    MessageBox.Show("Point As Discount Doesn't Exist");
+                    txtCONTACT.Focus();
+                }
+            }
+            catch (SqlException sex)
+            { sex.ToString(); }
+            catch (Exception ex)
+            { ex.ToString(); }
             finally
             { con.Close(); }
         }

@@ -152,7 +152,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void Points_are_redeemed_as_a_discount_for_the_customer_found_by_mobile_and_listed()
+        public void Points_are_redeemed_as_a_discount_for_the_customer_found_by_mobile_listed_and_deleted()
         {
             AddCustomer("CT103", "ASHA", "9800000103", "CARD103", 250);
             var pd = Ui.Run(() => { var f = new USEPOINTDISCOUNT(); f.Owner = db.NewLogin(); f.Show(); return f; });
@@ -176,6 +176,15 @@ namespace POS.Tests
             Ui.Run(() => Ui.Find<Button>(pd, "btnSAVE").PerformClick());
             Assert.Equal(new[] { "Point As Discount Updated Successfully" }, Ui.TakeMessages());
             Assert.Equal(new object[] { 200m, 100m }, db.Query("select UPoint,DAmt from APOS_USEDPoint where Mobile_No='9800000103'").Rows.Cast<DataRow>().Single().ItemArray);
+
+            // Delete removes the customer's redemption; a second delete finds none.
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtCONTACT").Text = "9800000103");
+            Ui.Run(() => Ui.Find<Button>(pd, "btnDELETE").PerformClick());
+            Assert.Equal(new[] { "Point As Discount Deleted Successfully" }, Ui.TakeMessages());
+            Assert.Equal(0, db.Query("select UPoint from APOS_USEDPoint where Mobile_No='9800000103'").Rows.Count);
+            Ui.Run(() => Ui.Find<TextBox>(pd, "txtCONTACT").Text = "9800000103");
+            Ui.Run(() => Ui.Find<Button>(pd, "btnDELETE").PerformClick());
+            Assert.Equal(new[] { "Point As Discount Doesn't Exist" }, Ui.TakeMessages());
             Ui.Close(pd);
         }
 
