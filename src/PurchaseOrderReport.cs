@@ -72,10 +72,10 @@ namespace POS
                 da.Fill(ds, "APOS_DefaultLocation");
                 if (ds.Tables["APOS_DefaultLocation"].Rows.Count > 0)
                 {
-                    cmbLocation.DataSource = ds.Tables[0];
                     cmbLocation.DisplayMember = "Location";
-                    // Selecting the first location raises TextChanged, so the reference numbers
-                    // for that location load at once.
+                    cmbLocation.DataSource = ds.Tables[0];
+                    // Binding with the display member already set raises TextChanged with the
+                    // first location, so the reference numbers for that location load at once.
                     cmbLocation.SelectedIndex = 0;
                 }                
             }

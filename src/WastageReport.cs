@@ -67,8 +67,8 @@ namespace POS
                 da.Fill(ds, "APOS_DefaultLocation");
                 if (ds.Tables["APOS_DefaultLocation"].Rows.Count > 0)
                 {
-                    cmbLocation.DataSource = ds.Tables["APOS_DefaultLocation"];
                     cmbLocation.DisplayMember = "Location";
+                    cmbLocation.DataSource = ds.Tables["APOS_DefaultLocation"];
                     cmbLocation.SelectedIndex = 0;
                 }
                 this.ActiveControl = cmbLocation;

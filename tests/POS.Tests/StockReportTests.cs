@@ -181,6 +181,19 @@ namespace POS.Tests
             Assert.Equal(new[] { "W1" }, Codes(Report<Report.WastageReportForm>(f), "Reference_No"));
             var g = Open<PurchaseOrderReport>(s => { Set(s, "cmbLocation", "WPL1"); Set(s, "cmbRefNo", "PO1"); }, "btnOK", s => s.SSFDATA(Fixture.Session, Fixture.Firm));
             Assert.Equal(new[] { "PO1" }, Codes(Report<Report.PurchaseOrderForm>(g), "Reference_No"));
+
+            // For a firm with one location, each screen lists that location's references on opening.
+            db.Execute("insert into APOS_DefaultLocation(Location,Firm) values('WPL9','WP FIRM')");
+            db.Execute("insert into APOS_Wastage(POS_Code,Reference_No,Date,WSTATUS,Session,Firm) values('WPL9','W9',@p0,'Saved',@p1,'WP FIRM')", Fixture.Db, Day, Fixture.Session);
+            db.Execute("insert into APOS_PurchaseOrder(Location,Reference_No,Session,Firm) values('WPL9','PO9',@p0,'WP FIRM')", Fixture.Db, Fixture.Session);
+            var w = Ui.Run(() => { var x = new WastageReport(); x.SSFDATA(Fixture.Session, "WP FIRM"); x.Show(); return x; });
+            var p = Ui.Run(() => { var x = new PurchaseOrderReport(); x.SSFDATA(Fixture.Session, "WP FIRM"); x.Show(); return x; });
+            foreach (var t in new[] { Tuple.Create((Form)w, "W9"), Tuple.Create((Form)p, "PO9") })
+            {
+                var refs = Ui.Find<ComboBox>(t.Item1, "cmbRefNo");
+                Assert.Equal(new[] { t.Item2 }, Ui.Run(() => refs.Items.Cast<object>().Select(refs.GetItemText).ToArray()));
+                Ui.Close(t.Item1);
+            }
         }
 
         [Fact]
