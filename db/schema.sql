@@ -3099,6 +3099,6 @@ CREATE TABLE APOS_RTotal (
 GO
 
 CREATE TABLE AUTO_Tax (
-    Tax decimal(18,2)
+    Tax nvarchar(50)
 )
 GO
