@@ -684,6 +684,23 @@ CREATE TABLE APOS_PreTransactionType (
 )
 GO
 
+-- The transaction types Create Series (RefNoSetup) offers, as its type list names them, for the
+-- series the screens read: code, a space, then the description the screens look their series up
+-- by in APOS_Transaction_Type. TrnType 'All' keeps a series across
+-- sessions; PrefixType 'N' gives codes without the type as prefix (Item Master takes its codes as
+-- numbers). Check*: the table and keys SP_CHECKTRANNO checks a new starting number against.
+INSERT INTO APOS_PreTransactionType(PreTransaction_Type,TrnType,PrefixType,CheckTableType,CheckPos,CheckLocation,CheckSsn,CheckFirm) VALUES
+    ('IC Item Code','All','N',NULL,'N','N','N','N'),
+    ('G Customer Code','All','Y',NULL,'N','N','N','N'),
+    ('V Voucher','Ssn','Y','APOS_BillPrint','Y','N','Y','Y'),
+    ('R Receipt','Ssn','Y','APOS_DayBook_Management','Y','N','Y','Y'),
+    ('P Payment','Ssn','Y','APOS_DayBook_Management','Y','N','Y','Y'),
+    ('AR AR Receipt','Ssn','Y',NULL,'N','N','Y','Y'),
+    ('AS AS Receipt','Ssn','Y',NULL,'N','N','Y','Y'),
+    ('PR PE Reference','Ssn','Y','APOS_PurchaseEntry','N','Y','Y','Y'),
+    ('PE Purchase Entry','Ssn','Y',NULL,'N','Y','Y','Y')
+GO
+
 CREATE TABLE APOS_PurchaseEntry (
     S_No nvarchar(200),
     Location nvarchar(200),
@@ -2697,7 +2714,7 @@ BEGIN
     SET @TEXTRETURN = NULL
     IF @CheckTableType = 'APOS_BillPrint'
     BEGIN
-        IF EXISTS (SELECT Bill_No FROM APOS_BillPrint WHERE Bill_No = @CurrRefNo
+        IF EXISTS (SELECT Voucher_No FROM APOS_BillPrint WHERE Voucher_No = @CurrRefNo
             AND (ISNULL(@CheckPos, '') <> 'Y' OR POS_Code = @TranLoc) AND (ISNULL(@CheckLocation, '') <> 'Y' OR Location = @TranLoc)
             AND (ISNULL(@CheckSsn, '') <> 'Y' OR Session = @Session) AND (ISNULL(@CheckFirm, '') <> 'Y' OR Firm = @Firm))
             SET @used = 1

@@ -37,7 +37,17 @@ namespace POS.Tests
             db.Execute("delete from AUTO_SETGROUP where Group_Name='IMKIT'");
             db.Execute("insert into AUTO_SETGROUP(Group_Name,Group_Status) values('IMKIT','True')");
             if (db.Query("select Reference_No from APOS_Transaction_Type where Transaction_Description='Item Code' and Firm=@p0", Firm).Rows.Count == 0)
-                db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,LTrnType,Reference_No,Transaction_Location,Prefix,Ref_Auto,Session,Firm) values('IC','Item Code','All','101','IMSTORE','','1',@p1,@p0)", Fixture.Db, Firm, Fixture.Session);
+            {
+                // The item code series, set up in Create Series from the type the schema ships.
+                var rs = Ui.Run(() => { var f = new RefNoSetup(); f.Owner = db.NewLogin(Firm); f.Show(); return f; });
+                Set(rs, "cmbTType", "IC Item Code");
+                Set(rs, "cmbLocation", "IMSTORE");
+                Set(rs, "cmbCodeType", "1- By Reference no.");
+                Set(rs, "txtCode", "101");
+                Click(rs, "btnSave");
+                Assert.Equal(new[] { "Record Saved Successfully" }, Ui.TakeMessages());
+                Ui.Close(rs);
+            }
         }
 
         int Series()
