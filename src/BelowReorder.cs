@@ -8,7 +8,7 @@ namespace POS
 {
     /// <summary>
     /// "BRR-Below Reorder Report": the stock of a location against its reorder, minimum and maximum
-    /// levels, through Report.StockStatusForm (the first commit has no viewer of its own for it).
+    /// levels, through Report.StockStatusForm.
     /// </summary>
     public partial class BelowReorder : Form
     {

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// "CCS-Cashier Collection Summary": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
-    /// callers use, to be grown where its own issue asks.
+    /// "CCS-Cashier Collection Summary", which ADMINSUPERLOGIN opens: a plain form with only what its callers use.
     /// </summary>
     public partial class CashierCollectionSummary : Form
     {

@@ -52,7 +52,7 @@ namespace POS
             {
             // Mono's OleDb types throw NotImplementedException when created (and the Access file's
             // settings may be missing): the terminal list is then out of reach and CHECKTERMIANLDB
-            // reports it (#11).
+            // reports it.
             dataMSAccess = new DataMSAccess();
             dataMSAccess.CreateConnection();
             terminalcon = new System.Data.OleDb.OleDbConnection(dataMSAccess.SqlCon.ConnectionString);

@@ -50,7 +50,7 @@ namespace POS
             }
         }
 
-        /// <summary>The firm's POS codes, as the first-commit criteria screens list them.</summary>
+        /// <summary>The firm's POS codes, as the criteria screens list them.</summary>
         public static void FillPOS(ComboBox cmb, string firm)
         {
             Fill(cmb, "select POS_Code from APOS_SaleInfo where Firm=@Firm", firm);

@@ -230,7 +230,7 @@ namespace POS
                 {
                     // The text is parsed back into the picker's value, and the picker shows it in
                     // its own dd/MM/yyyy format.
-                    // Value, not Text: Mono's picker parses Text only in its own dd/MM/yyyy format (#11).
+                    // Value, not Text: Mono's picker parses Text only in its own dd/MM/yyyy format.
                     dateSoftwareRunning.Value = DateTime.Today;
                     dateSoftwareRunning.Enabled = false;
                 }

@@ -255,7 +255,7 @@ namespace POS
         private static string GetSetting(string key)
         {
             // Read from the file each time: Mono's RefreshSection leaves AppSettings stale, so the
-            // value TransferData/ConnectionString have just saved would not be seen (#11).
+            // value TransferData/ConnectionString have just saved would not be seen.
             return System.Configuration.ConfigurationManager.OpenExeConfiguration(System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
         }
 

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// "DR-Discount Register": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
-    /// callers use, to be grown where its own issue asks.
+    /// "DR-Discount Register", which ADMINSUPERLOGIN opens: a plain form with only what its callers use.
     /// </summary>
     public partial class DiscountRegister : Form
     {

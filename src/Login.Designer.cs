@@ -1229,7 +1229,7 @@ namespace POS
             this.pnlLogin.ResumeLayout(false);
             this.pnlLogin.PerformLayout();
             // 
-            // Customer and accounts screens nothing else opens (issues 8 and 12; the day book opens through ADMINSUPERLOGIN)
+            // Customer and accounts screens nothing else opens (the day book opens through ADMINSUPERLOGIN)
             // 
             this.customerLevelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pointDiscountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

@@ -80,8 +80,8 @@ namespace POS
         }
 
         /// <summary>
-        /// Master menu, Create Series: the reference number setup (issue 10), which reads the
-        /// firm and session from its owner's title.
+        /// Master menu, Create Series: the reference number setup, which reads the firm and
+        /// session from its owner's title.
         /// </summary>
         private void createSeriesToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -137,7 +137,7 @@ namespace POS
             cd.Show();
         }
 
-        #region Start-up and administration screens (issue 11): Utility menu, AdminLogin and ADMINSUPERLOGIN
+        #region Start-up and administration screens: Utility menu, AdminLogin and ADMINSUPERLOGIN
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
@@ -179,7 +179,7 @@ namespace POS
         }
         #endregion
 
-        #region Report criteria screens no admin gate names (issues 14 and 15): Reports menu, Print Bar Code
+        #region Report criteria screens no admin gate names: Reports menu, Print Bar Code
         private void reportScreenMenu_Click(object sender, EventArgs e)
         {
             Form f;
@@ -206,7 +206,7 @@ namespace POS
         }
         #endregion
 
-        #region Excel import/export (issue 12) and messages (issue 13): Utility menu
+        #region Excel import/export and messages: Utility menu
         private void importExportItemsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ImportExportMenuItems ie = new ImportExportMenuItems();
@@ -236,7 +236,7 @@ namespace POS
         }
         #endregion
 
-        #region Customer and accounts screens nothing else opens (issues 8 and 12): Master, Sales and Utility menus (the day book opens through ADMINSUPERLOGIN)
+        #region Customer and accounts screens nothing else opens: Master, Sales and Utility menus (the day book opens through ADMINSUPERLOGIN)
         /// <summary>Child items of the firm in the title (CHILDITEM reads it from its owner when the type is not ITEM).</summary>
         private void childItemToolStripMenuItem_Click(object sender, EventArgs e)
         {

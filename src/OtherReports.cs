@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// The report viewers that no criteria screen of the first commit names: the day book
+    /// The report viewers that no other criteria screen names: the day book
     /// (Report.DayBookForm), the supplier/customer day book (SuppCustDayBookReportForm), the sale by
     /// school, class and section (SCSWiseSaleForm), the return voucher (ReturnReportForm) and the
     /// sale return bill (SALERETURNFORM). The lower fields take what the chosen report asks for;

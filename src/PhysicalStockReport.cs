@@ -8,8 +8,7 @@ namespace POS
 {
     /// <summary>
     /// "PSR-Physical Stock Report": the stock a physical count leaves (quantity on hand) for a
-    /// location by item code, group or category, through Report.QOHCodeForm; the first commit has no
-    /// viewer of its own for it.
+    /// location by item code, group or category, through Report.QOHCodeForm.
     /// </summary>
     public partial class PhysicalStockReport : Form
     {

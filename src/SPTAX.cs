@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// "SPT-Sale Purchase Tax": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
-    /// callers use, to be grown where its own issue asks.
+    /// "SPT-Sale Purchase Tax", which ADMINSUPERLOGIN opens: a plain form with only what its callers use.
     /// </summary>
     public partial class SPTAX : Form
     {

@@ -3,8 +3,7 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// "SR-Sale Regsiter(Time Wise)": missing from the first commit; ADMINSUPERLOGIN opens it. A plain form with only what its
-    /// callers use, to be grown where its own issue asks.
+    /// "SR-Sale Regsiter(Time Wise)", which ADMINSUPERLOGIN opens: a plain form with only what its callers use.
     /// </summary>
     public partial class SalesRegisterTimeWise : Form
     {

@@ -24,7 +24,7 @@ namespace POS
             try
             {
             // Mono's OleDb types throw NotImplementedException when created (and the Access file's
-            // settings may be missing): the terminal list then stays empty and Load reports why (#11).
+            // settings may be missing): the terminal list then stays empty and Load reports why.
             dataMSAccess = new DataMSAccess();
             dataMSAccess.CreateConnection();
             // terminalcon is its own OleDbConnection built from the connection string of

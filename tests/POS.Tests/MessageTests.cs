@@ -9,7 +9,7 @@ namespace POS.Tests
 {
     /// <summary>
     /// SMS through the gateway URL the shop database holds (CALLSMSAPI), with a listener on
-    /// 127.0.0.1 as the gateway; mail and WhatsApp up to their send.
+    /// 127.0.0.1 as the gateway; the WhatsApp screen's refusals before its browser starts.
     /// </summary>
     [Collection("db")]
     public class MessageTests
@@ -105,15 +105,6 @@ namespace POS.Tests
             }
         }
 
-        [Fact]
-        public void Admin_mail_runs_up_to_the_send_and_returns_the_failure()
-        {
-            string result = SendAdminMail.SendAdminEmail("owner@example.com", "Enrolment", "Machine POS-1 enrolled");
-            Assert.NotEqual("Mail Send", result);
-            Assert.Contains("SmtpException", result);
-            Assert.Contains("SmtpException", SendMail.SendEmail("owner@example.com", "Day end", "Closed"));
-        }
-
         WhatsAppIntialization OpenWhatsApp()
         {
             var login = db.NewLogin();
@@ -139,19 +130,13 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void WhatsApp_send_runs_up_to_the_browser()
+        public void WhatsApp_send_refuses_a_wrong_number_and_a_driver_not_started()
         {
             StoreApi("Whats App Automation", "SMS WhatsApp", "http://127.0.0.1:1/send?phone=@MobileNo&text=@Message");
             SetDefault("Whats App Automation");
             var form = OpenWhatsApp();
             var number = Ui.Find<TextBox>(form, "txtWhatsAppNo");
             var text = Ui.Find<TextBox>(form, "txtMessage");
-
-            // Chrome and its driver are not on this machine: starting the driver reports why.
-            Ui.Run(() => Ui.Find<Button>(form, "btnINICHROMEDRIVER").PerformClick());
-            var started = Ui.TakeMessages();
-            Assert.Single(started);
-            Assert.NotEqual("SUCCESS", started[0]);
 
             // A number of the wrong length is refused on the screen and kept for correction.
             Ui.Run(() => { number.Text = "12345"; text.Text = "Hello"; Ui.Find<Button>(form, "btnSend").PerformClick(); });

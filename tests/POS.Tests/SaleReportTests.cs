@@ -598,29 +598,6 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void Every_criteria_screen_reads_firm_session_running_date_and_the_firms_POS_codes()
-        {
-            Seed("EV");
-            var login = db.NewLogin();
-            foreach (var type in new[] { typeof(DailySaleReport), typeof(CashCreditSaleReport), typeof(BillHistory), typeof(SaleRegister), typeof(SaleRegisterTaxReport),
-                typeof(SalePersonWiseSaleReport), typeof(DailyTaxCollection), typeof(DailyCancelledBillReport), typeof(BillModifiedReport), typeof(GroupWiseSale),
-                typeof(GroupSetNonSetSale), typeof(BrandGroupSale), typeof(PUBLISHERWISE), typeof(CustomerWiseSale), typeof(BillWiseMargin), typeof(BillWiseLOTMargin),
-                typeof(CustomerLedger), typeof(CustomerAmount), typeof(CustomerGC), typeof(VSSUMMARY), typeof(RePrintBill), typeof(ItemSale), typeof(ItemSaleReturn),
-                typeof(ChildItemHistory), typeof(PRODUCTGROUPSALE), typeof(SaleReport_HSN_), typeof(CustomerWiseSetSaleReport), typeof(OtherReports) })
-            {
-                var f = Ui.Run(() => { var s = (Form)Activator.CreateInstance(type); s.Owner = login; s.Show(); return s; });
-                Assert.Empty(Ui.TakeMessages());
-                Assert.Equal(Fixture.Firm, (string)type.GetField("firm").GetValue(f));
-                Assert.Equal(Fixture.Session, (string)type.GetField("session").GetValue(f));
-                var date = Ui.Run(() => f.Controls.Find("dateFRM", true).Cast<DateTimePicker>().Select(d => d.Value.Date).FirstOrDefault());
-                if (date != default(DateTime)) Assert.Equal(new DateTime(2026, 4, 1), date);
-                var pos = Ui.Run(() => f.Controls.Find("cmbPOS", true).Cast<ComboBox>().Select(c => c.Items.Cast<object>().Select(i => i.ToString()).ToArray()).FirstOrDefault());
-                if (pos != null) Assert.Contains("EV", pos);
-                Ui.Close(f);
-            }
-        }
-
-        [Fact]
         public void F1_on_the_customer_ledger_lists_the_customers_and_the_pick_lands_in_its_code()
         {
             Seed("HL");

@@ -11,7 +11,7 @@ using Xunit;
 namespace POS.Tests
 {
     /// <summary>
-    /// The stock, purchase and bar code reports (issue 15): each criteria screen, owned by the main
+    /// The stock, purchase and bar code reports: each criteria screen, owned by the main
     /// window, opens its viewer, whose report holds the rows its query computed from what the test
     /// wrote.
     /// </summary>
