@@ -824,7 +824,18 @@ CREATE TABLE APOS_PurchaseOrder (
     Pur_OrderNo nvarchar(200),
     Status nvarchar(20),
     Reference_No nvarchar(200),
-    Session nvarchar(12)
+    Session nvarchar(12),
+    S_No nvarchar(200),
+    Date datetime,
+    Supplier_Code nvarchar(200),
+    Supplier_Name nvarchar(200),
+    Employee_Code nvarchar(200),
+    Item_Code nvarchar(200),
+    Item_Description nvarchar(200),
+    UOM nvarchar(200),
+    Rate decimal(18,2),
+    Quantity decimal(18,3),
+    Amount decimal(18,2)
 )
 GO
 
@@ -1137,7 +1148,8 @@ CREATE TABLE APOS_Wastage (
     Quantity decimal(18,3),
     Reference_No nvarchar(200),
     Session nvarchar(12),
-    WSTATUS nvarchar(200)
+    WSTATUS nvarchar(200),
+    Employee_Code nvarchar(200)
 )
 GO
 
