@@ -26,94 +26,364 @@ namespace POS
             this.txtRate = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.txtRefNo = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmbPOS = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtPONo = new System.Windows.Forms.TextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtDate = new System.Windows.Forms.TextBox();
+            this.txtSupName = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtIDesc = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txtUOM = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtQty = new System.Windows.Forms.TextBox();
+            this.btnSupHelp = new System.Windows.Forms.Button();
+            this.btnEmpHelp = new System.Windows.Forms.Button();
+            this.btnItemHelp = new System.Windows.Forms.Button();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.dgvPO = new System.Windows.Forms.DataGridView();
+            this.Item_Code = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Item_Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UOM = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Rate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Quantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Amount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPO)).BeginInit();
             this.SuspendLayout();
             // 
-            // label1
+            // label6
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 18);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(100, 14);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Supplier";
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(12, 18);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(100, 14);
+            this.label6.Text = "Location";
             // 
-            // txtSupplier
+            // cmbPOS
             // 
-            this.txtSupplier.Location = new System.Drawing.Point(130, 15);
-            this.txtSupplier.Name = "txtSupplier";
-            this.txtSupplier.Size = new System.Drawing.Size(200, 22);
-            this.txtSupplier.TabIndex = 1;
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(12, 48);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(100, 14);
-            this.label2.TabIndex = 2;
-            this.label2.Text = "Emp Code";
-            // 
-            // txtEmpCode
-            // 
-            this.txtEmpCode.Location = new System.Drawing.Point(130, 45);
-            this.txtEmpCode.Name = "txtEmpCode";
-            this.txtEmpCode.Size = new System.Drawing.Size(200, 22);
-            this.txtEmpCode.TabIndex = 3;
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(12, 78);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(100, 14);
-            this.label3.TabIndex = 4;
-            this.label3.Text = "Code";
-            // 
-            // txtCode
-            // 
-            this.txtCode.Location = new System.Drawing.Point(130, 75);
-            this.txtCode.Name = "txtCode";
-            this.txtCode.Size = new System.Drawing.Size(200, 22);
-            this.txtCode.TabIndex = 5;
-            // 
-            // label4
-            // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(12, 108);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(100, 14);
-            this.label4.TabIndex = 6;
-            this.label4.Text = "Rate";
-            // 
-            // txtRate
-            // 
-            this.txtRate.Location = new System.Drawing.Point(130, 105);
-            this.txtRate.Name = "txtRate";
-            this.txtRate.Size = new System.Drawing.Size(200, 22);
-            this.txtRate.TabIndex = 7;
+            this.cmbPOS.Location = new System.Drawing.Point(130, 15);
+            this.cmbPOS.Name = "cmbPOS";
+            this.cmbPOS.Size = new System.Drawing.Size(200, 22);
+            this.cmbPOS.TabIndex = 0;
+            this.cmbPOS.TextChanged += new System.EventHandler(this.cmbPOS_TextChanged);
             // 
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(12, 138);
+            this.label5.Location = new System.Drawing.Point(420, 18);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(100, 14);
-            this.label5.TabIndex = 8;
             this.label5.Text = "Ref No";
             // 
             // txtRefNo
             // 
-            this.txtRefNo.Location = new System.Drawing.Point(130, 135);
+            this.txtRefNo.Location = new System.Drawing.Point(490, 15);
             this.txtRefNo.Name = "txtRefNo";
-            this.txtRefNo.Size = new System.Drawing.Size(200, 22);
-            this.txtRefNo.TabIndex = 9;
+            this.txtRefNo.ReadOnly = true;
+            this.txtRefNo.Size = new System.Drawing.Size(158, 22);
+            this.txtRefNo.TabStop = false;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(420, 48);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(100, 14);
+            this.label7.Text = "PO No";
+            // 
+            // txtPONo
+            // 
+            this.txtPONo.Location = new System.Drawing.Point(490, 45);
+            this.txtPONo.Name = "txtPONo";
+            this.txtPONo.ReadOnly = true;
+            this.txtPONo.Size = new System.Drawing.Size(158, 22);
+            this.txtPONo.TabStop = false;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(420, 78);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(100, 14);
+            this.label8.Text = "Date";
+            // 
+            // txtDate
+            // 
+            this.txtDate.Location = new System.Drawing.Point(490, 75);
+            this.txtDate.Name = "txtDate";
+            this.txtDate.ReadOnly = true;
+            this.txtDate.Size = new System.Drawing.Size(158, 22);
+            this.txtDate.TabStop = false;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 48);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(100, 14);
+            this.label1.Text = "Supplier";
+            // 
+            // txtSupplier
+            // 
+            this.txtSupplier.Location = new System.Drawing.Point(130, 45);
+            this.txtSupplier.Name = "txtSupplier";
+            this.txtSupplier.Size = new System.Drawing.Size(200, 22);
+            this.txtSupplier.TabIndex = 1;
+            this.txtSupplier.TextChanged += new System.EventHandler(this.txtSupplier_TextChanged);
+            // 
+            // btnSupHelp
+            // 
+            this.btnSupHelp.Location = new System.Drawing.Point(334, 45);
+            this.btnSupHelp.Name = "btnSupHelp";
+            this.btnSupHelp.Size = new System.Drawing.Size(22, 22);
+            this.btnSupHelp.TabStop = false;
+            this.btnSupHelp.Text = "...";
+            this.btnSupHelp.UseVisualStyleBackColor = true;
+            this.btnSupHelp.Click += new System.EventHandler(this.btnSupHelp_Click);
+            // 
+            // txtSupName
+            // 
+            this.txtSupName.Location = new System.Drawing.Point(130, 75);
+            this.txtSupName.Name = "txtSupName";
+            this.txtSupName.ReadOnly = true;
+            this.txtSupName.Size = new System.Drawing.Size(250, 22);
+            this.txtSupName.TabStop = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 108);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(100, 14);
+            this.label2.Text = "Emp Code";
+            // 
+            // txtEmpCode
+            // 
+            this.txtEmpCode.Location = new System.Drawing.Point(130, 105);
+            this.txtEmpCode.Name = "txtEmpCode";
+            this.txtEmpCode.Size = new System.Drawing.Size(200, 22);
+            this.txtEmpCode.TabIndex = 2;
+            // 
+            // btnEmpHelp
+            // 
+            this.btnEmpHelp.Location = new System.Drawing.Point(334, 105);
+            this.btnEmpHelp.Name = "btnEmpHelp";
+            this.btnEmpHelp.Size = new System.Drawing.Size(22, 22);
+            this.btnEmpHelp.TabStop = false;
+            this.btnEmpHelp.Text = "...";
+            this.btnEmpHelp.UseVisualStyleBackColor = true;
+            this.btnEmpHelp.Click += new System.EventHandler(this.btnEmpHelp_Click);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 138);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(100, 14);
+            this.label3.Text = "Code";
+            // 
+            // txtCode
+            // 
+            this.txtCode.Location = new System.Drawing.Point(130, 135);
+            this.txtCode.Name = "txtCode";
+            this.txtCode.Size = new System.Drawing.Size(200, 22);
+            this.txtCode.TabIndex = 3;
+            this.txtCode.Leave += new System.EventHandler(this.txtCode_Leave);
+            // 
+            // btnItemHelp
+            // 
+            this.btnItemHelp.Location = new System.Drawing.Point(334, 135);
+            this.btnItemHelp.Name = "btnItemHelp";
+            this.btnItemHelp.Size = new System.Drawing.Size(22, 22);
+            this.btnItemHelp.TabStop = false;
+            this.btnItemHelp.Text = "...";
+            this.btnItemHelp.UseVisualStyleBackColor = true;
+            this.btnItemHelp.Click += new System.EventHandler(this.btnItemHelp_Click);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(12, 168);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(100, 14);
+            this.label9.Text = "Description";
+            // 
+            // txtIDesc
+            // 
+            this.txtIDesc.Location = new System.Drawing.Point(130, 165);
+            this.txtIDesc.Name = "txtIDesc";
+            this.txtIDesc.ReadOnly = true;
+            this.txtIDesc.Size = new System.Drawing.Size(300, 22);
+            this.txtIDesc.TabStop = false;
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(440, 168);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(100, 14);
+            this.label10.Text = "UOM";
+            // 
+            // txtUOM
+            // 
+            this.txtUOM.Location = new System.Drawing.Point(490, 165);
+            this.txtUOM.Name = "txtUOM";
+            this.txtUOM.ReadOnly = true;
+            this.txtUOM.Size = new System.Drawing.Size(80, 22);
+            this.txtUOM.TabStop = false;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 198);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(100, 14);
+            this.label4.Text = "Rate";
+            // 
+            // txtRate
+            // 
+            this.txtRate.Location = new System.Drawing.Point(130, 195);
+            this.txtRate.Name = "txtRate";
+            this.txtRate.Size = new System.Drawing.Size(100, 22);
+            this.txtRate.TabIndex = 4;
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(250, 198);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(100, 14);
+            this.label11.Text = "Quantity";
+            // 
+            // txtQty
+            // 
+            this.txtQty.Location = new System.Drawing.Point(320, 195);
+            this.txtQty.Name = "txtQty";
+            this.txtQty.Size = new System.Drawing.Size(100, 22);
+            this.txtQty.TabIndex = 5;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Image = global::POS.Properties.Resources.add;
+            this.btnAdd.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnAdd.Location = new System.Drawing.Point(440, 193);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(70, 26);
+            this.btnAdd.TabIndex = 6;
+            this.btnAdd.Text = "Add";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // dgvPO
+            // 
+            this.dgvPO.AllowUserToAddRows = false;
+            this.dgvPO.AllowUserToResizeRows = false;
+            this.dgvPO.BackgroundColor = System.Drawing.SystemColors.ControlLightLight;
+            this.dgvPO.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPO.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Item_Code,
+            this.Item_Description,
+            this.UOM,
+            this.Rate,
+            this.Quantity,
+            this.Amount});
+            this.dgvPO.Location = new System.Drawing.Point(12, 230);
+            this.dgvPO.Name = "dgvPO";
+            this.dgvPO.ReadOnly = true;
+            this.dgvPO.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvPO.Size = new System.Drawing.Size(636, 200);
+            this.dgvPO.TabIndex = 20;
+            // 
+            // Item_Code
+            // 
+            this.Item_Code.HeaderText = "Code";
+            this.Item_Code.Name = "Item_Code";
+            this.Item_Code.Width = 100;
+            // 
+            // Item_Description
+            // 
+            this.Item_Description.HeaderText = "Description";
+            this.Item_Description.Name = "Item_Description";
+            this.Item_Description.Width = 220;
+            // 
+            // UOM
+            // 
+            this.UOM.HeaderText = "UOM";
+            this.UOM.Name = "UOM";
+            this.UOM.Width = 60;
+            // 
+            // Rate
+            // 
+            this.Rate.HeaderText = "Rate";
+            this.Rate.Name = "Rate";
+            this.Rate.Width = 80;
+            // 
+            // Quantity
+            // 
+            this.Quantity.HeaderText = "Quantity";
+            this.Quantity.Name = "Quantity";
+            this.Quantity.Width = 80;
+            // 
+            // Amount
+            // 
+            this.Amount.HeaderText = "Amount";
+            this.Amount.Name = "Amount";
+            this.Amount.Width = 90;
+            // 
+            // btnSave
+            // 
+            this.btnSave.Image = global::POS.Properties.Resources.save1;
+            this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnSave.Location = new System.Drawing.Point(440, 442);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(100, 32);
+            this.btnSave.TabIndex = 21;
+            this.btnSave.Text = "Save";
+            this.btnSave.UseVisualStyleBackColor = true;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Image = global::POS.Properties.Resources.close_icon;
+            this.btnClose.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnClose.Location = new System.Drawing.Point(548, 442);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 32);
+            this.btnClose.TabIndex = 22;
+            this.btnClose.Text = "Close";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // PurchaseOrder
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(350, 180);
+            this.ClientSize = new System.Drawing.Size(660, 486);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.dgvPO);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnItemHelp);
+            this.Controls.Add(this.btnEmpHelp);
+            this.Controls.Add(this.btnSupHelp);
+            this.Controls.Add(this.txtQty);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.txtUOM);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.txtIDesc);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txtSupName);
+            this.Controls.Add(this.txtDate);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.txtPONo);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.cmbPOS);
+            this.Controls.Add(this.label6);
             this.Controls.Add(this.txtRefNo);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.txtRate);
@@ -130,6 +400,9 @@ namespace POS
             this.Name = "PurchaseOrder";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Purchase Order";
+            this.Load += new System.EventHandler(this.PurchaseOrder_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PurchaseOrder_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPO)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -144,5 +417,31 @@ namespace POS
         public System.Windows.Forms.TextBox txtRate;
         private System.Windows.Forms.Label label5;
         public System.Windows.Forms.TextBox txtRefNo;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cmbPOS;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox txtPONo;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtDate;
+        private System.Windows.Forms.TextBox txtSupName;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txtIDesc;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txtUOM;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox txtQty;
+        private System.Windows.Forms.Button btnSupHelp;
+        private System.Windows.Forms.Button btnEmpHelp;
+        private System.Windows.Forms.Button btnItemHelp;
+        private System.Windows.Forms.Button btnAdd;
+        private System.Windows.Forms.DataGridView dgvPO;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Item_Code;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Item_Description;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UOM;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Rate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Quantity;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Amount;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
     }
 }
