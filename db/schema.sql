@@ -2,7 +2,9 @@
 -- CreateCompany has made it: the file is split on GO lines and each batch is run through
 -- System.Data.SqlClient. Tables: every table the code in src/ reads or writes, with the columns
 -- its SQL names and the types its parameters and readers imply. AUTO_Drive, AUTO_City, AUTO_State
--- and AUTO_Connection are created by CreateCompany itself and are not repeated here.
+-- and AUTO_Connection (with the cities, states, connection and drive) are created by
+-- CreateCompany.CREATETABLES, which then runs this file; start.sh (db/setup.csx) and the tests
+-- make their company databases through it too, so they are not repeated here.
 -- No rows: the tables start empty (no licence, enrolment or expiry row anywhere).
 -- Stored procedures (after the tables) use only the subset the SQL Server stand-in runs:
 -- DECLARE, SET, SELECT @v =, IF/ELSE, IF EXISTS, WHILE, BEGIN/END, RETURN, plain DML.

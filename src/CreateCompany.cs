@@ -237,161 +237,8 @@ namespace POS
                 // This connection names the new database directly, so it only works once the
                 // CREATE DATABASE above has succeeded.
                 SqlConnection sqlCon1 = new SqlConnection("Server='" + datasource + "';database='" + db + "';uid='" + uid + "';pwd='" + pwd + "';Integrated Security=false");
-                SqlCommand CMdrive = new SqlCommand("create table AUTO_Drive(Drive nvarchar(max))", sqlCon1);
-                SqlCommand cm2 = new SqlCommand("create table AUTO_City(City nvarchar(50),State nvarchar(50),Country nvarchar(50),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
-                SqlCommand c21 = new SqlCommand("insert into AUTO_City(City)values('Kanpur')", sqlCon1);
-                SqlCommand c22 = new SqlCommand("insert into AUTO_City(City)values('Dehradun')", sqlCon1);
-                SqlCommand c23 = new SqlCommand("insert into AUTO_City(City)values('Lucknow')", sqlCon1);
-                SqlCommand c24 = new SqlCommand("insert into AUTO_City(City)values('Merrut')", sqlCon1);
-                SqlCommand c25 = new SqlCommand("insert into AUTO_City(City)values('Moradabad')", sqlCon1);
-                SqlCommand c26 = new SqlCommand("insert into AUTO_City(City)values('Etawah')", sqlCon1);
-                SqlCommand c27 = new SqlCommand("insert into AUTO_City(City)values('Ramnagar')", sqlCon1);
-                SqlCommand c28 = new SqlCommand("insert into AUTO_City(City)values('Bareilly')", sqlCon1);
-                SqlCommand c29 = new SqlCommand("insert into AUTO_City(City)values('Gurgaon')", sqlCon1);
-                SqlCommand c30 = new SqlCommand("insert into AUTO_City(City)values('Faridabad')", sqlCon1);
-                SqlCommand c31 = new SqlCommand("insert into AUTO_City(City)values('Bijnor')", sqlCon1);
-                SqlCommand c32 = new SqlCommand("insert into AUTO_City(City)values('Haldwani')", sqlCon1);
-                SqlCommand c33 = new SqlCommand("insert into AUTO_City(City)values('Haridwar')", sqlCon1);
-                SqlCommand c34 = new SqlCommand("insert into AUTO_City(City)values('Rudrapur')", sqlCon1);
-                SqlCommand c35 = new SqlCommand("insert into AUTO_City(City)values('Ghaziabad')", sqlCon1);
-                // Bijnor is inserted twice. The city picker reads with DISTINCT, so it shows
-                // Bijnor only once.
-                SqlCommand c36 = new SqlCommand("insert into AUTO_City(City)values('Bijnor')", sqlCon1);
-                SqlCommand c37 = new SqlCommand("insert into AUTO_City(City)values('Gandhinagar')", sqlCon1);
-                SqlCommand c38 = new SqlCommand("insert into AUTO_City(City)values('Varansi')", sqlCon1);
-                SqlCommand c39 = new SqlCommand("insert into AUTO_City(City)values('Pune')", sqlCon1);
-                SqlCommand c40 = new SqlCommand("insert into AUTO_City(City)values('Bhopal')", sqlCon1);
-                // StateCode is stored as text so that leading zeros survive. "07" stays "07" and
-                // does not become 7.
-                SqlCommand cm3 = new SqlCommand("create table AUTO_State(Country nvarchar(50),State nvarchar(50),StateCode varchar(7),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
-                SqlCommand c41 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Andhra Pradesh','37')", sqlCon1);
-                SqlCommand c42 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Arunachal Pradesh','12')", sqlCon1);
-                SqlCommand c43 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Assam','18')", sqlCon1);
-                SqlCommand c44 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Bihar','10')", sqlCon1);
-                SqlCommand c45 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Chhattisgarh','22')", sqlCon1);
-                SqlCommand c46 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Delhi','07')", sqlCon1);
-                SqlCommand c47 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Goa','30')", sqlCon1);
-                SqlCommand c48 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Gujarat','24')", sqlCon1);
-                SqlCommand c49 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Haryana','06')", sqlCon1);
-                SqlCommand c50 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Himachal Pradesh','02')", sqlCon1);
-                SqlCommand c51 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Jammu and Kashmir','01')", sqlCon1);
-                SqlCommand c52 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Jharkhand','20')", sqlCon1);
-                SqlCommand c53 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Karnataka','29')", sqlCon1);
-                SqlCommand c54 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Kerala','32')", sqlCon1);
-                SqlCommand c55 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Lakshadweep Islands','31')", sqlCon1);
-                SqlCommand c56 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Madhya Pradesh','23')", sqlCon1);
-                SqlCommand c57 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Maharashtra','27')", sqlCon1);
-                SqlCommand c58 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Manipur','14')", sqlCon1);
-                SqlCommand c59 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Meghalaya','17')", sqlCon1);
-                SqlCommand c60 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Mizoram','15')", sqlCon1);
-                SqlCommand c61 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Nagaland','13')", sqlCon1);
-                SqlCommand c62 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Odisha','21')", sqlCon1);
-                SqlCommand c63 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Pondicherry','34')", sqlCon1);
-                SqlCommand c64 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Punjab','03')", sqlCon1);
-                SqlCommand c65 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Rajasthan','08')", sqlCon1);
-                SqlCommand c66 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Sikkim','11')", sqlCon1);
-                SqlCommand c67 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Tamil Nadu','33')", sqlCon1);
-                SqlCommand c68 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Telangana','36')", sqlCon1);
-                SqlCommand c69 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Tripura','16')", sqlCon1);
-                SqlCommand c70 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Uttar Pradesh','09')", sqlCon1);
-                SqlCommand c71 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Uttarakhand','05')", sqlCon1);
-                SqlCommand c72 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','West Bengal','19')", sqlCon1);
-                SqlCommand c73 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Andaman and Nicobar Islands','35')", sqlCon1);
-                SqlCommand c74 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Chandigarh','04')", sqlCon1);
-                SqlCommand c75 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Dadra & Nagar Haveli and Daman & Diu','26')", sqlCon1);
-                SqlCommand c76 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Ladakh','38')", sqlCon1);
-                SqlCommand c77 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Other Territory','97')", sqlCon1);
-                SqlCommand c78 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('Nepal','Kathmandu','00')", sqlCon1);
-                SqlCommand c79 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('China','Bizing','00')", sqlCon1);
-                SqlCommand cm = new SqlCommand("create table AUTO_Connection(Server_Name nvarchar(200),Database_Name nvarchar(200),UserId nvarchar(20),Password nvarchar(100),Security nvarchar(100),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
-                // The Security column always stores the fixed text 'Integrated Security=true',
-                // whatever credentials are saved alongside it.
-                SqlCommand cm1 = new SqlCommand("insert into AUTO_Connection(Server_Name,Database_Name,UserId,Password,Security)values(@Server_Name,@Database_Name,@UserId,@Password,'Integrated Security=true')", sqlCon1);
-                // A null parameter value is not sent to the server and makes the insert fail, so
-                // null values are stored as empty strings instead.
-                cm1.Parameters.AddWithValue("@Server_Name", datasource ?? "");
-                cm1.Parameters.AddWithValue("@Database_Name", db ?? "");
-                cm1.Parameters.AddWithValue("@UserId", uid ?? "");
-                cm1.Parameters.AddWithValue("@Password", pwd ?? "");
-                
-                SqlCommand c80 = new SqlCommand("insert into AUTO_Drive(Drive)values(@Drive)", sqlCon1);
-                c80.Parameters.AddWithValue("@Drive", drive ?? "");
-              
-                // Each table must be created before its inserts run. AUTO_City comes before the
-                // cities, AUTO_State before the states, AUTO_Connection before its row, and
-                // AUTO_Drive before the drive row.
-                sqlCon1.Open();
-                cm2.ExecuteNonQuery();
-                c21.ExecuteNonQuery();
-                c22.ExecuteNonQuery();
-                c23.ExecuteNonQuery();
-                c24.ExecuteNonQuery();
-                c25.ExecuteNonQuery();
-                c26.ExecuteNonQuery();
-                c27.ExecuteNonQuery();
-                c28.ExecuteNonQuery();
-                c29.ExecuteNonQuery();
-                c30.ExecuteNonQuery();
-                c31.ExecuteNonQuery();
-                c32.ExecuteNonQuery();
-                c33.ExecuteNonQuery();
-                c34.ExecuteNonQuery();
-                c35.ExecuteNonQuery();
-                c36.ExecuteNonQuery();
-                c37.ExecuteNonQuery();
-                c38.ExecuteNonQuery();
-                c39.ExecuteNonQuery();
-                c40.ExecuteNonQuery();
-                cm3.ExecuteNonQuery();
-                c41.ExecuteNonQuery();
-                c42.ExecuteNonQuery();
-                c43.ExecuteNonQuery();
-                c44.ExecuteNonQuery();
-                c45.ExecuteNonQuery();
-                c46.ExecuteNonQuery();
-                c47.ExecuteNonQuery();
-                c48.ExecuteNonQuery();
-                c49.ExecuteNonQuery();
-                c50.ExecuteNonQuery();
-                c51.ExecuteNonQuery();
-                c52.ExecuteNonQuery();
-                c53.ExecuteNonQuery();
-                c54.ExecuteNonQuery();
-                c55.ExecuteNonQuery();
-                c56.ExecuteNonQuery();
-                c57.ExecuteNonQuery();
-                c58.ExecuteNonQuery();
-                c59.ExecuteNonQuery();
-                c60.ExecuteNonQuery();
-                c61.ExecuteNonQuery();
-                c62.ExecuteNonQuery();
-                c63.ExecuteNonQuery();
-                c64.ExecuteNonQuery();
-                c65.ExecuteNonQuery();
-                c66.ExecuteNonQuery();
-                c67.ExecuteNonQuery();
-                c68.ExecuteNonQuery();
-                c69.ExecuteNonQuery();
-                c70.ExecuteNonQuery();
-                c71.ExecuteNonQuery();
-                c72.ExecuteNonQuery();
-                c73.ExecuteNonQuery();
-                c74.ExecuteNonQuery();
-                c75.ExecuteNonQuery();
-                c76.ExecuteNonQuery();
-                c77.ExecuteNonQuery();
-                c78.ExecuteNonQuery();
-                c79.ExecuteNonQuery();
-                cm.ExecuteNonQuery();
-                cm1.ExecuteNonQuery();
-                CMdrive.ExecuteNonQuery();
-                c80.ExecuteNonQuery();
-                // The company's other tables and procedures: db/schema.sql, shipped beside the program.
-                foreach (string batch in Regex.Split(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
-                    if (batch.Trim().Length > 0) new SqlCommand(batch, sqlCon1).ExecuteNonQuery();
-                // The connection is closed again here. SqlDataAdapter.Fill opens a closed
-                // connection itself and closes it afterwards.
-                sqlCon1.Close();
+                // Its tables, cities and states, and those of db/schema.sql, shipped beside the program.
+                CREATETABLES(sqlCon1, datasource, db, uid, pwd, drive, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
 
                 string st = "select distinct City from AUTO_City";
                 da = new SqlDataAdapter(st, sqlCon1);
@@ -450,6 +297,171 @@ namespace POS
             }
         }
 
+
+        /// <summary>
+        /// Makes a company database's own tables on sqlCon1: the cities, states, its connection and
+        /// the drive its backups go to, then the tables and procedures of the schema file. Create
+        /// Company runs it on the database it has just created; start.sh and the tests make their
+        /// company databases with it too, so every company database holds the same tables.
+        /// </summary>
+        public static void CREATETABLES(SqlConnection sqlCon1, string datasource, string db, string uid, string pwd, string drive, string schema)
+        {
+            SqlCommand CMdrive = new SqlCommand("create table AUTO_Drive(Drive nvarchar(max))", sqlCon1);
+            SqlCommand cm2 = new SqlCommand("create table AUTO_City(City nvarchar(50),State nvarchar(50),Country nvarchar(50),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
+            SqlCommand c21 = new SqlCommand("insert into AUTO_City(City)values('Kanpur')", sqlCon1);
+            SqlCommand c22 = new SqlCommand("insert into AUTO_City(City)values('Dehradun')", sqlCon1);
+            SqlCommand c23 = new SqlCommand("insert into AUTO_City(City)values('Lucknow')", sqlCon1);
+            SqlCommand c24 = new SqlCommand("insert into AUTO_City(City)values('Merrut')", sqlCon1);
+            SqlCommand c25 = new SqlCommand("insert into AUTO_City(City)values('Moradabad')", sqlCon1);
+            SqlCommand c26 = new SqlCommand("insert into AUTO_City(City)values('Etawah')", sqlCon1);
+            SqlCommand c27 = new SqlCommand("insert into AUTO_City(City)values('Ramnagar')", sqlCon1);
+            SqlCommand c28 = new SqlCommand("insert into AUTO_City(City)values('Bareilly')", sqlCon1);
+            SqlCommand c29 = new SqlCommand("insert into AUTO_City(City)values('Gurgaon')", sqlCon1);
+            SqlCommand c30 = new SqlCommand("insert into AUTO_City(City)values('Faridabad')", sqlCon1);
+            SqlCommand c31 = new SqlCommand("insert into AUTO_City(City)values('Bijnor')", sqlCon1);
+            SqlCommand c32 = new SqlCommand("insert into AUTO_City(City)values('Haldwani')", sqlCon1);
+            SqlCommand c33 = new SqlCommand("insert into AUTO_City(City)values('Haridwar')", sqlCon1);
+            SqlCommand c34 = new SqlCommand("insert into AUTO_City(City)values('Rudrapur')", sqlCon1);
+            SqlCommand c35 = new SqlCommand("insert into AUTO_City(City)values('Ghaziabad')", sqlCon1);
+            // Bijnor is inserted twice. The city picker reads with DISTINCT, so it shows
+            // Bijnor only once.
+            SqlCommand c36 = new SqlCommand("insert into AUTO_City(City)values('Bijnor')", sqlCon1);
+            SqlCommand c37 = new SqlCommand("insert into AUTO_City(City)values('Gandhinagar')", sqlCon1);
+            SqlCommand c38 = new SqlCommand("insert into AUTO_City(City)values('Varansi')", sqlCon1);
+            SqlCommand c39 = new SqlCommand("insert into AUTO_City(City)values('Pune')", sqlCon1);
+            SqlCommand c40 = new SqlCommand("insert into AUTO_City(City)values('Bhopal')", sqlCon1);
+            // StateCode is stored as text so that leading zeros survive. "07" stays "07" and
+            // does not become 7.
+            SqlCommand cm3 = new SqlCommand("create table AUTO_State(Country nvarchar(50),State nvarchar(50),StateCode varchar(7),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
+            SqlCommand c41 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Andhra Pradesh','37')", sqlCon1);
+            SqlCommand c42 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Arunachal Pradesh','12')", sqlCon1);
+            SqlCommand c43 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Assam','18')", sqlCon1);
+            SqlCommand c44 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Bihar','10')", sqlCon1);
+            SqlCommand c45 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Chhattisgarh','22')", sqlCon1);
+            SqlCommand c46 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Delhi','07')", sqlCon1);
+            SqlCommand c47 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Goa','30')", sqlCon1);
+            SqlCommand c48 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Gujarat','24')", sqlCon1);
+            SqlCommand c49 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Haryana','06')", sqlCon1);
+            SqlCommand c50 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Himachal Pradesh','02')", sqlCon1);
+            SqlCommand c51 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Jammu and Kashmir','01')", sqlCon1);
+            SqlCommand c52 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Jharkhand','20')", sqlCon1);
+            SqlCommand c53 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Karnataka','29')", sqlCon1);
+            SqlCommand c54 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Kerala','32')", sqlCon1);
+            SqlCommand c55 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Lakshadweep Islands','31')", sqlCon1);
+            SqlCommand c56 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Madhya Pradesh','23')", sqlCon1);
+            SqlCommand c57 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Maharashtra','27')", sqlCon1);
+            SqlCommand c58 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Manipur','14')", sqlCon1);
+            SqlCommand c59 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Meghalaya','17')", sqlCon1);
+            SqlCommand c60 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Mizoram','15')", sqlCon1);
+            SqlCommand c61 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Nagaland','13')", sqlCon1);
+            SqlCommand c62 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Odisha','21')", sqlCon1);
+            SqlCommand c63 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Pondicherry','34')", sqlCon1);
+            SqlCommand c64 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Punjab','03')", sqlCon1);
+            SqlCommand c65 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Rajasthan','08')", sqlCon1);
+            SqlCommand c66 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Sikkim','11')", sqlCon1);
+            SqlCommand c67 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Tamil Nadu','33')", sqlCon1);
+            SqlCommand c68 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Telangana','36')", sqlCon1);
+            SqlCommand c69 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Tripura','16')", sqlCon1);
+            SqlCommand c70 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Uttar Pradesh','09')", sqlCon1);
+            SqlCommand c71 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Uttarakhand','05')", sqlCon1);
+            SqlCommand c72 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','West Bengal','19')", sqlCon1);
+            SqlCommand c73 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Andaman and Nicobar Islands','35')", sqlCon1);
+            SqlCommand c74 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Chandigarh','04')", sqlCon1);
+            SqlCommand c75 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Dadra & Nagar Haveli and Daman & Diu','26')", sqlCon1);
+            SqlCommand c76 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Ladakh','38')", sqlCon1);
+            SqlCommand c77 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('India','Other Territory','97')", sqlCon1);
+            SqlCommand c78 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('Nepal','Kathmandu','00')", sqlCon1);
+            SqlCommand c79 = new SqlCommand("insert into AUTO_State(Country,State,StateCode)values('China','Bizing','00')", sqlCon1);
+            SqlCommand cm = new SqlCommand("create table AUTO_Connection(Server_Name nvarchar(200),Database_Name nvarchar(200),UserId nvarchar(20),Password nvarchar(100),Security nvarchar(100),Firm nvarchar(120),Session nvarchar(12))", sqlCon1);
+            // The Security column always stores the fixed text 'Integrated Security=true',
+            // whatever credentials are saved alongside it.
+            SqlCommand cm1 = new SqlCommand("insert into AUTO_Connection(Server_Name,Database_Name,UserId,Password,Security)values(@Server_Name,@Database_Name,@UserId,@Password,'Integrated Security=true')", sqlCon1);
+            // A null parameter value is not sent to the server and makes the insert fail, so
+            // null values are stored as empty strings instead.
+            cm1.Parameters.AddWithValue("@Server_Name", datasource ?? "");
+            cm1.Parameters.AddWithValue("@Database_Name", db ?? "");
+            cm1.Parameters.AddWithValue("@UserId", uid ?? "");
+            cm1.Parameters.AddWithValue("@Password", pwd ?? "");
+            
+            SqlCommand c80 = new SqlCommand("insert into AUTO_Drive(Drive)values(@Drive)", sqlCon1);
+            c80.Parameters.AddWithValue("@Drive", drive ?? "");
+          
+            // Each table must be created before its inserts run. AUTO_City comes before the
+            // cities, AUTO_State before the states, AUTO_Connection before its row, and
+            // AUTO_Drive before the drive row.
+            sqlCon1.Open();
+            cm2.ExecuteNonQuery();
+            c21.ExecuteNonQuery();
+            c22.ExecuteNonQuery();
+            c23.ExecuteNonQuery();
+            c24.ExecuteNonQuery();
+            c25.ExecuteNonQuery();
+            c26.ExecuteNonQuery();
+            c27.ExecuteNonQuery();
+            c28.ExecuteNonQuery();
+            c29.ExecuteNonQuery();
+            c30.ExecuteNonQuery();
+            c31.ExecuteNonQuery();
+            c32.ExecuteNonQuery();
+            c33.ExecuteNonQuery();
+            c34.ExecuteNonQuery();
+            c35.ExecuteNonQuery();
+            c36.ExecuteNonQuery();
+            c37.ExecuteNonQuery();
+            c38.ExecuteNonQuery();
+            c39.ExecuteNonQuery();
+            c40.ExecuteNonQuery();
+            cm3.ExecuteNonQuery();
+            c41.ExecuteNonQuery();
+            c42.ExecuteNonQuery();
+            c43.ExecuteNonQuery();
+            c44.ExecuteNonQuery();
+            c45.ExecuteNonQuery();
+            c46.ExecuteNonQuery();
+            c47.ExecuteNonQuery();
+            c48.ExecuteNonQuery();
+            c49.ExecuteNonQuery();
+            c50.ExecuteNonQuery();
+            c51.ExecuteNonQuery();
+            c52.ExecuteNonQuery();
+            c53.ExecuteNonQuery();
+            c54.ExecuteNonQuery();
+            c55.ExecuteNonQuery();
+            c56.ExecuteNonQuery();
+            c57.ExecuteNonQuery();
+            c58.ExecuteNonQuery();
+            c59.ExecuteNonQuery();
+            c60.ExecuteNonQuery();
+            c61.ExecuteNonQuery();
+            c62.ExecuteNonQuery();
+            c63.ExecuteNonQuery();
+            c64.ExecuteNonQuery();
+            c65.ExecuteNonQuery();
+            c66.ExecuteNonQuery();
+            c67.ExecuteNonQuery();
+            c68.ExecuteNonQuery();
+            c69.ExecuteNonQuery();
+            c70.ExecuteNonQuery();
+            c71.ExecuteNonQuery();
+            c72.ExecuteNonQuery();
+            c73.ExecuteNonQuery();
+            c74.ExecuteNonQuery();
+            c75.ExecuteNonQuery();
+            c76.ExecuteNonQuery();
+            c77.ExecuteNonQuery();
+            c78.ExecuteNonQuery();
+            c79.ExecuteNonQuery();
+            cm.ExecuteNonQuery();
+            cm1.ExecuteNonQuery();
+            CMdrive.ExecuteNonQuery();
+            c80.ExecuteNonQuery();
+            // The company's other tables and procedures: db/schema.sql.
+            foreach (string batch in Regex.Split(File.ReadAllText(schema), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                if (batch.Trim().Length > 0) new SqlCommand(batch, sqlCon1).ExecuteNonQuery();
+            // The connection is closed again here. SqlDataAdapter.Fill opens a closed
+            // connection itself and closes it afterwards.
+            sqlCon1.Close();
+        }
 
         /// <summary>
         /// Fills the key boxes according to the ini flags. Only the exact, case-sensitive value "Y"

@@ -200,7 +200,6 @@ namespace POS.Tests
             db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,MRP,Purchase_Cost,Location,Firm) values('DC1','Day end pen','PCS',5,7,0,10,6,'Store',@p0)", Fixture.Db, AdminFirm);
             db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values('DC1',10,0,'0',@p0,@p1)", Fixture.Db, "Store", AdminFirm);
             db.Execute("insert into APOS_TempRate(Item_Code,Item_Description,MRP,Opn_Bal,QOH,Location,Firm) values('DC1','Day end pen',10,5,7,'Store',@p0)", Fixture.Db, AdminFirm);
-            try { db.Execute("create table AUTO_Drive(Drive nvarchar(max))"); } catch (System.Data.SqlClient.SqlException) { }
             db.Execute("delete from AUTO_Drive");
             db.Execute("insert into AUTO_Drive(Drive) values(@p0)", Fixture.Db, backup);
 

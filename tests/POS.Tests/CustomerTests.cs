@@ -22,10 +22,7 @@ namespace POS.Tests
             this.db = db;
             // The program reads and writes dates as dd/MM/yyyy.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-GB");
-            // City and state tables are made by CreateCompany, not by db/schema.sql.
             if (db.Query("select Transaction_Description from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows.Count > 0) return;
-            db.Execute("create table AUTO_City(City nvarchar(50),State nvarchar(50),Country nvarchar(50),Firm nvarchar(120),Session nvarchar(12))");
-            db.Execute("create table AUTO_State(Country nvarchar(50),State nvarchar(50),StateCode varchar(7),Firm nvarchar(120),Session nvarchar(12))");
             db.Execute("insert into APOS_Transaction_Type(Transaction_Description,Reference_No,prefix) values('Customer Code','0101','CU')");
         }
 

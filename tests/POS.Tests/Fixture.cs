@@ -76,6 +76,12 @@ namespace POS.Tests
         public void CreateDatabase(string db, string script)
         {
             Execute("CREATE DATABASE [" + db + "]", "master");
+            // A company database is made as Create Company makes it: its own tables, then db/schema.sql.
+            if (script == "schema.sql")
+            {
+                CreateCompany.CREATETABLES(new SqlConnection(ConnectionString(db)), "127.0.0.1," + Port, db, User, Password, RunDir + "/", Path.Combine(Root, "db", script));
+                return;
+            }
             string sql = File.ReadAllText(Path.Combine(Root, "db", script));
             foreach (string batch in Regex.Split(sql, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
             {
