@@ -1401,11 +1401,17 @@ CREATE TABLE AUTO_Firm (
     Company_Name nvarchar(200),
     Contact_Person nvarchar(200),
     Country nvarchar(200),
+    CST_No nvarchar(200),
     Email nvarchar(200),
+    Fax nvarchar(200),
     Office_PhoneNo nvarchar(200),
     PinCode nvarchar(200),
+    Reg_Address nvarchar(200),
+    Reg_Address1 nvarchar(200),
+    Residence_PhoneNo nvarchar(200),
     State nvarchar(200),
-    TIN_No nvarchar(200)
+    TIN_No nvarchar(200),
+    Web_Site nvarchar(200)
 )
 GO
 
@@ -1739,7 +1745,10 @@ CREATE TABLE PCS_INFO (
     State nvarchar(200),
     Country nvarchar(200),
     PinCode nvarchar(200),
-    TIN_No nvarchar(200)
+    TIN_No nvarchar(200),
+    Processor_Key nvarchar(200),
+    Hardware_Key nvarchar(200),
+    MachineUId nvarchar(200)
 )
 GO
 

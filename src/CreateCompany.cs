@@ -519,6 +519,106 @@ namespace POS
         }
 
         /// <summary>
+        /// Saves the company in the database Load has made: the firm, its session (the running
+        /// date starts at the start date), the super user (id and password in EDPassword's form,
+        /// level Admin, as Login and the admin gates read them), the Admin row of PCS_INFO with the
+        /// machine keys shown, and the firm's default location. The firm name stands as the company
+        /// code, as the form asks for no other. No licence or enrolment row is written.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(txtFirm.Text.Trim()))
+                {
+                    tooltip.ToolTipTitle = "Empty";
+                    tooltip.Show("Please Enter Firm Name", txtFirm);
+                    txtFirm.Focus();
+                    return;
+                }
+                if (!ValidateFinancialYear(txtSession.Text.Trim()))
+                {
+                    txtSession.Focus();
+                    return;
+                }
+                string firm = txtFirm.Text.Trim();
+                cmd = new SqlCommand("insert into AUTO_Firm(Company_Name,Contact_Person,Address,Address1,Country,State,City,PinCode,Reg_Address,Reg_Address1,Office_PhoneNo,Residence_PhoneNo,Fax,Email,Web_Site,CST_No,TIN_No)values(@Company_Name,@Contact_Person,@Address,@Address1,@Country,@State,@City,@PinCode,@Reg_Address,@Reg_Address1,@Office_PhoneNo,@Residence_PhoneNo,@Fax,@Email,@Web_Site,@CST_No,@TIN_No)", con);
+                cmd.Parameters.AddWithValue("@Company_Name", firm);
+                cmd.Parameters.AddWithValue("@Contact_Person", txtContactPerson.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address", txtAddress1.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address1", txtAddress2.Text.Trim());
+                cmd.Parameters.AddWithValue("@Country", cmbCountry.Text.Trim());
+                cmd.Parameters.AddWithValue("@State", cmbState.Text.Trim());
+                cmd.Parameters.AddWithValue("@City", cmbCity.Text.Trim());
+                cmd.Parameters.AddWithValue("@PinCode", txtPinCode.Text.Trim());
+                cmd.Parameters.AddWithValue("@Reg_Address", txtRegAddress1.Text.Trim());
+                cmd.Parameters.AddWithValue("@Reg_Address1", txtRegAddress2.Text.Trim());
+                cmd.Parameters.AddWithValue("@Office_PhoneNo", txtMobNoO.Text.Trim());
+                cmd.Parameters.AddWithValue("@Residence_PhoneNo", txtMobNoR.Text.Trim());
+                cmd.Parameters.AddWithValue("@Fax", txtFax.Text.Trim());
+                cmd.Parameters.AddWithValue("@Email", txtEMail.Text.Trim());
+                cmd.Parameters.AddWithValue("@Web_Site", txtWebSite.Text.Trim());
+                cmd.Parameters.AddWithValue("@CST_No", txtCST.Text.Trim());
+                cmd.Parameters.AddWithValue("@TIN_No", txtTIN.Text.Trim());
+                con.Open();
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into AUTO_Session(Firm,Session,startdate,enddate,Running_Date)values(@Firm,@Session,@startdate,@enddate,@Running_Date)", con);
+                cmd.Parameters.AddWithValue("@Firm", firm);
+                cmd.Parameters.AddWithValue("@Session", txtSession.Text.Trim());
+                cmd.Parameters.AddWithValue("@startdate", dateStart.Value.Date);
+                cmd.Parameters.AddWithValue("@enddate", dateEnd.Value.Date);
+                cmd.Parameters.AddWithValue("@Running_Date", dateStart.Text);
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into AUTO_Login(Company_Code,User_Id,User_Level,User_Password)values(@Company_Code,@User_Id,'Admin',@User_Password)", con);
+                cmd.Parameters.AddWithValue("@Company_Code", firm);
+                cmd.Parameters.AddWithValue("@User_Id", EDPassword.Encrypt(txtSuperUid.Text.Trim()));
+                cmd.Parameters.AddWithValue("@User_Password", EDPassword.Encrypt(txtSuperPwd.Text.Trim()));
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into PCS_INFO(Company_Code,Company_Name,Location,User_Level,Address,Address1,City,State,Country,PinCode,TIN_No,Email_Id,Office_PhoneNo,Residence_PhoneNo,Supervisor_Password,Processor_Key,Hardware_Key,MachineUId)values(@Company_Code,@Company_Name,@Location,'Admin',@Address,@Address1,@City,@State,@Country,@PinCode,@TIN_No,@Email_Id,@Office_PhoneNo,@Residence_PhoneNo,@Supervisor_Password,@Processor_Key,@Hardware_Key,@MachineUId)", con);
+                cmd.Parameters.AddWithValue("@Company_Code", firm);
+                cmd.Parameters.AddWithValue("@Company_Name", firm);
+                cmd.Parameters.AddWithValue("@Location", txtLocation.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address", txtAddress1.Text.Trim());
+                cmd.Parameters.AddWithValue("@Address1", txtAddress2.Text.Trim());
+                cmd.Parameters.AddWithValue("@City", cmbCity.Text.Trim());
+                cmd.Parameters.AddWithValue("@State", cmbState.Text.Trim());
+                cmd.Parameters.AddWithValue("@Country", cmbCountry.Text.Trim());
+                cmd.Parameters.AddWithValue("@PinCode", txtPinCode.Text.Trim());
+                cmd.Parameters.AddWithValue("@TIN_No", txtTIN.Text.Trim());
+                cmd.Parameters.AddWithValue("@Email_Id", txtEMail.Text.Trim());
+                cmd.Parameters.AddWithValue("@Office_PhoneNo", txtMobNoO.Text.Trim());
+                cmd.Parameters.AddWithValue("@Residence_PhoneNo", txtMobNoR.Text.Trim());
+                cmd.Parameters.AddWithValue("@Supervisor_Password", EDPassword.Encrypt(txtSuperPwd.Text.Trim()));
+                cmd.Parameters.AddWithValue("@Processor_Key", txtProcessorkey.Text.Trim());
+                cmd.Parameters.AddWithValue("@Hardware_Key", txtHardwarekey.Text.Trim());
+                cmd.Parameters.AddWithValue("@MachineUId", txtMachineUid.Text.Trim());
+                cmd.ExecuteNonQuery();
+
+                cmd = new SqlCommand("insert into APOS_DefaultLocation(Default_Set,Firm,Location)values('True',@Firm,@Location)", con);
+                cmd.Parameters.AddWithValue("@Firm", firm);
+                cmd.Parameters.AddWithValue("@Location", txtLocation.Text.Trim());
+                cmd.ExecuteNonQuery();
+                MessageBox.Show("Record Saved Successfully");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
         /// Returns true only for "yyyy-yyyy" with consecutive years whose end matches the end-date
         /// picker. "2015-2016" means 1 April 2015 to 31 March 2016, so dateEnd must show 31 March
         /// 2016.
