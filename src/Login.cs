@@ -138,9 +138,15 @@ namespace POS
         }
 
         #region Start-up and administration screens (issue 11): Utility menu, AdminLogin and ADMINSUPERLOGIN
+        /// <summary>
+        /// Create Company makes the database the connection file names, in the drive it is handed:
+        /// ConnectionString hands it the drive chosen from this machine's drives; here it is the
+        /// first of them.
+        /// </summary>
         private void createCompanyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CreateCompany cc = new CreateCompany();
+            cc.GETDRIVE(new ComboBox { Text = Environment.GetLogicalDrives()[0] }, "False", "TerminalInfo.txt");
             cc.Owner = this;
             cc.Show();
         }
