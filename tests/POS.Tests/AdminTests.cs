@@ -132,6 +132,89 @@ namespace POS.Tests
             }
         }
 
+        CreateCompany OpenCreateCompanyFromTheMenu()
+        {
+            var login = db.NewLogin();
+            Ui.Run(() => login.utilityToolStripMenuItem.DropDownItems["createCompanyToolStripMenuItem"].PerformClick());
+            return Ui.Run(() => Application.OpenForms.OfType<CreateCompany>().Single());
+        }
+
+        [Fact]
+        public void CreateCompany_from_the_Utility_menu_saves_a_firm_whose_super_user_signs_in_and_chooses_it()
+        {
+            using (ConnectionFile("TerminalInfo.txt", "SAVEDCOMPANY"))
+            {
+                var cc = OpenCreateCompanyFromTheMenu();
+                Assert.Equal(new[] { "DataBase is Created Successfully" }, Ui.TakeMessages());
+                // Its backups go to the drive this machine offers first.
+                Assert.Equal(Environment.GetLogicalDrives()[0], QueryIn("SAVEDCOMPANY", "select Drive from AUTO_Drive").Rows[0][0]);
+                Ui.Run(() =>
+                {
+                    Ui.Find<TextBox>(cc, "txtFirm").Text = "NEW SHOP";
+                    Ui.Find<TextBox>(cc, "txtContactPerson").Text = "R. Gupta";
+                    Ui.Find<TextBox>(cc, "txtSuperUid").Text = "owner";
+                    Ui.Find<TextBox>(cc, "txtSuperPwd").Text = "s3cret";
+                    Ui.Find<MaskedTextBox>(cc, "txtSession").Text = "2026-2027";
+                    Ui.Find<DateTimePicker>(cc, "dateStart").Value = new DateTime(2026, 4, 1);
+                    Ui.Find<DateTimePicker>(cc, "dateEnd").Value = new DateTime(2027, 3, 31);
+                    Ui.Find<Button>(cc, "btnSave").PerformClick();
+                });
+                Assert.Equal(new[] { "Record Saved Successfully" }, Ui.TakeMessages());
+                Ui.Run(() => Ui.Find<Button>(cc, "btnClose").PerformClick());
+                Assert.True(Ui.Run(() => cc.IsDisposed));
+                var info = QueryIn("SAVEDCOMPANY", "select Company_Name,Location from PCS_INFO where User_Level='Admin'");
+                Assert.Equal(new object[] { "NEW SHOP", "Store" }, info.Rows[0].ItemArray);
+                Assert.Equal("Store", QueryIn("SAVEDCOMPANY", "select Location from APOS_DefaultLocation where Default_Set='True' and Firm=@p0", "NEW SHOP").Rows[0][0]);
+                Assert.Empty(QueryIn("SAVEDCOMPANY", "select Enroll_No from AUTOENROLL").Rows);
+
+                // Started on the new company (behind the licence gate), its super user signs in and chooses the firm.
+                var login = db.ShownLogin();
+                try
+                {
+                    Ui.Run(() => { Ui.Find<TextBox>(login, "txtUserId").Text = "owner"; Ui.Find<TextBox>(login, "txtPassword").Text = "s3cret"; Ui.Find<Button>(login, "btnLogin").PerformClick(); });
+                    Assert.Empty(Ui.TakeMessages());
+                    Assert.Equal("Admin", Ui.Run(() => login.userlevel));
+                    var cf = Ui.Run(() => Application.OpenForms.OfType<CHOOSEFIRM>().Single());
+                    var grid = Ui.Find<DataGridView>(cf, "dgvFirm");
+                    Assert.Equal(new object[] { "NEW SHOP", "2026-2027" }, Ui.Run(() => new[] { grid.Rows[0].Cells[0].Value, grid.Rows[0].Cells[1].Value }));
+                    Call(cf, "dgvFirm_KeyDown", new KeyEventArgs(Keys.Return));
+                    var cd = Ui.Run(() => login.MdiChildren.OfType<CurrentDate>().Single());
+                    Assert.Equal("01/04/2026", Ui.Run(() => Ui.Find<TextBox>(cd, "txtDate").Text));
+                    Assert.Equal("R. Gupta", Ui.Run(() => Ui.Find<Label>(cd, "label4").Text));
+                    string title = Ui.Run(() => login.Text);
+                    Assert.StartsWith("POS -> NEW SHOP-@-Running Date ->01/04/2026 ", title);
+                    Assert.EndsWith("--2026-2027", title);
+                    Assert.Empty(Ui.TakeMessages());
+                }
+                finally { Ui.Close(login); }
+            }
+        }
+
+        [Fact]
+        public void CreateCompany_refuses_an_empty_firm_name_and_a_wrong_session()
+        {
+            using (ConnectionFile("TerminalInfo.txt", "REFUSEDCOMPANY"))
+            {
+                var cc = OpenCreateCompanyFromTheMenu();
+                Ui.TakeMessages();
+                try
+                {
+                    var save = Ui.Find<Button>(cc, "btnSave");
+                    var session = Ui.Find<MaskedTextBox>(cc, "txtSession");
+                    // A right session but no firm name: the firm box is pointed at and nothing is saved.
+                    Ui.Run(() => { session.Text = "2026-2027"; Ui.Find<DateTimePicker>(cc, "dateEnd").Value = new DateTime(2027, 3, 31); save.PerformClick(); });
+                    Assert.Empty(Ui.TakeMessages());
+                    Ui.Run(() => { Ui.Find<TextBox>(cc, "txtFirm").Text = "REFUSED SHOP"; session.Text = "2026-2028"; save.PerformClick(); });
+                    Assert.Equal(new[] { "The financial year should be in valid format.. Please use the format like 2015-2016." }, Ui.TakeMessages());
+                    Ui.Run(() => { session.Text = "2025-2026"; save.PerformClick(); });
+                    Assert.Equal(new[] { "The financial year end date must be correct." }, Ui.TakeMessages());
+                    foreach (string t in new[] { "AUTO_Firm", "AUTO_Session", "AUTO_Login", "PCS_INFO" })
+                        Assert.Empty(QueryIn("REFUSEDCOMPANY", "select * from " + t).Rows);
+                }
+                finally { Ui.Close(cc); }
+            }
+        }
+
         const string AdminFirm = "ADMIN TESTS FIRM";
 
         static string Dmy(DateTime d) { return d.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture); }
