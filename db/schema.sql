@@ -700,7 +700,11 @@ INSERT INTO APOS_PreTransactionType(PreTransaction_Type,TrnType,PrefixType,Check
     ('AR AR Receipt','Ssn','Y',NULL,'N','N','Y','Y'),
     ('AS AS Receipt','Ssn','Y',NULL,'N','N','Y','Y'),
     ('PR PE Reference','Ssn','Y','APOS_PurchaseEntry','N','Y','Y','Y'),
-    ('PE Purchase Entry','Ssn','Y',NULL,'N','Y','Y','Y')
+    ('PE Purchase Entry','Ssn','Y',NULL,'N','Y','Y','Y'),
+    ('WE Wastage','Ssn','Y','APOS_Wastage','Y','N','Y','Y'),
+    ('RI Return','Ssn','Y','APOS_Return','Y','N','Y','Y'),
+    ('PR PO Reference','Ssn','Y','APOS_PurchaseOrder','N','Y','Y','Y'),
+    ('PO Purchase Order','Ssn','Y',NULL,'N','Y','Y','Y')
 GO
 
 CREATE TABLE APOS_PurchaseEntry (
