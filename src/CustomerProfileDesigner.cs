@@ -827,7 +827,7 @@ namespace POS
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Location = new System.Drawing.Point(262, 310);
+            this.pictureBox2.Location = new System.Drawing.Point(542, 310);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(22, 22);
             this.pictureBox2.TabIndex = 36;
@@ -850,7 +850,7 @@ namespace POS
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Location = new System.Drawing.Point(542, 310);
+            this.pictureBox1.Location = new System.Drawing.Point(262, 310);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(22, 22);
             this.pictureBox1.TabIndex = 38;
