@@ -919,6 +919,13 @@ CREATE TABLE APOS_SubItem (
 )
 GO
 
+-- the colours and sizes ColorSizeMaster keeps (Type 'Color' or 'Size'); Item Master's lists read them through ITEMRECORD
+CREATE TABLE APOS_ColorSize_Master (
+    Type nvarchar(200),
+    Code nvarchar(200)
+)
+GO
+
 CREATE TABLE APOS_Supplier (
     Supplier_Category nvarchar(200)
 )
@@ -1791,9 +1798,9 @@ BEGIN
     ELSE IF @Action = 'ITEMBRAND'
         SELECT DISTINCT Brand_Description FROM APOS_Brand ORDER BY Brand_Description
     ELSE IF @Action = 'ITEMSIZE'
-        SELECT DISTINCT Size FROM APOS_SubItem WHERE Size IS NOT NULL AND Size <> '' ORDER BY Size
+        SELECT DISTINCT Code AS Size FROM APOS_ColorSize_Master WHERE Type = 'Size' ORDER BY Size
     ELSE IF @Action = 'ITEMCOLOR'
-        SELECT DISTINCT Color FROM APOS_SubItem WHERE Color IS NOT NULL AND Color <> '' ORDER BY Color
+        SELECT DISTINCT Code AS Color FROM APOS_ColorSize_Master WHERE Type = 'Color' ORDER BY Color
     ELSE IF @Action = 'ITEMDISC'
         SELECT DISTINCT Discount_Code FROM APOS_Discount_Master WHERE Firm = @Firm ORDER BY Discount_Code
     ELSE IF @Action = 'ITEMPOS'

@@ -106,6 +106,7 @@ namespace POS
             this.cmbSize = new System.Windows.Forms.ComboBox();
             this.lblColor = new System.Windows.Forms.Label();
             this.lblSize = new System.Windows.Forms.Label();
+            this.btnSCMaster = new System.Windows.Forms.Button();
             this.cmbDisc = new System.Windows.Forms.ComboBox();
             this.label33 = new System.Windows.Forms.Label();
             this.txtDisc = new System.Windows.Forms.TextBox();
@@ -903,6 +904,16 @@ namespace POS
             this.lblSize.Name = "lblSize";
             this.lblSize.Size = new System.Drawing.Size(230, 22);
             this.lblSize.TabIndex = 51;
+            // 
+            // btnSCMaster
+            // 
+            this.btnSCMaster.Location = new System.Drawing.Point(762, 422);
+            this.btnSCMaster.Name = "btnSCMaster";
+            this.btnSCMaster.Size = new System.Drawing.Size(100, 22);
+            this.btnSCMaster.TabIndex = 50;
+            this.btnSCMaster.Text = "Color/Size";
+            this.btnSCMaster.UseVisualStyleBackColor = true;
+            this.btnSCMaster.Click += new System.EventHandler(this.btnSCMaster_Click);
             // 
             // cmbDisc
             // 
@@ -1960,6 +1971,7 @@ namespace POS
             this.Controls.Add(this.txtDisc);
             this.Controls.Add(this.cmbDisc);
             this.Controls.Add(this.lblSize);
+            this.Controls.Add(this.btnSCMaster);
             this.Controls.Add(this.lblColor);
             this.Controls.Add(this.cmbSize);
             this.Controls.Add(this.cmbColor);
@@ -2062,6 +2074,7 @@ namespace POS
         private System.Windows.Forms.Label captionTxtSecondRate;
         private System.Windows.Forms.Label captionCmbColor;
         private System.Windows.Forms.Label captionCmbSize;
+        private System.Windows.Forms.Button btnSCMaster;
         private System.Windows.Forms.Label captionCmbDisc;
         private System.Windows.Forms.Label captionTxtDisc;
         private System.Windows.Forms.Label captionTxtThirdRate;
