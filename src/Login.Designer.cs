@@ -188,6 +188,13 @@ namespace POS
             this.createPOSToolStripMenuItem.Name = "createPOSToolStripMenuItem";
             this.createPOSToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createPOSToolStripMenuItem.Text = "Create POS";
+            this.createPOSToolStripMenuItem.Click += new System.EventHandler(this.createPOSToolStripMenuItem_Click);
+            this.settlementCodeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settlementCodeToolStripMenuItem.Name = "settlementCodeToolStripMenuItem";
+            this.settlementCodeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.settlementCodeToolStripMenuItem.Text = "Settlement Code";
+            this.settlementCodeToolStripMenuItem.Click += new System.EventHandler(this.settlementCodeToolStripMenuItem_Click);
+            this.masterToolStripMenuItem.DropDownItems.Add(this.settlementCodeToolStripMenuItem);
             // 
             // createSeriesToolStripMenuItem
             // 
@@ -1271,6 +1278,7 @@ namespace POS
         private System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStripMenuItem masterToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createPOSToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem settlementCodeToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createSeriesToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createGroupToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createCategoryToolStripMenuItem;

@@ -90,6 +90,22 @@ namespace POS
             rs.Show();
         }
 
+        /// <summary>Master menu, Create POS: the tills of the firm in the title.</summary>
+        private void createPOSToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            POSMaster pm = new POSMaster();
+            pm.Owner = this;
+            pm.Show();
+        }
+
+        /// <summary>Master menu, Settlement Code: the settlement codes and modes the bills and accounts read.</summary>
+        private void settlementCodeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SettlementCodeMaster sc = new SettlementCodeMaster();
+            sc.Owner = this;
+            sc.Show();
+        }
+
         private void btnLogin_Click(object sender, EventArgs e)
         {
             try
