@@ -21,10 +21,7 @@ namespace POS.Tests
         public Master2Tests(Fixture db)
         {
             this.db = db;
-            // City and state tables are made by CreateCompany, not by db/schema.sql (as CustomerTests).
             if (db.Query("select Transaction_Description from APOS_Transaction_Type where Transaction_Description='Customer Code'").Rows.Count > 0) return;
-            db.Execute("create table AUTO_City(City nvarchar(50),State nvarchar(50),Country nvarchar(50),Firm nvarchar(120),Session nvarchar(12))");
-            db.Execute("create table AUTO_State(Country nvarchar(50),State nvarchar(50),StateCode varchar(7),Firm nvarchar(120),Session nvarchar(12))");
             db.Execute("insert into APOS_Transaction_Type(Transaction_Description,Reference_No,prefix) values('Customer Code','0101','CU')");
         }
 
