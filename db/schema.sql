@@ -2827,7 +2827,8 @@ END
 GO
 
 -- Callers: CurrentDate.cs, DateChange.cs (day end, for the firm's default location). Rolls
--- the day's refund (credit note) lines (APOS_Billing with Bill_Status 'Refund') come back into stock
+-- the day's goods that come back from customers into stock, the refund lines (APOS_Billing with
+-- Bill_Status 'Refund') and the sale return lines (APOS_Credit, not cancelled),
 -- into AUTO_Stock as one row per item of type 'Credit' dated @Date; a second run for the same day replaces them.
 CREATE PROCEDURE ASCREDIT
     @Location nvarchar(200),
@@ -2840,8 +2841,11 @@ BEGIN
     DELETE FROM AUTO_Stock WHERE Type = 'Credit' AND StockDate = @Date AND Location = @Location AND Session = @Session AND Firm = @Firm
     INSERT INTO AUTO_Stock (Item_Code, Item_Description, StockDate, Type, InQty, OutQty, Location, Session, Firm)
     SELECT Item_Code, MAX(Item_Description), @Date, 'Credit', SUM(ISNULL(Quantity, 0)), 0, @Location, @Session, @Firm
-    FROM APOS_Billing
-    WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND Bill_Status = 'Refund'
+    FROM (SELECT Item_Code, Item_Description, Quantity FROM APOS_Billing
+          WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND Bill_Status = 'Refund'
+          UNION ALL
+          SELECT Item_Code, Item_Description, Quantity FROM APOS_Credit
+          WHERE Location = @Location AND Session = @Session AND Firm = @Firm AND Date = @Date AND ISNULL(Bill_Status, '') <> 'Cancelled') AS C
     GROUP BY Item_Code
 END
 GO
