@@ -508,6 +508,12 @@ namespace POS
             cmbICategory.Text = get;
         }
 
+        /// <summary>The group Group Master saved, after GROUPBIND has listed it.</summary>
+        public void PassGroup(string get)
+        {
+            cmbIGroup.Text = get;
+        }
+
         public void PassValue2(string get, string get1)
         {
             txtICode.Text = get;
