@@ -37,6 +37,7 @@ namespace POS
             this.createCategoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createItemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createUOMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.createSupplierToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createCustomerToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.salesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saleOfGoodsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -176,6 +177,7 @@ namespace POS
             this.createCategoryToolStripMenuItem,
             this.createItemToolStripMenuItem,
             this.createUOMToolStripMenuItem,
+            this.createSupplierToolStripMenuItem,
             this.createCustomerToolStripMenuItem1,
             this.discountMasterToolStripMenuItem,
             this.locationMasterToolStripMenuItem});
@@ -201,12 +203,14 @@ namespace POS
             this.createGroupToolStripMenuItem.Name = "createGroupToolStripMenuItem";
             this.createGroupToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createGroupToolStripMenuItem.Text = "Create Group";
+            this.createGroupToolStripMenuItem.Click += new System.EventHandler(this.createGroupToolStripMenuItem_Click);
             // 
             // createCategoryToolStripMenuItem
             // 
             this.createCategoryToolStripMenuItem.Name = "createCategoryToolStripMenuItem";
             this.createCategoryToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createCategoryToolStripMenuItem.Text = "Create Category";
+            this.createCategoryToolStripMenuItem.Click += new System.EventHandler(this.createCategoryToolStripMenuItem_Click);
             // 
             // createItemToolStripMenuItem
             // 
@@ -221,6 +225,14 @@ namespace POS
             this.createUOMToolStripMenuItem.Name = "createUOMToolStripMenuItem";
             this.createUOMToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.createUOMToolStripMenuItem.Text = "Create UOM";
+            this.createUOMToolStripMenuItem.Click += new System.EventHandler(this.createUOMToolStripMenuItem_Click);
+            // 
+            // createSupplierToolStripMenuItem
+            // 
+            this.createSupplierToolStripMenuItem.Name = "createSupplierToolStripMenuItem";
+            this.createSupplierToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.createSupplierToolStripMenuItem.Text = "Create Supplier";
+            this.createSupplierToolStripMenuItem.Click += new System.EventHandler(this.createSupplierToolStripMenuItem_Click);
             // 
             // createCustomerToolStripMenuItem1
             // 
@@ -1276,6 +1288,7 @@ namespace POS
         public System.Windows.Forms.ToolStripMenuItem createCategoryToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createItemToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createUOMToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem createSupplierToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem createCustomerToolStripMenuItem1;
         public System.Windows.Forms.ToolStripMenuItem salesToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem saleOfGoodsToolStripMenuItem;

@@ -274,5 +274,35 @@ namespace POS
             ep.Show();
         }
         #endregion
+
+        #region Masters of groups, categories, units and suppliers: Master menu (the firm from the title)
+        private void createGroupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            GroupMaster gm = new GroupMaster();
+            gm.Owner = this;
+            gm.Show();
+        }
+
+        private void createCategoryToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ItemCategoryMaster icm = new ItemCategoryMaster();
+            icm.Owner = this;
+            icm.Show();
+        }
+
+        private void createUOMToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            UnitofMeasurement uom = new UnitofMeasurement();
+            uom.Owner = this;
+            uom.Show();
+        }
+
+        private void createSupplierToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SupplierMaster sm = new SupplierMaster();
+            sm.Owner = this;
+            sm.Show();
+        }
+        #endregion
     }
 }
