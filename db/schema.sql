@@ -1499,6 +1499,7 @@ CREATE TABLE AUTO_SAVEITEM (
     HOLDREMARK nvarchar(200),
     Hold_No nvarchar(200),
     Item_Code nvarchar(200),
+    Quantity decimal(18,3),
     POS_Code nvarchar(200),
     Session nvarchar(12)
 )
