@@ -9,8 +9,9 @@ using Xunit;
 namespace POS.Tests
 {
     /// <summary>
-    /// Bills the tests write themselves (one till BP1 at location BLOC), refunded, cancelled, held
-    /// and paid by QR code through the project's screens.
+    /// Bills of one till BP1 at location BLOC, saved by Sale of Goods (POSBilling) or written by the
+    /// tests themselves: settled, refunded, cancelled, held and paid by QR code through the
+    /// project's screens.
     /// </summary>
     [Collection("db")]
     public class BillTests
@@ -22,7 +23,9 @@ namespace POS.Tests
         {
             this.db = db;
             foreach (var t in new[] { "APOS_Billing", "APOS_BillPrint", "APOS_CustBill" })
-                db.Execute("delete from " + t + " where POS_Code=@p0 and Bill_No like 'RF%'", Fixture.Db, Pos);
+                db.Execute("delete from " + t + " where POS_Code=@p0 and (Bill_No like 'RF%' or Bill_No like 'BL%')", Fixture.Db, Pos);
+            db.Execute("delete from APOS_DayBook_Management where POS_Code=@p0", Fixture.Db, Pos);
+            db.Execute("delete from APOS_DayBook_CashHand where POS_Code=@p0", Fixture.Db, Pos);
             db.Execute("delete from APOS_SaleInfo where POS_Code=@p0", Fixture.Db, Pos);
             db.Execute("insert into APOS_SaleInfo(POS_Code,Firm,Default_SettlementMode) values(@p0,@p1,'Cash')", Fixture.Db, Pos, Fixture.Firm);
             db.Execute("delete from APOS_LocationAssign where POS_Code=@p0", Fixture.Db, Pos);
@@ -31,10 +34,21 @@ namespace POS.Tests
             db.Execute("insert into APOS_Settlement_Master(Settlement_Code,Description,Settlement_Mode) values('CS','Cash','Cash')");
             db.Execute("delete from APOS_Series_Master where POS_Code=@p0", Fixture.Db, Pos);
             db.Execute("insert into APOS_Series_Master(POS_Code,OrderBill,Current_No,Session,Firm) values(@p0,'R-Refund Bill','RF0001',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Fixture.Firm);
+            db.Execute("insert into APOS_Series_Master(POS_Code,OrderBill,Current_No,Session,Firm) values(@p0,'B-Bill','BL0001',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Fixture.Firm);
             db.Execute("delete from APOS_Item_Master where Item_Code=@p0", Fixture.Db, Item);
             db.Execute("insert into APOS_Item_Master(Item_Code,Description,POS_Code,Active,Rate,tax,Location,Firm) values(@p0,@p1,@p2,'Y',100,'GST5',@p3,@p4)", Fixture.Db, Item, Desc, Pos, Loc, Fixture.Firm);
             db.Execute("delete from APOS_PurchaseMaster where Item_Code=@p0", Fixture.Db, Item);
             db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,QOH,FQOH,Free_Qty,Location,Firm) values(@p0,@p1,20,20,0,@p2,@p3)", Fixture.Db, Item, Desc, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Item_Master where Item_Code='BI-02'");
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,POS_Code,Active,Rate,tax,Location,Firm) values('BI-02','BILL TEST TOWEL',@p0,'Y',50,'NT',@p1,@p2)", Fixture.Db, Pos, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_PurchaseMaster where Item_Code='BI-02'");
+            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,QOH,FQOH,Free_Qty,Location,Firm) values('BI-02','BILL TEST TOWEL',10,10,0,@p0,@p1)", Fixture.Db, Loc, Fixture.Firm);
+            db.Execute("delete from APOS_Customer where Cust_Code='BC01'");
+            db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_MobileNo,Cust_Status,Value,Cust_TINNO) values('BC01','BILL TEST CUSTOMER','9800000001','Active',0,'')");
+            db.Execute("delete from APOS_Transaction_Type where Transaction_Description='HOLD' and Transaction_Location=@p0", Fixture.Db, Pos);
+            db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,Reference_No,Transaction_Location,Prefix,Session,Firm) values('H','HOLD','0001',@p0,'H',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Fixture.Firm);
+            db.Execute("delete from AUTO_Login where User_Id='BILLADMIN'");
+            db.Execute("insert into AUTO_Login(User_Id,User_Password,User_Level,Company_Code,Status) values('BILLADMIN',@p0,'Admin','','Active')", Fixture.Db, POS.Class.EDPassword.Encrypt("secret"));
             db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='GST5'");
             db.Execute("insert into APOS_Tax_Structure(Status,Tax_Code,Tax_Structure_Code,Tax_Type,Tax_Calc,Tax_On,Cum_Type,Round_Type,Round_Tax) values('A-Active','GST5','GST5','T-Taxable','Extra','On Discounted Value','Percentage','',0)");
         }
@@ -91,11 +105,6 @@ namespace POS.Tests
             MethodInfo m;
             while ((m = t.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)) == null) t = t.BaseType;
             m.Invoke(target, args);
-        }
-
-        static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
         }
 
         /// <summary>
@@ -214,8 +223,6 @@ namespace POS.Tests
         [Fact]
         public void Bill_Refund_and_Bill_Operation_open_from_the_menus_through_the_admin_sign_in()
         {
-            db.Execute("delete from AUTO_Login where User_Id='BILLADMIN'");
-            db.Execute("insert into AUTO_Login(User_Id,User_Password,User_Level,Company_Code,Status) values('BILLADMIN',@p0,'Admin','','Active')", Fixture.Db, POS.Class.EDPassword.Encrypt("secret"));
             var login = db.NewLogin();
             foreach (var item in new ToolStripItem[] { login.billRefundToolStripMenuItem2, login.toolStripBillOperate })
             {
@@ -310,33 +317,6 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void A_held_bill_keeps_its_remark_is_listed_and_recalled()
-        {
-            WriteHold("HB01", "TABLE 4");
-            var pb = Ui.Run(() => new POSBilling());
-            var ownerPos = Ui.Run(() => new ComboBox { Text = Pos });
-
-            // The remark box shows the saved remark and hands the edited one to the billing screen.
-            var rm = Ui.Run(() => { var r = new HOLDREMARK(pb); r.ODDATA("PB", "HB01", ownerPos, Fixture.Session, Fixture.Firm); r.Owner = pb; r.Show(); return r; });
-            Assert.Equal("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text));
-            Ui.Run(() => { Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text = "TABLE 4, NO ONION"; Click(Ui.Find<Button>(rm, "btnOK")); });
-            Assert.True(rm.IsDisposed);
-            Assert.Equal("TABLE 4, NO ONION", Ui.Run(() => Field(pb, "holdremark")));
-
-            // The hold list offers the held number, shows its remark, and OK recalls it.
-            var hb = Ui.Run(() => { var h = new HOLDBILL(pb); h.DATA(Pos, Fixture.Session, Fixture.Firm); h.Owner = pb; h.Show(); return h; });
-            var combo = Ui.Find<ComboBox>(hb, "cmbBillNo");
-            Assert.Contains("HB01", Ui.Run(() => combo.Items.Cast<object>().Select(combo.GetItemText).ToList()));
-            Ui.Run(() => Select(combo, "HB01"));
-            Assert.Equal("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(hb, "txtHoldRemark").Text));
-            Ui.Run(() => Click(Ui.Find<Button>(hb, "btnOK")));
-            Assert.True(hb.IsDisposed);
-            Assert.Equal("HB01", Ui.Run(() => Field(pb, "holdbillno")));
-            Assert.True(Ui.Run(() => pb.Enabled));
-            Ui.Close(pb);
-        }
-
-        [Fact]
         public void Deleting_a_hold_removes_it_and_a_hold_that_does_not_exist_is_refused()
         {
             WriteHold("HB02", "PARCEL");
@@ -416,6 +396,199 @@ namespace POS.Tests
             Assert.False(Ui.Run(() => Ui.Find<CheckBox>(q, "chkUPIQR").Checked || Ui.Find<CheckBox>(q, "chkACCOUNTQR").Checked));
             Ui.Close(q);
             Ui.Close(pb);
+        }
+
+        /// <summary>Sales > Sale of Goods (or another entry of the menu) and the admin's sign-in on AdminLogin, as the program opens its screens.</summary>
+        T FromMenu<T>(Login login, ToolStripItem item) where T : Form
+        {
+            Ui.Run(() => item.PerformClick());
+            var al = Ui.Run(() => login.MdiChildren.OfType<AdminLogin>().Last());
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(al, "txtUserID").Text = "BILLADMIN";
+                Ui.Find<TextBox>(al, "txtPassword").Text = "secret";
+                Click(Ui.Find<Button>(al, "button1"));
+            });
+            var f = Ui.Run(() => login.MdiChildren.OfType<T>().Single());
+            Assert.Empty(Ui.TakeMessages());
+            return f;
+        }
+
+        POSBilling OpenBilling(Login login)
+        {
+            var pb = FromMenu<POSBilling>(login, login.saleOfGoodsToolStripMenuItem);
+            Ui.Run(() => Select(Ui.Find<ComboBox>(pb, "cmbPOS"), Pos));
+            Assert.Equal("BL0001", Ui.Run(() => Ui.Find<TextBox>(pb, "txtBillNo").Text));
+            return pb;
+        }
+
+        static void Add(POSBilling pb, string code, int qty)
+        {
+            Ui.Run(() =>
+            {
+                pb.txtCode.Text = code;
+                pb.numericUpDown1.Value = qty;
+                Click(Ui.Find<Button>(pb, "btnAdd"));
+            });
+        }
+
+        static string[] Lines(POSBilling pb)
+        {
+            return Ui.Run(() => Ui.Find<DataGridView>(pb, "dgvBill").Rows.Cast<DataGridViewRow>()
+                .Select(r => r.Cells[1].Value + " x" + r.Cells[4].Value + " = " + r.Cells[8].Value).ToArray());
+        }
+
+        /// <summary>The report's rows as the viewer's first grid shows them.</summary>
+        static string[] Shown<V>(string column) where V : Form
+        {
+            Ui.Pump();
+            return Ui.Run(() =>
+            {
+                V viewer = Application.OpenForms.OfType<V>().Last();
+                var grid = viewer.Controls.Find("crystalReportViewer1", true).First().Controls.OfType<TabControl>().First().TabPages[0].Controls.OfType<DataGridView>().First();
+                var rows = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+                viewer.Close();
+                return rows;
+            });
+        }
+
+        [Fact]
+        public void A_bill_of_two_items_from_Sale_of_Goods_is_saved_pending_settled_in_Bill_Operation_reprinted_and_in_the_sale_report()
+        {
+            db.Execute("delete from AUTO_Bank");
+            db.Execute("insert into AUTO_Bank(Bank_Name,AccountName,AccountNo,UPI,IFSCCode,DefQR,DefBank) values('TEST BANK','BILL TEST SHOP','001122334455','shop@testbank','TEST0001234','UPI QR',1)");
+            var login = db.ShownLogin();
+            var pb = OpenBilling(login);
+            Ui.Run(() => Click(Ui.Find<Button>(pb, "btnSave")));
+            Assert.Equal(new[] { "Must be one Item in a Bill" }, Ui.TakeMessages());
+            Add(pb, "NOSUCH", 1);
+            Assert.Equal(new[] { "Item doesn't Exist" }, Ui.TakeMessages());
+
+            Ui.Run(() => pb.txtCustCode.Text = "BC01");
+            Assert.Equal("BILL TEST CUSTOMER", Ui.Run(() => Ui.Find<TextBox>(pb, "txtCustName").Text));
+            // F1 on the code box lists the till's items; the one picked shows with its rate.
+            Ui.Run(() => Invoke(pb, "OnKeyDown", new KeyEventArgs(Keys.F1)));
+            var list = Ui.Run(() => Application.OpenForms.OfType<ListofUser>().Single());
+            Ui.Run(() =>
+            {
+                var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == Item).Selected = true;
+                Click(Ui.Find<Button>(list, "btnSelect"));
+            });
+            Assert.Equal(Item, Ui.Run(() => pb.txtCode.Text));
+            Assert.Equal(Desc, Ui.Run(() => Ui.Find<TextBox>(pb, "txtDescription").Text));
+            Assert.Equal("100.00", Ui.Run(() => Ui.Find<TextBox>(pb, "txtRate").Text));
+            Add(pb, Item, 2);
+            Add(pb, "BI-02", 3);
+            Add(pb, Item, 1);
+            Assert.Empty(Ui.TakeMessages());
+            // GST5 adds 5% to 3 x 100; NT adds nothing to 3 x 50.
+            Assert.Equal(new[] { Item + " x3 = 315.00", "BI-02 x3 = 150.00" }, Lines(pb));
+            Assert.Equal(new[] { "450.00", "15.00", "465.00" }, Ui.Run(() => new[] { "txtSTotal", "txtVAT", "txtNAmount" }.Select(n => Ui.Find<TextBox>(pb, n).Text).ToArray()));
+
+            // Payment QR shows the code of the bill's amount; Escape unticks it.
+            Ui.Run(() => pb.chkPaymentQR.Checked = true);
+            var qr = Ui.Run(() => Application.OpenForms.OfType<PAYMENTQRCODE>().Single());
+            Assert.Equal("upi://pay?pa=shop@testbank&pn=BILL TEST SHOP&am=465.00&tn=NO REMARK&cu=INR", Ui.Run(() => Read(Ui.Find<PictureBox>(qr, "pbPAYMENTQRCODE").Image)));
+            Ui.Run(() => Invoke(qr, "PAYMENTQRCODE_KeyDown", qr, new KeyEventArgs(Keys.Escape)));
+            Assert.False(Ui.Run(() => pb.chkPaymentQR.Checked));
+
+            Ui.Run(() => Click(Ui.Find<Button>(pb, "btnSave")));
+            Assert.Equal(new[] { "Bill Saved Successfully. Bill No. BL0001" }, Ui.TakeMessages());
+            Assert.Equal("BL0002", Ui.Run(() => Ui.Find<TextBox>(pb, "txtBillNo").Text));
+            Assert.Empty(Lines(pb));
+            var lines = db.Query("select Item_Code,Quantity,Rate,VAT,NetAmount,Bill_Status,Cust_Code,Date from APOS_Billing where Bill_No='BL0001' and POS_Code=@p0 and Location=@p1 order by S_No", Pos, Loc);
+            Assert.Equal(new[] { Item + " 3.000 100.00 15.00 315.00 Pending BC01", "BI-02 3.000 50.00 0.00 150.00 Pending BC01" },
+                lines.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Take(7))));
+            Assert.Equal(new DateTime(2026, 4, 1), lines.Rows[0]["Date"]);
+            var print = db.Query("select Amount,Bill_Status,Sett_Mode,TypeSet,Sale_Person,Cust_Code from APOS_BillPrint where Bill_No='BL0001'").Rows[0];
+            Assert.Equal("465.00 Pending   Admin BC01", string.Join(" ", print.ItemArray));
+            Assert.Equal("BILL TEST CUSTOMER", Value("select Cust_Name from APOS_CustBill where Bill_No='BL0001'"));
+            Assert.Equal("Pending", Value("select Status from APOS_DayBook_Management where Narration='BL0001' and POS_Code=@p0", Pos));
+            Assert.Equal(17m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Assert.Equal(7m, Value("select QOH from APOS_PurchaseMaster where Item_Code='BI-02'"));
+            Assert.Equal("BL0002", Value("select Current_No from APOS_Series_Master where POS_Code=@p0 and OrderBill='B-Bill'", Pos));
+
+            // Bill Operation lists the pending bill and settles it in cash.
+            var bo = FromMenu<BillOperation>(login, login.billOperationToolStripMenuItem4);
+            // Picking the till runs its handler (raised here also when it is already the first one).
+            Ui.Run(() => { var c = Ui.Find<ComboBox>(bo, "cmbPOS"); Select(c, Pos); Invoke(c, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Assert.Contains("BL0001", Ui.Run(() => { var c = Ui.Find<ComboBox>(bo, "cmbBillNo"); return c.Items.Cast<object>().Select(c.GetItemText).ToList(); }));
+            Ui.Run(() => Type(Ui.Find<ComboBox>(bo, "cmbBillNo"), "BL0001"));
+            Assert.Equal("465.00", Ui.Run(() => Ui.Find<TextBox>(bo, "txtGrossPay").Text));
+            Ui.Run(() => { Ui.Find<ComboBox>(bo, "cmbSMode").Text = "Cash"; Click(Ui.Find<Button>(bo, "btnNextBill")); Click(Ui.Find<Button>(bo, "btnSave")); });
+            Assert.Equal(new[] { "Bill Settled Successfully" }, Ui.TakeMessages());
+            Assert.Equal("Paid", Value("select Bill_Status from APOS_BillPrint where Bill_No='BL0001'"));
+            Assert.Equal(465m, Value("select Cash from APOS_BillPrint where Bill_No='BL0001'"));
+            Assert.Equal("Paid", Value("select Bill_Status from APOS_Billing where Bill_No='BL0001' and Item_Code='BI-02'"));
+            Assert.Equal(465m, Value("select Amount from APOS_DayBook_Management where Narration='BL0001' and Status='Paid'"));
+            Assert.Equal(465m, Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos));
+
+            // Reprint Bill and the day's Sale Report show it.
+            var rp = Ui.Run(() => { var f = new RePrintBill(); f.Owner = login; f.Show(); return f; });
+            Ui.Run(() =>
+            {
+                Select(Ui.Find<ComboBox>(rp, "cmbPOS"), Pos);
+                Ui.Find<ComboBox>(rp, "cmbBillNo").Text = "BL0001";
+                Click(Ui.Find<Button>(rp, "btnOk"));
+            });
+            Assert.Equal(new[] { Item, "BI-02" }, Shown<Report.ReprintBillReport>("Item_Code"));
+            var sr = Ui.Run(() => { var f = new DailySaleReport(); f.Owner = login; f.Show(); return f; });
+            Ui.Run(() => { Select(Ui.Find<ComboBox>(sr, "cmbPOS"), Pos); Click(Ui.Find<Button>(sr, "btnOk")); });
+            Assert.Equal(new[] { "BL0001", "BL0001" }, Shown<Report.SaleReportForm>("Bill_No"));
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Close(rp);
+            Ui.Close(sr);
+            Ui.Close(login);
+        }
+
+        [Fact]
+        public void A_held_bill_keeps_its_lines_under_its_remark_and_is_recalled_into_the_bill()
+        {
+            var login = db.ShownLogin();
+            var pb = OpenBilling(login);
+            Ui.Run(() => pb.txtCustCode.Text = "BC01");
+            Add(pb, Item, 1);
+            Add(pb, "BI-02", 2);
+
+            // Hold asks the remark; OK keeps the lines under the till's next HOLD number.
+            Ui.Run(() => Click(Ui.Find<Button>(pb, "btnHold")));
+            var rm = Ui.Run(() => Application.OpenForms.OfType<HOLDREMARK>().Single());
+            Ui.Run(() => { Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text = "TABLE 4"; Click(Ui.Find<Button>(rm, "btnOK")); });
+            Assert.Equal(new[] { "Bill Hold Successfully. Hold No. H0001" }, Ui.TakeMessages());
+            Assert.Empty(Lines(pb));
+            Assert.Equal(new[] { "H0001 TABLE 4 " + Item + " 1.000", "H0001 TABLE 4 BI-02 2.000" },
+                db.Query("select Hold_No,HoldRemark,Item_Code,Quantity from AUTO_SAVEITEM where POS_Code=@p0 order by Item_Code", Pos).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            // Recall lists the hold with its remark; OK brings its lines back.
+            Action recall = () =>
+            {
+                Ui.Run(() => Click(Ui.Find<Button>(pb, "btnRecall")));
+                var hb = Ui.Run(() => Application.OpenForms.OfType<HOLDBILL>().Single());
+                Ui.Run(() => Select(Ui.Find<ComboBox>(hb, "cmbBillNo"), "H0001"));
+                Assert.StartsWith("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(hb, "txtHoldRemark").Text));
+                Ui.Run(() => Click(Ui.Find<Button>(hb, "btnOK")));
+                Assert.Equal(new[] { Item + " x1 = 105.00", "BI-02 x2 = 100.00" }, Lines(pb));
+                Assert.Equal("205.00", Ui.Run(() => Ui.Find<TextBox>(pb, "txtNAmount").Text));
+            };
+            recall();
+
+            // Held again, it keeps its number and shows its remark to edit.
+            Ui.Run(() => Click(Ui.Find<Button>(pb, "btnHold")));
+            rm = Ui.Run(() => Application.OpenForms.OfType<HOLDREMARK>().Single());
+            Assert.Equal("TABLE 4", Ui.Run(() => Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text));
+            Ui.Run(() => { Ui.Find<TextBox>(rm, "txtHOLDREMARK").Text = "TABLE 4, NO ONION"; Click(Ui.Find<Button>(rm, "btnOK")); });
+            Assert.Equal(new[] { "Bill Hold Successfully. Hold No. H0001" }, Ui.TakeMessages());
+            Assert.Equal(new object[] { "TABLE 4, NO ONION", "TABLE 4, NO ONION" }, db.Query("select HoldRemark from AUTO_SAVEITEM where Hold_No='H0001'").Rows.Cast<DataRow>().Select(r => r[0]));
+
+            // Saved as a bill, the recalled hold is no longer held.
+            recall();
+            Ui.Run(() => Click(Ui.Find<Button>(pb, "btnSave")));
+            Assert.Equal(new[] { "Bill Saved Successfully. Bill No. BL0001" }, Ui.TakeMessages());
+            Assert.Equal(205m, Value("select Amount from APOS_BillPrint where Bill_No='BL0001'"));
+            Assert.Equal(0, db.Query("select Hold_No from AUTO_SAVEITEM where Hold_No='H0001'").Rows.Count);
+            Ui.Close(login);
         }
     }
 }
