@@ -704,7 +704,12 @@ INSERT INTO APOS_PreTransactionType(PreTransaction_Type,TrnType,PrefixType,Check
     ('WE Wastage','Ssn','Y','APOS_Wastage','Y','N','Y','Y'),
     ('RI Return','Ssn','Y','APOS_Return','Y','N','Y','Y'),
     ('PR PO Reference','Ssn','Y','APOS_PurchaseOrder','N','Y','Y','Y'),
-    ('PO Purchase Order','Ssn','Y',NULL,'N','Y','Y','Y')
+    ('PO Purchase Order','Ssn','Y',NULL,'N','Y','Y','Y'),
+    ('TI Transfer Issue','Ssn','Y','APOS_Transfer_Issue','N','Y','Y','Y'),
+    ('TR Transfer Receipt','Ssn','Y','APOS_Transfer_Receipt','N','Y','Y','Y'),
+    ('TI Transfer Internal','Ssn','Y','APOS_Transfer_Internal','N','Y','Y','Y'),
+    ('BM Bill Modify','Ssn','Y',NULL,'Y','N','Y','Y'),
+    ('H HOLD','Ssn','Y',NULL,'Y','N','Y','Y')
 GO
 
 CREATE TABLE APOS_PurchaseEntry (

@@ -33,8 +33,8 @@ namespace POS
                     // location query below uses whatever text it still shows.
                     if (this.ds.Tables["APOS_SaleInfo"].Rows.Count > 0)
                     {
-                        this.cmbPOS.DataSource = this.ds.Tables["APOS_SaleInfo"];
                         this.cmbPOS.DisplayMember = "POS_Code";
+                        this.cmbPOS.DataSource = this.ds.Tables["APOS_SaleInfo"];
                         this.cmbPOS.SelectedIndex = 0;
                     }
                     // assignloc receives the firm's default location, the row flagged

@@ -375,8 +375,8 @@ namespace POS
                 da.Fill(ds, "APOS_SaleInfo");
                 if (ds.Tables["APOS_SaleInfo"].Rows.Count > 0)
                 {
-                    cmbPOS.DataSource = ds.Tables["APOS_SaleInfo"];
-                    cmbPOS.DisplayMember = "POS_Code"; cmbPOS.SelectedIndex = 0;
+                    cmbPOS.DisplayMember = "POS_Code";
+                    cmbPOS.DataSource = ds.Tables["APOS_SaleInfo"]; cmbPOS.SelectedIndex = 0;
                 }
                 str = "select Location from APOS_DefaultLocation where Default_Set='True' and Firm=@Firm";
                 da = new SqlDataAdapter(str, con);

@@ -124,6 +124,8 @@ namespace POS
                         userlevel = dt.Rows[0]["User_Level"].ToString();
                         ccode = dt.Rows[0]["Company_Code"].ToString();
                         pnlLogin.Visible = false;
+                        // Enter belongs to the screens opened inside the window from now on.
+                        AcceptButton = null;
                         CHOOSEFIRM cf = new CHOOSEFIRM();
                         cf.Owner = this;
                         cf.Show();

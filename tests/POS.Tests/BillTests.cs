@@ -512,8 +512,7 @@ namespace POS.Tests
 
             // Bill Operation lists the pending bill and settles it in cash.
             var bo = FromMenu<BillOperation>(login, login.billOperationToolStripMenuItem4);
-            // Picking the till runs its handler (raised here also when it is already the first one).
-            Ui.Run(() => { var c = Ui.Find<ComboBox>(bo, "cmbPOS"); Select(c, Pos); Invoke(c, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Ui.Run(() => Select(Ui.Find<ComboBox>(bo, "cmbPOS"), Pos));
             Assert.Contains("BL0001", Ui.Run(() => { var c = Ui.Find<ComboBox>(bo, "cmbBillNo"); return c.Items.Cast<object>().Select(c.GetItemText).ToList(); }));
             Ui.Run(() => Type(Ui.Find<ComboBox>(bo, "cmbBillNo"), "BL0001"));
             Assert.Equal("465.00", Ui.Run(() => Ui.Find<TextBox>(bo, "txtGrossPay").Text));
