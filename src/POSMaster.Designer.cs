@@ -31,6 +31,14 @@ namespace POS
             this.cmbLocation = new System.Windows.Forms.ComboBox();
             this.label7 = new System.Windows.Forms.Label();
             this.cmbSMode = new System.Windows.Forms.ComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtBillSeries = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtRefundSeries = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txtReturnSeries = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtOrderSeries = new System.Windows.Forms.TextBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
             this.btnReset = new System.Windows.Forms.Button();
@@ -173,42 +181,110 @@ namespace POS
             this.cmbSMode.Size = new System.Drawing.Size(180, 22);
             this.cmbSMode.TabIndex = 8;
             // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(12, 214);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(80, 14);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "Bill No.";
+            // 
+            // txtBillSeries
+            // 
+            this.txtBillSeries.Location = new System.Drawing.Point(120, 211);
+            this.txtBillSeries.MaxLength = 200;
+            this.txtBillSeries.Name = "txtBillSeries";
+            this.txtBillSeries.Size = new System.Drawing.Size(100, 22);
+            this.txtBillSeries.TabIndex = 9;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(240, 214);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(80, 14);
+            this.label9.TabIndex = 0;
+            this.label9.Text = "Refund Bill No.";
+            // 
+            // txtRefundSeries
+            // 
+            this.txtRefundSeries.Location = new System.Drawing.Point(350, 211);
+            this.txtRefundSeries.MaxLength = 200;
+            this.txtRefundSeries.Name = "txtRefundSeries";
+            this.txtRefundSeries.Size = new System.Drawing.Size(100, 22);
+            this.txtRefundSeries.TabIndex = 10;
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(12, 242);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(80, 14);
+            this.label10.TabIndex = 0;
+            this.label10.Text = "Sale Return No.";
+            // 
+            // txtReturnSeries
+            // 
+            this.txtReturnSeries.Location = new System.Drawing.Point(120, 239);
+            this.txtReturnSeries.MaxLength = 200;
+            this.txtReturnSeries.Name = "txtReturnSeries";
+            this.txtReturnSeries.Size = new System.Drawing.Size(100, 22);
+            this.txtReturnSeries.TabIndex = 11;
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(240, 242);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(80, 14);
+            this.label11.TabIndex = 0;
+            this.label11.Text = "Order No.";
+            // 
+            // txtOrderSeries
+            // 
+            this.txtOrderSeries.Location = new System.Drawing.Point(350, 239);
+            this.txtOrderSeries.MaxLength = 200;
+            this.txtOrderSeries.Name = "txtOrderSeries";
+            this.txtOrderSeries.Size = new System.Drawing.Size(100, 22);
+            this.txtOrderSeries.TabIndex = 12;
+            // 
             // btnSave
             // 
-            this.btnSave.Location = new System.Drawing.Point(12, 218);
+            this.btnSave.Location = new System.Drawing.Point(12, 274);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(80, 28);
-            this.btnSave.TabIndex = 9;
+            this.btnSave.TabIndex = 13;
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnDelete
             // 
-            this.btnDelete.Location = new System.Drawing.Point(97, 218);
+            this.btnDelete.Location = new System.Drawing.Point(97, 274);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(80, 28);
-            this.btnDelete.TabIndex = 10;
+            this.btnDelete.TabIndex = 14;
             this.btnDelete.Text = "Delete";
             this.btnDelete.UseVisualStyleBackColor = true;
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnReset
             // 
-            this.btnReset.Location = new System.Drawing.Point(182, 218);
+            this.btnReset.Location = new System.Drawing.Point(182, 274);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(80, 28);
-            this.btnReset.TabIndex = 11;
+            this.btnReset.TabIndex = 15;
             this.btnReset.Text = "Reset";
             this.btnReset.UseVisualStyleBackColor = true;
             this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
             // 
             // btnClose
             // 
-            this.btnClose.Location = new System.Drawing.Point(267, 218);
+            this.btnClose.Location = new System.Drawing.Point(267, 274);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(80, 28);
-            this.btnClose.TabIndex = 12;
+            this.btnClose.TabIndex = 16;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
@@ -225,12 +301,12 @@ namespace POS
             this.Column3,
             this.Column4,
             this.Column5});
-            this.dgvPOS.Location = new System.Drawing.Point(12, 256);
+            this.dgvPOS.Location = new System.Drawing.Point(12, 312);
             this.dgvPOS.Name = "dgvPOS";
             this.dgvPOS.ReadOnly = true;
             this.dgvPOS.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPOS.Size = new System.Drawing.Size(560, 220);
-            this.dgvPOS.TabIndex = 13;
+            this.dgvPOS.TabIndex = 17;
             this.dgvPOS.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPOS_CellClick);
             // 
             // Column1
@@ -273,12 +349,20 @@ namespace POS
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SkyBlue;
-            this.ClientSize = new System.Drawing.Size(584, 488);
+            this.ClientSize = new System.Drawing.Size(584, 544);
             this.Controls.Add(this.dgvPOS);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.txtOrderSeries);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.txtReturnSeries);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.txtRefundSeries);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txtBillSeries);
+            this.Controls.Add(this.label8);
             this.Controls.Add(this.cmbSMode);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.cmbLocation);
@@ -323,6 +407,14 @@ namespace POS
         private System.Windows.Forms.ComboBox cmbLocation;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.ComboBox cmbSMode;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtBillSeries;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txtRefundSeries;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txtReturnSeries;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox txtOrderSeries;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnDelete;
         private System.Windows.Forms.Button btnReset;

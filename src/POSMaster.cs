@@ -11,7 +11,9 @@ namespace POS
     /// read them: APOS_SaleInfo (code, the company name and code and bill header and footer the
     /// bill prints and reports show, the default settlement mode Bill Operation starts with), the
     /// till's location in APOS_LocationAssign, and AUTO_CDPOS, where Purchase Entry and Physical
-    /// Stock find the firm's default POS (PDEFAULT 'Y').
+    /// Stock find the firm's default POS (PDEFAULT 'Y'), and the till's document series of the
+    /// session in APOS_Series_Master, whose current numbers Sale of Goods, Bill Refund, Sale
+    /// Return and Goods Order take and move.
     /// </summary>
     public partial class POSMaster : Form
     {
@@ -20,12 +22,15 @@ namespace POS
         SqlDataAdapter da;
         SqlCommand cmd;
         DataTable dt;
-        string firm = "";
+        string firm = "", session = "";
         // The till picked from the list; empty while a new one is typed.
         string oldcode = "";
         const string TILLS = "select APOS_SaleInfo.POS_Code,APOS_SaleInfo.Company_Name,APOS_SaleInfo.Company_Code,APOS_SaleInfo.Bill_Header,APOS_SaleInfo.Bill_Footer,APOS_SaleInfo.Default_SettlementMode,APOS_LocationAssign.Location,AUTO_CDPOS.PDEFAULT from APOS_SaleInfo " +
             "left join APOS_LocationAssign on APOS_SaleInfo.POS_Code=APOS_LocationAssign.POS_Code and APOS_SaleInfo.Firm=APOS_LocationAssign.Firm " +
             "left join AUTO_CDPOS on APOS_SaleInfo.POS_Code=AUTO_CDPOS.POSNAME and APOS_SaleInfo.Firm=AUTO_CDPOS.Firm where APOS_SaleInfo.Firm=@Firm";
+        // The series by OrderBill, as the screens read them, each with its box of the current number.
+        static readonly string[] SERIES = { "B-Bill", "R-Refund Bill", "S-Sale Return", "O-Order Booking" };
+        TextBox[] SeriesBoxes() { return new[] { txtBillSeries, txtRefundSeries, txtReturnSeries, txtOrderSeries }; }
 
         public POSMaster()
         {
@@ -40,6 +45,7 @@ namespace POS
             {
                 // The firm from the owner's title, as CHOOSEFIRM writes it: "... -> firm-@-Running Date ...".
                 firm = Regex.Match(this.Owner.Text, "->(.*?)-@-").Groups[1].Value.Trim();
+                session = CriteriaTitle.Session(this.Owner);
                 da = new SqlDataAdapter("select Location from APOS_DefaultLocation where Firm=@Firm", con);
                 da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
                 dt = new DataTable();
@@ -135,6 +141,16 @@ namespace POS
                     EXEC("update AUTO_CDPOS set PDEFAULT='N' where Firm=@Firm");
                 }
                 EXEC("insert into AUTO_CDPOS(Firm,PDEFAULT,POSNAME)values(@Firm,@PDEFAULT,@POSNAME)", "@PDEFAULT", chkDefault.Checked ? "Y" : "N", "@POSNAME", code);
+                // The session's series are written anew too; an empty box leaves its series unset.
+                for (int i = 0; i < SERIES.Length; i++)
+                {
+                    EXEC("delete from APOS_Series_Master where POS_Code=@Old_Code and OrderBill=@OrderBill and Session=@Session and Firm=@Firm", "@Old_Code", old, "@OrderBill", SERIES[i], "@Session", session);
+                    if (SeriesBoxes()[i].Text.Trim() != "")
+                    {
+                        EXEC("insert into APOS_Series_Master(POS_Code,OrderBill,Current_No,Session,Firm)values(@POS_Code,@OrderBill,@Current_No,@Session,@Firm)",
+                            "@POS_Code", code, "@OrderBill", SERIES[i], "@Current_No", SeriesBoxes()[i].Text.Trim(), "@Session", session);
+                    }
+                }
                 con.Close();
                 MessageBox.Show(oldcode == "" ? "Record Saved Successfully" : "Record Updated Successfully");
                 btnReset_Click(sender, e);
@@ -165,6 +181,10 @@ namespace POS
                 EXEC("delete from APOS_SaleInfo where POS_Code=@POS_Code and Firm=@Firm", "@POS_Code", code);
                 EXEC("delete from APOS_LocationAssign where POS_Code=@POS_Code and Firm=@Firm", "@POS_Code", code);
                 EXEC("delete from AUTO_CDPOS where POSNAME=@POS_Code and Firm=@Firm", "@POS_Code", code);
+                foreach (string orderbill in SERIES)
+                {
+                    EXEC("delete from APOS_Series_Master where POS_Code=@POS_Code and OrderBill=@OrderBill and Session=@Session and Firm=@Firm", "@POS_Code", code, "@OrderBill", orderbill, "@Session", session);
+                }
                 con.Close();
                 MessageBox.Show("Record Deleted Successfully");
                 btnReset_Click(sender, e);
@@ -192,6 +212,7 @@ namespace POS
             cmbSMode.SelectedIndex = -1;
             cmbSMode.Text = "";
             chkDefault.Checked = false;
+            foreach (TextBox box in SeriesBoxes()) box.Text = "";
             oldcode = "";
             txtPOSCode.Focus();
         }
@@ -220,6 +241,17 @@ namespace POS
             cmbLocation.Text = row["Location"].ToString();
             cmbSMode.Text = row["Default_SettlementMode"].ToString();
             chkDefault.Checked = row["PDEFAULT"].ToString() == "Y";
+            da = new SqlDataAdapter("select OrderBill,Current_No from APOS_Series_Master where POS_Code=@POS_Code and Session=@Session and Firm=@Firm", con);
+            da.SelectCommand.Parameters.AddWithValue("@POS_Code", oldcode);
+            da.SelectCommand.Parameters.AddWithValue("@Session", session);
+            da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
+            dt = new DataTable();
+            da.Fill(dt);
+            for (int i = 0; i < SERIES.Length; i++)
+            {
+                DataRow[] series = dt.Select("OrderBill='" + SERIES[i] + "'");
+                SeriesBoxes()[i].Text = series.Length > 0 ? series[0]["Current_No"].ToString() : "";
+            }
         }
     }
 }

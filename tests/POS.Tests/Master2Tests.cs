@@ -174,16 +174,16 @@ namespace POS.Tests
             Assert.Equal("U - UPI", db.Query("select Settlement_Mode from APOS_Settlement_Master where Description='M2 UPI Pay'").Rows[0][0]);
             Ui.Close(sc);
 
-            var bo = OpenBillOperation(login, "M2S");
+            var bo = OpenTill<BillOperation>(login, "M2S");
             Assert.Contains("M2 Cash", Items(bo, "cmbSMode"));
             Assert.Contains("M2 UPI Pay", Items(bo, "cmbSMode"));
             Ui.Close(bo);
         }
 
         [Fact]
-        public void Tills_made_in_Create_POS_open_Bill_Operation_with_their_location_and_settlement_mode()
+        public void Tills_made_in_Create_POS_open_Bill_Operation_and_Sale_of_Goods_with_their_location_settlement_mode_and_bill_number()
         {
-            foreach (var t in new[] { "APOS_SaleInfo", "APOS_LocationAssign", "APOS_DefaultLocation", "AUTO_CDPOS" }) db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, Firm);
+            foreach (var t in new[] { "APOS_SaleInfo", "APOS_LocationAssign", "APOS_DefaultLocation", "AUTO_CDPOS", "APOS_Series_Master" }) db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, Firm);
             db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('M2 STORE','True',@p0)", Fixture.Db, Firm);
             db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('M2 GODOWN','False',@p0)", Fixture.Db, Firm);
             db.Execute("delete from APOS_Settlement_Master where Settlement_Code='M2K'");
@@ -191,7 +191,7 @@ namespace POS.Tests
             var login = db.NewLogin(Firm);
             Ui.Run(() => login.createPOSToolStripMenuItem.PerformClick());
             var pm = Opened<POSMaster>();
-            Assert.Equal(new[] { "Record Saved Successfully" }, Save(pm, "txtPOSCode", "M2P1", "txtCompanyName", "M2 SHOP", "cmbLocation", "M2 STORE", "cmbSMode", "M2 Card"));
+            Assert.Equal(new[] { "Record Saved Successfully" }, Save(pm, "txtPOSCode", "M2P1", "txtCompanyName", "M2 SHOP", "cmbLocation", "M2 STORE", "cmbSMode", "M2 Card", "txtBillSeries", "MB0001"));
             Ui.Run(() => Ui.Find<CheckBox>(pm, "chkDefault").Checked = true);
             Assert.Equal(new[] { "Record Saved Successfully" }, Save(pm, "txtPOSCode", "M2P2", "txtCompanyName", "M2 SHOP", "cmbLocation", "M2 GODOWN", "cmbSMode", ""));
             Assert.Equal(new[] { "POS Code Already Exist" }, Save(pm, "txtPOSCode", "M2P1"));
@@ -204,21 +204,28 @@ namespace POS.Tests
             // A till picked from the list is updated.
             Ui.Run(() => Raise(Ui.Find<DataGridView>(pm, "dgvPOS"), "OnCellClick", new DataGridViewCellEventArgs(0, 0)));
             Assert.Equal("M2 STORE", Ui.Run(() => Ui.Find<ComboBox>(pm, "cmbLocation").Text));
+            Assert.Equal("MB0001", Ui.Run(() => Ui.Find<TextBox>(pm, "txtBillSeries").Text));
             Assert.Equal(new[] { "Record Updated Successfully" }, Save(pm, "txtBillFooter", "THANK YOU"));
             Assert.Equal("THANK YOU", db.Query("select Bill_Footer from APOS_SaleInfo where POS_Code='M2P1' and Firm=@p0", Firm).Rows[0][0]);
+            // The till's bill series of the session; the other three were left empty, so unset.
+            Assert.Equal("B-Bill MB0001", string.Join(",", db.Query("select OrderBill+' '+Current_No from APOS_Series_Master where POS_Code='M2P1' and Session=@p0 and Firm=@p1", Fixture.Session, Firm).Rows.Cast<System.Data.DataRow>().Select(r => r[0])));
             Ui.Close(pm);
 
-            var bo = OpenBillOperation(login, "M2P1");
+            var bo = OpenTill<BillOperation>(login, "M2P1");
             Assert.Equal(new[] { "M2P1", "M2P2" }, Items(bo, "cmbPOS"));
             Assert.Equal("M2 Card", Ui.Run(() => Ui.Find<ComboBox>(bo, "cmbSMode").Text));
             Assert.Equal("M2 STORE", Ui.Run(() => typeof(BillOperation).GetField("defloc", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(bo)));
             Ui.Close(bo);
+
+            var pb = OpenTill<POSBilling>(login, "M2P1");
+            Assert.Equal("MB0001", Ui.Run(() => Ui.Find<TextBox>(pb, "txtBillNo").Text));
+            Ui.Close(pb);
         }
 
-        /// <summary>Bill Operation with the till picked (Load raised as in BillTests: its parent was never shown).</summary>
-        static BillOperation OpenBillOperation(Login login, string pos)
+        /// <summary>Bill Operation or Sale of Goods with the till picked (Load raised as in BillTests: its parent was never shown).</summary>
+        static T OpenTill<T>(Login login, string pos) where T : Form, new()
         {
-            var bo = Ui.Run(() => { var f = new BillOperation(); f.MdiParent = login; f.Show(); return f; });
+            var bo = Ui.Run(() => { var f = new T(); f.MdiParent = login; f.Show(); return f; });
             Ui.Run(() => Raise(bo, "OnLoad", EventArgs.Empty));
             Ui.Run(() => { var c = Ui.Find<ComboBox>(bo, "cmbPOS"); c.SelectedIndex = c.FindStringExact(pos); Raise(c, "OnSelectedIndexChanged", EventArgs.Empty); });
             Assert.Empty(Ui.TakeMessages());
