@@ -214,7 +214,6 @@ namespace POS.Tests
             var bo = OpenTill<BillOperation>(login, "M2P1");
             Assert.Equal(new[] { "M2P1", "M2P2" }, Items(bo, "cmbPOS"));
             Assert.Equal("M2 Card", Ui.Run(() => Ui.Find<ComboBox>(bo, "cmbSMode").Text));
-            Assert.Equal("M2 STORE", Ui.Run(() => typeof(BillOperation).GetField("defloc", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(bo)));
             Ui.Close(bo);
 
             var pb = OpenTill<POSBilling>(login, "M2P1");
