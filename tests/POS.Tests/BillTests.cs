@@ -523,6 +523,7 @@ namespace POS.Tests
             Assert.Equal("Paid", Value("select Bill_Status from APOS_Billing where Bill_No='BL0001' and Item_Code='BI-02'"));
             Assert.Equal(465m, Value("select Amount from APOS_DayBook_Management where Narration='BL0001' and Status='Paid'"));
             Assert.Equal(465m, Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos));
+            Assert.Equal("BILL TEST CUSTOMER", Value("select Cust_Name from APOS_CustBill where Bill_No='BL0001'"));
 
             // Reprint Bill and the day's Sale Report show it.
             var rp = Ui.Run(() => { var f = new RePrintBill(); f.Owner = login; f.Show(); return f; });
