@@ -79,10 +79,11 @@ namespace POS.Class
         }
 
         /// <summary>
-        /// The quantity leaves the location's stock as a billed line does: the item's stock row,
-        /// its item master row and its row of that MRP (SP_MANAGEQOH actions 1 to 3).
+        /// The quantity leaves the location's stock as a line of that item type (a bill's line is
+        /// "Billed") leaves it: the item's stock row, its item master row and its row of that MRP
+        /// (SP_MANAGEQOH actions 1 to 3); a negative quantity brings it back.
         /// </summary>
-        public static void StockOut(string code, string desc, decimal qty, decimal mrp, string location, string firm)
+        public static void StockOut(object code, object desc, decimal qty, object mrp, string location, string firm, string type = "Billed")
         {
             using (SqlConnection con = Connection())
             {
@@ -97,7 +98,7 @@ namespace POS.Class
                     cmd.Parameters.AddWithValue("@imfqoh", qty);
                     cmd.Parameters.AddWithValue("@imqoh", qty);
                     cmd.Parameters.AddWithValue("@imfreeqty", qty);
-                    cmd.Parameters.AddWithValue("@ItemType", "Billed");
+                    cmd.Parameters.AddWithValue("@ItemType", type);
                     cmd.Parameters.AddWithValue("@MRP", mrp);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);

@@ -175,9 +175,7 @@ namespace POS.Class
         public static void TakeStock(DataRow line, decimal qty, string location, string firm)
         {
             string type = line.Table.Columns.Contains("Type") && line["Type"] != DBNull.Value ? line["Type"].ToString() : "Billed";
-            foreach (string action in new[] { "1", "2", "3" })
-                Procedure("SP_MANAGEQOH", "@Action", action, "@Item_Code", line["Item_Code"], "@Item_Desc", line["Item_Description"], "@imfqoh", qty, "@imqoh", qty,
-                    "@imfreeqty", qty, "@ItemType", type, "@MRP", line["MRP"], "@Location", location, "@Firm", firm);
+            GoodsEntry.StockOut(line["Item_Code"], line["Item_Description"], qty, line["MRP"], location, firm, type);
         }
     }
 }
