@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using POS.Class;
 
 namespace POS
 {
@@ -61,13 +62,7 @@ namespace POS
                 session = CriteriaTitle.Session(main);
                 date = Regex.Match(main.Text, @"(\d+)[/](\d+)[/](\d+)").Value;
                 txtDate.Text = date;
-                // The firm's locations, its default one first.
-                da = new SqlDataAdapter("select Location from APOS_DefaultLocation where Firm=@Firm order by Default_Set desc", con);
-                da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
-                dt = new DataTable();
-                da.Fill(dt);
-                cmbPOS.DisplayMember = "Location";
-                cmbPOS.DataSource = dt;
+                GoodsEntry.Locations(cmbPOS, firm);
                 ActiveControl = txtICode;
             }
             catch (Exception ex)
@@ -79,38 +74,8 @@ namespace POS
         /// <summary>A location shows the next number of its "Transfer Receipt" series.</summary>
         private void cmbPOS_TextChanged(object sender, EventArgs e)
         {
-            series = SERIES("GETVOUCHERSERIES", "@CurrSeries");
+            series = GoodsEntry.Series("GETVOUCHERSERIES", "Transfer Receipt", cmbPOS.Text.Trim(), session, firm);
             txtRefNo.Text = series;
-        }
-
-        /// <summary>
-        /// GETVOUCHERSERIES shows the next number of the location's series, GETVOUCHERCURRSERIES takes it.
-        /// </summary>
-        private string SERIES(string procedure, string output)
-        {
-            try
-            {
-                cmd = new SqlCommand(procedure, con);
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Parameters.AddWithValue("@Transaction_Description", "Transfer Receipt");
-                cmd.Parameters.AddWithValue("@Transaction_Location", cmbPOS.Text.Trim());
-                cmd.Parameters.AddWithValue("@Session", session);
-                cmd.Parameters.AddWithValue("@Firm", firm);
-                cmd.Parameters.Add(output, SqlDbType.VarChar, 30).Direction = ParameterDirection.Output;
-                con.Open();
-                cmd.ExecuteNonQuery();
-                con.Close();
-                return cmd.Parameters[output].Value.ToString();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            finally
-            {
-                con.Close();
-            }
-            return "";
         }
 
         private void txtICode_Leave(object sender, EventArgs e)
@@ -189,7 +154,7 @@ namespace POS
                     // The series' number shown is taken (the series moves on); a typed or picked one is kept.
                     if (txtRefNo.Text.Trim() == series)
                     {
-                        txtRefNo.Text = SERIES("GETVOUCHERCURRSERIES", "@CurrNo");
+                        txtRefNo.Text = GoodsEntry.Series("GETVOUCHERCURRSERIES", "Transfer Receipt", cmbPOS.Text.Trim(), session, firm);
                     }
                     foreach (DataGridViewRow r in dgvITEMENTRY.Rows)
                     {
@@ -207,13 +172,7 @@ namespace POS
                         cmd.ExecuteNonQuery();
                         con.Close();
                         // The received quantity comes into the location's stock.
-                        foreach (string q in new[] { "update APOS_PurchaseMaster set QOH=ISNULL(QOH,0)+@Quantity,FQOH=ISNULL(FQOH,0)+@Quantity where Item_Code=@Item_Code and Location=@Location and Firm=@Firm", "update APOS_TempRate set QOH=ISNULL(QOH,0)+@Quantity where Item_Code=@Item_Code and MRP=@MRP and Location=@Location and Firm=@Firm" })
-                        {
-                            cmd.CommandText = q;
-                            con.Open();
-                            cmd.ExecuteNonQuery();
-                            con.Close();
-                        }
+                        GoodsEntry.MoveStock("+", r.Cells["Item_Code"].Value.ToString(), Convert.ToDecimal(r.Cells["MRP"].Value), Convert.ToDecimal(r.Cells["Quantity"].Value), cmbPOS.Text.Trim(), firm);
                     }
                     MessageBox.Show("Record Saved Successfully");
                     dgvITEMENTRY.Rows.Clear();

@@ -5,10 +5,11 @@ using System.Windows.Forms;
 namespace POS.Class
 {
     /// <summary>
-    /// What the goods entry screens (Wastage, ReturnForm, PurchaseOrder) share: the firm's
-    /// locations, the numbers of a location's series in APOS_Transaction_Type (as Purchase Entry
-    /// takes its PE number), an item's stock row at a location, and stock leaving a location as a
-    /// bill line leaves it (SP_MANAGEQOH).
+    /// What the goods entry screens (Wastage, ReturnForm, PurchaseOrder) and the transfer screens
+    /// (TransferIssue, Transfer_Receipt, Transfer_Internal) share: the firm's locations, the numbers
+    /// of a location's series in APOS_Transaction_Type (as Purchase Entry takes its PE number), an
+    /// item's stock row at a location, stock leaving a location as a bill line leaves it
+    /// (SP_MANAGEQOH, which the sale-side screens' lines go through too), and stock a transfer moves.
     /// </summary>
     public static class GoodsEntry
     {
@@ -100,6 +101,30 @@ namespace POS.Class
                     cmd.Parameters.AddWithValue("@imfreeqty", qty);
                     cmd.Parameters.AddWithValue("@ItemType", type);
                     cmd.Parameters.AddWithValue("@MRP", mrp);
+                    cmd.Parameters.AddWithValue("@Location", location);
+                    cmd.Parameters.AddWithValue("@Firm", firm);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The quantity comes into (sign "+") or leaves (sign "-") the location's stock as a transfer
+        /// moves it: the item's stock row (QOH and FQOH of APOS_PurchaseMaster) and its row of that
+        /// MRP (APOS_TempRate).
+        /// </summary>
+        public static void MoveStock(string sign, string code, decimal mrp, decimal qty, string location, string firm)
+        {
+            using (SqlConnection con = Connection())
+            {
+                con.Open();
+                foreach (string q in new[] { "update APOS_PurchaseMaster set QOH=ISNULL(QOH,0)" + sign + "@Quantity,FQOH=ISNULL(FQOH,0)" + sign + "@Quantity where Item_Code=@Item_Code and Location=@Location and Firm=@Firm",
+                    "update APOS_TempRate set QOH=ISNULL(QOH,0)" + sign + "@Quantity where Item_Code=@Item_Code and MRP=@MRP and Location=@Location and Firm=@Firm" })
+                {
+                    SqlCommand cmd = new SqlCommand(q, con);
+                    cmd.Parameters.AddWithValue("@Item_Code", code);
+                    cmd.Parameters.AddWithValue("@MRP", mrp);
+                    cmd.Parameters.AddWithValue("@Quantity", qty);
                     cmd.Parameters.AddWithValue("@Location", location);
                     cmd.Parameters.AddWithValue("@Firm", firm);
                     cmd.ExecuteNonQuery();
