@@ -1,243 +1,30 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using POS.Class;
 
 namespace POS
 {
     /// <summary>
-    /// Transfer Issue (Transfer menu, through AdminLogin): items issued out of a location. Each line
-    /// is a row of APOS_Transfer_Issue under the reference number of the location's "Transfer Issue"
-    /// series, dated the running date, and leaves the location's stock (APOS_PurchaseMaster and the
-    /// MRP's APOS_TempRate row); the day end (ASTRANSFERISSUE) takes the day's rows as stock out.
+    /// Transfer Issue (Transfer menu, through AdminLogin): items issued out of a location, as
+    /// TransferEntry keeps them: rows of APOS_Transfer_Issue under the location's "Transfer Issue"
+    /// series that leave the location's stock; the day end (ASTRANSFERISSUE) takes the day's rows as
+    /// stock out.
     /// </summary>
-    public partial class TransferIssue : Form
+    public partial class TransferIssue : TransferEntry
     {
-        DataLAccess dlac = new DataLAccess();
-        SqlConnection con;
-        SqlCommand cmd;
-        SqlDataAdapter da;
-        DataTable dt;
-        ToolTip tooltip = new ToolTip();
-        string userlevel;
-        string operationaluid;
-        public string session, firm, date, series = "";
-
         public TransferIssue()
         {
-            dlac.CreateConnection();
-            con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
-        }
-
-        /// <summary>Item picked in the help list: its description and MRP are filled from the item master.</summary>
-        public void PassValue(string code, string desc)
-        {
-            txtICode.Text = code;
-            GETITEM();
-        }
-
-        /// <summary>A saved issue of this location picked in the help list: the lines go under its reference.</summary>
-        public void PassValue1(string code, string desc)
-        {
-            txtRefNo.Text = code;
-        }
-
-        public void LevelDATA(string level, string userid)
-        {
-            userlevel = level;
-            operationaluid = userid;
+            Entry("Transfer Issue", "APOS_Transfer_Issue", "-", () => new ListofUser(this), cmbPOS, txtDate, txtRefNo, txtICode, txtIDesc, txtMRP, numericUpDown1, dgvITEMENTRY);
         }
 
         private void TransferIssue_Load(object sender, EventArgs e)
         {
-            try
-            {
-                // Firm, session and running date from the main window's title, as CHOOSEFIRM writes it.
-                Form main = Owner ?? MdiParent;
-                firm = CriteriaTitle.Firm(main);
-                session = CriteriaTitle.Session(main);
-                date = Regex.Match(main.Text, @"(\d+)[/](\d+)[/](\d+)").Value;
-                txtDate.Text = date;
-                GoodsEntry.Locations(cmbPOS, firm);
-                ActiveControl = txtICode;
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
+            Entry_Load(sender, e);
         }
 
-        /// <summary>A location shows the next number of its "Transfer Issue" series.</summary>
-        private void cmbPOS_TextChanged(object sender, EventArgs e)
-        {
-            series = GoodsEntry.Series("GETVOUCHERSERIES", "Transfer Issue", cmbPOS.Text.Trim(), session, firm);
-            txtRefNo.Text = series;
-        }
-
-        private void txtICode_Leave(object sender, EventArgs e)
-        {
-            if (!string.IsNullOrEmpty(txtICode.Text.Trim()))
-            {
-                GETITEM();
-            }
-        }
-
-        /// <summary>Description and MRP of the item in txtICode; an unknown code clears them.</summary>
-        private void GETITEM()
-        {
-            try
-            {
-                da = new SqlDataAdapter("select Description,ISNULL(MRP,0) as MRP from APOS_Item_Master where Item_Code=@Item_Code and Firm=@Firm", con);
-                da.SelectCommand.Parameters.AddWithValue("@Item_Code", txtICode.Text.Trim());
-                da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
-                dt = new DataTable();
-                da.Fill(dt);
-                txtIDesc.Text = dt.Rows.Count > 0 ? dt.Rows[0]["Description"].ToString() : "";
-                txtMRP.Text = dt.Rows.Count > 0 ? dt.Rows[0]["MRP"].ToString() : "";
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-        }
-
-        private void btnAdd_Click(object sender, EventArgs e)
-        {
-            if (string.IsNullOrEmpty(txtIDesc.Text.Trim()))
-            {
-                tooltip.ToolTipTitle = "Empty";
-                tooltip.Show("Please Enter Valid Item Code", txtICode);
-                txtICode.Focus();
-                return;
-            }
-            if (numericUpDown1.Value <= 0)
-            {
-                tooltip.ToolTipTitle = "Invalid";
-                tooltip.Show("Please Enter Quantity", numericUpDown1);
-                numericUpDown1.Focus();
-                return;
-            }
-            dgvITEMENTRY.Rows.Add(txtICode.Text.Trim(), txtIDesc.Text.Trim(), txtMRP.Text.Trim(), numericUpDown1.Value);
-            txtICode.Text = "";
-            txtIDesc.Text = "";
-            txtMRP.Text = "";
-            numericUpDown1.Value = 0;
-            txtICode.Focus();
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
-            if (string.IsNullOrEmpty(cmbPOS.Text.Trim()))
-            {
-                tooltip.ToolTipTitle = "Empty";
-                tooltip.Show("Please Select Location", cmbPOS);
-                cmbPOS.Focus();
-            }
-            else if (string.IsNullOrEmpty(txtRefNo.Text.Trim()))
-            {
-                tooltip.ToolTipTitle = "Empty";
-                tooltip.Show("Please Enter Reference No", txtRefNo);
-                txtRefNo.Focus();
-            }
-            else if (dgvITEMENTRY.Rows.Count == 0)
-            {
-                MessageBox.Show("Must be one item in data grid");
-            }
-            else
-            {
-                try
-                {
-                    // The series' number shown is taken (the series moves on); a typed or picked one is kept.
-                    if (txtRefNo.Text.Trim() == series)
-                    {
-                        txtRefNo.Text = GoodsEntry.Series("GETVOUCHERCURRSERIES", "Transfer Issue", cmbPOS.Text.Trim(), session, firm);
-                    }
-                    foreach (DataGridViewRow r in dgvITEMENTRY.Rows)
-                    {
-                        cmd = new SqlCommand("insert into APOS_Transfer_Issue(Reference_No,Date,Item_Code,Item_Description,MRP,Quantity,Location,Session,Firm)values(@Reference_No,@Date,@Item_Code,@Item_Description,@MRP,@Quantity,@Location,@Session,@Firm)", con);
-                        cmd.Parameters.AddWithValue("@Reference_No", txtRefNo.Text.Trim());
-                        cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(date));
-                        cmd.Parameters.AddWithValue("@Item_Code", r.Cells["Item_Code"].Value.ToString());
-                        cmd.Parameters.AddWithValue("@Item_Description", r.Cells["Item_Description"].Value.ToString());
-                        cmd.Parameters.AddWithValue("@MRP", Convert.ToDecimal(r.Cells["MRP"].Value));
-                        cmd.Parameters.AddWithValue("@Quantity", Convert.ToDecimal(r.Cells["Quantity"].Value));
-                        cmd.Parameters.AddWithValue("@Location", cmbPOS.Text.Trim());
-                        cmd.Parameters.AddWithValue("@Session", session);
-                        cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
-                        cmd.ExecuteNonQuery();
-                        con.Close();
-                        // The issued quantity leaves the location's stock.
-                        GoodsEntry.MoveStock("-", r.Cells["Item_Code"].Value.ToString(), Convert.ToDecimal(r.Cells["MRP"].Value), Convert.ToDecimal(r.Cells["Quantity"].Value), cmbPOS.Text.Trim(), firm);
-                    }
-                    MessageBox.Show("Record Saved Successfully");
-                    dgvITEMENTRY.Rows.Clear();
-                    cmbPOS_TextChanged(sender, e);
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message);
-                }
-                finally
-                {
-                    con.Close();
-                }
-            }
-        }
-
-        private void btnItemHelp_Click(object sender, EventArgs e)
-        {
-            HELP("Help for Transfer Issue");
-        }
-
-        private void btnRefHelp_Click(object sender, EventArgs e)
-        {
-            HELP("Help Ref No for Transfer Issue");
-        }
-
-        /// <summary>The help list with the location, session and firm; the pick comes back through PassValue or PassValue1.</summary>
-        private void HELP(string helptext)
-        {
-            ListofUser listofUser = new ListofUser(this);
-            listofUser.TXTSFData(helptext, cmbPOS, session, firm);
-            listofUser.Owner = this;
-            listofUser.Show();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            if (MessageBox.Show("Do You want to Close ?", "Warning", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
-            {
-                this.Close();
-            }
-        }
-
-        /// <summary>KeyPreview is on: Enter moves to the next box, Escape asks to close, F1 opens the box's help.</summary>
         private void TransferIssue_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
-            {
-                e.SuppressKeyPress = true;
-                this.SelectNextControl(this.ActiveControl, true, true, true, true);
-            }
-            if (e.KeyCode == Keys.Escape)
-            {
-                btnClose_Click(sender, e);
-            }
-            if (e.KeyCode == Keys.F1)
-            {
-                if (txtICode.Focused)
-                {
-                    btnItemHelp_Click(sender, e);
-                }
-                else if (txtRefNo.Focused)
-                {
-                    btnRefHelp_Click(sender, e);
-                }
-            }
+            Entry_KeyDown(sender, e);
         }
     }
 }
