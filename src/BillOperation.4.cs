@@ -398,8 +398,9 @@ namespace POS
 
             else
             {
-                // For non-card modes the card balance is carried over unchanged.
-                setmemval = Convert.ToDouble(label43.Text.Trim());
+                // For non-card modes the card balance is carried over unchanged; a bill without a
+                // customer has none.
+                setmemval = string.IsNullOrEmpty(label43.Text.Trim()) ? 0 : Convert.ToDouble(label43.Text.Trim());
                 dataGridView1.Rows.Add();
                 dataGridView1[0, 0].Value = "Bill";
                 dataGridView1[1, 0].Value = txtTSBAmt.Text.Trim();

@@ -44,7 +44,7 @@ namespace POS.Tests
             db.Execute("delete from APOS_PurchaseMaster where Item_Code='BI-02'");
             db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,QOH,FQOH,Free_Qty,Location,Firm) values('BI-02','BILL TEST TOWEL',10,10,0,@p0,@p1)", Fixture.Db, Loc, Fixture.Firm);
             db.Execute("delete from APOS_Customer where Cust_Code='BC01'");
-            db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_MobileNo,Cust_Status,Value,Cust_TINNO) values('BC01','BILL TEST CUSTOMER','9800000001','Active',0,'')");
+            db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_MobileNo,Cust_Status,Value,Cust_TINNO,DefCust) values('BC01','BILL TEST CUSTOMER','9800000001','Active',0,'','Y')");
             db.Execute("delete from APOS_Transaction_Type where Transaction_Description='HOLD' and Transaction_Location=@p0", Fixture.Db, Pos);
             db.Execute("insert into APOS_Transaction_Type(Transaction_Type,Transaction_Description,Reference_No,Transaction_Location,Prefix,Session,Firm) values('H','HOLD','0001',@p0,'H',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Fixture.Firm);
             db.Execute("delete from AUTO_Login where User_Id='BILLADMIN'");
@@ -464,7 +464,8 @@ namespace POS.Tests
             Add(pb, "NOSUCH", 1);
             Assert.Equal(new[] { "Item doesn't Exist" }, Ui.TakeMessages());
 
-            Ui.Run(() => pb.txtCustCode.Text = "BC01");
+            // The bill is for the default customer unless another is picked.
+            Assert.Equal("BC01", Ui.Run(() => pb.txtCustCode.Text));
             Assert.Equal("BILL TEST CUSTOMER", Ui.Run(() => Ui.Find<TextBox>(pb, "txtCustName").Text));
             // F1 on the code box lists the till's items; the one picked shows with its rate.
             Ui.Run(() => Invoke(pb, "OnKeyDown", new KeyEventArgs(Keys.F1)));
@@ -582,12 +583,18 @@ namespace POS.Tests
             Assert.Equal(new[] { "Bill Hold Successfully. Hold No. H0001" }, Ui.TakeMessages());
             Assert.Equal(new object[] { "TABLE 4, NO ONION", "TABLE 4, NO ONION" }, db.Query("select HoldRemark from AUTO_SAVEITEM where Hold_No='H0001'").Rows.Cast<DataRow>().Select(r => r[0]));
 
-            // Saved as a bill, the recalled hold is no longer held.
+            // Saved as a bill for no customer, the recalled hold is no longer held; the bill settles.
             recall();
+            Ui.Run(() => pb.txtCustCode.Text = "");
             Ui.Run(() => Click(Ui.Find<Button>(pb, "btnSave")));
             Assert.Equal(new[] { "Bill Saved Successfully. Bill No. BL0001" }, Ui.TakeMessages());
             Assert.Equal(205m, Value("select Amount from APOS_BillPrint where Bill_No='BL0001'"));
             Assert.Equal(0, db.Query("select Hold_No from AUTO_SAVEITEM where Hold_No='H0001'").Rows.Count);
+            var bo = FromMenu<BillOperation>(login, login.billOperationToolStripMenuItem4);
+            Ui.Run(() => Select(Ui.Find<ComboBox>(bo, "cmbPOS"), Pos));
+            Ui.Run(() => Type(Ui.Find<ComboBox>(bo, "cmbBillNo"), "BL0001"));
+            Ui.Run(() => { Ui.Find<ComboBox>(bo, "cmbSMode").Text = "Cash"; Click(Ui.Find<Button>(bo, "btnNextBill")); Click(Ui.Find<Button>(bo, "btnSave")); });
+            Assert.Equal(new[] { "Bill Settled Successfully" }, Ui.TakeMessages());
             Ui.Close(login);
         }
     }
