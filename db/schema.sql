@@ -1026,6 +1026,16 @@ CREATE TABLE APOS_Tax_Structure (
 )
 GO
 
+-- The tax structures a new company bills with: no tax, and GST at 5, 12, 18 and 28 % (the rate is
+-- the number in the code), each active and charged on top of the rate.
+INSERT INTO APOS_Tax_Structure(Status,Tax_Code,Tax_Structure_Code,Tax_Type,Tax_Calc,Tax_On,Cum_Type,Round_Type,Round_Tax) VALUES
+    ('A-Active','NT','NT','N-NonTaxable','Extra','On Discounted Value','Percentage','',0),
+    ('A-Active','GST5','GST5','T-Taxable','Extra','On Discounted Value','Percentage','',0),
+    ('A-Active','GST12','GST12','T-Taxable','Extra','On Discounted Value','Percentage','',0),
+    ('A-Active','GST18','GST18','T-Taxable','Extra','On Discounted Value','Percentage','',0),
+    ('A-Active','GST28','GST28','T-Taxable','Extra','On Discounted Value','Percentage','',0)
+GO
+
 CREATE TABLE APOS_TempRate (
     Item_Code nvarchar(200),
     Item_Description nvarchar(200),

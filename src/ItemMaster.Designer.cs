@@ -1469,6 +1469,7 @@ namespace POS
             this.dgvBarcode.Size = new System.Drawing.Size(976, 150);
             this.dgvBarcode.TabIndex = 85;
             this.phelpSUPP.Click += new System.EventHandler(this.phelpSUPP_Click);
+            this.txtPCost.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPurCost_KeyPress);
             this.txtPCost.Leave += new System.EventHandler(this.txtPCost_Leave);
             this.txtPCost.TextChanged += new System.EventHandler(this.txtPCost_TextChanged);
             this.cmbPurDisc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbPurDisc_KeyDown);
@@ -2029,7 +2030,6 @@ namespace POS
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Item Master";
             this.Load += new System.EventHandler(this.Item_Master_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPurCost_KeyPress);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Item_Master_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pbBrand)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();

@@ -65,7 +65,8 @@ namespace POS
                         CriteriaTitle.Fill(cmbSection, "select distinct SectionName from APOS_ScsMaster", firm);
                         break;
                     case 3:
-                        captions = new[] { "Reference No", "Paper Size", "", "", "" };
+                        captions = new[] { "Reference No", "Paper Size", "Location", "", "" };
+                        CriteriaTitle.Fill(cmbFrom, "select Location from APOS_DefaultLocation where Firm=@Firm order by Location", firm);
                         cmbType.Items.AddRange(new object[] { "A4", "THERMAL" });
                         cmbType.SelectedIndex = 0;
                         break;
@@ -110,8 +111,7 @@ namespace POS
                     break;
                 case 3:
                     Report.ReturnReportForm voucher = new Report.ReturnReportForm();
-                    // ReturnReportForm reads its location as the POS code of the return.
-                    voucher.LRData(cmbPOS.Text, txtNo.Text.Trim(), session, firm, cmbType);
+                    voucher.LRData(cmbFrom.Text.Trim(), txtNo.Text.Trim(), session, firm, cmbType);
                     voucher.Show();
                     break;
                 default:

@@ -50,8 +50,8 @@ namespace POS.Class
             da.SelectCommand.Parameters.AddWithValue("@Firm", firm ?? "");
             DataTable dt = new DataTable();
             da.Fill(dt);
-            cmb.DataSource = dt;
             cmb.DisplayMember = dt.Columns[0].ColumnName;
+            cmb.DataSource = dt;
             cmb.SelectedIndex = select && dt.Rows.Count > 0 ? 0 : -1;
         }
 

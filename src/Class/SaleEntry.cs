@@ -107,8 +107,8 @@ namespace POS.Class
 
         /// <summary>
         /// Fills the line with the till's active item (APOS_Item_Master): description, rate, MRP,
-        /// group and tax structure; the amount is rate x quantity, with the rate the tax code
-        /// carries in its digits (GST5: 5 %) charged on top, as Purchase Entry reads a tax code.
+        /// group and tax structure; the amount is rate x quantity, taxed at the rate the tax code
+        /// carries in its digits (GST5: 5 %), as Sale of Goods charges it (see Taxable).
         /// False when the till has no such item.
         /// </summary>
         public static bool ItemLine(DataRow line, string code, decimal qty, string pos)
@@ -119,7 +119,8 @@ namespace POS.Class
             decimal rate = item["Rate"] == DBNull.Value ? 0 : Convert.ToDecimal(item["Rate"]);
             string pct = Regex.Match(item["tax"].ToString(), @"\d+").Value;
             decimal taxper = pct == "" ? 0 : Convert.ToDecimal(pct);
-            decimal amount = rate * qty, tax = Math.Round(amount * taxper / 100, 2);
+            decimal amount = rate * qty, tax;
+            decimal taxable = Taxable(amount, taxper, TaxCalc(item["tax"].ToString()), out tax);
             Set(line, "Item_Code", code);
             Set(line, "Item_Description", item["Description"]);
             Set(line, "Quantity", qty);
@@ -135,10 +136,28 @@ namespace POS.Class
             Set(line, "Discount", 0m);
             Set(line, "VAT_Percentage", taxper);
             Set(line, "VAT", tax);
-            Set(line, "Taxable_Amt", taxper > 0 ? amount : 0m);
-            Set(line, "NonTax_Amt", taxper > 0 ? 0m : amount);
-            Set(line, "NetAmount", amount + tax);
+            Set(line, "Taxable_Amt", taxper > 0 ? taxable : 0m);
+            Set(line, "NonTax_Amt", taxper > 0 ? 0m : taxable);
+            Set(line, "NetAmount", taxable + tax);
             return true;
+        }
+
+        /// <summary>How the tax code's structure charges its tax (Tax_Calc): "Inclusive", or "Extra" when it has none.</summary>
+        public static string TaxCalc(string code)
+        {
+            DataTable dt = Query("select Tax_Calc from APOS_Tax_Structure where Tax_Structure_Code=@Tax_Structure_Code", "@Tax_Structure_Code", code);
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "Extra";
+        }
+
+        /// <summary>
+        /// The taxable part of the amount at vat %, and its tax. Inclusive: 105 at 5 % holds 100
+        /// taxable and 5 tax; otherwise the tax is on top: 100 at 5 % bills 105.
+        /// </summary>
+        public static decimal Taxable(decimal amount, decimal vat, string calc, out decimal tax)
+        {
+            bool inclusive = calc == "Inclusive";
+            tax = Math.Round(inclusive ? amount * vat / (100 + vat) : amount * vat / 100, 2);
+            return inclusive ? amount - tax : amount;
         }
 
         /// <summary>The line for another quantity: its amounts in proportion, its rates and codes as they were.</summary>

@@ -138,7 +138,7 @@ namespace POS.Tests
             Ui.Close(r);
 
             var o = Ui.Run(() => { var f = new OtherReports(); f.Owner = login; f.Show(); return f; });
-            Ui.Run(() => { Ui.Find<ComboBox>(o, "cmbReport").SelectedIndex = 3; Ui.Find<ComboBox>(o, "cmbPOS").Text = Loc; Ui.Find<TextBox>(o, "txtNo").Text = "R1"; Ui.Find<Button>(o, "btnOk").PerformClick(); });
+            Ui.Run(() => { Ui.Find<ComboBox>(o, "cmbReport").SelectedIndex = 3; Ui.Find<ComboBox>(o, "cmbFrom").SelectedItem = Loc; Ui.Find<TextBox>(o, "txtNo").Text = "R1"; Ui.Find<Button>(o, "btnOk").PerformClick(); });
             Assert.Equal(new[] { "GDPEN", "GDINK" }, Report<Report.ReturnReportForm>().Rows.Cast<DataRow>().Select(x => x["Item_Code"].ToString()));
             Ui.Close(o);
         }

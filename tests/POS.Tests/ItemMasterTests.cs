@@ -30,8 +30,6 @@ namespace POS.Tests
             db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values('IMPOS','IMSTORE',@p0)", Fixture.Db, Firm);
             db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('IMGROCERY',@p0)", Fixture.Db, Firm);
             db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('IMFOOD','IMFOOD',@p0)", Fixture.Db, Firm);
-            db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='IMGST5'");
-            db.Execute("insert into APOS_Tax_Structure(Tax_Structure_Code,Tax_Code,Tax_Type,Status) values('IMGST5','IMGST5','T-Taxable','A-Active')");
             db.Execute("delete from AUTO_UOM where UOM_Code='IMPCS'");
             db.Execute("insert into AUTO_UOM(UOM_Code,Description,Status) values('IMPCS','Pieces','Active')");
             db.Execute("delete from AUTO_SETGROUP where Group_Name='IMKIT'");
@@ -89,8 +87,9 @@ namespace POS.Tests
             Set(im, "cmbICategory", "IMFOOD");
             Set(im, "cmbUOM", "IMPCS");
             Set(im, "txtMRP", "120");
-            Set(im, "cmbPurcTax", "IMGST5");
-            Set(im, "cmbSTCODE", "IMGST5");
+            // GST18: one of the tax structures the schema ships with a new company.
+            Set(im, "cmbPurcTax", "GST18");
+            Set(im, "cmbSTCODE", "GST18");
             Set(im, "txtPCost", "90");
             Set(im, "txtRate", rate);
             Set(im, "txtOpnBal", opening);
@@ -133,7 +132,7 @@ namespace POS.Tests
             Assert.Equal(110m, item["Rate"]);
             Assert.Equal(120m, item["MRP"]);
             Assert.Equal(25m, item["Opening_Balance"]);
-            Assert.Equal("IMGST5", item["Tax"]);
+            Assert.Equal("GST18", item["Tax"]);
             Assert.Equal("IMPOS", item["POS_Code"]);
             var stock = Row("select QOH,Purchase_Cost,Location from APOS_PurchaseMaster", code);
             Assert.Equal(25m, stock["QOH"]);

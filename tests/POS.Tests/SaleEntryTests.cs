@@ -21,7 +21,7 @@ namespace POS.Tests
         const string Firm = "SALE ENTRY FIRM", Pos = "SE1", Loc = "SELOC";
         readonly Fixture db;
 
-        /// <summary>Items SE-01 (100, GST5), SE-02 (50, GST12), SE-03 (10, no tax), 20 of each in stock; customer SEC1; the series of the three screens.</summary>
+        /// <summary>Items SE-01 (100, GST5), SE-02 (50, GST12), SE-03 (10, no tax), SE-04 (224, 12 % inclusive), 20 of each in stock; customer SEC1; the series of the three screens.</summary>
         public SaleEntryTests(Fixture db)
         {
             this.db = db;
@@ -31,12 +31,14 @@ namespace POS.Tests
             db.Execute("delete from APOS_CustOrder where POS_Code=@p0", Fixture.Db, Pos);
             db.Execute("insert into APOS_SaleInfo(POS_Code,Firm,Company_Name) values(@p0,@p1,@p1)", Fixture.Db, Pos, Firm);
             db.Execute("insert into APOS_LocationAssign(POS_Code,Location,Firm) values(@p0,@p1,@p2)", Fixture.Db, Pos, Loc, Firm);
-            foreach (var i in new[] { new object[] { "SE-01", 100m, "GST5" }, new object[] { "SE-02", 50m, "GST12" }, new object[] { "SE-03", 10m, "NONTAX" } })
+            foreach (var i in new[] { new object[] { "SE-01", 100m, "GST5" }, new object[] { "SE-02", 50m, "GST12" }, new object[] { "SE-03", 10m, "NONTAX" }, new object[] { "SE-04", 224m, "SEIN12" } })
             {
                 db.Execute("insert into APOS_Item_Master(Item_Code,Description,UOM,Rate,MRP,tax,QOH,FQOH,Active,POS_Code,Location,Firm) values(@p0,@p1,'PCS',@p2,@p2,@p3,20,20,'Y',@p4,@p5,@p6)", Fixture.Db, i[0], "ITEM " + i[0], i[1], i[2], Pos, Loc, Firm);
                 db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,MRP,QOH,FQOH,Free_Qty,Location,Firm) values(@p0,@p1,'PCS',@p2,20,20,0,@p3,@p4)", Fixture.Db, i[0], "ITEM " + i[0], i[1], Loc, Firm);
                 db.Execute("insert into APOS_TempRate(Item_Code,Item_Description,MRP,QOH,Free_Qty,POS_Code,Location,Firm) values(@p0,@p1,@p2,20,0,@p3,@p4,@p5)", Fixture.Db, i[0], "ITEM " + i[0], i[1], Pos, Loc, Firm);
             }
+            db.Execute("delete from APOS_Tax_Structure where Tax_Structure_Code='SEIN12'");
+            db.Execute("insert into APOS_Tax_Structure(Status,Tax_Code,Tax_Structure_Code,Tax_Type,Tax_Calc) values('A-Active','SEIN12','SEIN12','T-Taxable','Inclusive')");
             db.Execute("delete from APOS_Customer where Cust_Code='SEC1'");
             db.Execute("insert into APOS_Customer(Cust_Code,Cust_Name,Cust_Address,Cust_MobileNo,title,Cust_Status) values('SEC1','SALE CUSTOMER','1 MAIN ROAD','9876543210','Mr','Active')");
             db.Execute("insert into APOS_Series_Master(POS_Code,OrderBill,Current_No,Session,Firm) values(@p0,'S-Sale Return','SR0001',@p1,@p2)", Fixture.Db, Pos, Fixture.Session, Firm);
@@ -195,22 +197,25 @@ namespace POS.Tests
                 Ui.Run(() => { Ui.Find<TextBox>(f, "txtCustCode").Text = "SEC1"; Ui.Find<TextBox>(f, "txtAdvance").Text = "100"; Ui.Find<TextBox>(f, "txtDelivery").Text = "DELIVER BY NOON"; });
                 Add(f, "SE-01", 2);
                 Add(f, "SE-02", 3);
-                Assert.Equal("378.00", Text(f, "txtNAmount"));
+                Add(f, "SE-04", 1);
+                Assert.Equal("602.00", Text(f, "txtNAmount"));
                 Click(f, "btnSave");
                 Assert.Equal(new[] { "Record Saved Successfully" }, Ui.TakeMessages());
                 Assert.Equal("OB0001", Text(f, "txtOrderNo"));
             }
             finally { Ui.Close(f); }
 
-            Assert.Equal(new[] { "SE-01 x 2", "SE-02 x 3" }, Lines(db.Query("select Item_Code,Quantity from APOS_OrderBooking where Order_No='OB0001' and POS_Code=@p0 and Firm=@p1", Pos, Firm)));
+            Assert.Equal(new[] { "SE-01 x 2", "SE-02 x 3", "SE-04 x 1" }, Lines(db.Query("select Item_Code,Quantity from APOS_OrderBooking where Order_No='OB0001' and POS_Code=@p0 and Firm=@p1", Pos, Firm)));
+            // Tax inside the rate, as Sale of Goods charges it: 224 at 12 % inclusive is 200 taxable and 24 tax.
+            Assert.Equal(new object[] { 200m, 24m, 224m }, db.Query("select Taxable_Amt,VAT,NetAmount from APOS_OrderBooking where Order_No='OB0001' and Item_Code='SE-04' and Firm=@p0", Firm).Rows[0].ItemArray);
             var print = db.Query("select Order_Type,Amount,Advance_Amt,Delivery_Message from APOS_OrderPrint where Order_No='OB0001' and Firm=@p0", Firm).Rows[0];
-            Assert.Equal(new object[] { "O-Order", 378m, 100m, "DELIVER BY NOON" }, print.ItemArray);
+            Assert.Equal(new object[] { "O-Order", 602m, 100m, "DELIVER BY NOON" }, print.ItemArray);
             Assert.Equal("SALE CUSTOMER", db.Query("select Cust_Name from APOS_CustOrder where Order_No='OB0001' and POS_Code=@p0", Pos).Rows[0][0]);
             Assert.Equal(20m, Qoh("SE-01"));
 
             var report = Ui.Run(() => { var r = new StockReportCriteria(); r.Owner = login; r.Show(); return r; });
             var order = Report<Report.ReOrderForm>(report, "btnOrder", () => { Ui.Find<ComboBox>(report, "cmbPOS").Text = Pos; Ui.Find<ComboBox>(report, "cmbOrderNo").Text = "OB0001"; });
-            Assert.Equal(new[] { "SE-01 x 2", "SE-02 x 3" }, Lines(order[0]));
+            Assert.Equal(new[] { "SE-01 x 2", "SE-02 x 3", "SE-04 x 1" }, Lines(order[0]));
         }
     }
 }

@@ -550,7 +550,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void Bill_format_reprint_modified_bills_child_item_history_and_return_voucher()
+        public void Bill_format_reprint_modified_bills_and_child_item_history()
         {
             Seed("BM");
             if (db.Query("select BillType from AUTO_BILLTYPE where Firm=@p0", Fixture.Firm).Rows.Count == 0)
@@ -585,16 +585,6 @@ namespace POS.Tests
             Set(c, "cmbChildItem", "ITEM BMI1");
             Assert.Equal(new[] { "BM1" }, Rows(Show<Report.ChildItemBillHistoryForm>(c), "Bill_No"));
             Ui.Close(c);
-
-            db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values('BMS1','BM SUPPLIER')");
-            db.Execute("insert into APOS_Return(S_No,POS_Code,Reference_No,Date,Supplier_Code,Supplier_Name,Item_Code,Item_Description,Quantity,Session,Firm) values('1','BM','RV1',@p0,'BMS1','BM SUPPLIER','BMI1','ITEM BMI1',2,@p1,@p2)", Fixture.Db, Day1, Fixture.Session, Fixture.Firm);
-            db.Execute("insert into APOS_RTotal(Location,Reference_No,Amount,Session,Firm) values('BM','RV1',20,@p0,@p1)", Fixture.Db, Fixture.Session, Fixture.Firm);
-            var o = Open<OtherReports>();
-            Set(o, "cmbPOS", "BM");
-            Set(o, "cmbReport", "Return Voucher");
-            Set(o, "txtNo", "RV1");
-            Assert.Equal(new[] { "BMI1" }, Rows(Show<Report.ReturnReportForm>(o), "Item_Code"));
-            Ui.Close(o);
         }
 
         [Fact]

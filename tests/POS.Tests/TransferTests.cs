@@ -28,8 +28,8 @@ namespace POS.Tests
             this.db = db;
             foreach (string t in new[] { "APOS_DefaultLocation", "APOS_Item_Master", "APOS_PurchaseMaster", "APOS_TempRate", "APOS_Transaction_Type", "APOS_Transfer_Issue", "APOS_Transfer_Receipt", "APOS_Transfer_Internal" })
                 db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, Firm);
-            db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('TRSHOP','False',@p0)", Fixture.Db, Firm);
             db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('TRSTORE','True',@p0)", Fixture.Db, Firm);
+            db.Execute("insert into APOS_DefaultLocation(Location,Default_Set,Firm) values('TRSHOP','False',@p0)", Fixture.Db, Firm);
             foreach (var i in new[] { new object[] { "TRPEN", "Transfer pen", 20m, 15m }, new object[] { "TRINK", "Transfer ink", 50m, 40m } })
             {
                 db.Execute("insert into APOS_Item_Master(Item_Code,Description,UOM,MRP,Rate,Tax,Active,Location,Firm) values(@p0,@p1,'PCS',@p2,@p3,'GST12','Y','TRSTORE',@p4)", Fixture.Db, i[0], i[1], i[2], i[3], Firm);
@@ -180,13 +180,13 @@ namespace POS.Tests
             // Transaction Register: the period's internal transfers (TIRegForm).
             var tr = Ui.Run(() => { var x = new TransactionRegister(); x.Owner = login; x.Show(); return x; });
             Ui.Run(() => Ui.Find<Button>(tr, "btnOk").PerformClick());
-            var viewer = Ui.Run(() => Application.OpenForms.OfType<POS.Report.TIRegForm>().Single());
-            var report = Ui.Run(() =>
+            Func<Form, DataTable> table = viewer => Ui.Run(() =>
             {
                 var doc = (CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().ReportSource;
                 return ((System.Collections.Generic.List<DataTable>)typeof(CrystalDecisions.CrystalReports.Engine.ReportDocument).GetField("Tables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc)).Single();
             });
-            var rows = report.Rows.Cast<DataRow>().Where(r => r["Reference_No"].ToString() == "TN001").OrderBy(r => r["Item_Code"]).ToArray();
+            var register = Ui.Run(() => Application.OpenForms.OfType<POS.Report.TIRegForm>().Single());
+            var rows = table(register).Rows.Cast<DataRow>().Where(r => r["Reference_No"].ToString() == "TN001").OrderBy(r => r["Item_Code"]).ToArray();
             Assert.Equal(new[] { "TRINK", "TRPEN" }, rows.Select(r => r["Item_Code"].ToString()));
             Assert.Equal(new[] { 80m, 45m }, rows.Select(r => (decimal)r["Amount"]));
             Assert.All(rows, r =>
@@ -197,7 +197,13 @@ namespace POS.Tests
                 Assert.Equal("Store Keeper", r["Received_Name"]);
                 Assert.Equal("GST12", r["Tax_Code"]);
             });
-            Ui.Close(viewer);
+            Ui.Close(register);
+
+            // The slip of the location shown on opening (TRSTORE): its references are listed without re-picking it.
+            Ui.Run(() => { Ui.Find<ComboBox>(tr, "cmbRefNo").SelectedIndex = 0; Ui.Find<Button>(tr, "btnSlip").PerformClick(); });
+            var slip = Ui.Run(() => Application.OpenForms.OfType<POS.Report.TransferInternalForm>().Single());
+            Assert.Equal(new[] { "TRINK", "TRPEN" }, table(slip).Rows.Cast<DataRow>().Select(r => r["Item_Code"].ToString()).OrderBy(c => c));
+            Ui.Close(slip);
             Ui.Close(tr);
             RefuseEmptyAndClose(login, f);
         }
