@@ -147,6 +147,27 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Letters_typed_into_the_description_reach_it_and_the_purchase_cost_takes_only_digits()
+        {
+            var im = Open(db.ShownLogin(Firm));
+            try
+            {
+                // A typed character as Windows Forms hands it on (WM_CHAR): the form's key preview,
+                // then the box's own handlers; true when one of them drops it.
+                Func<string, char, bool> dropped = (name, key) => Ui.Run(() =>
+                {
+                    var box = Ui.Find<TextBox>(im, name);
+                    var args = new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) };
+                    return (bool)typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, args);
+                });
+                Assert.False(dropped("txtDescription", 'R'));
+                Assert.True(dropped("txtPCost", 'R'));
+                Assert.False(dropped("txtPCost", '5'));
+            }
+            finally { Ui.Close(im); }
+        }
+
+        [Fact]
         public void A_found_item_takes_a_new_price_and_opening_stock_and_is_deleted()
         {
             var login = db.ShownLogin(Firm);
