@@ -318,12 +318,13 @@ namespace POS
                         // must not be null, or this line throws before any stock procedure runs
                         // and the general handler reports it. A set bill with UChildType "1" still
                         // takes the non-set procedure.
+                        this.con.Open();
+                        SqlTransaction tran = this.con.BeginTransaction();
                         if (this.uchildtype.Equals("1") || (!this.typeset.Equals("SET")))
                         {
-                            // The actions run one at a time, each with its own open and close of
-                            // the connection, so every step commits separately. If a later step
-                            // throws, the earlier stock changes stay applied and the bill is not
-                            // marked cancelled.
+                            // The actions run one at a time on one open connection inside a single
+                            // transaction. If a later step throws, closing the connection rolls
+                            // back the earlier stock changes and the bill stays pending.
                             this.cmd = new SqlCommand("SP_MANAGEBBMQOH", this.con);
                             this.cmd.CommandType = CommandType.StoredProcedure;
                             this.cmd.Parameters.AddWithValue("@Action", "1");
@@ -336,9 +337,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                             this.cmd = new SqlCommand("SP_MANAGEBBMQOH", this.con);
                             this.cmd.CommandType = CommandType.StoredProcedure;
                             this.cmd.Parameters.AddWithValue("@Action", "2");
@@ -351,9 +351,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                             this.cmd = new SqlCommand("SP_MANAGEBBMQOH", this.con);
                             this.cmd.CommandType = CommandType.StoredProcedure;
                             this.cmd.Parameters.AddWithValue("@Action", "3");
@@ -366,9 +365,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                         }
                         else
                         {
@@ -384,9 +382,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                             this.cmd = new SqlCommand("SP_MANAGESETBBMQOH", this.con);
                             this.cmd.CommandType = CommandType.StoredProcedure;
                             this.cmd.Parameters.AddWithValue("@Action", "2");
@@ -399,9 +396,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                         }
                         // Actions 4 and 5 run for both set and non-set bills. ItemType is fixed to
                         // "Billed" and the item code is the one taken from the grid loop above.
@@ -414,9 +410,8 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@SameMRP", this.samemrp);
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
-                        this.con.Close();
                         this.cmd = new SqlCommand("SP_MANAGEBBMQOH", this.con);
                         this.cmd.CommandType = CommandType.StoredProcedure;
                         this.cmd.Parameters.AddWithValue("@Action", "5");
@@ -426,28 +421,27 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@SameMRP", this.samemrp);
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
-                        this.con.Close();
                         // The settlement mode is compared ignoring case, so "credit" or "acr" also
                         // match. Any other mode skips the settlement update entirely.
                         if (this.custsett.Equals("ACR", StringComparison.InvariantCultureIgnoreCase) || this.custsett.Equals("Credit", StringComparison.InvariantCultureIgnoreCase) || this.custsett.Equals("MS", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            this.con.Open();
                             // A settlement row is matched by receipt number equal to the bill
                             // number. Cancelling bill B therefore touches only the receipt stored
                             // under B for the same till, session and firm.
                             string sqry1 = "select AR_ReceiptNo from APOS_AR_CustSettlement where AR_ReceiptNo=@AR_ReceiptNo and POS_Code=@POS_Code and Session=@Session and Firm=@Firm";
                             this.cmd = new SqlCommand(sqry1, this.con);
+                            this.cmd.Transaction = tran;
                             this.cmd.Parameters.AddWithValue("@AR_ReceiptNo", this.cmbBBillNo.Text.Trim());
                             this.cmd.Parameters.AddWithValue("@POS_Code", this.cmbBPOS.Text.Trim());
                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                            // HasRows is read before the connection closes, because closing the
-                            // connection also closes this reader.
+                            // HasRows is read before the reader is closed, and the reader must be
+                            // closed before the next command runs on this connection.
                             SqlDataReader dr = this.cmd.ExecuteReader();
                             bool rows = dr != null && dr.HasRows;
-                            this.con.Close();
+                            dr.Close();
                             if (rows)
                             {
                                 string sqry2 = "update APOS_AR_CustSettlement set Status='Cancelled' where AR_ReceiptNo=@AR_ReceiptNo and POS_Code=@POS_Code and Session=@Session and Firm=@Firm";
@@ -456,9 +450,8 @@ namespace POS
                                 this.cmd.Parameters.AddWithValue("@POS_Code", this.cmbBPOS.Text.Trim());
                                 this.cmd.Parameters.AddWithValue("@Session", this.session);
                                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                                this.con.Open();
+                                this.cmd.Transaction = tran;
                                 this.cmd.ExecuteNonQuery();
-                                this.con.Close();
                             }
                         }
                         // Every status update below filters on defloc, so it must be the location
@@ -471,9 +464,8 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Session", this.session);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
-                        this.con.Close();
                         sqry6 = "update APOS_BillPrint set Bill_Status='Cancelled' where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
                         this.cmd = new SqlCommand(sqry6, this.con);
                         this.cmd.Parameters.AddWithValue("@Bill_No", this.cmbBBillNo.Text.Trim());
@@ -481,9 +473,8 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Session", this.session);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
-                        this.con.Close();
                         if (this.typeset.Equals("SET"))
                         {
                             string sqry10 = "update APOS_BillSetDetails set SetBillStatus=@SetBillStatus where SetBillNo=@SetBillNo and SetPOSCode=@SetPOSCode and SetLocation=@SetLocation and SetSession=@SetSession and SetFirm=@SetFirm";
@@ -494,9 +485,8 @@ namespace POS
                             this.cmd.Parameters.AddWithValue("@SetLocation", this.defloc);
                             this.cmd.Parameters.AddWithValue("@SetSession", this.session);
                             this.cmd.Parameters.AddWithValue("@SetFirm", this.firm);
-                            this.con.Open();
+                            this.cmd.Transaction = tran;
                             this.cmd.ExecuteNonQuery();
-                            this.con.Close();
                         }
                         // Day-book entries are found by Narration equal to the bill number.
                         // Entries with any other narration stay active.
@@ -507,9 +497,8 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Session", this.session);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
-                        this.con.Close();
                         // Customer code, name and comments are overwritten from the text boxes,
                         // even when those boxes are blank.
                         sqry8 = "update APOS_CustBill set Cust_Code=@Cust_Code,Cust_Name=@Cust_Name,Comments=@Comments where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -522,8 +511,9 @@ namespace POS
                         this.cmd.Parameters.AddWithValue("@Location", this.defloc);
                         this.cmd.Parameters.AddWithValue("@Session", this.session);
                         this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                        this.con.Open();
+                        this.cmd.Transaction = tran;
                         this.cmd.ExecuteNonQuery();
+                        tran.Commit();
                         this.con.Close();
                         // User level "T" gets every pending bill of the till, and all other levels
                         // get only bills dated this.date. Convert.ToDateTime uses the current
@@ -540,13 +530,17 @@ namespace POS
                             this.da.SelectCommand.Parameters.AddWithValue("@Firm", this.firm);
                             this.ds = new DataSet();
                             this.da.Fill(this.ds, "APOS_BillPrint");
-                            // When no pending bills remain, the combo keeps its previous data
-                            // source, so the bill just cancelled can still appear in the list.
+                            // When no pending bills remain, the combo is bound to the empty
+                            // result, so the bill just cancelled no longer appears in the list.
                             if (this.ds.Tables["APOS_BillPrint"].Rows.Count > 0)
                             {
                                 this.cmbBBillNo.DataSource = this.ds.Tables["APOS_BillPrint"];
                                 this.cmbBBillNo.DisplayMember = "Bill_No";
                                 this.cmbBBillNo.SelectedIndex = -1;
+                            }
+                            else
+                            {
+                                this.cmbBBillNo.DataSource = this.ds.Tables["APOS_BillPrint"];
                             }
                         }
                         else
@@ -565,6 +559,10 @@ namespace POS
                                 this.cmbBBillNo.DataSource = this.ds.Tables["APOS_BillPrint"];
                                 this.cmbBBillNo.DisplayMember = "Bill_No";
                                 this.cmbBBillNo.SelectedIndex = -1;
+                            }
+                            else
+                            {
+                                this.cmbBBillNo.DataSource = this.ds.Tables["APOS_BillPrint"];
                             }
                         }
                         // Inputs are cleared only after every step has succeeded. On an exception
