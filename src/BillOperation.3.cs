@@ -565,6 +565,10 @@ namespace POS
                                 cmbUBBillNo.DisplayMember = "Bill_No";
                                 cmbUBBillNo.SelectedIndex = -1;
                             }
+                            else
+                            {
+                                cmbUBBillNo.DataSource = null;
+                            }
                         }
                         else
                         {
@@ -586,6 +590,10 @@ namespace POS
                                 cmbUBBillNo.DataSource = ds.Tables["APOS_BillPrint"];
                                 cmbUBBillNo.DisplayMember = "Bill_No";
                                 cmbUBBillNo.SelectedIndex = -1;
+                            }
+                            else
+                            {
+                                cmbUBBillNo.DataSource = null;
                             }
                         }
                         // Get All Billnos To Combo : End 5072023
