@@ -23,8 +23,7 @@ namespace POS
             // The settlement date comes from the MDI parent's title: the first run of three digit
             // groups separated by slashes. If there is no such run, the match value is empty and
             // the Convert.ToDateTime calls on it throw inside the try below. The first of those
-            // calls is in the bill print update, so the cash in hand and day book rows are already
-            // written by then.
+            // calls comes just before the cash in hand update, so nothing is written by then.
             string chnk = MdiParent.Text;
             Regex r1 = new Regex(@"(\d+)[/](\d+)[/](\d+)");
             string settdate = r1.Match(chnk).Value;
@@ -113,6 +112,11 @@ namespace POS
                     {
                         tranamt = txtTAmt.Text.Trim();
                     }
+
+                    cheque = Convert.ToDouble(cheque1);
+                    llcard = "0.00";
+                    acr = "0.00";
+                    pbcoupon = "0.00";
 
                     // The settled amount is transfer + cheque + card + cash; customer credit is
                     // read but not part of the sum. Example: cash 500, card 300, cheque 200 and
@@ -366,6 +370,8 @@ namespace POS
                             // New cash in hand = stored value + cash part, with two decimals.
                             // Example: 2500.00 on hand plus 750 cash gives "3250.00". For non-cash
                             // modes bchand1 is "0.00", so the row is rewritten unchanged.
+                            // The settlement date is parsed first, so a missing date stops here.
+                            Convert.ToDateTime(settdate);
                             cash3 = (Convert.ToDouble(cashHand) + (Convert.ToDouble(bchand1))).ToString("0.00");
 
                             string cmd5 = "update APOS_DayBook_CashHand set CashIn_Hand=@CashIn_Hand where " +
@@ -690,6 +696,7 @@ namespace POS
                             cashHand = dr2["CashIn_Hand"].ToString();
                             sdate = dr2["Date"].ToString();
 
+                            Convert.ToDateTime(settdate);
                             cash3 = (Convert.ToDouble(cashHand) + (Convert.ToDouble(bchand1))).ToString("0.00");
 
                             string cmd5 = "update APOS_DayBook_CashHand set CashIn_Hand=@CashIn_Hand where " +
