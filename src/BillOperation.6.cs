@@ -320,6 +320,11 @@ namespace POS
                         cmbBBillNo.DisplayMember = "Bill_No";
                         cmbBBillNo.SelectedIndex = -1;
                     }
+                    else
+                    {
+                        cmbBBillNo.DataSource = null;
+                    }
+                    dgvBC.DataSource = null;
                     txtNAmt.Text = "";
                     cmbBBillNo.Text = "";
                     txtBCId.Text = "";
@@ -343,6 +348,11 @@ namespace POS
                         cmbBBillNo.DisplayMember = "Bill_No";
                         cmbBBillNo.SelectedIndex = -1;
                     }
+                    else
+                    {
+                        cmbBBillNo.DataSource = null;
+                    }
+                    dgvBC.DataSource = null;
                     txtNAmt.Text = "";
                     cmbBBillNo.Text = "";
                     txtBCId.Text = "";
@@ -532,6 +542,10 @@ namespace POS
                         cmbUBBillNo.DisplayMember = "Bill_No";
                         cmbUBBillNo.SelectedIndex = -1;
                     }
+                    else
+                    {
+                        cmbUBBillNo.DataSource = null;
+                    }
                 }
                 else
                 {
@@ -555,6 +569,10 @@ namespace POS
                         cmbUBBillNo.DataSource = ds.Tables["APOS_BillPrint"];
                         cmbUBBillNo.DisplayMember = "Bill_No";
                         cmbUBBillNo.SelectedIndex = -1;
+                    }
+                    else
+                    {
+                        cmbUBBillNo.DataSource = null;
                     }
                 }
             }
