@@ -915,7 +915,7 @@ namespace POS
                                 {
                                     if (this.taxon == "On Value")
                                     {
-                                        num8 = num6;
+                                        num8 = this.stax == "Inclusive" ? num6 - this.vat : num6;
                                         // In "Amount" mode the line tax is the flat vat value,
                                         // whatever the quantity. Example: vat 50 on a quantity of
                                         // 3 is still 50, not 150. Under "On Value" the flat amount
@@ -1056,9 +1056,9 @@ namespace POS
                                         }
                                     }
                                 }
-                                // Inclusive lines total taxable + tax, so any discount is already
-                                // inside num8. Other lines total gross - discount + tax. Both arms
-                                // of the discount test give the same sum.
+                                // Inclusive lines total taxable + tax. Any discount is already
+                                // inside num8, except under "On Value", where it is taken off the
+                                // total. Other lines total gross - discount + tax.
                                 if (this.stax == "Inclusive")
                                 {
                                     if (this.discount1 == 0.0 && this.discount3 == 0.0)
@@ -1070,7 +1070,7 @@ namespace POS
                                     }
                                     else
                                     {
-                                        this.value = num8 + num9;
+                                        this.value = this.taxon == "On Value" ? num8 + num9 - num7 : num8 + num9;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                 }
@@ -2134,7 +2134,7 @@ namespace POS
                                     // Under "On Value" it is taken unrounded.
                                     if (this.taxon == "On Value")
                                     {
-                                        num32 = num30;
+                                        num32 = this.stax == "Inclusive" ? num30 - this.vat : num30;
                                         num33 = this.vat;
                                     }
                                     if (this.taxon == "On Discounted Value")
@@ -2266,7 +2266,8 @@ namespace POS
                                     }
                                 }
                                 // Line total, by the same rule as the update branch: taxable + tax
-                                // for inclusive lines, gross - discount + tax otherwise.
+                                // for inclusive lines, less the discount under "On Value", and
+                                // gross - discount + tax otherwise.
                                 if (this.stax == "Inclusive")
                                 {
                                     if (this.discount1 == 0.0 && this.discount3 == 0.0)
@@ -2276,7 +2277,7 @@ namespace POS
                                     }
                                     else
                                     {
-                                        this.value = num32 + num33;
+                                        this.value = this.taxon == "On Value" ? num32 + num33 - num31 : num32 + num33;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                 }
