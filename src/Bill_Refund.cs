@@ -109,8 +109,8 @@ namespace POS
                 con.Open();
                 da.Fill(ds, "APOS_CustBill");
                 con.Close();
-                // If no customer row matches, the customer fields keep their values from the
-                // previously loaded bill rather than being cleared.
+                // If no customer row matches, the customer fields are cleared so that no values
+                // from the previously loaded bill remain.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     DataRow dr19 = ds.Tables["APOS_CustBill"].Rows[0];
@@ -120,6 +120,15 @@ namespace POS
                     emailid = dr19["EmailId"].ToString();
                     mobileno = dr19["Mobile_No"].ToString();
                     creditlimit = dr19["Credit_Limit"].ToString();
+                }
+                else
+                {
+                    custcode = "";
+                    custname = "";
+                    address = "";
+                    emailid = "";
+                    mobileno = "";
+                    creditlimit = "0.00";
                 }
             }
             catch (SqlException ex)
@@ -157,11 +166,11 @@ namespace POS
                 // The cell is looked up by column Name, which is set to "Item Code" with a space
                 // above. The DataPropertyName "Item_Code" would not match here. Renaming either
                 // column in the handler above breaks this lookup.
-                cell2 = row.Cells["Item Code"].Value.ToString();
-                cell3 = row.Cells["Item Description"].Value.ToString();
-                // Value is null for the new-row placeholder or for empty cells, and ToString then
-                // throws. Nothing here catches it.
-                cell4 = row.Cells["Rate"].Value.ToString();
+                cell2 = Convert.ToString(row.Cells["Item Code"].Value);
+                cell3 = Convert.ToString(row.Cells["Item Description"].Value);
+                // Value is null for the new-row placeholder or for empty cells; Convert.ToString
+                // then yields an empty string.
+                cell4 = Convert.ToString(row.Cells["Rate"].Value);
             }
         }
     }
