@@ -835,10 +835,10 @@ namespace POS
         /// </summary>
         private void Brand_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && !dgvBP.Focused)
             {
-                // Enter acts like Tab, moving to the next control. Suppressing the key press stops
-                // it from also reaching the focused control.
+                // Outside the grid, Enter acts like Tab, moving to the next control. Suppressing
+                // the key press stops it from also reaching the focused control.
                 e.SuppressKeyPress = true;
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
