@@ -407,11 +407,11 @@ namespace POS
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
