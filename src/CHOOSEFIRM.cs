@@ -224,7 +224,8 @@ namespace POS
                     {
                         // date is the running date read in Load. The time uses 12-hour format with
                         // AM/PM.
-                        Owner.Text = alogintext+" -> " + dgvFirm.SelectedCells[0].Value.ToString() + "-@-Running Date ->" + date + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + dgvFirm.SelectedCells[1].Value.ToString();                        
+                        DataGridViewRow selRow = dgvFirm.SelectedCells[0].OwningRow;
+                        Owner.Text = alogintext+" -> " + selRow.Cells[0].Value.ToString() + "-@-Running Date ->" + date + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + selRow.Cells[1].Value.ToString();
 
                         frm.RELOGINCURRDATE();
                         Close();
