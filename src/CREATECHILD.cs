@@ -795,9 +795,8 @@ namespace POS
         }
 
         /// <summary>
-        /// Deletes one component. The match uses the same key columns as save for the current mode
-        /// but has no Location condition, so matching rows are removed at every location of this
-        /// POS and firm.
+        /// Deletes one component at the current location. The match uses the same key columns as
+        /// save for the current mode.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -818,8 +817,10 @@ namespace POS
 
                 else if (uchildtype.Equals("1"))
                 {
-                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item  and Firm=@Firm";
+                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Location=@Location and Firm=@Firm";
                     da = new SqlDataAdapter(csql, con);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", poscode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_ItemCode", icode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -829,8 +830,10 @@ namespace POS
                     ds = new DataSet(); da.Fill(ds);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item  and Firm=@Firm";
+                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(cquery, con);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", poscode);
                         cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
                         cmd.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -850,8 +853,9 @@ namespace POS
                 {
                     // Mode "2" also matches on the rate text in the form. A rate typed differently
                     // from the stored value, such as "10" against "10.00", may find no row.
-                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Rate=@Child_Rate and Child_Item=@Child_Item  and Firm=@Firm";
+                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Rate=@Child_Rate and Child_Item=@Child_Item and Location=@Location and Firm=@Firm";
                     da = new SqlDataAdapter(csql, con);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", poscode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_ItemCode", icode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -860,8 +864,9 @@ namespace POS
                     ds = new DataSet(); da.Fill(ds);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Firm=@Firm";
+                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(cquery, con);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", poscode);
                         cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
                         cmd.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -882,8 +887,9 @@ namespace POS
                 {
                     // Other modes also match on the tax code, so both rate and tax in the form
                     // must equal the stored row.
-                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Child_Tax=@Child_Tax and Firm=@Firm";
+                    string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Child_Tax=@Child_Tax and Location=@Location and Firm=@Firm";
                     da = new SqlDataAdapter(csql, con);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", poscode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_ItemCode", icode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -893,8 +899,9 @@ namespace POS
                     ds = new DataSet(); da.Fill(ds);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Child_Tax=@Child_Tax and Firm=@Firm";
+                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Rate=@Child_Rate and Child_Tax=@Child_Tax and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(cquery, con);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", poscode);
                         cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
                         cmd.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -1189,16 +1196,15 @@ namespace POS
                                 {
                                     ibrand = myrow[8] == null ? myrow[8]?.ToString() : myrow[8]?.ToString();
                                 }
-                                // DIC "0" means false. Any other value must be the text True or
-                                // False; "1" or a blank cell throws and stops the import at this
-                                // row, with earlier rows already saved.
-                                if ((myrow[9] == null ? myrow[9]?.ToString() : myrow[9]?.ToString()) == "0")
+                                // DIC "0" or a blank cell means false and "1" means true. Any other
+                                // value must be the text True or False.
+                                if ((myrow[9] == null ? myrow[9]?.ToString() : myrow[9]?.ToString()) == "0" || string.IsNullOrEmpty(myrow[9]?.ToString().Trim()))
                                 {
                                     idic = false;
                                 }
                                 else
                                 {
-                                    idic = Convert.ToBoolean(myrow[9] == null ? myrow[9]?.ToString() : myrow[9]?.ToString());
+                                    idic = myrow[9].ToString().Trim() == "1" || Convert.ToBoolean(myrow[9] == null ? myrow[9]?.ToString() : myrow[9]?.ToString());
                                 }
 
                                 // Database errors are caught inside insertdataintoset, which shows
