@@ -182,6 +182,7 @@ namespace POS
             }
             catch (SqlException s) { s.ToString(); }
             catch (Exception a) { a.ToString(); }
+            finally { if (con.State != ConnectionState.Closed) con.Close(); }
         }
 
         private void btnRESET_Click(object sender, EventArgs e)
