@@ -115,11 +115,11 @@ namespace POS
             }
             catch (SqlException ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex1)
             {
-                ex1.ToString();
+                MessageBox.Show(ex1.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -153,6 +153,10 @@ namespace POS
             catch (Exception ex1)
             {
                 ex1.ToString();
+            }
+            finally
+            {
+                con.Close();
             }
         }
 
