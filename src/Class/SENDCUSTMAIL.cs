@@ -44,9 +44,10 @@ namespace POS.Class
             catch (Exception ex)
             {
 
-                // Any failure is swallowed here; the caller gets no sign that the mail was not
+                // Any failure is passed on to the caller so it knows the mail was not
                 // sent.
                 ex.ToString();
+                throw;
             }
         }
     }
