@@ -181,7 +181,7 @@ namespace POS
             uid = csb.UserID;
             pwd = csb.Password;
             pcname = SystemInformation.ComputerName;
-            ipaddress = GetIPAddress(System.Net.Dns.GetHostName()).ToString();
+            ipaddress = GetIPAddress(System.Net.Dns.GetHostName())?.ToString();
             // The text is built from the computer name and the default SQL Server port, for
             // example "tcp:SHOP1,1433".
             server = "tcp:" + pcname + ",1433";
