@@ -23,7 +23,7 @@ namespace POS
             cardvalue = string.IsNullOrEmpty(txtValue.Text.Trim()) ? "0" : txtValue.Text.Trim();
             cardpoint = string.IsNullOrEmpty(txtPoint.Text.Trim()) ? "0" : txtPoint.Text.Trim();
             Regex regEx, regEx1;
-            string strRegex = @"^[a-zA-Z][\w\.-]{2,28}[a-zA-Z0-9]@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z]$";
+            string strRegex = @"^[a-zA-Z0-9]([\w\.-]{0,28}[a-zA-Z0-9])?@[a-zA-Z0-9][\w\.-]*[a-zA-Z0-9]\.[a-zA-Z][a-zA-Z\.]*[a-zA-Z]$";
             regEx = new Regex(strRegex);
 
             // Tax-number shape: a two-digit prefix from 01 to 37, then 5 letters, 4 digits, 1
