@@ -816,8 +816,11 @@ namespace POS
                                 con.Close();
                                 // The date read here is kept only in the query string variable and
                                 // is overwritten on the next pass; if the bill has no print row,
-                                // Rows[0] throws and the totals are never written.
-                                query4 = ds.Tables["APOS_BillPrint"].Rows[0]["Date"].ToString();
+                                // no date is read for it.
+                                if (ds.Tables["APOS_BillPrint"].Rows.Count > 0)
+                                {
+                                    query4 = ds.Tables["APOS_BillPrint"].Rows[0]["Date"].ToString();
+                                }
                             }
                             label6.Text = camt.ToString("0.00");
                             label44.Text = drcr.ToString("0.00");
