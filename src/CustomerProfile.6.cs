@@ -280,11 +280,12 @@ namespace POS
                     }
                     else
                     {
-                        // With no discount rows at all, only the discount cells are blanked. Tax
-                        // code cells keep whatever they held before.
+                        // With no discount rows at all, the discount cells are blanked. Tax
+                        // code cells get the default "NT".
                         for (int cnt = 0; cnt < dataGridView2.Rows.Count; cnt++)
                         {
                             dataGridView2.Rows[cnt].Cells[0].Value = "";
+                            dataGridView2.Rows[cnt].Cells[1].Value = "NT";
                         }
                         chkTAXACTIVE.Checked = false;
                         chkACTIVEDISC.Checked = false;
@@ -391,13 +392,14 @@ namespace POS
                                         for (int u = 0; u < checkedListBox1.Items.Count; u++)
                                         {
                                             str = (string)checkedListBox1.Items[u];
-                                            // POS status is looked up by POS code and Type
-                                            // 'Group'. The exact string "True" checks the item and
+                                            // POS status is looked up by customer, POS code and
+                                            // Type 'Group'. The exact string "True" checks the item and
                                             // any other value unchecks it. Items with no matching
                                             // row keep their current state.
-                                            query = "select Status from APOS_Customer_Credit where POS_Code=@POS_Code and Type='Group'";
+                                            query = "select Status from APOS_Customer_Credit where POS_Code=@POS_Code and Customer_Code=@Customer_Code and Type='Group'";
                                             da = new SqlDataAdapter(query, con);
                                             da.SelectCommand.Parameters.AddWithValue("@POS_Code", str);
+                                            da.SelectCommand.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                                             dsAPOS = new DataSet();
                                             da.Fill(dsAPOS, "APOS_Customer_Credit");
                                             if (dsAPOS.Tables["APOS_Customer_Credit"].Rows.Count > 0)
