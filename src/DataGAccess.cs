@@ -156,12 +156,15 @@ namespace POS
             }
 
             SqlCon = new SqlConnection(Constr);
-            sqlcon = new SqlConnection(Constr);
+            if (sqlcon == null || sqlcon.State == ConnectionState.Closed)
+            {
+                sqlcon = new SqlConnection(Constr);
+            }
         }
 
         /// <summary>
-        /// Re-reads the settings file and replaces SqlCon on every call. If the command throws,
-        /// Close is skipped and the connection stays open.
+        /// Re-reads the settings file and replaces SqlCon on every call. The connection is closed
+        /// even if the command throws.
         /// </summary>
         public void ExecuteQuery(string StrQry)
         {
@@ -171,8 +174,15 @@ namespace POS
                 SqlCon.Open();
             }
             SqlCommand SmtCom = new SqlCommand(StrQry, SqlCon);
-            SmtCom.ExecuteNonQuery();
-            SqlCon.Close();
+            try
+            {
+                SmtCom.ExecuteNonQuery();
+            }
+            finally
+            {
+                SmtCom.Dispose();
+                SqlCon.Close();
+            }
         }
 
         /// <summary>
