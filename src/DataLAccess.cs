@@ -188,7 +188,10 @@ namespace POS
             // SqlCon serves ExecuteQuery and sqlcon serves OpenConn; the two are separate
             // connections built from the same string.
             SqlCon = new SqlConnection(Constr);
-            sqlcon = new SqlConnection(Constr);
+            if (sqlcon == null || sqlcon.State == ConnectionState.Closed)
+            {
+                sqlcon = new SqlConnection(Constr);
+            }
         }
 
         /// <summary>
