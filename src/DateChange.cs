@@ -824,7 +824,7 @@ namespace POS
                                             // date, and the digits-dash-digits after "--" as the
                                             // session. Keep these markers and their order when
                                             // changing this string.
-                                            base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                            base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
                                             this.KEYADD();
                                         }
                                     }
@@ -842,6 +842,7 @@ namespace POS
                                         // Another till checking the same dates then sees the
                                         // day-end as in progress while the date change and stock
                                         // rollover run.
+                                        bool dateUpdated = true;
                                         this.STARTDAYEND();
                                         string selectCommandText2 = "select Running_Date from AUTO_Session where Session=@Session and Firm=@Firm";
                                         this.da = new SqlDataAdapter(selectCommandText2, this.con);
@@ -864,7 +865,7 @@ namespace POS
                                                 this.cmd.ExecuteNonQuery();
                                                 this.con.Close();
                                                 MessageBox.Show("Date Change Successfully");
-                                                base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                                base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
                                             }
                                             else
                                             {
@@ -879,16 +880,23 @@ namespace POS
                                                 this.cmd.Parameters.AddWithValue("@Session", this.session);
                                                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
                                                 this.con.Open();
-                                                this.cmd.ExecuteNonQuery();
+                                                dateUpdated = this.cmd.ExecuteNonQuery() > 0;
                                                 this.con.Close();
-                                                MessageBox.Show("Date Change Successfully");
-                                                base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                                if (dateUpdated)
+                                                {
+                                                    MessageBox.Show("Date Change Successfully");
+                                                    base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                                }
+                                                else
+                                                {
+                                                    MessageBox.Show("Running Date was already changed on another machine");
+                                                }
                                             }
                                         }
                                         // Stock rollover runs only when the "Day End" attribute
                                         // read at load is exactly "True". ENDDAYEND runs either
                                         // way.
-                                        if (this.de == "True")
+                                        if (this.de == "True" && dateUpdated)
                                         {
                                             this.STOCK();
                                         }
@@ -931,7 +939,7 @@ namespace POS
                                     if (this.dsRUNNINGDATE.Tables["AUTO_Session"].Rows.Count > 0)
                                     {
                                         this.dsRUNNINGDATE.Tables["AUTO_Session"].Rows[0]["Running_Date"].ToString();
-                                        base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                        base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
                                         this.KEYADD();
                                     }
                                 }
@@ -941,6 +949,7 @@ namespace POS
                                 }
                                 else
                                 {
+                                    bool dateUpdated = true;
                                     this.STARTDAYEND();
                                     string selectCommandText4 = "select Running_Date from AUTO_Session where Session=@Session and Firm=@Firm";
                                     this.da = new SqlDataAdapter(selectCommandText4, this.con);
@@ -961,7 +970,7 @@ namespace POS
                                             this.cmd.ExecuteNonQuery();
                                             this.con.Close();
                                             MessageBox.Show("Date Change Successfully");
-                                            base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                            base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
                                         }
                                         else
                                         {
@@ -972,13 +981,20 @@ namespace POS
                                             this.cmd.Parameters.AddWithValue("@Session", this.session);
                                             this.cmd.Parameters.AddWithValue("@Firm", this.firm);
                                             this.con.Open();
-                                            this.cmd.ExecuteNonQuery();
+                                            dateUpdated = this.cmd.ExecuteNonQuery() > 0;
                                             this.con.Close();
-                                            MessageBox.Show("Date Change Successfully");
-                                            base.Owner.Text = this.alogintext + " -> " + this.firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                            if (dateUpdated)
+                                            {
+                                                MessageBox.Show("Date Change Successfully");
+                                                base.Owner.Text = this.alogintext + " -> " + this.firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + this.session;
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("Running Date was already changed on another machine");
+                                            }
                                         }
                                     }
-                                    if (this.de == "True")
+                                    if (this.de == "True" && dateUpdated)
                                     {
                                         this.STOCK();
                                     }
