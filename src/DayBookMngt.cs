@@ -792,7 +792,7 @@ namespace POS
                         // Here the date goes as text, and SQL Server converts it with style 103
                         // (day/month/year). The insert path passes a DateTime parsed on the client
                         // with Convert.ToDateTime instead.
-                        string sqlquery = "update APOS_DayBook_Management set Date=Convert(DateTime,@Date,103),Settlement_Mode=@Settlement_Mode,DayBook_Head=@DayBook_Head,Cash=@Cash,CBCard=@CBCard,Cheque=@Cheque,Transfer_Amt=@Transfer_Amt,Credit=@Credit,ChequeNo=@ChequeNo,ChequeBank=@ChequeBank,TransferBank=@TransferBank,PAYTM=@PAYTM,FINANCE=@FINANCE,UPI=@UPI,GPay=@GPay,PhonePe=@PhonePe,CSBANK=@CSBANK,Amount=@Amount,Narration=@Narration where Reference_No=@Reference_No and POS_Code=@POS_Code and DayBook_Type=@DayBook_Type and Session=@Session and Firm=@Firm";
+                        string sqlquery = "update APOS_DayBook_Management set Date=Convert(DateTime,@Date,103),Settlement_Mode=@Settlement_Mode,DayBook_Head=@DayBook_Head,Cash=@Cash,CBCard=@CBCard,Cheque=@Cheque,Transfer_Amt=@Transfer_Amt,Credit=@Credit,ChequeNo=@ChequeNo,ChequeBank=@ChequeBank,TransferBank=@TransferBank,PAYTM=@PAYTM,FINANCE=@FINANCE,UPI=@UPI,GPay=@GPay,PhonePe=@PhonePe,CSBANK=@CSBANK,Amount=@Amount,Pay_Amount=@Pay_Amount,Narration=@Narration where Reference_No=@Reference_No and POS_Code=@POS_Code and DayBook_Type=@DayBook_Type and Session=@Session and Firm=@Firm";
                         cmd = new SqlCommand(sqlquery, con);
                         cmd.Parameters.AddWithValue("@Date", dateTimePicker1.Text);
                         cmd.Parameters.AddWithValue("@Settlement_Mode", cmbSMode.Text.Trim());
@@ -811,7 +811,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@ChequeBank", cmbCBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TransferBank", cmbTBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@CSBANK", cmbBANKNAME.Text.Trim());
-                        cmd.Parameters.AddWithValue("@Amount", dataGridView1[2, 0].Value.ToString());
+                        cmd.Parameters.AddWithValue("@Amount", ramt.ToString("0.00"));
+                        cmd.Parameters.AddWithValue("@Pay_Amount", pamt.ToString("0.00"));
                         cmd.Parameters.AddWithValue("@Narration", dataGridView1[3, 0].Value.ToString());
                         cmd.Parameters.AddWithValue("@Reference_No", txtRefNo.Text.Trim());
                         cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
@@ -841,7 +842,7 @@ namespace POS
                         cmd.Parameters.AddWithValue("@ChequeBank", cmbCBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@TransferBank", cmbBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@Status", "Paid");
-                        cmd.Parameters.AddWithValue("@Narration", txtNarration.Text.Trim());
+                        cmd.Parameters.AddWithValue("@Narration", dataGridView1[3, 0].Value.ToString());
                         cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
                         cmd.Parameters.AddWithValue("@Location", this.defloc);
                         cmd.Parameters.AddWithValue("@Firm", firm);
@@ -911,7 +912,7 @@ namespace POS
                         cmd.Parameters.AddWithValue("@TransferBank", cmbBANKNAME.Text.Trim());
                         cmd.Parameters.AddWithValue("@Type", "DB");
                         cmd.Parameters.AddWithValue("@Status", "Paid");
-                        cmd.Parameters.AddWithValue("@Narration", txtNarration.Text.Trim());
+                        cmd.Parameters.AddWithValue("@Narration", dataGridView1[3, 0].Value.ToString());
                         cmd.Parameters.AddWithValue("@ATYPE", cmbDBType.Text.Trim());
                         cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
                         cmd.Parameters.AddWithValue("@Location", this.defloc);
