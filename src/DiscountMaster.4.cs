@@ -372,12 +372,16 @@ namespace POS
                     // item fixed requires radioButton12 to be unchecked.
                     if (radioButton12.Checked)
                     {
+                        if (rbtnOpen.Checked && (RangeMissing() || DiscOutOfRange(3)))
+                        {
+                            return;
+                        }
                         //Delete existing records-start
                         String sql1 = "delete from APOS_Discount_Master where POS_Code=@POS_Code and Discount_Code=@Discount_Code and Firm=@Firm";
 
-                        // This delete runs before the Fixed/Open choice and before the range
-                        // checks. Any path below that inserts nothing still leaves this code with
-                        // no master rows.
+                        // This delete runs after the Open range checks above and before the
+                        // Fixed/Open choice. With neither Fixed nor Open checked, nothing is
+                        // inserted and this code is left with no master rows.
                         cmd = new SqlCommand(sql1, con);
                         cmd.Parameters.AddWithValue("@POS_Code", cmbPCode.Text.Trim());
                         cmd.Parameters.AddWithValue("@Discount_Code", cmbDisc.Text.Trim());
@@ -479,9 +483,6 @@ namespace POS
                         // With neither Fixed nor Open checked, neither insert block runs.
                         if (rbtnOpen.Checked)
                         {
-                            // An empty From or To shows a tooltip at that box and skips the
-                            // inserts. Execution then continues to the message and reset after
-                            // this block.
                             if (String.IsNullOrEmpty(txtFrom.Text.Trim()))
                             {
                                 tooltip.ToolTipTitle = "Empty";
@@ -523,10 +524,6 @@ namespace POS
                                     if (((Convert.ToDouble(disc)) < (Convert.ToDouble(txtFrom.Text.Trim()))) || ((Convert.ToDouble(disc)) > (Convert.ToDouble(txtTo.Text.Trim()))))
                                     {
                                         MessageBox.Show("Discount should be in range from '" + txtFrom.Text.Trim() + "' to '" + txtTo.Text.Trim() + "'");
-                                        // Leaving here keeps what has already run. The old master
-                                        // rows are deleted and the rows before this one are
-                                        // inserted, but AUTO_CHECKDISC is not touched and the form
-                                        // is not reset.
                                         return;
                                     }
 
@@ -632,6 +629,10 @@ namespace POS
                     // grid line, replace AUTO_CHECKDISC, then reset and reload.
                     if (radioButton11.Checked)
                     {
+                        if (rbtnOpen.Checked && (RangeMissing() || DiscOutOfRange(2)))
+                        {
+                            return;
+                        }
                         //Delete existing records-start
                         String sql1 = "delete from APOS_Discount_Master  where POS_Code=@POS_Code and Discount_Code=@Discount_Code and Firm=@Firm";
 
@@ -875,6 +876,10 @@ namespace POS
                     // grid layout.
                     if (radioButton10.Checked)
                     {
+                        if (rbtnOpen.Checked && radioButton13.Checked && (RangeMissing() || DiscOutOfRange(1)))
+                        {
+                            return;
+                        }
                         //Delete existing records-start
                         String sql1 = "delete from APOS_Discount_Master where POS_Code=@POS_Code and Discount_Code=@Discount_Code and Firm=@Firm";
 
@@ -1125,6 +1130,34 @@ namespace POS
                 // when an exception is thrown between an Open and its Close.
                 con.Close();
             }
+        }
+
+        private bool RangeMissing()
+        {
+            Control box = String.IsNullOrEmpty(txtFrom.Text.Trim()) ? (Control)txtFrom : String.IsNullOrEmpty(txtTo.Text.Trim()) ? (Control)txtTo : null;
+            if (box == null)
+            {
+                return false;
+            }
+            tooltip.ToolTipTitle = "Empty";
+            tooltip.Show("Please Enter Range", box);
+            box.Focus();
+            return true;
+        }
+
+        private bool DiscOutOfRange(int col)
+        {
+            for (int i = 0; i < dgvDISCOUNT.Rows.Count; i++)
+            {
+                object value = dgvDISCOUNT[col, i].Value;
+                String d = (value != null && value.ToString() != String.Empty) ? value.ToString() : "0";
+                if ((Convert.ToDouble(d) < Convert.ToDouble(txtFrom.Text.Trim())) || (Convert.ToDouble(d) > Convert.ToDouble(txtTo.Text.Trim())))
+                {
+                    MessageBox.Show("Discount should be in range from '" + txtFrom.Text.Trim() + "' to '" + txtTo.Text.Trim() + "'");
+                    return true;
+                }
+            }
+            return false;
         }
     }
 }
