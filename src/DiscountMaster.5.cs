@@ -443,25 +443,25 @@ namespace POS
                         dgvDISCOUNT.Columns[3].HeaderText = "Disc.(%)";
                         dgvDISCOUNT.Columns[3].Width = 70;
 
-                        dgvDISCOUNT.Columns[3].Visible = true;
-                        dgvDISCOUNT.Columns[3].HeaderText = "Disc.(Amt.)";
-                        dgvDISCOUNT.Columns[3].Width = 80;
-
                         dgvDISCOUNT.Columns[4].Visible = true;
-                        dgvDISCOUNT.Columns[4].HeaderText = "Billed";
-                        dgvDISCOUNT.Columns[4].Width = 60;
+                        dgvDISCOUNT.Columns[4].HeaderText = "Disc.(Amt.)";
+                        dgvDISCOUNT.Columns[4].Width = 80;
 
                         dgvDISCOUNT.Columns[5].Visible = true;
-                        dgvDISCOUNT.Columns[5].HeaderText = "Free Qty.";
-                        dgvDISCOUNT.Columns[5].Width = 55;
+                        dgvDISCOUNT.Columns[5].HeaderText = "Billed";
+                        dgvDISCOUNT.Columns[5].Width = 60;
 
                         dgvDISCOUNT.Columns[6].Visible = true;
-                        dgvDISCOUNT.Columns[6].HeaderText = "Free Item";
-                        dgvDISCOUNT.Columns[6].Width = 70;
+                        dgvDISCOUNT.Columns[6].HeaderText = "Free Qty.";
+                        dgvDISCOUNT.Columns[6].Width = 55;
 
                         dgvDISCOUNT.Columns[7].Visible = true;
-                        dgvDISCOUNT.Columns[7].HeaderText = "Happy Rate";
-                        dgvDISCOUNT.Columns[7].Width = 80;
+                        dgvDISCOUNT.Columns[7].HeaderText = "Free Item";
+                        dgvDISCOUNT.Columns[7].Width = 70;
+
+                        dgvDISCOUNT.Columns[8].Visible = true;
+                        dgvDISCOUNT.Columns[8].HeaderText = "Happy Rate";
+                        dgvDISCOUNT.Columns[8].Width = 80;
 
                         dgvDISCOUNT.DataSource = dt;
 
@@ -485,8 +485,8 @@ namespace POS
 
                             ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[4]).Value = "0";//Amt
                             ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[5]).Value = "0";//Billed
-                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[6]).Value = dgvDISCOUNT.Rows[j].Cells[0].Value.ToString();//Free Item
-                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[7]).Value = dgvDISCOUNT.Rows[j].Cells[2].Value.ToString();//Happy Rate
+                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[7]).Value = dgvDISCOUNT.Rows[j].Cells[0].Value.ToString();//Free Item
+                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[8]).Value = dgvDISCOUNT.Rows[j].Cells[2].Value.ToString();//Happy Rate
                         }
                     }
 
@@ -553,8 +553,8 @@ namespace POS
                             ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[3]).Value = "0";//D%
                             ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[4]).Value = "0";//Amt
                             ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[5]).Value = "0";//Billed
-                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[6]).Value = dgvDISCOUNT.Rows[j].Cells[0].Value.ToString();//Free Item
-                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[7]).Value = dgvDISCOUNT.Rows[j].Cells[2].Value.ToString();//Happy Rate
+                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[7]).Value = dgvDISCOUNT.Rows[j].Cells[0].Value.ToString();//Free Item
+                            ((DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[8]).Value = dgvDISCOUNT.Rows[j].Cells[2].Value.ToString();//Happy Rate
                         }
                     }
 
@@ -580,7 +580,7 @@ namespace POS
                     {
                         for (int j = 0; j < dgvDISCOUNT.Rows.Count; j++)
                         {
-                            DataGridViewTextBoxCell tb = (DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[3];
+                            DataGridViewTextBoxCell tb = (DataGridViewTextBoxCell)dgvDISCOUNT.Rows[j].Cells[1];
                             tb.Value = "0";
                         }
                     }
