@@ -213,26 +213,6 @@ namespace POS
 
                 cmbPCode.Focus();
 
-                //Start Coading For Fill Group Master
-
-                string s = "select GroupCode from APOS_Group_Master where POS_Code=@POS_Code and Firm=@Firm";
-                // Runs before the POS code list is bound further down, so @POS_Code takes whatever
-                // text cmbPCode holds at this moment.
-                da = new SqlDataAdapter(s, con);
-                da.SelectCommand.Parameters.AddWithValue("@POS_Code", cmbPCode.Text.Trim());
-                da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
-                ds = new DataSet();
-                da.Fill(ds, "APOS_Group_Master");
-                if (ds.Tables["APOS_Group_Master"].Rows.Count > 0)
-                {
-                    cmbGrp.DataSource = ds.Tables["APOS_Group_Master"];
-                    cmbGrp.DisplayMember = "GroupCode";
-                    // No preselection, so a group must be chosen explicitly.
-                    cmbGrp.SelectedIndex = -1;
-                }
-
-                //End Coading For Fill Group Master
-
                 //Start Coading For Fill Category Name
 
                 string id = "select Item_Description from APOS_Item_Category_Master where Firm=@Firm";
@@ -243,7 +223,7 @@ namespace POS
                 if (ds.Tables["APOS_Item_Category_Master"].Rows.Count > 0)
                 {
                     cmbCat.DataSource = ds.Tables["APOS_Item_Category_Master"];
-                    cmbCat.DisplayMember = "Parent_Category";
+                    cmbCat.DisplayMember = "Item_Description";
                     cmbCat.SelectedIndex = -1;
                 }
 
@@ -266,6 +246,26 @@ namespace POS
                 }
 
                 //End Coading For POSCode
+
+                //Start Coading For Fill Group Master
+
+                string s = "select GroupCode from APOS_Group_Master where POS_Code=@POS_Code and Firm=@Firm";
+                // Runs after the POS code list is bound above, so @POS_Code takes the POS code
+                // selected there.
+                da = new SqlDataAdapter(s, con);
+                da.SelectCommand.Parameters.AddWithValue("@POS_Code", cmbPCode.Text.Trim());
+                da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
+                ds = new DataSet();
+                da.Fill(ds, "APOS_Group_Master");
+                if (ds.Tables["APOS_Group_Master"].Rows.Count > 0)
+                {
+                    cmbGrp.DataSource = ds.Tables["APOS_Group_Master"];
+                    cmbGrp.DisplayMember = "GroupCode";
+                    // No preselection, so a group must be chosen explicitly.
+                    cmbGrp.SelectedIndex = -1;
+                }
+
+                //End Coading For Fill Group Master
 
                 //Start Coading For Discount Code
 
