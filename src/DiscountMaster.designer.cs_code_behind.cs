@@ -178,6 +178,7 @@ namespace POS
                         dgvDISCOUNT.Columns[2].Width = 70;
                         dgvDISCOUNT.Columns[2].ReadOnly = false;
 
+                        dgvDISCOUNT.Columns[3].Visible = true;
                         dgvDISCOUNT.Columns[3].HeaderText = "Disc.(Amt.)";
                         dgvDISCOUNT.Columns[3].Width = 80;
                         dgvDISCOUNT.Columns[3].ReadOnly = false;
@@ -271,13 +272,13 @@ namespace POS
             }
             catch (SqlException ef)
             {
-                // Errors in this handler show no message, unlike the item and category handlers.
+                // Errors in this handler show a message, like the item and category handlers.
                 // The grid just keeps its previous contents.
-                ef.ToString();
+                MessageBox.Show(ef.ToString());
             }
             catch (Exception e1)
             {
-                e1.ToString();
+                MessageBox.Show(e1.ToString());
             }
             finally
             {
