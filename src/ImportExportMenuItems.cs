@@ -518,6 +518,22 @@ namespace POS
                                 System.Windows.Forms.MessageBox.Show("Brand " + Brand + " not Found please create Brand");
                                 return;
                             }
+                            if (igexist != true)
+                            {
+                                System.Windows.Forms.MessageBox.Show("Item Group " + GroupCode + " not Found please create Item Group");
+                                return;
+                            }
+                            if (cexist != true)
+                            {
+                                System.Windows.Forms.MessageBox.Show("Item Category " + Category + " not Found please create Item Category");
+                                return;
+                            }
+                            double obqty, fqty;
+                            if (!double.TryParse(Opening_Balance, out obqty) || !double.TryParse(Free_Qty, out fqty))
+                            {
+                                System.Windows.Forms.MessageBox.Show("Opening Balance or Free Qty of Item " + Item_Code + " is not a valid number");
+                                return;
+                            }
                             // A blank code reaches this check only if the POS lookup above found a
                             // POS_Code of "". Otherwise the POS-not-found message shows first.
                             if (String.IsNullOrEmpty(Code))

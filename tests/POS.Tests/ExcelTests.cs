@@ -80,6 +80,10 @@ namespace POS.Tests
             db.Execute("insert into AUTO_UOM(UOM_Code) values('PCS')");
             db.Execute("delete from APOS_Brand where Brand_Description='LUX'");
             db.Execute("insert into APOS_Brand(Brand_Description) values('LUX')");
+            db.Execute("delete from APOS_Group_Master where GroupCode='G1'");
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('G1',@p0)", Fixture.Db, Fixture.Firm);
+            db.Execute("delete from APOS_Item_Category_Master where Item_Description='SOAPS'");
+            db.Execute("insert into APOS_Item_Category_Master(Item_Description,Firm) values('SOAPS',@p0)", Fixture.Db, Fixture.Firm);
             db.Execute("delete from APOS_DefaultLocation where Firm=@p0", Fixture.Db, Fixture.Firm);
             db.Execute("insert into APOS_DefaultLocation(Location,Firm) values('MAIN',@p0)", Fixture.Db, Fixture.Firm);
         }
