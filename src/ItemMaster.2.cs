@@ -667,7 +667,7 @@ namespace POS
                     // table, and their delete then affects no rows.
                     string three2 = "delete from APOS_ChangeTaxStructure where Effect_Date=Convert(DateTime,@Effect_Date,103)";
                     cmd = new SqlCommand(three2, con);
-                    cmd.Parameters.AddWithValue("@Effect_Date", dr["Effect_Date"].ToString());
+                    cmd.Parameters.AddWithValue("@Effect_Date", dr["Effect_Date"]);
                     con.Open(); cmd.ExecuteNonQuery(); con.Close();
                 }
                 // The warning timer starts only when the attribute is "True" and at least one item
