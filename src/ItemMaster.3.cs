@@ -415,8 +415,8 @@ namespace POS
             }
         }
         /// <summary>
-        /// The two timers alternately hide and show toolStrip1 every 3 seconds. Each tick adds
-        /// another handler to the other timer, so handler counts grow on every cycle.
+        /// The two timers alternately hide and show toolStrip1 every 3 seconds. Each tick leaves
+        /// exactly one handler attached to the other timer.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -424,6 +424,7 @@ namespace POS
 
             toolStrip1.Visible = false;
             timer2.Interval = 3000;
+            timer2.Tick -= new EventHandler(timer2_Tick);
             timer2.Tick += new EventHandler(timer2_Tick);
             timer2.Start();
             Application.DoEvents();
@@ -433,6 +434,7 @@ namespace POS
             timer2.Stop();
             toolStrip1.Visible = true;
             timer1.Interval = 3000;
+            timer1.Tick -= new EventHandler(timer1_Tick);
             timer1.Tick += new EventHandler(timer1_Tick);
             timer1.Start();
             Application.DoEvents();
