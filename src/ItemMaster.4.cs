@@ -560,6 +560,10 @@ namespace POS
                         // code, shown in the else branch further down. Keep both reset blocks in
                         // step when adding fields.
                         txtSCode.Text = "";
+                        txtEANCode.Text = "";
+                        txtOpnBal.Text = "";
+                        dateMFG.Text = date;
+                        dateExpiry.Text = date;
                         txtDescription.Text = "";
                         txtAName.Text = "";
                         cmbIGroup.Text = "";
@@ -624,6 +628,10 @@ namespace POS
                 else
                 {
                     txtSCode.Text = "";
+                    txtEANCode.Text = "";
+                    txtOpnBal.Text = "";
+                    dateMFG.Text = date;
+                    dateExpiry.Text = date;
                     txtDescription.Text = "";
                     txtAName.Text = "";
                     cmbIGroup.Text = "";
