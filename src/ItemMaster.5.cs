@@ -54,6 +54,7 @@ namespace POS
                 con.Close();
                 if (rows == true)
                 {
+                    bool colsCleared = false;
                     for (int i = 0; i < dgvPOSACTIVE.Rows.Count; i++)
                     {
                         // One query runs per outlet row, because rate, tax and active status are
@@ -109,7 +110,7 @@ namespace POS
                             active = dr["Active"].ToString();
 
                             //to clear column
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 // Remove(string) looks a column up by Name. It finds the added
                                 // columns because each one is given the same text for HeaderText
@@ -117,36 +118,37 @@ namespace POS
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
-                            for (int f = 4; f < dgvPOSACTIVE.Columns.Count; f++)
+                            for (int f = 4; !colsCleared && f < dgvPOSACTIVE.Columns.Count; f++)
                             {
                                 string n = dgvPOSACTIVE.Columns[f].HeaderText.ToString();
                                 dgvPOSACTIVE.Columns.Remove(n);
                             }
+                            colsCleared = true;
 
                             // With sub-items, the single rate column is hidden because each
                             // colour/size column carries its own rate.
@@ -170,7 +172,8 @@ namespace POS
                                 c.HeaderText = strcmd2.ToString();
                                 c.Name = strcmd2.ToString();
                                 c.Width = 80;
-                                dgvPOSACTIVE.Columns.Add(c);
+                                if (!dgvPOSACTIVE.Columns.Contains(c.Name))
+                                    dgvPOSACTIVE.Columns.Add(c);
                             }
 
                             // Finds the grid row whose code equals the record's POS_Code. If
@@ -218,6 +221,8 @@ namespace POS
                                     con.Open();
                                     da.Fill(ds, "APOS_SubItem");
                                     con.Close();
+                                    if (ds.Tables["APOS_SubItem"].Rows.Count == 0)
+                                        continue;
                                     // Only the first matching sub-item row is used, so each
                                     // Color(Size) cell shows a single rate.
                                     DataRow dr1 = ds.Tables["APOS_SubItem"].Rows[0];
@@ -810,7 +815,7 @@ namespace POS
 
             // When amrpprice is "True" and an MRP is given, the rate may not exceed it. A rate of
             // 120 against an MRP of 100 is refused, and focus goes to the MRP.
-            if (!string.IsNullOrEmpty(txtMRP.Text.Trim()) && amrpprice == "True" && Convert.ToDouble(txtRate.Text.Trim()) > Convert.ToDouble(txtMRP.Text.Trim()))
+            if (!string.IsNullOrEmpty(txtMRP.Text.Trim()) && amrpprice == "True" && !string.IsNullOrEmpty(txtRate.Text.Trim()) && Convert.ToDouble(txtRate.Text.Trim()) > Convert.ToDouble(txtMRP.Text.Trim()))
             {
                 MessageBox.Show("Item Rate should not be above than MRP", "Rate Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtMRP.Focus();
@@ -820,7 +825,7 @@ namespace POS
 
             // When bcprice is "True" and a purchase cost is given, the rate may not fall below it.
             // A cost of 80 with a rate of 75 is refused.
-            if (!string.IsNullOrEmpty(txtLPCost.Text.Trim()) && bcprice == "True" && Convert.ToDouble(txtRate.Text.Trim()) < Convert.ToDouble(txtLPCost.Text.Trim()))
+            if (!string.IsNullOrEmpty(txtLPCost.Text.Trim()) && bcprice == "True" && !string.IsNullOrEmpty(txtRate.Text.Trim()) && Convert.ToDouble(txtRate.Text.Trim()) < Convert.ToDouble(txtLPCost.Text.Trim()))
             {
                 MessageBox.Show("Item Rate should not be less than purchase cost", "Rate Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 txtRate.Focus();
