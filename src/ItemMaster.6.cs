@@ -263,7 +263,10 @@ namespace POS
 								}
 							}
 							else
+							{
 								MessageBox.Show("Item Description already Exist");
+								return;
+							}
 						}
 						// Cancel stops here, so no rates, discount or form reset run for an item
 						// the user chose not to update.
@@ -1032,11 +1035,11 @@ namespace POS
 					if (this.dappon == "Category")
 					{
 						this.con.Open();
-						// For category discounts, the existence check looks up the category text,
-						// not the item code.
+						// Same existence rule as the fixed-item branch, keyed on the item code
+						// that the category discount row is written under.
 						string demandquerycategory = "select Code from APOS_Discount_Master where Code=@Code and Firm=@Firm";
 						this.cmd = new SqlCommand(demandquerycategory, this.con);
-						this.cmd.Parameters.AddWithValue("@Code", (object)this.cmbICategory.Text.Trim());
+						this.cmd.Parameters.AddWithValue("@Code", (object)this.txtICode.Text.Trim());
 						this.cmd.Parameters.AddWithValue("@Firm", (object)this.firm);
 						SqlDataReader sqlDataReader = this.cmd.ExecuteReader();
 						bool flag = sqlDataReader != null && sqlDataReader.HasRows;
@@ -1101,11 +1104,11 @@ namespace POS
 					if (this.dappon == "Group")
 					{
 						this.con.Open();
-						// For group discounts, the existence check looks up the group text, not
-						// the item code.
+						// Same existence rule as the fixed-item branch, keyed on the item code
+						// that the group discount row is written under.
 						string demandquerygroup = "select Code from APOS_Discount_Master where Code=@Code and Firm=@Firm";
 						this.cmd = new SqlCommand(demandquerygroup, this.con);
-						this.cmd.Parameters.AddWithValue("@Code", (object)this.cmbIGroup.Text.Trim());
+						this.cmd.Parameters.AddWithValue("@Code", (object)this.txtICode.Text.Trim());
 						this.cmd.Parameters.AddWithValue("@Firm", (object)this.firm);
 						SqlDataReader sqlDataReader = this.cmd.ExecuteReader();
 						bool flag = sqlDataReader != null && sqlDataReader.HasRows;
