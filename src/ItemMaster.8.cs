@@ -589,11 +589,12 @@ namespace POS
                     }
                 
                 // When an MRP and a markdown are present, the first rate is recomputed as MRP less
-                // that percentage. This overrides Rate_F loaded above. For example, MRP 200 with
-                // MRD 10 gives 180.00.
+                // that markdown, taken as an amount when the amount button is checked and as a
+                // percentage otherwise. This overrides Rate_F loaded above. For example, MRP 200
+                // with a 10 percent MRD gives 180.00.
                 if (!string.IsNullOrEmpty(txtMRP.Text.Trim()) && !string.IsNullOrEmpty(txtMRD.Text.Trim()))
                 {
-                    txtRate.Text = ((Convert.ToDouble(txtMRP.Text.Trim()) - Convert.ToDouble(txtMRP.Text.Trim()) * Convert.ToDouble(txtMRD.Text.Trim()) / 100.0)).ToString("0.00");
+                    txtRate.Text = ((Convert.ToDouble(txtMRP.Text.Trim()) - (rbtnA.Checked ? Convert.ToDouble(txtMRD.Text.Trim()) : Convert.ToDouble(txtMRP.Text.Trim()) * Convert.ToDouble(txtMRD.Text.Trim()) / 100.0))).ToString("0.00");
                 }
                 // SPPUR runs even when no temp rate row was found.
                 SPPUR();                
