@@ -309,8 +309,8 @@ namespace POS
                     workSheet.Cells[1, 15].Value = "GSTIN No.";
                     workSheet.Cells[1, 16].Value = "Particular";
                     workSheet.Cells[1, 17].Value = "GST (%)";
-                    workSheet.Cells[1, 18].Value = "Quantity";
-                    workSheet.Cells[1, 19].Value = "Rate";
+                    workSheet.Cells[1, 18].Value = "Rate";
+                    workSheet.Cells[1, 19].Value = "Quantity";
                     workSheet.Cells[1, 20].Value = "Discount";
                     workSheet.Cells[1, 21].Value = "Amount";
                     workSheet.Cells[1, 22].Value = "IGST";
