@@ -293,8 +293,8 @@ namespace POS
                 }
                 if(this.Text=="Supplier Code on Item Master")
                 {
-                    // This branch leaves out the Owner.Enabled step that the other branches take.
                     this.ownerForm3.PassValue3(this.id, this.nm);
+                    this.Owner.Enabled = true;
                     this.ownerForm3.txtSUPPCODE.Focus();
                     this.Close();
                 }
@@ -365,9 +365,9 @@ namespace POS
                 //Wastage
                 if(this.Text=="Help for Wastage")
                 {
-                    // This branch does not re-enable the owner before moving focus.
                     Wastage frm = new Wastage(); 
                     this.ownerForm18.PassValue(this.id,this.nm);
+                    this.Owner.Enabled = true;
                     this.ownerForm18.numericUpDown1.Focus();
                     this.Close();
 
