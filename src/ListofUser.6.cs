@@ -346,7 +346,7 @@ namespace POS
                     }
 
                     // This is the reference number lookup for return documents.
-                    if (Text == "Reference No Help for Return")
+                    if (Text == "Reference No Help for Return" || Text == "From Bill for IU" || Text == "To Bill for IU" || Text == "From Bill for TSR" || Text == "To Bill for TSR" || Text == "From Bill for SRH" || Text == "To Bill for SRH")
                     {
                         System.Windows.Forms.DataGridViewCell cells = null;
                         foreach (var selectedCell in dgvHELP.SelectedCells)
