@@ -55,7 +55,7 @@ namespace POS
                         Text == "Item Code for Bill Modify" ||
                         Text == "Item Code for Bill Refund" || Text == "From Item Help for Customer Wise Set Sale" || Text == "To Item Help for Customer Wise Set Sale" || Text == "Help for Change Item Code" ||
                         Text == "Help for From Item" || Text == "Help for To Item" || Text == "Help for Physical Stock" || Text == "Help for MRN" || Text == "Help for Gate Entry" || Text == "Help for Wastage" || Text == "Help for Return" ||
-                        Text == "Help for From Item Code" || Text == "Help for To Item Code" ||
+                        Text == "Help for From Item Code" || Text == "Help for To Item Code" || Text == "From Code Help for Stock Item" || Text == "To Code Help for Stock Item" ||
                         Text == "Help for From Item Code(SR)" || Text == "Help for To Item Code(SR)" || Text == "BH Help for From Item Code" || Text == "BH Help for To Item Code" || Text == "CIH Help for Item Code" || Text == "CPGS Help for From Item Code" || Text == "CPGS Help for To Item Code" || Text == "Help for Bar Printing" || Text == "Help for Bar Printing To Code" || Text == "Help for Transfer Internal" || Text == "Help for Transfer Receipt" || Text == "Help for Transfer Issue" || Text == "Item Help for Purchase Order" || Text == "Item Help for Purchase Entry" ||
                         Text == "From Item Help for Stock Status" || Text == "To Item Help for Stock Status" || Text == "From Code Help for Quantity on Hand" || Text == "To Code Help for Quantity on Hand" || Text == "From Code Help for Stock Status" || Text == "To Code Help for Stock Status" || Text == "From Code Help for Stock Register" || Text == "To Code Help for Stock Register" || Text == "From Item Code Help For Sale/Purchase" || Text == "To Item Code Help For Sale/Purchase" || Text == "From Item Code Help For CheckList" || Text == "To Item Code Help For CheckList" || Text == "From Code Help for Item Wise Ledger" || Text == "To Code Help for Item Wise Ledger" || Text == "From Code Help for Stock Status on Date" || Text == "To Code Help for Stock Status on Date" || Text == "From Item Help for Item Quantity" || Text == "To Item Help for Item Quantity" || Text == "Help on From Item Supplier Wise Code" || Text == "Help on To Item Supplier Wise Code" || Text == "Help RI From Item Code" || Text == "Help RI To Item Code" || Text == "Help RI From Particular" || Text == "Help RI To Particular" || Text == "Help Purchase From Item Code" || Text == "Help Purchase To Item Code")
                         {
@@ -286,6 +286,7 @@ namespace POS
                        // This branch passes the supplier to the item master and focuses its
                        // supplier field.
                        ownerForm3.PassValue3(id, nm);
+                        Owner.Enabled = true;
                         ownerForm3.txtSUPPCODE.Focus();
                         this.Close();
                     }
