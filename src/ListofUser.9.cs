@@ -255,6 +255,7 @@ namespace POS
                 if(Text=="Supplier Code on Item Master")
                 {
                     ownerForm3.PassValue3(id, nm);
+                    Owner.Enabled = true;
                     ownerForm3.txtSUPPCODE.Focus();
                     this.Close();
                 }
@@ -350,6 +351,7 @@ namespace POS
                 if (Text == "Help for Wastage")
                 {
                     ownerForm18.PassValue(id, nm);
+                    Owner.Enabled = true;
                     ownerForm18.numericUpDown1.Focus();
                     this.Close();
                 }
