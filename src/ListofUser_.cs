@@ -69,12 +69,12 @@ namespace POS
                             dgvHELP.Columns[0].DataPropertyName = "Cust_Name";
                             dgvHELP.Columns[1].HeaderText = "Code";
                             dgvHELP.Columns[1].DataPropertyName = "Cust_Code";
-                            // This lookup is by column name, so the grid must already contain a
-                            // column named "Cust_ID". If it does not, the indexer returns null and
-                            // the next statement throws. The generic catch then swallows that
-                            // exception, and DataSource stays on the previous table.
-                            dgvHELP.Columns["Cust_ID"].HeaderText = "Cust. ID.";
-                            dgvHELP.Columns["Cust_ID"].DataPropertyName = "Cust_Identifier";
+                            // This lookup is by position, so the grid must already contain a
+                            // third column. If it does not, the indexer throws. The generic catch
+                            // then swallows that exception, and DataSource stays on the previous
+                            // table.
+                            dgvHELP.Columns[2].HeaderText = "Cust. ID.";
+                            dgvHELP.Columns[2].DataPropertyName = "Cust_Identifier";
                             dgvHELP.DataSource = dt;
                             dgvHELP.ClearSelection();
                         }
@@ -422,8 +422,6 @@ namespace POS
                         da.SelectCommand.Parameters.AddWithValue("@Cust_Status", "InActive");
                         dt = new DataTable();
                         da.Fill(dt);
-                        // Naming column 0 "Cust_ID" lets code elsewhere find it by name after the
-                        // order has changed, as the description sort does with Columns["Cust_ID"].
                         dgvHELP.Columns[0].Name = "Cust_ID";
                         dgvHELP.Columns[0].HeaderText = "Cust. ID.";
                         dgvHELP.Columns[0].DataPropertyName = "Cust_Identifier";
