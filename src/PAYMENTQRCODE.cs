@@ -129,7 +129,8 @@ namespace POS
             }
             finally
             {
-                con.Close();
+                if (con != null)
+                    con.Close();
             }
         }
 
