@@ -197,8 +197,9 @@ namespace POS
             try
             {
                 string s = cmbTType.Text.Trim();
-                // This repeats the code-type logic because ttype and no are only set there. The
-                // transaction type may have changed after the code type was picked.
+                ttype = s.IndexOf(" ") >= 0 ? s.Substring(0, s.IndexOf(" ")) : s;
+                // This repeats the code-type logic because no and the prefix are only set there.
+                // The transaction type may have changed after the code type was picked.
                 if (cmbCodeType.Text.Equals("1- By Reference no."))
                 {
                     if (!string.IsNullOrEmpty(s) )
