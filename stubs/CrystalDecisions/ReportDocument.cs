@@ -81,6 +81,11 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ReportDefinition ReportDefinition { get { return reportDefinition; } }
 
         public Subreports Subreports { get { return subreports; } }
+
+        /// <summary>Closes the report's engine job; the stand-in opens none, so nothing is held.</summary>
+        public void Close()
+        {
+        }
     }
 
     /// <summary>A report class the Crystal designer generated; its name is the embedded resource it names.</summary>
