@@ -90,7 +90,7 @@ namespace POS.Report
                 // 'Category Image Item List'. A missing row counts as off.
                 string ssql2 = "select Active from APOS_ARAttributes where POS_Code=@POS_Code and Attributes='Category Image Item List' and Firm=@Firm";
                 da = new SqlDataAdapter(ssql2, con);
-                da.SelectCommand.Parameters.AddWithValue("@POS_Code", getpos);
+                da.SelectCommand.Parameters.AddWithValue("@POS_Code", (object)getpos ?? DBNull.Value);
                 da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
                 ds = new DataSet();
                 da.Fill(ds, "APOS_ARAttributes");
