@@ -163,6 +163,15 @@ namespace POS.Report
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument rd = crystalReportViewer1.ReportSource as ReportDocument;
+                if (rd != null)
+                {
+                    rd.Close();
+                    rd.Dispose();
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
