@@ -176,6 +176,18 @@ namespace POS.Report
             }
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            ReportDocument report = crystalReportViewer1.ReportSource as ReportDocument;
+            if (report != null)
+            {
+                crystalReportViewer1.ReportSource = null;
+                report.Close();
+                report.Dispose();
+            }
+            base.OnFormClosed(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
