@@ -28,6 +28,7 @@ namespace POS.Report
         public string fromdate, poscode, todate,Header,active,rphead,session,firm;
         private System.ComponentModel.IContainer components = null;
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+        private ReportDocument loadedReport;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CreditSaleFormPD"/> class.
@@ -143,6 +144,7 @@ namespace POS.Report
                 dt = new DataTable();
                 da.Fill(dt);
                 ReportDocument sr2 = new ReportDocument();
+                loadedReport = sr2;
                 // The report is read from this fixed path. The names Header, RPHEAD and FIRM must
                 // match parameter fields defined in the file, or SetParameterValue throws.
                 sr2.Load("C:\\RENTARO\\CreditSaleReportPD.rpt");
@@ -191,6 +193,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (loadedReport != null))
+            {
+                loadedReport.Close();
+                loadedReport.Dispose();
+                loadedReport = null;
             }
             base.Dispose(disposing);
         }
