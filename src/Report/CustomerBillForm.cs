@@ -221,6 +221,11 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null && crystalReportViewer1.ReportSource is ReportDocument)
+            {
+                ((ReportDocument)crystalReportViewer1.ReportSource).Close();
+                ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            }
             base.Dispose(disposing);
         }
 
