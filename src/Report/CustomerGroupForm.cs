@@ -211,6 +211,16 @@ namespace POS.Report
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument shown = crystalReportViewer1.ReportSource as ReportDocument;
+                crystalReportViewer1.ReportSource = null;
+                if (shown != null)
+                {
+                    shown.Close();
+                    shown.Dispose();
+                }
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
