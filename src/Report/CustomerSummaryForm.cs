@@ -351,6 +351,16 @@ namespace POS.Report
 		 {
 			if( disposing )
 			{
+				if(crystalReportViewer1 != null)
+				{
+					CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = crystalReportViewer1.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+					if(rpt != null)
+					{
+						crystalReportViewer1.ReportSource = null;
+						rpt.Close();
+						rpt.Dispose();
+					}
+				}
 				if(components != null)
 				{
 					components.Dispose();
