@@ -126,6 +126,7 @@ namespace POS.Report
                     // Both branches use the same template, so only the row set differs between
                     // them.
                     repdoc.Load("C:\\RENTARO\\CustomerWiseSaleReport.rpt");
+                    this.FormClosed += (o, ev) => { repdoc.Close(); repdoc.Dispose(); };
                     repdoc.SetDataSource(dt);
                     repdoc.SetParameterValue("Header", Header);
                     repdoc.SetParameterValue("FIRM", firm);
@@ -153,6 +154,7 @@ namespace POS.Report
 
                     CrystalDecisions.CrystalReports.Engine.ReportDocument repdoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                     repdoc.Load("C:\\RENTARO\\CustomerWiseSaleReport.rpt");
+                    this.FormClosed += (o, ev) => { repdoc.Close(); repdoc.Dispose(); };
                     repdoc.SetDataSource(dt);
                     repdoc.SetParameterValue("Header", Header);
                     repdoc.SetParameterValue("FIRM", firm);
