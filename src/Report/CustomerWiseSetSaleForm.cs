@@ -295,6 +295,16 @@ CONVERT(INT,SUBSTRING(APOS_BillPrint.Bill_No,PATINDEX('%[0-9]%',APOS_BillPrint.B
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument rpt = crystalReportViewer1.ReportSource as ReportDocument;
+                if (rpt != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    rpt.Close();
+                    rpt.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()
