@@ -122,6 +122,7 @@ namespace POS.Report
                 da.Fill(dt);
 
                 CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                this.FormClosed += (s, ev) => { rd.Close(); rd.Dispose(); };
                 // The report file is read from this fixed path, and its parameter names must match
                 // FIRM, Header, RPHeader and SNO below.
                 rd.Load(@"C:\RENTARO\BillCancelReport.rpt");
