@@ -167,6 +167,13 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null && crystalReportViewer1.ReportSource is ReportDocument)
+            {
+                ReportDocument loadedReport = (ReportDocument)crystalReportViewer1.ReportSource;
+                crystalReportViewer1.ReportSource = null;
+                loadedReport.Close();
+                loadedReport.Dispose();
+            }
             base.Dispose(disposing);
         }
 
