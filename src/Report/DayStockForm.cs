@@ -60,10 +60,9 @@ namespace POS.Report
                     sno = "Developed by Example Software-0000000000";
                 }
                 
-                // Inner joins keep only items that have at least one issue, one receipt and one
-                // wastage row. An item with 2 issues, 3 receipts and 1 wastage row appears 2 × 3 ×
-                // 1 = 6 times.
-                string query = " SELECT APOS_Item_Master.Item_Code, APOS_Item_Master.Description, APOS_Item_Master.UOM, APOS_Item_Master.Item_Category,APOS_Item_Master.Opening_Balance, APOS_Transfer_Issue.Quantity, APOS_Transfer_Receipt.Quantity AS Expr1, APOS_Wastage.Quantity AS Expr2 FROM APOS_Item_Master INNER JOIN APOS_Transfer_Issue ON APOS_Item_Master.Item_Code = APOS_Transfer_Issue.Item_Code INNER JOIN APOS_Transfer_Receipt ON APOS_Item_Master.Item_Code = APOS_Transfer_Receipt.Item_Code INNER JOIN APOS_Wastage ON APOS_Item_Master.Item_Code = APOS_Wastage.Item_Code";
+                // Issue, receipt and wastage quantities are summed per item before the left joins,
+                // so each item appears once and items without a given row kind show 0.
+                string query = " SELECT APOS_Item_Master.Item_Code, APOS_Item_Master.Description, APOS_Item_Master.UOM, APOS_Item_Master.Item_Category,APOS_Item_Master.Opening_Balance, ISNULL(I.Quantity, 0) AS Quantity, ISNULL(R.Quantity, 0) AS Expr1, ISNULL(W.Quantity, 0) AS Expr2 FROM APOS_Item_Master LEFT JOIN (SELECT Item_Code, SUM(Quantity) AS Quantity FROM APOS_Transfer_Issue GROUP BY Item_Code) I ON APOS_Item_Master.Item_Code = I.Item_Code LEFT JOIN (SELECT Item_Code, SUM(Quantity) AS Quantity FROM APOS_Transfer_Receipt GROUP BY Item_Code) R ON APOS_Item_Master.Item_Code = R.Item_Code LEFT JOIN (SELECT Item_Code, SUM(Quantity) AS Quantity FROM APOS_Wastage GROUP BY Item_Code) W ON APOS_Item_Master.Item_Code = W.Item_Code";
                 
                 da = new SqlDataAdapter(query, con);
                 dt = new DataTable();
@@ -76,6 +75,7 @@ namespace POS.Report
                 repdoc.Load("C:\\RENTARO\\DayStockReport.rpt");
                 repdoc.SetDataSource(dt);
                 crystalReportViewer1.ReportSource = repdoc;
+                this.FormClosed += (s, args) => { repdoc.Close(); repdoc.Dispose(); };
                 crystalReportViewer1.RefreshReport();
                 
             }
