@@ -31,6 +31,7 @@ namespace POS.Report
         SqlConnection con = new SqlConnection();
         DataLAccess dlac = new DataLAccess();
         public string sno = "";
+        ReportDocument cryRpt;
              
         public GroupWisePDForm()
         {
@@ -131,7 +132,7 @@ namespace POS.Report
                 AddQueryParameters();
                 dt = new DataTable();
                 da.Fill(dt);             
-                ReportDocument cryRpt = new ReportDocument();
+                cryRpt = new ReportDocument();
                 cryRpt.Load("C:\\RENTARO\\GroupWiseReportPD.rpt");
                 cryRpt.SetDataSource(dt);
                 cryRpt.SetParameterValue("FIRM", firm);
@@ -175,6 +176,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (cryRpt != null))
+            {
+                cryRpt.Close();
+                cryRpt.Dispose();
+                cryRpt = null;
             }
             base.Dispose(disposing);
         }
