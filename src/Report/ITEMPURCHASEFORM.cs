@@ -23,6 +23,16 @@ namespace POS.Report
             // The form uses its own connection, built from the shared connection string.
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
+            this.FormClosed += (s, args) =>
+            {
+                ReportDocument rpt = crystalReportViewer1.ReportSource as ReportDocument;
+                if (rpt != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    rpt.Close();
+                    rpt.Dispose();
+                }
+            };
         }
 
         /// <summary>
