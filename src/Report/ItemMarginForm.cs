@@ -120,6 +120,7 @@ namespace POS.Report
                 da.Fill(dt);
 
                 CrystalDecisions.CrystalReports.Engine.ReportDocument doc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                this.FormClosed += (fs, fe) => { doc.Close(); doc.Dispose(); };
                 // The report file must exist at this fixed path. If it is missing, Load throws and
                 // only the message is shown.
                 doc.Load("C:\\RENTARO\\MarginReport.rpt");
