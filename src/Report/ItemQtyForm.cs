@@ -28,6 +28,16 @@ namespace POS.Report
             dlac.CreateConnection();
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
+            this.FormClosed += (s, e) =>
+            {
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rd = crystalReportViewer1.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                if (rd != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    rd.Close();
+                    rd.Dispose();
+                }
+            };
 
         }
 
