@@ -22,6 +22,7 @@ namespace POS.Report
             con = new System.Data.SqlClient.SqlConnection(dlac.SqlCon.ConnectionString);
 
             InitializeComponent();
+            this.FormClosed += ReleaseReport;
         }
         /// <summary>
         /// This method only stores its arguments, with no checks or conversion. tc picks the
@@ -410,6 +411,17 @@ namespace POS.Report
                 // Fill opens a closed connection and closes it again by itself. This Close runs
                 // whether a branch finished or threw.
                 con.Close();
+            }
+        }
+
+        private void ReleaseReport(object sender, FormClosedEventArgs e)
+        {
+            ReportDocument rpt = crystalReportViewer1.ReportSource as ReportDocument;
+            if (rpt != null)
+            {
+                crystalReportViewer1.ReportSource = null;
+                rpt.Close();
+                rpt.Dispose();
             }
         }
 
