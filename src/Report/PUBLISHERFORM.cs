@@ -280,6 +280,16 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument shown = crystalReportViewer1.ReportSource as ReportDocument;
+                if (shown != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    shown.Close();
+                    shown.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
