@@ -345,7 +345,7 @@ namespace POS.Report
                      // Odd IDs fill the right column by updating the row with the same IROW
                      // number. For example, even IDs 2, 4, 6 make rows "1", "2", "3"; odd IDs 1, 3
                      // then fill the right side of rows "1" and "2", and row "3" keeps an empty
-                     // right side.
+                     // right side. An odd ID with no matching row gets a new row of its own.
                      string query2 = "SELECT AUTO_SUBITEM.Code,AUTO_SUBITEM.Description,AUTO_SUBITEM.BarCode,AUTO_SUBITEM.BarCode_Print,AUTO_SUBITEM.SaleRate,AUTO_SUBITEM.MRP,AUTO_SUBITEM.BBD FROM  AUTO_SUBITEM where  AUTO_SUBITEM.Firm='" + cmpnm.Replace("'", "''") + "'  and AUTO_SUBITEM.VPrint='1' and AUTO_SUBITEM.ID%2=1";
                      da = new SqlDataAdapter(query2, con);
                      dt = new DataTable();
@@ -367,7 +367,11 @@ namespace POS.Report
                          cmd.Parameters.AddWithValue("@IBBD2", row["BBD"].ToString());
                          cmd.Parameters.AddWithValue("@IFIRMCOL2", cmpnm);
                          con.Open();
-                         cmd.ExecuteNonQuery();
+                         if (cmd.ExecuteNonQuery() == 0)
+                         {
+                             cmd.CommandText = "insert into APOS_TEMPSI(IROW,ICODECOL1,IDESCCOL1,IPBCODECOL1,IBCODECOL1,IRATECOL1,IMRPCOL1,IBBD1,IFIRMCOL1)values(@IROW,@ICODECOL2,@IDESCCOL2,@IPBCODECOL2,@IBCODECOL2,@IRATECOL2,@IMRPCOL2,@IBBD2,@IFIRMCOL2)";
+                             cmd.ExecuteNonQuery();
+                         }
                          con.Close();
 
                      }
