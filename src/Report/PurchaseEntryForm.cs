@@ -130,6 +130,7 @@ namespace POS.Report
                 // explicit Open is needed here.
                 da.Fill(dt);
                 ReportDocument cr = new ReportDocument();
+                this.Disposed += (s, ev) => { cr.Close(); cr.Dispose(); };
                 cr.Load(@"C:\RENTARO\PEReport.rpt");
 
                 cr.SetDataSource(dt);
