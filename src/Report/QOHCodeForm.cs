@@ -89,7 +89,7 @@ namespace POS.Report
 
                 string stg16 = "select Active from APOS_ARAttributes where POS_Code=@POS_Code and Attributes='Quantity On Hand'";
                 da = new SqlDataAdapter(stg16, con);
-                da.SelectCommand.Parameters.AddWithValue("@POS_Code", getpos);
+                da.SelectCommand.Parameters.AddWithValue("@POS_Code", (object)getpos ?? DBNull.Value);
                 ds = new DataSet();
                 da.Fill(ds, "APOS_ARAttributes");
                 if (ds.Tables["APOS_ARAttributes"].Rows.Count > 0)
