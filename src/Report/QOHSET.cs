@@ -56,7 +56,7 @@ namespace POS.Report
                 }
                 string A = "select Active from APOS_ARAttributes where POS_Code=@POS_Code and Attributes='Quantity On Hand'";
                 da = new SqlDataAdapter(A, con);
-                da.SelectCommand.Parameters.AddWithValue("@POS_Code", getpos);
+                da.SelectCommand.Parameters.AddWithValue("@POS_Code", (object)getpos ?? "");
                 ds = new DataSet();
                 da.Fill(ds, "APOS_ARAttributes");
                 if (ds.Tables["APOS_ARAttributes"].Rows.Count > 0)
@@ -73,7 +73,7 @@ namespace POS.Report
                 {
                     string E = "select Report_Header from APOS_AllHeader where POS_Code=@POS_Code";
                     da = new SqlDataAdapter(E, con);
-                    da.SelectCommand.Parameters.AddWithValue("@POS_Code", getpos);
+                    da.SelectCommand.Parameters.AddWithValue("@POS_Code", (object)getpos ?? "");
                     ds = new DataSet();
                     da.Fill(ds, "APOS_AllHeader");
                     if (ds.Tables["APOS_AllHeader"].Rows.Count > 0)
