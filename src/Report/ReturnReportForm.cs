@@ -31,6 +31,7 @@ namespace POS.Report
         public string papersize;
 
         private System.ComponentModel.IContainer components = null;
+        private ReportDocument cryRpt;
         private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
 
         public ReturnReportForm()
@@ -122,7 +123,7 @@ namespace POS.Report
                 // The query runs a second time so the subreport gets its own table holding the
                 // same rows as the main report.
                 da.Fill(dsSUBREPORT);
-                ReportDocument cryRpt = new ReportDocument();
+                cryRpt = new ReportDocument();
                 if (papersize == "A4")
                 {
                     cryRpt.Load(@"C:\RENTARO\ReturnReport.rpt");
@@ -180,6 +181,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && cryRpt != null)
+            {
+                cryRpt.Close();
+                cryRpt.Dispose();
+                cryRpt = null;
             }
             base.Dispose(disposing);
         }
