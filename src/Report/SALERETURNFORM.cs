@@ -25,6 +25,7 @@ namespace POS.Report
         string btype;
 		private System.ComponentModel.IContainer components = null;
 		private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+		private CrystalDecisions.CrystalReports.Engine.ReportDocument scr;
 		
 		SqlConnection con=new SqlConnection();
 		DataLAccess dlac = new DataLAccess(); 
@@ -93,7 +94,7 @@ namespace POS.Report
                 da.SelectCommand.Parameters.AddWithValue("@session", session ?? "");
                 dt = new DataTable();
                 da.Fill(dt);
-                CrystalDecisions.CrystalReports.Engine.ReportDocument scr = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                scr = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 scr.Load("C:\\RENTARO\\" + btype + ".rpt");
                 scr.SetDataSource(dt);
                 // The report file must define the parameters HEADER and SNO under these names.
@@ -138,6 +139,12 @@ namespace POS.Report
 				components.Dispose();
 			}
 			base.Dispose(disposing);
+			if (disposing && scr != null)
+			{
+				scr.Close();
+				scr.Dispose();
+				scr = null;
+			}
 		}
 
 		private void InitializeComponent()
