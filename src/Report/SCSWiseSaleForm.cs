@@ -488,6 +488,16 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument rd = crystalReportViewer1.ReportSource as ReportDocument;
+                if (rd != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    rd.Close();
+                    rd.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
