@@ -141,6 +141,16 @@ namespace POS.Report
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (this.crystalReportViewer1 != null))
+            {
+                ReportDocument report = this.crystalReportViewer1.ReportSource as ReportDocument;
+                if (report != null)
+                {
+                    this.crystalReportViewer1.ReportSource = null;
+                    report.Close();
+                    report.Dispose();
+                }
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
