@@ -152,6 +152,13 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null && crystalReportViewer1.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument)
+            {
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rd = (CrystalDecisions.CrystalReports.Engine.ReportDocument)crystalReportViewer1.ReportSource;
+                crystalReportViewer1.ReportSource = null;
+                rd.Close();
+                rd.Dispose();
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()
