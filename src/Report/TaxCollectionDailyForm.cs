@@ -364,7 +364,7 @@ namespace POS.Report
                                          + "FROM  APOS_BillPrint INNER JOIN "
                                          + "APOS_Billing ON APOS_BillPrint.Bill_No = APOS_Billing.Bill_No and APOS_BillPrint.Session = APOS_Billing.Session and APOS_BillPrint.Firm = APOS_Billing.Firm "
                                          + "where APOS_BillPrint.Date between @FromDate and @ToDate and APOS_BillPrint.Bill_Status<>'Cancelled' and "
-                                         + "APOS_BillPrint.Bill_Status<>'Refund' and APOS_BillPrint.Bill_Status<>'Finished' and APOS_BillPrint.Session=@Session and APOS_BillPrint.Firm=@Firm";
+                                         + "APOS_BillPrint.Bill_Status<>'Refund' and APOS_BillPrint.Bill_Status<>'Finished' and APOS_BillPrint.Sett_Type='Bill' and APOS_BillPrint.Session=@Session and APOS_BillPrint.Firm=@Firm";
                             da = new SqlDataAdapter(query, con);
                             da.SelectCommand.Parameters.AddWithValue("@FromDate", Convert.ToDateTime(fdate));
                             da.SelectCommand.Parameters.AddWithValue("@ToDate", Convert.ToDateTime(tdate));
@@ -456,6 +456,13 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && crystalReportViewer1 != null && crystalReportViewer1.ReportSource is CrystalDecisions.CrystalReports.Engine.ReportDocument)
+            {
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = (CrystalDecisions.CrystalReports.Engine.ReportDocument)crystalReportViewer1.ReportSource;
+                crystalReportViewer1.ReportSource = null;
+                rpt.Close();
+                rpt.Dispose();
             }
             base.Dispose(disposing);
         }
