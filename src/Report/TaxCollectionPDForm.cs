@@ -390,6 +390,11 @@ namespace POS.Report
         }
         protected override void Dispose(bool disposing)
         {
+            if (disposing && crystalReportViewer1 != null && crystalReportViewer1.ReportSource is ReportDocument)
+            {
+                ((ReportDocument)crystalReportViewer1.ReportSource).Close();
+                ((ReportDocument)crystalReportViewer1.ReportSource).Dispose();
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
