@@ -161,6 +161,16 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument rpt = crystalReportViewer1.ReportSource as ReportDocument;
+                if (rpt != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    rpt.Close();
+                    rpt.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
