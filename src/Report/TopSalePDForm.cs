@@ -22,6 +22,7 @@ namespace POS.Report
         DataTable dt;
         DataSet ds;
         SqlConnection con = new SqlConnection();
+        CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
 
         DataLAccess dlac = new DataLAccess();
 
@@ -117,7 +118,7 @@ namespace POS.Report
                 da.SelectCommand.Parameters.AddWithValue("@firm", firm ?? "");
                 dt = new DataTable();
                 da.Fill(dt);
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 // Fixed local path, so the report file must exist on every machine that opens this
                 // form.
                 cryRpt.Load("C:\\RENTARO\\TopSaleReportPD.rpt");
@@ -161,6 +162,16 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && cryRpt != null)
+            {
+                if (crystalReportViewer1 != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                }
+                cryRpt.Close();
+                cryRpt.Dispose();
+                cryRpt = null;
             }
             base.Dispose(disposing);
         }
