@@ -386,6 +386,16 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                ReportDocument report = crystalReportViewer1.ReportSource as ReportDocument;
+                crystalReportViewer1.ReportSource = null;
+                if (report != null)
+                {
+                    report.Close();
+                    report.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 
