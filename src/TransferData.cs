@@ -110,6 +110,12 @@ namespace POS
                     return;
                 }
 
+            if (string.Equals(txtFromDatabase.Text.Trim(), txtToDatabase.Text.Trim(), StringComparison.OrdinalIgnoreCase))
+                {
+                    MessageBox.Show("From and To Database Shouldn't Be Same");
+                    return;
+                }
+
          // An OKCancel box can only return OK or Cancel. Closing the dialog with its close box
          // also gives Cancel, which leads to the aborted message below.
          DialogResult result = MessageBox.Show("Are you really want to transfer data ?", "Question", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -121,6 +127,11 @@ namespace POS
         // setting.
         FROMCONNECT();
         TOCONNECT();
+        if (string.Equals(sourcecon.ConnectionString, destcon.ConnectionString, StringComparison.OrdinalIgnoreCase))
+        {
+            MessageBox.Show("To Database could not be set, data not transferred");
+            return;
+        }
         if (chkSeriesMaster.Checked == true)
         {
             // The target rows are deleted before the source is read, and the delete and the bulk
@@ -946,6 +957,11 @@ namespace POS
         {
             // Column 2 is the From DB button column and column 3 is the To DB one. Both copy cell
             // 0, the terminal file name, not the database name shown in cell 1.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+
             if (e.ColumnIndex == 2)
             {
                 txtFromDatabase.Text = this.dgvTerminalList.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
