@@ -226,9 +226,9 @@ namespace POS
                 }
             }
             catch (SqlException sex)
-            { sex.ToString(); }
+            { MessageBox.Show(sex.Message); }
             catch (Exception ex)
-            { ex.ToString(); }
+            { MessageBox.Show(ex.Message); }
             finally
             { con.Close(); }
         }
@@ -359,11 +359,11 @@ namespace POS
                     { txtTPOINT.Text = ds.Tables[0].Rows[0]["Point"].ToString(); }
                 }
                 else
-                { txtTPOINT.Text = "0.00"; }
+                { txtCARD.Text = ""; txtCUSTNAME.Text = ""; txtTPOINT.Text = "0.00"; }
 
                 // This lookup uses txtCARD as the first query just filled it, so it must stay
                 // after that query. When the number matches no customer, txtCARD and txtCUSTNAME
-                // keep what they held before.
+                // are cleared.
                 string b = "select UPoint,DAmt from APOS_USEDPoint where Mobile_No=@Mobile_No and Card_No=@Card_No";
                 cmd = new SqlCommand(b, con);
                 cmd.Parameters.AddWithValue("@Mobile_No", txtCONTACT.Text.Trim());
