@@ -195,7 +195,7 @@ namespace POS
         }
 
         /// <summary>
-        /// Reloads the settings on each call; an exception during execution leaves SqlCon open.
+        /// Reloads the settings on each call; SqlCon is closed even if the command throws.
         /// </summary>
         public void ExecuteQuery(string StrQry)
         {
@@ -205,8 +205,14 @@ namespace POS
                 SqlCon.Open();
             }
             SqlCommand SmtCom = new SqlCommand(StrQry, SqlCon);
-            SmtCom.ExecuteNonQuery();
-            SqlCon.Close();
+            try
+            {
+                SmtCom.ExecuteNonQuery();
+            }
+            finally
+            {
+                SqlCon.Close();
+            }
         }
 
         /// <summary>
