@@ -178,10 +178,8 @@ namespace POS
                     startdate = ds.Tables["AUTO_Session"].Rows[0]["StartDate"].ToString();
                     enddate = ds.Tables["AUTO_Session"].Rows[0]["EndDate"].ToString();
                     // The rebuilt title must keep the shape that the parsing above reads: prefix,
-                    // " -> ", firm, "-@-Running Date ->", date, time, "--", session. Apostrophes
-                    // in the firm are doubled here, and a later parse of this title returns them
-                    // doubled.
-                    MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.txtDate.Text + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                    // " -> ", firm, "-@-Running Date ->", date, time, "--", session.
+                    MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.txtDate.Text + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                 }
 
                 //retreve to deactive stock while dayend
@@ -728,7 +726,7 @@ namespace POS
                                         if (dsRUNNINGDATE.Tables["AUTO_Session"].Rows.Count > 0)
                                         {
                                             string Current_Date = dsRUNNINGDATE.Tables["AUTO_Session"].Rows[0]["Running_Date"].ToString();
-                                            MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                             KEYADD();
                                         }
                                     }
@@ -767,7 +765,7 @@ namespace POS
                                                 cmd.ExecuteNonQuery();
                                                 con.Close();
                                                 MessageBox.Show("Date Change Successfully");
-                                                MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                                MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                                 if (de == "True")
                                                 {
                                                     // STOCK dates its snapshot from txtDate, which still
@@ -787,8 +785,6 @@ namespace POS
                                                 // This update only matches while Running_Date still
                                                 // equals the value read at load, so a date that was
                                                 // already moved elsewhere is left as it is.
-                                                // ExecuteNonQuery's row count is not read, so the
-                                                // success message appears either way.
                                                 string qry4 = "update AUTO_Session set Running_Date=@Running_Date where Running_Date=@CurrRunning_Date and Session=@Session and Firm=@Firm";
                                                 cmd = new SqlCommand(qry4, con);
                                                 cmd.Parameters.AddWithValue("@Running_Date", changedate);
@@ -796,11 +792,18 @@ namespace POS
                                                 cmd.Parameters.AddWithValue("@Session", session);
                                                 cmd.Parameters.AddWithValue("@Firm", firm);
                                                 con.Open();
-                                                cmd.ExecuteNonQuery();
+                                                bool dateUpdated = cmd.ExecuteNonQuery() > 0;
                                                 con.Close();
-                                                MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                                MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
-                                                if (de == "True")
+                                                if (dateUpdated)
+                                                {
+                                                    MessageBox.Show("DATE CHANGE SUCCESSFULLY");
+                                                    MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                                }
+                                                else
+                                                {
+                                                    MessageBox.Show("Running Date was already changed on another machine");
+                                                }
+                                                if (de == "True" && dateUpdated)
                                                 {
                                                     STOCK();
                                                 }
@@ -850,7 +853,7 @@ namespace POS
                                     if (dsRUNNINGDATE.Tables["AUTO_Session"].Rows.Count > 0)
                                     {
                                         string Current_Date = dsRUNNINGDATE.Tables["AUTO_Session"].Rows[0]["Running_Date"].ToString();
-                                        MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                        MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                         KEYADD();
                                     }
                                 }
@@ -883,7 +886,7 @@ namespace POS
                                             cmd.ExecuteNonQuery();
                                             con.Close();
                                             MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                            MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                             if (de == "True")
                                             {
                                                 STOCK();
@@ -903,11 +906,18 @@ namespace POS
                                             cmd.Parameters.AddWithValue("@Session", session);
                                             cmd.Parameters.AddWithValue("@Firm", firm);
                                             con.Open();
-                                            cmd.ExecuteNonQuery();
+                                            bool dateUpdated = cmd.ExecuteNonQuery() > 0;
                                             con.Close();
-                                            MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                            MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
-                                            if (de == "True")
+                                            if (dateUpdated)
+                                            {
+                                                MessageBox.Show("DATE CHANGE SUCCESSFULLY");
+                                                MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("Running Date was already changed on another machine");
+                                            }
+                                            if (de == "True" && dateUpdated)
                                             {
                                                 STOCK();
                                             }
@@ -970,7 +980,7 @@ namespace POS
                                     if (dsRUNNINGDATE.Tables["AUTO_Session"].Rows.Count > 0)
                                     {
                                         string Current_Date = dsRUNNINGDATE.Tables["AUTO_Session"].Rows[0]["Running_Date"].ToString();
-                                        MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                        MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                         KEYADD();
                                     }
                                 }
@@ -1002,7 +1012,7 @@ namespace POS
                                             cmd.ExecuteNonQuery();
                                             con.Close();
                                             MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                            MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                             if (de == "True")
                                             {
                                                 STOCK();
@@ -1020,11 +1030,18 @@ namespace POS
                                             cmd.Parameters.AddWithValue("@Session", session);
                                             cmd.Parameters.AddWithValue("@Firm", firm);
                                             con.Open();
-                                            cmd.ExecuteNonQuery();
+                                            bool dateUpdated = cmd.ExecuteNonQuery() > 0;
                                             con.Close();
-                                            MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                            MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
-                                            if (de == "True")
+                                            if (dateUpdated)
+                                            {
+                                                MessageBox.Show("DATE CHANGE SUCCESSFULLY");
+                                                MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            }
+                                            else
+                                            {
+                                                MessageBox.Show("Running Date was already changed on another machine");
+                                            }
+                                            if (de == "True" && dateUpdated)
                                             {
                                                 STOCK();
                                             }
@@ -1072,7 +1089,7 @@ namespace POS
                                 if (dsRUNNINGDATE.Tables["AUTO_Session"].Rows.Count > 0)
                                 {
                                     string Current_Date = dsRUNNINGDATE.Tables["AUTO_Session"].Rows[0]["Running_Date"].ToString();
-                                    MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                    MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                     KEYADD();
                                 }
                             }
@@ -1105,7 +1122,7 @@ namespace POS
                                         cmd.ExecuteNonQuery();
                                         con.Close();
                                         MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                        MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                        MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
                                         if (de == "True")
                                         {
                                             STOCK();
@@ -1123,11 +1140,18 @@ namespace POS
                                         cmd.Parameters.AddWithValue("@Session", session);
                                         cmd.Parameters.AddWithValue("@Firm", firm);
                                         con.Open();
-                                        cmd.ExecuteNonQuery();
+                                        bool dateUpdated = cmd.ExecuteNonQuery() > 0;
                                         con.Close();
-                                        MessageBox.Show("DATE CHANGE SUCCESSFULLY");
-                                        MdiParent.Text = alogintext + " -> " + firm.Replace("'", "''") + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
-                                        if (de == "True")
+                                        if (dateUpdated)
+                                        {
+                                            MessageBox.Show("DATE CHANGE SUCCESSFULLY");
+                                            MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                        }
+                                        else
+                                        {
+                                            MessageBox.Show("Running Date was already changed on another machine");
+                                        }
+                                        if (de == "True" && dateUpdated)
                                         {
                                             STOCK();
                                         }
