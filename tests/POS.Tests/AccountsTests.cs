@@ -107,6 +107,22 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void A_day_book_line_keeps_its_narration_in_the_bank_ledger()
+        {
+            var f = Open(() => { var d = new DayBookMngt(); d.SNMDATA("Admin"); return d; });
+            ReceiptInCash(f);
+            string refno = Text(f, "txtRefNo");
+            Ui.Run(() => Pick(Ui.Find<ComboBox>(f, "cmbDBHead"), "SHOP RENT"));
+            Ui.Run(() => Ui.Find<TextBox>(f, "txtAmount").Text = "80");
+            Ui.Run(() => Ui.Find<TextBox>(f, "txtNarration").Text = "APRIL RENT");
+            Ui.Run(() => Ui.Find<Button>(f, "btnAdd").PerformClick());
+            Ui.Run(() => Ui.Find<Button>(f, "btnOk").PerformClick());
+            Assert.Equal(new[] { "Record Saved Successfully" }, Ui.TakeMessages());
+            Ui.Close(f);
+            Assert.Equal("APRIL RENT", db.Query("select Narration from AUTO_BANKBALANCE where RPNO=@p0 and Firm=@p1", refno, Firm).Rows[0][0]);
+        }
+
+        [Fact]
         public void The_day_book_saves_nothing_until_a_line_with_an_amount_is_added()
         {
             int before = db.Query("select Reference_No from APOS_DayBook_Management").Rows.Count;
