@@ -474,10 +474,9 @@ namespace POS
 
                 else
                 {
-                    // Unlike save, this match has no Location term, so the check and the delete
-                    // below cover rows for these keys at any location.
-                    string query = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and CD=@CD and Class=@Class and Type=@Type and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Tax=@Child_Tax and Firm=@Firm";
+                    string query = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and CD=@CD and Class=@Class and Type=@Type and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Tax=@Child_Tax and Location=@Location and Firm=@Firm";
                     da = new SqlDataAdapter(query, con);
+                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@CD", cmbCD.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@Class", cmbClass.Text.Trim());
@@ -490,8 +489,9 @@ namespace POS
                     da.Fill(ds);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
-                        string sql = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and CD=@CD and Class=@Class and Type=@Type and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Tax=@Child_Tax  and Firm=@Firm";
+                        string sql = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and CD=@CD and Class=@Class and Type=@Type and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Child_Tax=@Child_Tax and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(sql, con);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
                         cmd.Parameters.AddWithValue("@CD", cmbCD.Text.Trim());
                         cmd.Parameters.AddWithValue("@Class", cmbClass.Text.Trim());
