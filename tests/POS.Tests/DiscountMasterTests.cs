@@ -64,6 +64,41 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void An_item_scheme_saved_as_Open_without_a_range_keeps_its_rows()
+        {
+            var login = db.NewLogin();
+            var dm = Open(login, "DSCOPEN");
+            Ui.TakeMessages();
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(dm, "txtDescription").Text = "Open range";
+                Ui.Find<ComboBox>(dm, "cmbStatus").Text = "A-Active";
+                Row(dm, "DITEM1").Cells[3].Value = "5";
+                Ui.Find<Button>(dm, "btnSave").PerformClick();
+            });
+            Assert.Contains("Discount Code Created Successfully", Ui.TakeMessages());
+            Ui.Close(dm);
+            Assert.Equal(2, db.Query("select Code from APOS_Discount_Master where Discount_Code='DSCOPEN' and POS_Code=@p0", Pos).Rows.Count);
+
+            var again = Open(login, "DSCOPEN");
+            Ui.TakeMessages();
+            Ui.Run(() =>
+            {
+                Ui.Find<RadioButton>(again, "radioButton12").Checked = true;
+                Ui.Find<RadioButton>(again, "rbtnOpen").Checked = true;
+                Ui.Find<TextBox>(again, "txtFrom").Text = "";
+                Ui.Find<TextBox>(again, "txtTo").Text = "";
+                Ui.Find<TextBox>(again, "txtDescription").Text = "Open range";
+                Ui.Find<ComboBox>(again, "cmbStatus").Text = "A-Active";
+                Ui.Find<Button>(again, "btnSave").PerformClick();
+            });
+            Assert.DoesNotContain("Discount Code Created Successfully", Ui.TakeMessages());
+            Assert.Equal(2, db.Query("select Code from APOS_Discount_Master where Discount_Code='DSCOPEN' and POS_Code=@p0", Pos).Rows.Count);
+            Ui.Close(again);
+            Ui.Close(login);
+        }
+
+        [Fact]
         public void A_discount_without_description_is_refused()
         {
             var login = db.NewLogin();
