@@ -299,6 +299,19 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Cancelling_the_last_pending_bill_takes_it_off_the_bill_list()
+        {
+            db.Execute("delete from APOS_BillPrint where POS_Code=@p0 and Bill_Status='Pending'", Fixture.Db, Pos);
+            WriteBill("BC1004", 3, "Pending");
+            var f = OpenCancellation("BC1004");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btrnBOk")));
+            Assert.Equal(new[] { "Bill Cancelled Successfully" }, Ui.TakeMessages());
+            var bills = Ui.Find<ComboBox>(f, "cmbBBillNo");
+            Assert.Empty(Ui.Run(() => bills.Items.Cast<object>().Select(bills.GetItemText).ToList()));
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Cancelling_without_a_bill_number_is_refused()
         {
             WriteBill("BC1002", 2, "Pending");
