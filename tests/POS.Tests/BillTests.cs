@@ -184,6 +184,22 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void A_refund_under_a_flat_tax_included_in_the_rate_counts_the_tax_once()
+        {
+            db.Execute("update APOS_Tax_Structure set Tax_Calc='Inclusive',Tax_On='On Value',Cum_Type='Amount' where Tax_Structure_Code='GST5'");
+            WriteBill("BR1004", 5, "Paid");
+            var f = OpenRefund("BR1004");
+            var bill = Ui.Find<DataGridView>(f, "dataGridView1");
+            Ui.Run(() => { bill.ClearSelection(); bill.Rows[0].Selected = true; });
+            Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0)));
+            Ui.Run(() => Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = 2);
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnAdd")));
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Equal("-200.00", Ui.Run(() => Ui.Find<TextBox>(f, "txtNAmount").Text));
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void A_refund_from_a_bill_number_that_does_not_exist_is_refused()
         {
             var f = OpenRefund("NOSUCHBILL");
