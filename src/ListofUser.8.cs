@@ -240,6 +240,7 @@ namespace POS
                 if (Text == "Supplier Code on Item Master")
                 {
                     ownerForm3.PassValue3(id, nm);
+                    Owner.Enabled = true;
                     ownerForm3.txtSUPPCODE.Focus();
                     Close();
                 }
