@@ -125,8 +125,8 @@ namespace POS
                             // The Cust_ID column is bound only on this path. On the other paths it
                             // keeps any earlier binding and has no matching field in the new
                             // table.
-                            dgvHELP.Columns["Cust_ID"].HeaderText = "Cust. ID.";
-                            dgvHELP.Columns["Cust_ID"].DataPropertyName = "Cust_Identifier";
+                            dgvHELP.Columns[2].HeaderText = "Cust. ID.";
+                            dgvHELP.Columns[2].DataPropertyName = "Cust_Identifier";
                             dgvHELP.DataSource = dt;
                             dgvHELP.ClearSelection();
                         }
