@@ -79,5 +79,28 @@ namespace POS.Tests
             Ui.Close(list);
             Ui.Close(im);
         }
+
+        [Fact]
+        public void Going_back_from_the_identifier_sort_to_the_name_sort_shows_the_names_again()
+        {
+            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name) values('Search Cust. Identifier Wise','True',@p0)", Fixture.Db, Environment.MachineName);
+            var login = db.NewLogin();
+            var cp = Ui.Run(() => { var f = new CustomerProfile(); f.SNMDATA("Admin", "Admin"); f.MdiParent = login; f.Show(); return f; });
+            Ui.TakeMessages();
+            var list = Ui.Run(() => { var f = new ListofUser(cp); f.TXTData("Customer Profile", cp.cmbCustCode, Fixture.Firm); f.Owner = cp; f.Show(); return f; });
+            try
+            {
+                var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+                Ui.Run(() => Ui.Find<RadioButton>(list, "rbtnCustId").Checked = true);
+                Ui.Run(() => Ui.Find<RadioButton>(list, "rbtnDesc").Checked = true);
+                Assert.Equal(new[] { "Cust_Name", "Cust_Code", "Cust_Identifier" }, Ui.Run(() => grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).ToArray()));
+            }
+            finally
+            {
+                Ui.Close(list);
+                Ui.Close(cp);
+                db.Execute("delete from APOS_Attributes where Attributes='Search Cust. Identifier Wise'");
+            }
+        }
     }
 }
