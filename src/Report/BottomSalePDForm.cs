@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using System.Net.NetworkInformation;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -179,6 +180,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
