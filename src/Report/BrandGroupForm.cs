@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Text.RegularExpressions;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -223,6 +224,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
