@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -14,6 +15,12 @@ namespace POS.Report
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
