@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -186,6 +187,12 @@ namespace POS.Report
 				{
 					components.Dispose();
 				}
+			}
+			ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+			if (report != null)
+			{
+				report.Close();
+				report.Dispose();
 			}
 			base.Dispose( disposing );
 		}
