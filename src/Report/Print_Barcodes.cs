@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -154,6 +155,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
