@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Data.Odbc;
 using System.Windows.Forms;
 
+using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using POS;
 
@@ -201,6 +202,12 @@ namespace POS.Report
 				{
 					components.Dispose();
 				}
+			}
+			ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+			if (report != null)
+			{
+				report.Close();
+				report.Dispose();
 			}
 			base.Dispose( disposing );
 		}
