@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using CrystalDecisions.CrystalReports.Engine;
 
 
 namespace POS.Report
@@ -368,6 +369,12 @@ namespace POS.Report
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
