@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using System.Resources;
+using CrystalDecisions.CrystalReports.Engine;
 
 namespace POS.Report
 {
@@ -216,6 +217,12 @@ namespace POS.Report
 				{
 					components.Dispose();
 				}
+			}
+			ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+			if (report != null)
+			{
+				report.Close();
+				report.Dispose();
 			}
 			base.Dispose( disposing );
 		}
