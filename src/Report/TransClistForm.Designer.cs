@@ -1,3 +1,5 @@
+using CrystalDecisions.CrystalReports.Engine;
+
 namespace POS.Report
 {
     partial class TransClistForm
@@ -9,6 +11,12 @@ namespace POS.Report
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
             }
             base.Dispose(disposing);
         }
