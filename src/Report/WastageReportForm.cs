@@ -146,6 +146,12 @@ namespace POS.Report
             {
                 components.Dispose();
             }
+            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
+            }
             base.Dispose(disposing);
         }
 
