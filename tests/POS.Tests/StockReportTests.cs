@@ -163,6 +163,19 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Two_column_labels_print_a_queued_label_that_has_no_partner()
+        {
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values('TCP',@p0)", Fixture.Db, Fixture.Firm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,BarCode,BarCode_Print,Rate,POS_Code,Firm) values('TC01','ITEM TC01','TC01','TC01',15,'TCP',@p0)", Fixture.Db, Fixture.Firm);
+            // One queued label with an odd ID: it starts a label row of its own.
+            foreach (var c in new[] { "TCA", "TCB" })
+                db.Execute("insert into AUTO_SUBITEM(Code,Description,BarCode,BarCode_Print,MRP,SaleRate,BBD,VPRINT,Firm) values(@p0,'ITEM',@p0,@p0,20,15,'','1',@p1)", Fixture.Db, c, Fixture.Firm);
+            db.Execute("delete from AUTO_SUBITEM where ID%2=0 and Firm=@p0", Fixture.Db, Fixture.Firm);
+            var f = Open<BarCodePrinting>(s => { Set(s, "cmbPOS", "TCP"); Set(s, "textBox1", "TC01"); Set(s, "txtQty", "1"); Set(s, "cmbPrintType", "T33X35A"); });
+            Assert.Single(Codes(Report<Report.PrintBarcodes>(f), "Column1"));
+        }
+
+        [Fact]
         public void Bar_code_printing_refuses_a_missing_quantity()
         {
             var f = Open<BarCodePrinting>(s => { Set(s, "textBox1", "BC01"); Set(s, "txtQty", ""); });
