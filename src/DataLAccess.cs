@@ -188,11 +188,14 @@ namespace POS
             // SqlCon serves ExecuteQuery and sqlcon serves OpenConn; the two are separate
             // connections built from the same string.
             SqlCon = new SqlConnection(Constr);
-            sqlcon = new SqlConnection(Constr);
+            if (sqlcon == null || sqlcon.State == ConnectionState.Closed)
+            {
+                sqlcon = new SqlConnection(Constr);
+            }
         }
 
         /// <summary>
-        /// Reloads the settings on each call; an exception during execution leaves SqlCon open.
+        /// Reloads the settings on each call; SqlCon is closed even if the command throws.
         /// </summary>
         public void ExecuteQuery(string StrQry)
         {
@@ -202,8 +205,14 @@ namespace POS
                 SqlCon.Open();
             }
             SqlCommand SmtCom = new SqlCommand(StrQry, SqlCon);
-            SmtCom.ExecuteNonQuery();
-            SqlCon.Close();
+            try
+            {
+                SmtCom.ExecuteNonQuery();
+            }
+            finally
+            {
+                SqlCon.Close();
+            }
         }
 
         /// <summary>
