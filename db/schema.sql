@@ -1813,7 +1813,7 @@ GO
 -- =====================================================================================
 
 -- Callers: BillOperation.cs, CurrentDate.cs, DateChange.cs, ImportExportMenuItems.cs,
--- ItemMaster.2.cs, PhysicalStock.cs (SqlDataAdapter, read Rows[0]["Active"]).
+-- ItemMaster.Load.cs, PhysicalStock.cs (SqlDataAdapter, read Rows[0]["Active"]).
 -- Returns the setting row of one attribute for this machine and firm.
 CREATE PROCEDURE ATTRIBUTESRECORD
     @Attributes nvarchar(200) = NULL,
@@ -1827,8 +1827,8 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.cs, ItemMaster.2.cs, ItemMaster.3.cs, ItemMaster.4.cs, ItemMaster.7.cs,
--- ItemMaster.8.cs. @Action picks the work: the *BIND/UOM/BRAND/SIZE/COLOR/DISC/POS/ALIAS/
+-- Callers: ItemMaster.cs, ItemMaster.Load.cs, ItemMaster.BindsAndCosts.cs, ItemMaster.ItemDetail.cs, ItemMaster.Records.cs,
+-- ItemMaster.Delete.cs. @Action picks the work: the *BIND/UOM/BRAND/SIZE/COLOR/DISC/POS/ALIAS/
 -- RACKLOCATION actions return the list a combo box or grid binds to; ITEMPOSSELECT returns one
 -- item's row at one POS; ITEMINSERT/ITEMUPDATE/ITEMDELETE write the item master row of one POS.
 CREATE PROCEDURE ITEMRECORD
@@ -1910,8 +1910,8 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.6.cs (TIINSERT/TIUPDATE: the item's rate row of one POS; TIMINSERT/TIMUPDATE:
--- the row of one MRP), ItemMaster.8.cs (TIDELETE: every rate row of the item at the POS;
+-- Callers: ItemMaster.Save.cs (TIINSERT/TIUPDATE: the item's rate row of one POS; TIMINSERT/TIMUPDATE:
+-- the row of one MRP), ItemMaster.Delete.cs (TIDELETE: every rate row of the item at the POS;
 -- TIMDELETE: the row of one MRP). Writes APOS_TempRate, the MRP-wise rates and stock.
 CREATE PROCEDURE TEMPITEMRECORD
     @Action nvarchar(50),
@@ -1950,9 +1950,9 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.2.cs (PMITEMDESC: descriptions for auto-complete), ItemMaster.3.cs
--- (PMMANUFACTURER), ItemMaster.4.cs (PMSELECT: the item's row at a location), ItemMaster.7.cs
--- (PMINSERT/PMUPDATE), ItemMaster.8.cs (PMDELETE). Writes APOS_PurchaseMaster, the item's
+-- Callers: ItemMaster.Load.cs (PMITEMDESC: descriptions for auto-complete), ItemMaster.BindsAndCosts.cs
+-- (PMMANUFACTURER), ItemMaster.ItemDetail.cs (PMSELECT: the item's row at a location), ItemMaster.Records.cs
+-- (PMINSERT/PMUPDATE), ItemMaster.Delete.cs (PMDELETE). Writes APOS_PurchaseMaster, the item's
 -- stock row per location.
 CREATE PROCEDURE PURCHASEMASTERRECORD
     @Action nvarchar(50),
@@ -2016,8 +2016,8 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.4.cs (DISCOUNTSELECT: the item's discount row, reads Discount_Code, DiscAmt,
--- Discount), ItemMaster.6.cs (DISCITEM*/DISCITEMFIXED*/DISCCATEGORY*/DISCGROUP* INSERT and UPDATE).
+-- Callers: ItemMaster.ItemDetail.cs (DISCOUNTSELECT: the item's discount row, reads Discount_Code, DiscAmt,
+-- Discount), ItemMaster.Save.cs (DISCITEM*/DISCITEMFIXED*/DISCCATEGORY*/DISCGROUP* INSERT and UPDATE).
 -- @Code is the item code (or the category / group code for the category and group actions).
 CREATE PROCEDURE DISCOUNTRECORD
     @Action nvarchar(50),
@@ -2064,7 +2064,7 @@ BEGIN
         WHERE Code = @Code AND POS_Code = @POS_Code AND Firm = @Firm
 END
 GO
--- Callers: CustomerProfile.cs, ItemMaster.2.cs. Returns the plan limits that CurrentDate copied
+-- Callers: CustomerProfile.cs, ItemMaster.Load.cs. Returns the plan limits that CurrentDate copied
 -- from the licensed cloud configuration (PCSNP_DBCONFIG) into AUTO_DBConfig, still encrypted (the
 -- callers decrypt them with EDLicense): @TN = the allowed number of records of the kind in @Action
 -- ('Customer' -> TOTCUST, 'Item' -> TOTITEM), @PLANTYPE and @DF as stored. No row: all NULL.
@@ -2087,7 +2087,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.3.cs ('Customer', before a new customer is saved), ItemMaster.6.cs
+-- Callers: CustomerProfile.Save.cs ('Customer', before a new customer is saved), ItemMaster.Save.cs
 -- ('Item', before a new item is saved). Gets the decrypted plan limit from SP_DBCONFIGCHECK and
 -- answers @TEXTRETURN = 'Allow' only while the firm holds fewer records of that kind than @TN.
 -- A missing or empty limit (the licence's ActiveDbConfig off, so CurrentDate copied no plan
@@ -2121,7 +2121,7 @@ BEGIN
 END
 GO
 
--- Callers: BillOperation.3.cs (undo of a cancelled bill: the bill is live again, so each of its
+-- Callers: BillOperation.Undo.cs (undo of a cancelled bill: the bill is live again, so each of its
 -- lines leaves stock once more). Moves quantity on hand of one item by -quantity:
 -- Action 1: the item's stock row at the location (APOS_PurchaseMaster): FQOH (all stock) and
 --   QOH for a 'Billed' line, Free_Qty for a free line;
@@ -2172,7 +2172,7 @@ BEGIN
 END
 GO
 
--- Callers: BillOperation.3.cs for set items (TypeSet 'SET' and UChildType not '1'): the set's
+-- Callers: BillOperation.Undo.cs for set items (TypeSet 'SET' and UChildType not '1'): the set's
 -- child items (AUTO_CHILDITEM rows whose Child_ItemCode is the set's code) leave stock by
 -- quantity x Child_Quantity. Action 1: the children's own QOH in AUTO_CHILDITEM; Action 2: the
 -- set's stock row in APOS_PurchaseMaster, as SP_MANAGEQOH action 1.
@@ -2194,7 +2194,7 @@ BEGIN
 END
 GO
 
--- Callers: BillOperation.2.cs (bill cancellation: every line of bill @Bill_No goes back into
+-- Callers: BillOperation.Cancel.cs (bill cancellation: every line of bill @Bill_No goes back into
 -- stock). Action 1: APOS_PurchaseMaster (FQOH, and QOH or Free_Qty by the line's Type);
 -- Action 2: APOS_Item_Master of the bill's POS; Action 3: the MRP-wise rows in APOS_TempRate;
 -- Actions 4 and 5 (item code only): no stock row stays below zero, as in SP_MANAGEQOH.
@@ -2238,7 +2238,7 @@ BEGIN
 END
 GO
 
--- Callers: BillOperation.2.cs for set bills: the set items' children come back into stock.
+-- Callers: BillOperation.Cancel.cs for set bills: the set items' children come back into stock.
 -- Action 1: AUTO_CHILDITEM QOH of the children of every set sold on the bill;
 -- Action 2: the sets' own rows in APOS_PurchaseMaster.
 CREATE PROCEDURE SP_MANAGESETBBMQOH
@@ -2263,7 +2263,7 @@ END
 GO
 
 -- Callers: PhysicalStock.cs (Action 1: before a count is posted the item's stock row is cleared,
--- quantities "0"), ItemMaster.8.cs (Action 2: the counted / opening quantity becomes the stock).
+-- quantities "0"), ItemMaster.Delete.cs (Action 2: the counted / opening quantity becomes the stock).
 -- Sets (not moves) the item's stock row in APOS_PurchaseMaster.
 CREATE PROCEDURE SP_MANAGEPHYSTOCKQOH
     @Action nvarchar(10),
@@ -2282,7 +2282,7 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.8.cs, PhysicalStock.cs. The MRP-wise counterpart of SP_MANAGEPHYSTOCKQOH:
+-- Callers: ItemMaster.Delete.cs, PhysicalStock.cs. The MRP-wise counterpart of SP_MANAGEPHYSTOCKQOH:
 -- sets QOH of the item's APOS_TempRate row of @MRP to the counted quantity (Action 1). Action 2
 -- first clears the item's other MRP rows when one MRP is kept for the item (@SameMRP 'True').
 CREATE PROCEDURE SP_MANAGEFPHYSTOCKQOH
@@ -2299,7 +2299,7 @@ BEGIN
     WHERE Item_Code = @Item_Code AND MRP = @MRP AND Location = @Location AND Firm = @Firm
 END
 GO
--- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.5.cs at save). Returns the number the next document of the series will get (Prefix +
+-- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.Settle.cs at save). Returns the number the next document of the series will get (Prefix +
 -- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
 
 CREATE PROCEDURE GETVOUCHERSERIES
@@ -2321,7 +2321,7 @@ BEGIN
 END
 GO
 
--- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.5.cs at save). Takes the series number at save time: returns Prefix + Reference_No of the
+-- Callers: BillOperation.cs (GETVOUCHERSERIES when a voucher is started; GETVOUCHERCURRSERIES from BillOperation.Settle.cs at save). Takes the series number at save time: returns Prefix + Reference_No of the
 -- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
 
 CREATE PROCEDURE GETVOUCHERCURRSERIES
@@ -2455,7 +2455,7 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.3.cs. Returns the number the next document of the series will get (Prefix +
+-- Callers: ItemMaster.BindsAndCosts.cs. Returns the number the next document of the series will get (Prefix +
 -- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
 
 CREATE PROCEDURE GETITEMSERIES
@@ -2475,7 +2475,7 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.3.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- Callers: ItemMaster.BindsAndCosts.cs. Takes the series number at save time: returns Prefix + Reference_No of the
 -- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
 
 CREATE PROCEDURE GETITEMCURRSERIES
@@ -2503,7 +2503,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.2.cs. Returns the number the next document of the series will get (Prefix +
+-- Callers: CustomerProfile.Series.cs. Returns the number the next document of the series will get (Prefix +
 -- Reference_No of the APOS_Transaction_Type row set up in RefNoSetup) without taking it. No row: NULL.
 
 CREATE PROCEDURE GETCUSTSERIES
@@ -2522,7 +2522,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.2.cs. Takes the series number at save time: returns Prefix + Reference_No of the
+-- Callers: CustomerProfile.Series.cs. Takes the series number at save time: returns Prefix + Reference_No of the
 -- APOS_Transaction_Type row (set up in RefNoSetup) and advances Reference_No by one, keeping its width.
 
 CREATE PROCEDURE GETCUSTCURRSERIES
@@ -2576,7 +2576,7 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.4.cs. Finds the item typed in the code box by code, bar code, short code or
+-- Callers: ItemMaster.ItemDetail.cs. Finds the item typed in the code box by code, bar code, short code or
 -- description among the active items at the location: @ICODE = its code and @TEXTRETURN NULL;
 -- not found: @TEXTRETURN holds the reason.
 CREATE PROCEDURE ITEMCODEMASTERSEARCH
@@ -2617,7 +2617,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.4.cs. Action 1 saves the opening balance of a customer (@OpnType
+-- Callers: CustomerProfile.Tabs.cs. Action 1 saves the opening balance of a customer (@OpnType
 -- 'Customer') for the session, Action 2 deletes it. @result tells what was done.
 CREATE PROCEDURE SP_OPNBAL_MASTER
     @Action nvarchar(10),
@@ -2649,7 +2649,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.4.cs. Returns the saved opening balance type and amount of a
+-- Callers: CustomerProfile.Tabs.cs. Returns the saved opening balance type and amount of a
 -- customer; none saved: '' and 0 (the caller converts @GBalAmt to decimal) and a reason.
 CREATE PROCEDURE OPNBALSEARCH
     @Action nvarchar(10) = NULL,
@@ -2674,7 +2674,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.3.cs (before a customer is saved). When the customer being saved is
+-- Callers: CustomerProfile.Save.cs (before a customer is saved). When the customer being saved is
 -- made the default one (@DefaultCust 'Yes' / 'Y' / 'True'), no other customer stays default.
 CREATE PROCEDURE CUSTOMERDEFAULTUPDATE
     @Action nvarchar(50) = NULL,
@@ -2686,7 +2686,7 @@ BEGIN
 END
 GO
 
--- Callers: CustomerProfile.7.cs. Finds a customer that is not @Cust_Status ('InActive') by card
+-- Callers: CustomerProfile.CardAndMobile.cs. Finds a customer that is not @Cust_Status ('InActive') by card
 -- (identifier) or mobile number, or by code; returns its fields, @TEXTRETURN NULL. Not found:
 -- @TEXTRETURN holds the reason.
 CREATE PROCEDURE CUSTMOBILECARDSEARCH
@@ -2719,7 +2719,7 @@ BEGIN
 END
 GO
 
--- Callers: ItemMaster.8.cs (before an item is deleted; a returned row means the item has been
+-- Callers: ItemMaster.Delete.cs (before an item is deleted; a returned row means the item has been
 -- transacted and may not be deleted). Returns one row naming the first kind of document that
 -- holds the item; none: an empty result.
 CREATE PROCEDURE SP_ASSNTNTI_DELETEITEM

@@ -8,7 +8,7 @@ namespace POS
 {
     /// <summary>
     /// AR Settlement: settles the credit of a customer (or the purchases on credit from a supplier)
-    /// in part or in full; ARSettlement.cs holds its delegates. The lookup list (ListofUser) fills
+    /// in part or in full; ARSettlement.Delegates.cs holds its delegates. The lookup list (ListofUser) fills
     /// its supplier and customer codes. Each settlement is a row of APOS_AR_CustSettlement, where
     /// the bills and purchase entries keep what was given or taken on credit (Credit_Amt): a
     /// customer's receipt goes to CR (type ARRECEIPT, numbered from the AR Receipt series), a

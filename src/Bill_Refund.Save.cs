@@ -21,7 +21,7 @@ namespace POS
 		private void btnSaveBill_Click(Object eventSender, EventArgs eventArgs)
 		{
 			string tdate = MdiParent.Text;
-			// Grid cells as Bill_Refund.cs binds the columns (4 ActQty, 5 Quantity, 6 SubTotal, 7 NetAmount, 14-18, 28 Type, 30 NonTax_Amt).
+			// Grid cells as Bill_Refund.BillLookup.cs binds the columns (4 ActQty, 5 Quantity, 6 SubTotal, 7 NetAmount, 14-18, 28 Type, 30 NonTax_Amt).
 			// Takes the first "digits/digits/digits" group from the MDI parent's caption as the
 			// business date. Every Date, Sett_Date and LO_Date below is parsed from it by
 			// Convert.ToDateTime under the current culture, so the caption must hold a date in

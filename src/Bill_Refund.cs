@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace POS
 {
     /// <summary>
-    /// Bill Refund: the fields, the load and the helper methods that Bill_Refund.cs (bill look-up),
-    /// .2.cs (save) and .3.cs (add a refund line) use, and the members ListofUser, ChooseSubItem and
+    /// Bill Refund: the fields, the load and the helper methods that Bill_Refund.BillLookup.cs (bill
+    /// look-up), .Save.cs and .AddLine.cs (add a refund line) use, and the members ListofUser, ChooseSubItem and
     /// AdminLogin call.
     /// </summary>
     public partial class Bill_Refund : Form

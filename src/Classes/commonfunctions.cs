@@ -1,6 +1,6 @@
 namespace POS.Classes
 {
-    // ListofUser.7.cs names this class in a using alias (`cf`) and calls none of its members.
+    // ListofUser.GridEnter.cs names this class in a using alias (`cf`) and calls none of its members.
     static class commonfunctions
     {
     }

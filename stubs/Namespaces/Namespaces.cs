@@ -2,16 +2,16 @@
 // (the libraries are not served or do not run under Mono). Empty declarations let those lines resolve;
 // a real library or stub that brings the same namespace later merges with them.
 
-// System.Speech is not in Mono: ItemMaster.2/.3/.8, Bill_Refund.3, PAYMENTQRCODE, Report/BillHistoryForm.
+// System.Speech is not in Mono: ItemMaster.Load/.BindsAndCosts/.Delete, Bill_Refund.AddLine, PAYMENTQRCODE, Report/BillHistoryForm.
 namespace System.Speech.Synthesis { }
 
 // Visual Basic Power Packs (shapes) are not served: PhysicalStock.cs.
 namespace Microsoft.VisualBasic.PowerPacks { }
 
-// SQL Server Agent objects of SMO: ListofUser.8.cs.
+// SQL Server Agent objects of SMO: ListofUser.CellClick.cs.
 namespace Microsoft.SqlServer.Management.Smo.Agent { }
 
-// Google APIs client for Drive v3 is not served: ItemMaster.cs, ItemMaster.7.cs, ImportExportEmployee.cs.
+// Google APIs client for Drive v3 is not served: ItemMaster.cs, ItemMaster.Records.cs, ImportExportEmployee.cs.
 namespace Google.Apis { }
 namespace Google.Apis.Auth { }
 namespace Google.Apis.Auth.OAuth2 { }
@@ -22,6 +22,6 @@ namespace Google.Apis.Util.Store { }
 namespace Google.Apis.Drive.v3 { }
 namespace Google.Apis.Drive.v3.Data
 {
-    // ItemMaster.7.cs aliases this type (`using File = ...`) and uses none of its members.
+    // ItemMaster.Records.cs aliases this type (`using File = ...`) and uses none of its members.
     public class File { }
 }
