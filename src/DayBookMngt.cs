@@ -79,7 +79,7 @@ namespace POS
             // button, system-menu Close and Alt+F4 do nothing. The form closes only through the
             // Close buttons and Escape, which ask first; this.Close() does not go through this
             // message.
-            if (m.Msg == (int)(0x0112))
+            if (m.Msg == 0x0112)
             {
                 // The low four bits of WParam are used by Windows itself, so they are masked off
                 // before comparing with SC_CLOSE.

@@ -66,7 +66,7 @@ namespace POS
             Regex r = new Regex(@"(\d+)[-](\d+)");
             Match m = r.Match(text2);
             // With no digits-dash-digits match, the session is "".
-            session = m.Value.ToString();
+            session = m.Value;
 
             // The firm is the text between "->" and the first following "-@-", trimmed. With no
             // match it is "".
@@ -376,7 +376,7 @@ namespace POS
             if (someObject != System.DBNull.Value)
             {
 
-                return (string)someObject.ToString();
+                return someObject.ToString();
             }
 
             else
