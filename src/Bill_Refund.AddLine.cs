@@ -38,7 +38,7 @@ namespace POS
                 string text = "select MAX(Current_No) from APOS_Series_Master where POS_Code=@POS_Code and OrderBill='R-Refund Bill' and Session=@Session and Firm=@Firm";
                 this.cmd = new SqlCommand(text, this.con);
                 this.cmd.Parameters.AddWithValue("@POS_Code", this.cmbPOS.Text.Trim());
-                this.cmd.Parameters.AddWithValue("@Session", Convert.ToString(this.session));
+                this.cmd.Parameters.AddWithValue("@Session", this.session);
                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
                 // con is a field shared across calls. The finally block closes it each time, so it
                 // is closed again when the next click opens it.
@@ -71,11 +71,10 @@ namespace POS
                 this.cmd.Parameters.AddWithValue("@Item_Description", this.txtDescription.Text.Trim());
                 this.cmd.Parameters.AddWithValue("@Bill_No", this.cmbBillNo.Text.Trim());
                 this.cmd.Parameters.AddWithValue("@POS_Code", this.cmbPOS.Text.Trim());
-                this.cmd.Parameters.AddWithValue("@Location", Convert.ToString(this.defloc));
-                this.cmd.Parameters.AddWithValue("@Session", Convert.ToString(this.session));
+                this.cmd.Parameters.AddWithValue("@Location", this.defloc);
+                this.cmd.Parameters.AddWithValue("@Session", this.session);
                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
-                SqlDataReader sqlDataReader2 = null;
-                sqlDataReader2 = this.cmd.ExecuteReader();
+                SqlDataReader sqlDataReader2 = this.cmd.ExecuteReader();
                 // Only the presence of a row matters. The reader is never read, and the connection
                 // is closed before flag is used.
                 flag = (sqlDataReader2 != null && sqlDataReader2.HasRows);
