@@ -35,8 +35,8 @@ namespace POS
             {
                 // MAX returns exactly one row. When no 'R-Refund Bill' series exists for this POS,
                 // session and firm, that row holds NULL, which reads back as an empty string.
-                string text = "select MAX(Current_No) from APOS_Series_Master where POS_Code=@POS_Code and OrderBill='R-Refund Bill' and Session=@Session and Firm=@Firm";
-                this.cmd = new SqlCommand(text, this.con);
+                string refundSeriesQuery = "select MAX(Current_No) from APOS_Series_Master where POS_Code=@POS_Code and OrderBill='R-Refund Bill' and Session=@Session and Firm=@Firm";
+                this.cmd = new SqlCommand(refundSeriesQuery, this.con);
                 this.cmd.Parameters.AddWithValue("@POS_Code", this.cmbPOS.Text.Trim());
                 this.cmd.Parameters.AddWithValue("@Session", this.session);
                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
@@ -46,15 +46,15 @@ namespace POS
                 SqlDataReader sqlDataReader = this.cmd.ExecuteReader();
                 if (sqlDataReader.Read())
                 {
-                    string text2 = sqlDataReader[0].ToString();
+                    string refundBillNo = sqlDataReader[0].ToString();
                     // An empty result means no refund series is defined. The click stops before
                     // touching either grid.
-                    if (text2 == "")
+                    if (refundBillNo == "")
                     {
                         MessageBox.Show("Refund Bill No. doesn't Exist. Please define Refund Bill No");
                         return;
                     }
-                    this.billno = text2;
+                    this.billno = refundBillNo;
                     this.txtBillNo.Text = this.billno;
                 }
                 // Closing the connection also closes the first reader. A second ExecuteReader on
@@ -62,11 +62,11 @@ namespace POS
                 // connection string enables multiple active result sets.
                 this.con.Close();
                 this.con.Open();
-                bool flag = false;
+                bool itemOnBill = false;
                 // The item must match the chosen bill exactly on code, description, bill number,
                 // POS, location, session and firm, all taken from the trimmed screen values.
-                string text3 = "select Item_Code,Item_Description from APOS_Billing where Item_Code=@Item_Code and Item_Description =@Item_Description and Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
-                this.cmd = new SqlCommand(text3, this.con);
+                string billLineQuery = "select Item_Code,Item_Description from APOS_Billing where Item_Code=@Item_Code and Item_Description =@Item_Description and Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
+                this.cmd = new SqlCommand(billLineQuery, this.con);
                 this.cmd.Parameters.AddWithValue("@Item_Code", this.txtCode.Text.Trim());
                 this.cmd.Parameters.AddWithValue("@Item_Description", this.txtDescription.Text.Trim());
                 this.cmd.Parameters.AddWithValue("@Bill_No", this.cmbBillNo.Text.Trim());
@@ -76,12 +76,12 @@ namespace POS
                 this.cmd.Parameters.AddWithValue("@Firm", this.firm);
                 SqlDataReader sqlDataReader2 = this.cmd.ExecuteReader();
                 // Only the presence of a row matters. The reader is never read, and the connection
-                // is closed before flag is used.
-                flag = (sqlDataReader2 != null && sqlDataReader2.HasRows);
+                // is closed before itemOnBill is used.
+                itemOnBill = (sqlDataReader2 != null && sqlDataReader2.HasRows);
                 this.con.Close();
-                if (flag)
+                if (itemOnBill)
                 {
-                    string text4 = this.txtCode.Text.Trim();
+                    string itemCode = this.txtCode.Text.Trim();
                     // A blank rate stops the add with a tooltip. Neither grid changes, and the
                     // "not found" message is not shown.
                     if (string.IsNullOrEmpty(this.txtRate.Text.Trim()))
@@ -92,35 +92,35 @@ namespace POS
                     }
                     else
                     {
-                        // num stays -1 if no original line has this code and "Billed" in column
-                        // 28. The later dataGridView1[..., num] reads then throw into the outer
+                        // billRow stays -1 if no original line has this code and "Billed" in column
+                        // 28. The later dataGridView1[..., billRow] reads then throw into the outer
                         // catch.
-                        int num = -1;
-                        foreach (object obj in this.dataGridView1.Rows)
+                        int billRow = -1;
+                        foreach (object billGridItem in this.dataGridView1.Rows)
                         {
-                            DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
+                            DataGridViewRow billGridRow = (DataGridViewRow)billGridItem;
                             // Cells 1 and 28 must not be null on any original row, or ToString
                             // throws and the click ends in the generic error. When several rows
                             // match, the last one wins because the loop does not stop.
-                            if (dataGridViewRow.Cells[1].Value.ToString().Equals(text4) && dataGridViewRow.Cells[28].Value.ToString().Equals("Billed"))
+                            if (billGridRow.Cells[1].Value.ToString().Equals(itemCode) && billGridRow.Cells[28].Value.ToString().Equals("Billed"))
                             {
-                                num = dataGridViewRow.Index;
+                                billRow = billGridRow.Index;
                                 // Column 5 is the quantity still refundable on the line. Each add
                                 // lowers it further down, so repeated adds see earlier refunds.
-                                this.quan = Convert.ToDouble(this.dataGridView1[5, num].Value.ToString());
+                                this.quan = Convert.ToDouble(this.dataGridView1[5, billRow].Value.ToString());
                                 // rate is the bill's own rate. The inclusive back-out and the
                                 // recomputed original line use it, while the gross uses the rate
                                 // typed in txtRate.
-                                this.rate = Convert.ToDouble(this.dataGridView1[32, num].Value.ToString());
-                                this.actqty = this.dataGridView1[4, num].Value.ToString();
+                                this.rate = Convert.ToDouble(this.dataGridView1[32, billRow].Value.ToString());
+                                this.actqty = this.dataGridView1[4, billRow].Value.ToString();
                                 // discpercentage and vatpercentage are doubles read from the
                                 // original line. They feed the discount split here and the rebuild
                                 // of the original line.
-                                this.discpercentage = Convert.ToDouble(this.dataGridView1[14, num].Value.ToString());
-                                this.vatpercentage = Convert.ToDouble(this.dataGridView1[15, num].Value.ToString());
-                                this.taxcode = this.dataGridView1[20, num].Value.ToString();
-                                this.billtype = this.dataGridView1[28, num].Value.ToString();
-                                this.group = this.dataGridView1[38, num].Value.ToString();
+                                this.discpercentage = Convert.ToDouble(this.dataGridView1[14, billRow].Value.ToString());
+                                this.vatpercentage = Convert.ToDouble(this.dataGridView1[15, billRow].Value.ToString());
+                                this.taxcode = this.dataGridView1[20, billRow].Value.ToString();
+                                this.billtype = this.dataGridView1[28, billRow].Value.ToString();
+                                this.group = this.dataGridView1[38, billRow].Value.ToString();
                             }
                         }
                         // Called after taxcode and the other row fields are loaded. The branches
@@ -128,63 +128,63 @@ namespace POS
                         // roundtax, cumtype, Structaxtype and taxenbl, none of which this method
                         // assigns.
                         this.GetVAT();
-                        int num2 = -1;
-                        double num3 = 0.0;
+                        int refundRow = -1;
+                        double listedRefundQty = 0.0;
                         // The refund list is searched by code alone, and the last match wins. With
-                        // no match, num2 stays -1, num3 stays 0, and code and itemdesc keep the
+                        // no match, refundRow stays -1, listedRefundQty stays 0, and code and itemdesc keep the
                         // values they already held.
-                        foreach (object obj2 in this.dataGridView2.Rows)
+                        foreach (object refundGridItem in this.dataGridView2.Rows)
                         {
-                            DataGridViewRow dataGridViewRow2 = (DataGridViewRow)obj2;
-                            if (dataGridViewRow2.Cells[1].Value.ToString().Equals(text4))
+                            DataGridViewRow refundGridRow = (DataGridViewRow)refundGridItem;
+                            if (refundGridRow.Cells[1].Value.ToString().Equals(itemCode))
                             {
-                                num2 = dataGridViewRow2.Index;
-                                this.code = this.dataGridView2[1, num2].Value.ToString();
-                                num3 = Convert.ToDouble(this.dataGridView2[5, num2].Value.ToString());
-                                this.itemdesc = this.dataGridView2[2, num2].Value.ToString();
+                                refundRow = refundGridRow.Index;
+                                this.code = this.dataGridView2[1, refundRow].Value.ToString();
+                                listedRefundQty = Convert.ToDouble(this.dataGridView2[5, refundRow].Value.ToString());
+                                this.itemdesc = this.dataGridView2[2, refundRow].Value.ToString();
                             }
                         }
                         // numericUpDown3 holds the new total refund quantity for this item, not an
-                        // amount to add. num3 is what the refund list already holds for it, and
-                        // num4 is what stays on the original line once the refund list is changed
+                        // amount to add. listedRefundQty is what the refund list already holds for it, and
+                        // billQtyLeft is what stays on the original line once the refund list is changed
                         // to the new figure. Example: the bill had 5, 2 are already in the refund
-                        // list, so quan is 3. Entering 4 gives num4 = 3 - (4 - 2) = 1. Entering 1
-                        // gives num4 = 3 + (2 - 1) = 4.
-                        string text5 = null;
-                        double num4 = 0.0;
+                        // list, so quan is 3. Entering 4 gives billQtyLeft = 3 - (4 - 2) = 1. Entering 1
+                        // gives billQtyLeft = 3 + (2 - 1) = 4.
+                        string qtyChange = null;
+                        double billQtyLeft = 0.0;
                         // When the refund list already holds more than the new figure, the
-                        // difference goes back to the original line. Example: num3 = 2 and a new
-                        // figure of 1 gives text5 = "1" and num4 = quan + 1.
-                        if (num3 > Convert.ToDouble(this.numericUpDown3.Value))
+                        // difference goes back to the original line. Example: listedRefundQty = 2 and a new
+                        // figure of 1 gives qtyChange = "1" and billQtyLeft = quan + 1.
+                        if (listedRefundQty > Convert.ToDouble(this.numericUpDown3.Value))
                         {
-                            text5 = (num3 - Convert.ToDouble(this.numericUpDown3.Value)).ToString();
-                            num4 = this.quan + Convert.ToDouble(text5);
+                            qtyChange = (listedRefundQty - Convert.ToDouble(this.numericUpDown3.Value)).ToString();
+                            billQtyLeft = this.quan + Convert.ToDouble(qtyChange);
                         }
                         else
                         {
-                            // For an item that has no refund row yet, num3 is 0, so this reduces
-                            // to num4 = quan - entered quantity. Example: quan 3 and an entry of 2
-                            // gives num4 = 1.
-                            text5 = (Convert.ToDouble(this.numericUpDown3.Value) - num3).ToString();
-                            num4 = this.quan - Convert.ToDouble(text5);
+                            // For an item that has no refund row yet, listedRefundQty is 0, so this reduces
+                            // to billQtyLeft = quan - entered quantity. Example: quan 3 and an entry of 2
+                            // gives billQtyLeft = 1.
+                            qtyChange = (Convert.ToDouble(this.numericUpDown3.Value) - listedRefundQty).ToString();
+                            billQtyLeft = this.quan - Convert.ToDouble(qtyChange);
                         }
-                        // A negative num4 means more is being refunded than is left on the
+                        // A negative billQtyLeft means more is being refunded than is left on the
                         // original line. Nothing in either grid changes then, and the message
                         // further down is shown instead. Zero is allowed, so the whole remaining
                         // quantity can be refunded.
-                        if (num4 >= 0.0)
+                        if (billQtyLeft >= 0.0)
                         {
                             // A row is updated in place only when both the code and the
                             // description equal the entry. Otherwise a new refund row is appended.
                             if (this.code == this.txtCode.Text.Trim() && this.itemdesc == this.txtDescription.Text.Trim())
                             {
-                                // num5 is the new refund total for the item, and it replaces the
+                                // refundQty is the new refund total for the item, and it replaces the
                                 // quantity already in the row.
-                                double num5 = Convert.ToDouble(this.numericUpDown3.Value);
+                                double refundQty = Convert.ToDouble(this.numericUpDown3.Value);
                                 // Example of the gross: a typed rate of 100 × 10 = 1000.
-                                double num6 = Convert.ToDouble(this.txtRate.Text.Trim()) * num5;
-                                bool flag2 = string.IsNullOrEmpty(this.discpercentage.ToString());
-                                if (flag2)
+                                double grossAmount = Convert.ToDouble(this.txtRate.Text.Trim()) * refundQty;
+                                bool discPercentageEmpty = string.IsNullOrEmpty(this.discpercentage.ToString());
+                                if (discPercentageEmpty)
                                 {
                                     this.discount1 = 0.0;
                                     this.discount3 = 0.0;
@@ -212,18 +212,18 @@ namespace POS
                                     this.discount1 = Convert.ToDouble(this.discpercentage.ToString());
                                     this.discount3 = 0.0;
                                 }
-                                double num7 = 0.0;
+                                double discountAmount = 0.0;
                                 // The two discounts are chained: discount3 applies to what is left
                                 // after discount1. Example: gross 1000, discount1 10 and discount3
                                 // 5 give caldiscount1 = 100 and caldiscount2 = 900.
-                                this.caldiscount1 = Convert.ToDouble(num6 * this.discount1 / 100.0);
-                                this.caldiscount2 = Convert.ToDouble(num6 - this.caldiscount1);
-                                // num7 is the total discount of the line. Continuing the example,
+                                this.caldiscount1 = Convert.ToDouble(grossAmount * this.discount1 / 100.0);
+                                this.caldiscount2 = Convert.ToDouble(grossAmount - this.caldiscount1);
+                                // discountAmount is the total discount of the line. Continuing the example,
                                 // 900 × 5 / 100 + 100 = 145, and the taxed base under "On
                                 // Discounted Value" is then 1000 - 145 = 855.
-                                num7 = Convert.ToDouble(this.caldiscount2 * this.discount3 / 100.0) + this.caldiscount1;
-                                double num8 = 0.0;
-                                double num9 = 0.0;
+                                discountAmount = Convert.ToDouble(this.caldiscount2 * this.discount3 / 100.0) + this.caldiscount1;
+                                double taxableValue = 0.0;
+                                double taxAmount = 0.0;
                                 // With cumtype "Percentage", vat, vat1 and vat2 are rates applied
                                 // to a base. With "Amount", further down, vat is taken as a flat
                                 // tax amount.
@@ -238,8 +238,8 @@ namespace POS
                                             // Extra tax sits on top of the gross, so the gross
                                             // itself is the taxable value. Example: 1000 at 5
                                             // gives a tax of 50.
-                                            num8 = num6;
-                                            num9 = num6 * this.vat / 100.0;
+                                            taxableValue = grossAmount;
+                                            taxAmount = grossAmount * this.vat / 100.0;
                                         }
                                         /// checking if tax is inclusive
                                         if (this.stax == "Inclusive")
@@ -248,27 +248,27 @@ namespace POS
                                             if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                             {
                                                 // In an inclusive price the tax is already inside
-                                                // rate × quantity. Here the gross num6 is reset to
+                                                // rate × quantity. Here grossAmount is reset to
                                                 // the bill's own rate from column 32, not to the
                                                 // rate typed in txtRate.
-                                                num6 = Convert.ToDouble(this.rate * num5);
+                                                grossAmount = Convert.ToDouble(this.rate * refundQty);
                                                 // Backs the taxable value out of the inclusive
                                                 // gross. Example: rate 105, quantity 10, vat 5 gives
                                                 // 1050 / 105 × 100 = 1000 taxable and 50 tax.
-                                                num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
-                                                num9 = num8 * this.vat / 100.0;
+                                                taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             else
                                             {
                                                 /// if tax is inclusive and discount is given
-                                                num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
+                                                taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
                                                 // Under "On Value" a discount does not reduce the
                                                 // base of an inclusive tax. This line uses the same
                                                 // formula as the no-discount case above.
-                                                num9 = num8 * this.vat / 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             /// rounding off for inclusive
-                                            this.value = num9;
+                                            this.value = taxAmount;
                                             // Formats the tax with two decimals and takes the
                                             // digits after '.' as a whole number from 0 to 99.
                                             // Example: 47.38 gives "38", so values = 38. The
@@ -300,11 +300,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -313,11 +313,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -326,20 +326,20 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num9 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else
                                             {
-                                                num9 = this.value;
+                                                taxAmount = this.value;
                                             }
                                         }
                                     }
-                                    // "On Discounted Value" taxes what is left after num7. An
+                                    // "On Discounted Value" taxes what is left after discountAmount. An
                                     // inclusive price with no discount falls back to the same
                                     // figures as "On Value".
                                     if (this.taxon == "On Discounted Value")
@@ -349,8 +349,8 @@ namespace POS
                                             // Example: 1000 - 145 = 855 taxable, and at 5 the tax
                                             // is 42.75. With roundtax 50, Low keeps 42.75 and Both
                                             // gives 43.
-                                            num8 = num6 - num7;
-                                            this.value = num8 * this.vat / 100.0;
+                                            taxableValue = grossAmount - discountAmount;
+                                            this.value = taxableValue * this.vat / 100.0;
                                             // Same two-digit extraction as the inclusive rounding
                                             // above. The same '.' separator rule applies.
                                             string[] array2 = this.value.ToString("0.00").Split(new char[]
@@ -364,13 +364,13 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = Math.Floor(num8 * this.vat / 100.0);
+                                                    taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = num8 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -379,13 +379,13 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = Math.Floor(num8 * this.vat / 100.0);
+                                                    taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = Math.Ceiling(num8 * this.vat / 100.0);
+                                                    taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -394,20 +394,20 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = Math.Ceiling(num8 * this.vat / 100.0);
+                                                    taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = num8 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num9 = num8 * this.vat / 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                         }
                                         /// inverse calculation
@@ -419,24 +419,24 @@ namespace POS
                                             // Value".
                                             if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                             {
-                                                num6 = Convert.ToDouble(this.rate * num5);
-                                                num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
-                                                num9 = num8 * this.vat / 100.0;
+                                                grossAmount = Convert.ToDouble(this.rate * refundQty);
+                                                taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             else
                                             {
                                                 // The discount comes off the inclusive gross before
                                                 // the tax is backed out. Example: 1050 - 105 = 945,
                                                 // then 945 / 105 × 100 = 900 taxable and 45 tax.
-                                                // num7 is worked out from the typed rate, while the
+                                                // discountAmount is worked out from the typed rate, while the
                                                 // gross here uses the bill rate.
-                                                num8 = Convert.ToDouble(Convert.ToDouble(this.rate * num5) - num7) / (100.0 + this.vat) * 100.0;
-                                                num9 = num8 * this.vat / 100.0;
+                                                taxableValue = Convert.ToDouble(Convert.ToDouble(this.rate * refundQty) - discountAmount) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             // The backed-out tax is then rounded by taxtype and
                                             // roundtax, exactly as in the "On Value" inclusive
                                             // block.
-                                            this.value = num9;
+                                            this.value = taxAmount;
                                             string[] array3 = this.value.ToString("0.00").Split(new char[]
                                             {
                                         '.'
@@ -448,11 +448,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -461,11 +461,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -474,21 +474,21 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num9 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else
                                             {
-                                                num9 = this.value;
+                                                taxAmount = this.value;
                                             }
                                         }
                                     }
-                                    // "On Tax" carries a second tier. num9 is the main tax on
-                                    // num8. calVAT1 applies vat1 to the same base, and calVAT2
+                                    // "On Tax" carries a second tier. taxAmount is the main tax on
+                                    // taxableValue. calVAT1 applies vat1 to the same base, and calVAT2
                                     // applies vat2 further down. taxon1 chooses whether that base
                                     // is the full or the discounted value.
                                     if (this.taxon == "On Tax")
@@ -497,11 +497,11 @@ namespace POS
                                         {
                                             if (this.stax == "Extra")
                                             {
-                                                num8 = num6;
-                                                num9 = num6 * this.vat / 100.0;
+                                                taxableValue = grossAmount;
+                                                taxAmount = grossAmount * this.vat / 100.0;
                                                 // calVAT1 is never rounded by taxtype. It goes to
                                                 // column 34 rounded to two places only.
-                                                this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                             }
                                             if (this.stax == "Inclusive")
                                             {
@@ -510,19 +510,19 @@ namespace POS
                                                     // Same inclusive back-out as in the other branches,
                                                     // applied to the main rate vat. vat1 is then taken
                                                     // from the backed-out value.
-                                                    num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
-                                                    num9 = num8 * this.vat / 100.0;
-                                                    this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
-                                                    num9 = num8 * this.vat / 100.0;
-                                                    this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
-                                                // Only num9 goes through the taxtype rounding here.
+                                                // Only taxAmount goes through the taxtype rounding here.
                                                 // calVAT1 keeps its unrounded value.
-                                                this.value = num9;
+                                                this.value = taxAmount;
                                                 string[] array4 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -534,11 +534,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num9 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -547,11 +547,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num9 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -560,16 +560,16 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values >= this.roundtax)
                                                     {
-                                                        num9 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                         }
@@ -579,9 +579,9 @@ namespace POS
                                             {
                                                 // Discounted base for the extra case. Example: 1000
                                                 // - 145 = 855. vat and vat1 are both applied to 855.
-                                                num8 = num6 - num7;
-                                                this.value = num8 * this.vat / 100.0;
-                                                this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                taxableValue = grossAmount - discountAmount;
+                                                this.value = taxableValue * this.vat / 100.0;
+                                                this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 string[] array5 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -593,13 +593,13 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = Math.Floor(num8 * this.vat / 100.0);
+                                                        taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = num8 * this.vat / 100.0;
+                                                        taxAmount = taxableValue * this.vat / 100.0;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -608,13 +608,13 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = Math.Floor(num8 * this.vat / 100.0);
+                                                        taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = Math.Ceiling(num8 * this.vat / 100.0);
+                                                        taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -623,40 +623,40 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = Math.Ceiling(num8 * this.vat / 100.0);
+                                                        taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num9 = num8 * this.vat / 100.0;
+                                                        taxAmount = taxableValue * this.vat / 100.0;
                                                     }
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num9 = num8 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             if (this.stax == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                                 {
-                                                    num8 = Convert.ToDouble(this.rate * num5) / (100.0 + this.vat) * 100.0;
-                                                    num9 = num8 * this.vat / 100.0;
-                                                    this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * refundQty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
                                                 else
                                                 {
                                                     // The inclusive discounted base is backed out with
                                                     // vat alone. vat1 is then applied to the result
                                                     // without being part of the back-out.
-                                                    num8 = Convert.ToDouble(Convert.ToDouble(this.rate * num5) - num7) / (100.0 + this.vat) * 100.0;
-                                                    num9 = num8 * this.vat / 100.0;
-                                                    this.calVAT1 = num8 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(Convert.ToDouble(this.rate * refundQty) - discountAmount) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
-                                                this.value = num9;
+                                                this.value = taxAmount;
                                                 string[] array6 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -668,11 +668,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num9 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -681,11 +681,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num9 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -694,16 +694,16 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values >= this.roundtax)
                                                     {
-                                                        num9 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num9 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                         }
@@ -715,9 +715,9 @@ namespace POS
                                         {
                                             if (this.stax1 == "Extra")
                                             {
-                                                // calVAT2 is taken on the taxable value num8, not on
-                                                // the first-tier tax num9.
-                                                this.value = num8 * this.vat2 / 100.0;
+                                                // calVAT2 is taken on taxableValue, the taxable value, not on
+                                                // the first-tier tax taxAmount.
+                                                this.value = taxableValue * this.vat2 / 100.0;
                                                 string[] array7 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -729,13 +729,13 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Floor(num8 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Floor(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                        this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -744,13 +744,13 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Floor(num8 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Floor(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Ceiling(num8 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Ceiling(taxableValue * this.vat2 / 100.0);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -759,33 +759,33 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Ceiling(num8 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Ceiling(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                        this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                     }
                                                 }
                                                 else
                                                 {
                                                     this.round2 = this.values;
                                                     this.round3 += this.round2;
-                                                    this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                             }
                                             // For the second tier only discount1 is checked. Both
-                                            // arms give the same base num8 × vat2.
+                                            // arms give the same base taxableValue × vat2.
                                             if (this.stax1 == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0)
                                                 {
-                                                    this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 this.value = this.calVAT2;
                                                 string[] array8 = this.value.ToString("0.00").Split(new char[]
@@ -844,17 +844,17 @@ namespace POS
                                             {
                                                 // Without taxod "Y", an extra second-tier tax is
                                                 // kept exactly as computed.
-                                                this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                             }
                                             if (this.stax1 == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0)
                                                 {
-                                                    this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    this.calVAT2 = num8 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 this.value = this.calVAT2;
                                                 string[] array9 = this.value.ToString("0.00").Split(new char[]
@@ -914,18 +914,18 @@ namespace POS
                                 {
                                     if (this.taxon == "On Value")
                                     {
-                                        num8 = this.stax == "Inclusive" ? num6 - this.vat : num6;
+                                        taxableValue = this.stax == "Inclusive" ? grossAmount - this.vat : grossAmount;
                                         // In "Amount" mode the line tax is the flat vat value,
                                         // whatever the quantity. Example: vat 50 on a quantity of
                                         // 3 is still 50, not 150. Under "On Value" the flat amount
                                         // is used unrounded, whether stax is Extra or Inclusive.
-                                        num9 = this.vat;
+                                        taxAmount = this.vat;
                                     }
                                     if (this.taxon == "On Discounted Value")
                                     {
                                         if (this.stax == "Extra")
                                         {
-                                            num8 = num6 - num7;
+                                            taxableValue = grossAmount - discountAmount;
                                             // Rounds the flat amount itself. Example: vat 12.62
                                             // with roundtax 50 gives 13 under Both and High, and
                                             // stays 12.62 under Low.
@@ -940,11 +940,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -953,11 +953,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -966,18 +966,18 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num9 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num9 = this.vat;
+                                                taxAmount = this.vat;
                                             }
                                         }
                                         /// for inverse calculation
@@ -985,22 +985,22 @@ namespace POS
                                         {
                                             if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                             {
-                                                num6 = Convert.ToDouble(this.rate * num5);
+                                                grossAmount = Convert.ToDouble(this.rate * refundQty);
                                                 // An inclusive flat amount comes straight off the
                                                 // gross. Example: 1050 - 50 = 1000 taxable, and the
                                                 // tax is 50.
-                                                num8 = Convert.ToDouble(this.rate * num5) - this.vat;
-                                                num9 = this.vat;
+                                                taxableValue = Convert.ToDouble(this.rate * refundQty) - this.vat;
+                                                taxAmount = this.vat;
                                             }
                                             else
                                             {
                                                 // With a discount, the flat tax comes off first and
                                                 // the discount after that. Example: 1050 - 50 =
-                                                // 1000, then 1000 - 100 = 900 taxable. num6 then
+                                                // 1000, then 1000 - 100 = 900 taxable. grossAmount then
                                                 // holds the amount without tax.
-                                                num6 = Convert.ToDouble(this.rate * num5) - this.vat;
-                                                num8 = num6 - num7;
-                                                num9 = this.vat;
+                                                grossAmount = Convert.ToDouble(this.rate * refundQty) - this.vat;
+                                                taxableValue = grossAmount - discountAmount;
+                                                taxAmount = this.vat;
                                             }
                                             string[] array11 = this.vat.ToString("0.00").Split(new char[]
                                             {
@@ -1013,11 +1013,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -1026,11 +1026,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num9 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -1039,24 +1039,24 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num9 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num9 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num9 = this.vat;
+                                                taxAmount = this.vat;
                                             }
                                         }
                                     }
                                 }
                                 // Inclusive lines total taxable + tax. Any discount is already
-                                // inside num8, except under "On Value", where it is taken off the
+                                // inside taxableValue, except under "On Value", where it is taken off the
                                 // total. Other lines total gross - discount + tax.
                                 if (this.stax == "Inclusive")
                                 {
@@ -1064,12 +1064,12 @@ namespace POS
                                     {
                                         // Example: 1000 + 50 = 1050, which gives back the
                                         // inclusive gross when there is no discount.
-                                        this.value = num8 + num9;
+                                        this.value = taxableValue + taxAmount;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                     else
                                     {
-                                        this.value = this.taxon == "On Value" ? num8 + num9 - num7 : num8 + num9;
+                                        this.value = this.taxon == "On Value" ? taxableValue + taxAmount - discountAmount : taxableValue + taxAmount;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                 }
@@ -1077,10 +1077,10 @@ namespace POS
                                 {
                                     // Example: 1000 - 145 + 42.75 = 897.75. subvalue1 keeps it as
                                     // a two-decimal string, which is then parsed back below.
-                                    this.value = num6 - num7 + num9;
+                                    this.value = grossAmount - discountAmount + taxAmount;
                                     this.subvalue1 = this.value.ToString("0.00");
                                 }
-                                double num10 = 0.0;
+                                double netAmount = 0.0;
                                 // Every path below leaves in values the two digits after '.' of
                                 // the line total formatted with "0.00". The same '.' separator
                                 // rule as the tax rounding applies.
@@ -1152,10 +1152,10 @@ namespace POS
                                 }
                                 // Reading subvalue1 back means column 7 gets the total already cut
                                 // to two decimals. Example: 897.754 is stored as 897.75.
-                                num10 = Convert.ToDouble(this.subvalue1);
+                                netAmount = Convert.ToDouble(this.subvalue1);
                                 // This shows the single line amount only for a moment. The sum
                                 // over all refund lines replaces it further down.
-                                this.txtNAmount.Text = num10.ToString("0.00");
+                                this.txtNAmount.Text = netAmount.ToString("0.00");
                                 // A taxable item has no non-taxable part. For any Structaxtype
                                 // other than these two values, nontax keeps whatever it held
                                 // before this line.
@@ -1166,16 +1166,16 @@ namespace POS
                                 if (this.Structaxtype.Equals("N-NonTaxable"))
                                 {
                                     // For a non-taxable item the whole taxable value is moved into
-                                    // nontax and num8 becomes 0. Column 18 then shows 0 and column
+                                    // nontax and taxableValue becomes 0. Column 18 then shows 0 and column
                                     // 30 carries the amount.
-                                    this.nontax = num8.ToString("0.00");
-                                    num8 = 0.0;
+                                    this.nontax = taxableValue.ToString("0.00");
+                                    taxableValue = 0.0;
                                 }
                                 // Update branch: the refund row found for this code is rewritten
                                 // in place. No new row is added, so the serial number in column 0
                                 // stays the same.
-                                this.dataGridView2[1, num2].Value = this.txtCode.Text.Trim();
-                                this.dataGridView2[2, num2].Value = this.txtDescription.Text.Trim();
+                                this.dataGridView2[1, refundRow].Value = this.txtCode.Text.Trim();
+                                this.dataGridView2[2, refundRow].Value = this.txtDescription.Text.Trim();
 
                                 // Column 3 shows the rate typed in txtRate. The exception is an
                                 // inclusive taxable line where taxenbl is not "True", which shows
@@ -1187,39 +1187,39 @@ namespace POS
                                     {
                                         if (taxenbl == "True")
                                         {
-                                            this.dataGridView2[3, num2].Value = this.txtRate.Text.Trim();
+                                            this.dataGridView2[3, refundRow].Value = this.txtRate.Text.Trim();
                                         }
                                         else if (this.Structaxtype == "N-NonTaxable")
                                         {
-                                            this.dataGridView2[3, num2].Value = this.txtRate.Text.Trim();
+                                            this.dataGridView2[3, refundRow].Value = this.txtRate.Text.Trim();
                                         }
                                         else
                                         {
                                             // Math.Round with no digit count rounds to a whole
                                             // number, to the even neighbour at .5. Example: 1000 /
                                             // 10 = 100, and 100.5 gives 100.
-                                            this.dataGridView2[3, num2].Value = (Math.Round(num8 / Convert.ToDouble(num5)));
+                                            this.dataGridView2[3, refundRow].Value = (Math.Round(taxableValue / Convert.ToDouble(refundQty)));
                                         }
                                     }
                                     else if (this.Structaxtype == "N-NonTaxable")
                                     {
-                                        this.dataGridView2[3, num2].Value = this.txtRate.Text.Trim();
+                                        this.dataGridView2[3, refundRow].Value = this.txtRate.Text.Trim();
                                     }
                                     else
                                     {
-                                        this.dataGridView2[3, num2].Value = (Math.Round(num8 / Convert.ToDouble(num5)));
+                                        this.dataGridView2[3, refundRow].Value = (Math.Round(taxableValue / Convert.ToDouble(refundQty)));
                                     }
                                 }
                                 else
                                 {
-                                    this.dataGridView2[3, num2].Value = this.txtRate.Text.Trim();
+                                    this.dataGridView2[3, refundRow].Value = this.txtRate.Text.Trim();
                                 }
 
                                 // actqty is the quantity first billed, from column 4 of the
                                 // original line. Column 5 takes the new refund total, not the
                                 // quantity still left on the bill.
-                                this.dataGridView2[4, num2].Value = this.actqty;
-                                this.dataGridView2[5, num2].Value = num5;
+                                this.dataGridView2[4, refundRow].Value = this.actqty;
+                                this.dataGridView2[5, refundRow].Value = refundQty;
 
                                 // Column 6 holds the gross before discount: the bill rate ×
                                 // quantity, or, for inclusive taxable lines where taxenbl is not
@@ -1230,119 +1230,119 @@ namespace POS
                                     {
                                         if (taxenbl == "True")
                                         {
-                                            this.dataGridView2[6, num2].Value = (Math.Round(num6, 2));
+                                            this.dataGridView2[6, refundRow].Value = (Math.Round(grossAmount, 2));
                                         }
                                         else if (this.Structaxtype == "N-NonTaxable")
                                         {
-                                            this.dataGridView2[6, num2].Value = (Math.Round(num6, 2));
+                                            this.dataGridView2[6, refundRow].Value = (Math.Round(grossAmount, 2));
                                         }
                                         else
                                         {
-                                            this.dataGridView2[6, num2].Value = (Math.Round(num8, 2));
+                                            this.dataGridView2[6, refundRow].Value = (Math.Round(taxableValue, 2));
                                         }
                                     }
                                     else if (this.Structaxtype == "N-NonTaxable")
                                     {
-                                        this.dataGridView2[6, num2].Value = (Math.Round(num6, 2));
+                                        this.dataGridView2[6, refundRow].Value = (Math.Round(grossAmount, 2));
                                     }
                                     else
                                     {
-                                        this.dataGridView2[6, num2].Value = (Math.Round(num8, 2));
+                                        this.dataGridView2[6, refundRow].Value = (Math.Round(taxableValue, 2));
                                     }
                                 }
                                 else
                                 {
-                                    this.dataGridView2[6, num2].Value = (Math.Round(num6, 2));
+                                    this.dataGridView2[6, refundRow].Value = (Math.Round(grossAmount, 2));
                                 }
 
-                                this.dataGridView2[7, num2].Value = Convert.ToDouble(num10).ToString("0.00");
+                                this.dataGridView2[7, refundRow].Value = Convert.ToDouble(netAmount).ToString("0.00");
                                 // discpercentage and vatpercentage are copied as they stood on the
                                 // original line. They are not the rates used in the tax branches
                                 // above.
-                                this.dataGridView2[14, num2].Value = this.discpercentage.ToString();
-                                this.dataGridView2[15, num2].Value = this.vatpercentage.ToString();
-                                // Column 16 is the chained discount num7. Column 17 is the tax
+                                this.dataGridView2[14, refundRow].Value = this.discpercentage.ToString();
+                                this.dataGridView2[15, refundRow].Value = this.vatpercentage.ToString();
+                                // Column 16 is the chained discount discountAmount. Column 17 is the tax
                                 // after taxtype rounding, cut to two places.
-                                this.dataGridView2[16, num2].Value = num7.ToString("0.00");
-                                this.dataGridView2[17, num2].Value = (Math.Round(num9, 2));
+                                this.dataGridView2[16, refundRow].Value = discountAmount.ToString("0.00");
+                                this.dataGridView2[17, refundRow].Value = (Math.Round(taxAmount, 2));
                                 // An inclusive line with zero vat shows no taxable value. Any
-                                // other line keeps num8, which is already 0 when the item is
+                                // other line keeps taxableValue, which is already 0 when the item is
                                 // non-taxable.
                                 if (this.stax == "Inclusive")
                                 {
                                     if (this.vat == 0.0 || this.vat == 0.0 || this.vat == 0.0)
                                     {
-                                        this.dataGridView2[18, num2].Value = "0.00";
+                                        this.dataGridView2[18, refundRow].Value = "0.00";
                                     }
                                     else
                                     {
                                         /// Code getting 2 decimal conversion
                                         if (this.discount1 == 0)
                                         {
-                                            this.dataGridView2[18, num2].Value = (Math.Round(num8, 2));
+                                            this.dataGridView2[18, refundRow].Value = (Math.Round(taxableValue, 2));
                                         }
                                         else
                                         {
-                                            this.dataGridView2[18, num2].Value = (Math.Round(num8, 2));
+                                            this.dataGridView2[18, refundRow].Value = (Math.Round(taxableValue, 2));
                                         }
 
                                     }
                                 }
                                 else
                                 {
-                                    this.dataGridView2[18, num2].Value = (Math.Round(num8, 2));
+                                    this.dataGridView2[18, refundRow].Value = (Math.Round(taxableValue, 2));
                                 }
-                                this.dataGridView2[20, num2].Value = this.taxcode;
+                                this.dataGridView2[20, refundRow].Value = this.taxcode;
                                 // The matched original line always has "Billed" in column 28, so
                                 // the new-row branch, which copies that cell, stores the same
                                 // marker.
-                                this.dataGridView2[28, num2].Value = "Billed";
-                                // num still points at the original line found by code. Columns 29,
+                                this.dataGridView2[28, refundRow].Value = "Billed";
+                                // billRow still points at the original line found by code. Columns 29,
                                 // 32 and 37 carry that line's values over unchanged.
-                                this.dataGridView2[29, num2].Value = this.dataGridView1[29, num].Value.ToString();
+                                this.dataGridView2[29, refundRow].Value = this.dataGridView1[29, billRow].Value.ToString();
                                 // The refund row takes nontax here, before nontax is reused for
                                 // the original line further down. Moving this after that step
                                 // would store the original line's figure instead.
-                                this.dataGridView2[30, num2].Value = this.nontax;
-                                this.dataGridView2[31, num2].Value = "";
-                                this.dataGridView2[32, num2].Value = this.dataGridView1[32, num].Value.ToString();
+                                this.dataGridView2[30, refundRow].Value = this.nontax;
+                                this.dataGridView2[31, refundRow].Value = "";
+                                this.dataGridView2[32, refundRow].Value = this.dataGridView1[32, billRow].Value.ToString();
                                 // Only "On Tax" fills the second-tier columns. Other modes mark
                                 // both rates "NT" and both amounts 0.00.
                                 if (this.taxon == "On Tax")
                                 {
-                                    this.dataGridView2[33, num2].Value = this.vat1.ToString();
-                                    this.dataGridView2[34, num2].Value = (Math.Round(this.calVAT1, 2));
-                                    this.dataGridView2[35, num2].Value = this.vat2.ToString();
-                                    this.dataGridView2[36, num2].Value = (Math.Round(this.calVAT2, 2));
+                                    this.dataGridView2[33, refundRow].Value = this.vat1.ToString();
+                                    this.dataGridView2[34, refundRow].Value = (Math.Round(this.calVAT1, 2));
+                                    this.dataGridView2[35, refundRow].Value = this.vat2.ToString();
+                                    this.dataGridView2[36, refundRow].Value = (Math.Round(this.calVAT2, 2));
                                 }
                                 else
                                 {
-                                    this.dataGridView2[33, num2].Value = "NT";
-                                    this.dataGridView2[34, num2].Value = "0.00";
-                                    this.dataGridView2[35, num2].Value = "NT";
-                                    this.dataGridView2[36, num2].Value = "0.00";
+                                    this.dataGridView2[33, refundRow].Value = "NT";
+                                    this.dataGridView2[34, refundRow].Value = "0.00";
+                                    this.dataGridView2[35, refundRow].Value = "NT";
+                                    this.dataGridView2[36, refundRow].Value = "0.00";
                                 }
-                                this.dataGridView2[37, num2].Value = dataGridView1[37, num].Value.ToString();
-                                this.dataGridView2[38, num2].Value = this.group;
+                                this.dataGridView2[37, refundRow].Value = dataGridView1[37, billRow].Value.ToString();
+                                this.dataGridView2[38, refundRow].Value = this.group;
 
-                                // The original line is rebuilt for the quantity num4 that stays on
+                                // The original line is rebuilt for the quantity billQtyLeft that stays on
                                 // it. This uses the bill rate, the stored discount as one
                                 // percentage and the stored tax as an extra percentage, whatever
                                 // stax, taxon and cumtype say. Example: 4 × 105 = 420.
-                                double num11 = num4 * this.rate;
+                                double lineValue = billQtyLeft * this.rate;
                                 // Continuing the example, a 10 discount gives 42, leaving 378. A 5
                                 // tax gives 18.90, for a line total of 396.90.
-                                double num12 = num11 * this.discpercentage / 100.0;
-                                double num13 = num11 - num12;
-                                double num14 = num13 * this.vatpercentage / 100.0;
-                                double num15 = num13 + num14;
+                                double discAmount = lineValue * this.discpercentage / 100.0;
+                                double netValue = lineValue - discAmount;
+                                double vatAmount = netValue * this.vatpercentage / 100.0;
+                                double lineTotal = netValue + vatAmount;
                                 // An original line with zero tax is treated as non-taxable. Its
                                 // value moves to column 30 and column 18 becomes 0, mirroring the
                                 // refund row.
-                                if (num14 == 0.0)
+                                if (vatAmount == 0.0)
                                 {
-                                    this.nontax = num13.ToString("0.00");
-                                    num13 = 0.0;
+                                    this.nontax = netValue.ToString("0.00");
+                                    netValue = 0.0;
                                 }
                                 else
                                 {
@@ -1351,13 +1351,13 @@ namespace POS
                                 // Column 5 of the original line is the quantity still refundable.
                                 // It is read back as quan on the next Add, which is what keeps
                                 // repeated adds of one item consistent.
-                                this.dataGridView1[5, num].Value = num4.ToString();
-                                this.dataGridView1[6, num].Value = num11.ToString("0.00");
-                                this.dataGridView1[7, num].Value = num15.ToString("0.00");
-                                this.dataGridView1[16, num].Value = num12.ToString("0.00");
-                                this.dataGridView1[17, num].Value = num14.ToString("0.00");
-                                this.dataGridView1[18, num].Value = num13.ToString("0.00");
-                                this.dataGridView1[30, num].Value = this.nontax;
+                                this.dataGridView1[5, billRow].Value = billQtyLeft.ToString();
+                                this.dataGridView1[6, billRow].Value = lineValue.ToString("0.00");
+                                this.dataGridView1[7, billRow].Value = lineTotal.ToString("0.00");
+                                this.dataGridView1[16, billRow].Value = discAmount.ToString("0.00");
+                                this.dataGridView1[17, billRow].Value = vatAmount.ToString("0.00");
+                                this.dataGridView1[18, billRow].Value = netValue.ToString("0.00");
+                                this.dataGridView1[30, billRow].Value = this.nontax;
                                 // The inputs are cleared so the next item starts empty. The refund
                                 // quantity goes back to 1, and focus moves to Save.
                                 this.txtCode.Text = "";
@@ -1368,55 +1368,55 @@ namespace POS
                                 // Refund totals are summed again from every row of dataGridView2,
                                 // so a rewritten row is not counted twice. Any cell holding null
                                 // or a non-number stops the click in the outer catch.
-                                double num16 = 0.0;
+                                double refundSubTotal = 0.0;
                                 for (int i = 0; i < this.dataGridView2.Rows.Count; i++)
                                 {
-                                    num16 += Convert.ToDouble(this.dataGridView2.Rows[i].Cells[6].Value.ToString());
+                                    refundSubTotal += Convert.ToDouble(this.dataGridView2.Rows[i].Cells[6].Value.ToString());
                                 }
                                 // The literal '-' in the format shows the refund sub total as
                                 // negative. Example: 1000 is shown as "-1000.00".
-                                this.txtSTotal.Text = num16.ToString("-0.00");
+                                this.txtSTotal.Text = refundSubTotal.ToString("-0.00");
 
-                                double num17 = 0.0;
+                                double refundDiscountTotal = 0.0;
                                 for (int j = 0; j < this.dataGridView2.Rows.Count; j++)
                                 {
-                                    num17 += Convert.ToDouble(this.dataGridView2.Rows[j].Cells[16].Value.ToString());
+                                    refundDiscountTotal += Convert.ToDouble(this.dataGridView2.Rows[j].Cells[16].Value.ToString());
                                 }
                                 // Discount, taxable amount and tax totals are shown without the
                                 // leading '-'.
-                                this.txtDiscount.Text = num17.ToString("0.00");
+                                this.txtDiscount.Text = refundDiscountTotal.ToString("0.00");
 
-                                double num18 = 0.0;
+                                double refundTaxableTotal = 0.0;
                                 for (int k = 0; k < this.dataGridView2.Rows.Count; k++)
                                 {
-                                    num18 += Convert.ToDouble(this.dataGridView2.Rows[k].Cells[18].Value.ToString());
+                                    refundTaxableTotal += Convert.ToDouble(this.dataGridView2.Rows[k].Cells[18].Value.ToString());
                                 }
-                                this.txttaxamt.Text = num18.ToString("0.00");
+                                this.txttaxamt.Text = refundTaxableTotal.ToString("0.00");
 
-                                double num19 = 0.0;
+                                double refundVatTotal = 0.0;
                                 for (int l = 0; l < this.dataGridView2.Rows.Count; l++)
                                 {
-                                    num19 += Convert.ToDouble(this.dataGridView2.Rows[l].Cells[17].Value.ToString());
+                                    refundVatTotal += Convert.ToDouble(this.dataGridView2.Rows[l].Cells[17].Value.ToString());
                                 }
-                                this.txtVAT.Text = num19.ToString("0.00");
+                                this.txtVAT.Text = refundVatTotal.ToString("0.00");
 
-                                double num20 = 0.0;
+                                double refundNetTotal = 0.0;
                                 for (int m = 0; m < this.dataGridView2.Rows.Count; m++)
                                 {
-                                    num20 += Convert.ToDouble(this.dataGridView2.Rows[m].Cells[7].Value.ToString());
+                                    refundNetTotal += Convert.ToDouble(this.dataGridView2.Rows[m].Cells[7].Value.ToString());
                                 }
                                 // This replaces the single line amount shown earlier with the
                                 // total of every refund line, also with the '-' prefix.
-                                this.txtNAmount.Text = num20.ToString("-0.00");
+                                this.txtNAmount.Text = refundNetTotal.ToString("-0.00");
 
-                                double num21 = 0.0;
+                                double refundNonTaxTotal = 0.0;
                                 for (int n = 0; n < this.dataGridView2.Rows.Count; n++)
                                 {
-                                    num21 += Convert.ToDouble(this.dataGridView2.Rows[n].Cells[30].Value.ToString());
+                                    refundNonTaxTotal += Convert.ToDouble(this.dataGridView2.Rows[n].Cells[30].Value.ToString());
                                 }
                                 // nonTaxAmt is the non-taxable total of the refund list, summed
                                 // from column 30.
-                                this.nonTaxAmt = num21.ToString("0.00");
+                                this.nonTaxAmt = refundNonTaxTotal.ToString("0.00");
 
                                 // The totals of the original bill are summed again over all rows
                                 // of dataGridView1, whatever their column 28 status, so they
@@ -1459,9 +1459,9 @@ namespace POS
                                 // The next serial number is the highest number in column 0 plus
                                 // one. The sequence is never empty here, since a row has just been
                                 // written. A null cell counts as 0, and a non-number throws.
-                                int num28 = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dataGridView2.Rows), (DataGridViewRow r) => Convert.ToInt32(r.Cells[0].Value));
-                                num28++;
-                                this.txtSNo.Text = num28.ToString();
+                                int lastSerialNo = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dataGridView2.Rows), (DataGridViewRow r) => Convert.ToInt32(r.Cells[0].Value));
+                                lastSerialNo++;
+                                this.txtSNo.Text = lastSerialNo.ToString();
                                 // Clearing the selection stops the grid from showing a row as
                                 // picked once the add has finished.
                                 this.dataGridView2.ClearSelection();
@@ -1469,9 +1469,9 @@ namespace POS
                             else
                             {
                                 // New-row branch. No refund row matched both the code and the
-                                // description. num29 is what stays on the original line. For an
-                                // item not yet in the refund list this equals num4.
-                                double num29 = this.quan - Convert.ToDouble(this.numericUpDown3.Value);
+                                // description. billQtyLeftForNewRow is what stays on the original line. For an
+                                // item not yet in the refund list this equals billQtyLeft.
+                                double billQtyLeftForNewRow = this.quan - Convert.ToDouble(this.numericUpDown3.Value);
                                 // The refund row is appended and filled in by index as the last
                                 // row of the grid.
                                 this.dataGridView2.Rows.Add();
@@ -1484,9 +1484,9 @@ namespace POS
                                 // refund quantity comes from numericUpDown3, and refundqty stands
                                 // in for the quantity in the inclusive back-out. Example: 105 × 10
                                 // = 1050.
-                                double num30 = Convert.ToDouble(this.txtRate.Text.Trim()) * Convert.ToDouble(this.numericUpDown3.Value);
-                                bool flag4 = string.IsNullOrEmpty(this.discpercentage.ToString());
-                                if (flag4)
+                                double grossAmount = Convert.ToDouble(this.txtRate.Text.Trim()) * Convert.ToDouble(this.numericUpDown3.Value);
+                                bool discPercentageEmpty = string.IsNullOrEmpty(this.discpercentage.ToString());
+                                if (discPercentageEmpty)
                                 {
                                     this.discount1 = 0.0;
                                     this.discount3 = 0.0;
@@ -1509,43 +1509,43 @@ namespace POS
                                     this.discount1 = Convert.ToDouble(this.discpercentage.ToString());
                                     this.discount3 = 0.0;
                                 }
-                                double num31 = 0.0;
+                                double discountAmount = 0.0;
                                 // Same chained discount as the update branch. Example: 1050 with
                                 // discounts of 10 and 5 gives 105 + 47.25 = 152.25.
-                                this.caldiscount1 = Convert.ToDouble(num30 * this.discount1 / 100.0);
-                                this.caldiscount2 = Convert.ToDouble(num30 - this.caldiscount1);
-                                num31 = Convert.ToDouble(this.caldiscount2 * this.discount3 / 100.0) + this.caldiscount1;
-                                double num32 = 0.0;
-                                double num33 = 0.0;
-                                // Same tax branches as the update branch, working on num30, num31,
-                                // num32 and num33 instead of num6, num7, num8 and num9.
+                                this.caldiscount1 = Convert.ToDouble(grossAmount * this.discount1 / 100.0);
+                                this.caldiscount2 = Convert.ToDouble(grossAmount - this.caldiscount1);
+                                discountAmount = Convert.ToDouble(this.caldiscount2 * this.discount3 / 100.0) + this.caldiscount1;
+                                double taxableValue = 0.0;
+                                double taxAmount = 0.0;
+                                // Same tax branches as the update branch, working on this branch's
+                                // own grossAmount, discountAmount, taxableValue and taxAmount.
                                 if (this.cumtype == "Percentage")
                                 {
                                     if (this.taxon == "On Value")
                                     {
                                         if (this.stax == "Extra")
                                         {
-                                            num32 = num30;
-                                            num33 = num30 * this.vat / 100.0;
+                                            taxableValue = grossAmount;
+                                            taxAmount = grossAmount * this.vat / 100.0;
                                         }
                                         if (this.stax == "Inclusive")
                                         {
                                             if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                             {
-                                                num30 = Convert.ToDouble(this.rate * this.refundqty);
+                                                grossAmount = Convert.ToDouble(this.rate * this.refundqty);
                                                 // Inclusive back-out on the bill rate. Example: 1050
                                                 // / (100 + 5) × 100 = 1000.
-                                                num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                num33 = num32 * this.vat / 100.0;
+                                                taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             else
                                             {
-                                                num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                num33 = num32 * this.vat / 100.0;
+                                                taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             // Same taxtype and roundtax rounding of the two digits
                                             // after '.' as in the update branch.
-                                            this.value = num33;
+                                            this.value = taxAmount;
                                             string[] array18 = this.value.ToString("0.00").Split(new char[]
                                             {
                                         '.'
@@ -1557,11 +1557,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -1570,11 +1570,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -1583,16 +1583,16 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num33 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else
                                             {
-                                                num33 = this.value;
+                                                taxAmount = this.value;
                                             }
                                         }
                                     }
@@ -1602,8 +1602,8 @@ namespace POS
                                         {
                                             // Discounted base for an extra tax. Example: 1050 -
                                             // 152.25 = 897.75.
-                                            num32 = num30 - num31;
-                                            this.value = num32 * this.vat / 100.0;
+                                            taxableValue = grossAmount - discountAmount;
+                                            this.value = taxableValue * this.vat / 100.0;
                                             string[] array19 = this.value.ToString("0.00").Split(new char[]
                                             {
                                         '.'
@@ -1615,13 +1615,13 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = Math.Floor(num32 * this.vat / 100.0);
+                                                    taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = num32 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -1630,13 +1630,13 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = Math.Floor(num32 * this.vat / 100.0);
+                                                    taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = Math.Ceiling(num32 * this.vat / 100.0);
+                                                    taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -1645,38 +1645,38 @@ namespace POS
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = Math.Ceiling(num32 * this.vat / 100.0);
+                                                    taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = num32 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num33 = num32 * this.vat / 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                         }
                                         if (this.stax == "Inclusive")
                                         {
                                             if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                             {
-                                                num30 = Convert.ToDouble(this.rate * this.refundqty);
-                                                num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                num33 = num32 * this.vat / 100.0;
+                                                grossAmount = Convert.ToDouble(this.rate * this.refundqty);
+                                                taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
                                             else
                                             {
                                                 // The discount comes off the inclusive gross before
                                                 // the tax is backed out, as in the update branch.
-                                                num32 = Convert.ToDouble(Convert.ToDouble(this.rate * this.refundqty) - num31) / (100.0 + this.vat) * 100.0;
-                                                num33 = num32 * this.vat / 100.0;
+                                                taxableValue = Convert.ToDouble(Convert.ToDouble(this.rate * this.refundqty) - discountAmount) / (100.0 + this.vat) * 100.0;
+                                                taxAmount = taxableValue * this.vat / 100.0;
                                             }
-                                            this.value = num33;
+                                            this.value = taxAmount;
                                             string[] array20 = this.value.ToString("0.00").Split(new char[]
                                             {
                                         '.'
@@ -1688,11 +1688,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -1701,11 +1701,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.value);
+                                                    taxAmount = Math.Floor(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -1714,16 +1714,16 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num33 = Math.Ceiling(this.value);
+                                                    taxAmount = Math.Ceiling(this.value);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                             else
                                             {
-                                                num33 = this.value;
+                                                taxAmount = this.value;
                                             }
                                         }
                                     }
@@ -1735,25 +1735,25 @@ namespace POS
                                         {
                                             if (this.stax == "Extra")
                                             {
-                                                num32 = num30;
-                                                num33 = num30 * this.vat / 100.0;
-                                                this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                taxableValue = grossAmount;
+                                                taxAmount = grossAmount * this.vat / 100.0;
+                                                this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                             }
                                             if (this.stax == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                                 {
-                                                    num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                    num33 = num32 * this.vat / 100.0;
-                                                    this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                    num33 = num32 * this.vat / 100.0;
-                                                    this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
-                                                this.value = num33;
+                                                this.value = taxAmount;
                                                 string[] array21 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -1765,11 +1765,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num33 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -1778,11 +1778,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num33 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -1791,16 +1791,16 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values >= this.roundtax)
                                                     {
-                                                        num33 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                         }
@@ -1808,9 +1808,9 @@ namespace POS
                                         {
                                             if (this.stax == "Extra")
                                             {
-                                                num32 = num30 - num31;
-                                                this.value = num32 * this.vat / 100.0;
-                                                this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                taxableValue = grossAmount - discountAmount;
+                                                this.value = taxableValue * this.vat / 100.0;
+                                                this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 string[] array22 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -1822,13 +1822,13 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = Math.Floor(num32 * this.vat / 100.0);
+                                                        taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = num32 * this.vat / 100.0;
+                                                        taxAmount = taxableValue * this.vat / 100.0;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -1837,13 +1837,13 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = Math.Floor(num32 * this.vat / 100.0);
+                                                        taxAmount = Math.Floor(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = Math.Ceiling(num32 * this.vat / 100.0);
+                                                        taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -1852,37 +1852,37 @@ namespace POS
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = Math.Ceiling(num32 * this.vat / 100.0);
+                                                        taxAmount = Math.Ceiling(taxableValue * this.vat / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round = this.values;
                                                         this.round1 += this.round;
-                                                        num33 = num32 * this.vat / 100.0;
+                                                        taxAmount = taxableValue * this.vat / 100.0;
                                                     }
                                                 }
                                                 else
                                                 {
                                                     this.round = this.values;
                                                     this.round1 += this.round;
-                                                    num33 = num32 * this.vat / 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
                                                 }
                                             }
                                             if (this.stax == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                                 {
-                                                    num32 = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
-                                                    num33 = num32 * this.vat / 100.0;
-                                                    this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(this.rate * this.refundqty) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    num32 = Convert.ToDouble(Convert.ToDouble(this.rate * this.refundqty) - num31) / (100.0 + this.vat) * 100.0;
-                                                    num33 = num32 * this.vat / 100.0;
-                                                    this.calVAT1 = num32 * this.vat1 / 100.0;
+                                                    taxableValue = Convert.ToDouble(Convert.ToDouble(this.rate * this.refundqty) - discountAmount) / (100.0 + this.vat) * 100.0;
+                                                    taxAmount = taxableValue * this.vat / 100.0;
+                                                    this.calVAT1 = taxableValue * this.vat1 / 100.0;
                                                 }
-                                                this.value = num33;
+                                                this.value = taxAmount;
                                                 string[] array23 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -1894,11 +1894,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num33 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -1907,11 +1907,11 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values < this.roundtax)
                                                     {
-                                                        num33 = Math.Floor(this.value);
+                                                        taxAmount = Math.Floor(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -1920,16 +1920,16 @@ namespace POS
                                                     this.round1 += this.round;
                                                     if (this.values >= this.roundtax)
                                                     {
-                                                        num33 = Math.Ceiling(this.value);
+                                                        taxAmount = Math.Ceiling(this.value);
                                                     }
                                                     else
                                                     {
-                                                        num33 = this.value;
+                                                        taxAmount = this.value;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.value;
+                                                    taxAmount = this.value;
                                                 }
                                             }
                                         }
@@ -1939,7 +1939,7 @@ namespace POS
                                         {
                                             if (this.stax1 == "Extra")
                                             {
-                                                this.value = num32 * this.vat2 / 100.0;
+                                                this.value = taxableValue * this.vat2 / 100.0;
                                                 string[] array24 = this.value.ToString("0.00").Split(new char[]
                                                 {
                                             '.'
@@ -1951,13 +1951,13 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Floor(num32 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Floor(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                        this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                     }
                                                 }
                                                 else if (this.taxtype == "Both")
@@ -1966,13 +1966,13 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Floor(num32 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Floor(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Ceiling(num32 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Ceiling(taxableValue * this.vat2 / 100.0);
                                                     }
                                                 }
                                                 else if (this.taxtype == "High")
@@ -1981,31 +1981,31 @@ namespace POS
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = Math.Ceiling(num32 * this.vat2 / 100.0);
+                                                        this.calVAT2 = Math.Ceiling(taxableValue * this.vat2 / 100.0);
                                                     }
                                                     else
                                                     {
                                                         this.round2 = this.values;
                                                         this.round3 += this.round2;
-                                                        this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                        this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                     }
                                                 }
                                                 else
                                                 {
                                                     this.round2 = this.values;
                                                     this.round3 += this.round2;
-                                                    this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                             }
                                             if (this.stax1 == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0)
                                                 {
-                                                    this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 this.value = this.calVAT2;
                                                 string[] array25 = this.value.ToString("0.00").Split(new char[]
@@ -2062,17 +2062,17 @@ namespace POS
                                         {
                                             if (this.stax1 == "Extra")
                                             {
-                                                this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                             }
                                             if (this.stax1 == "Inclusive")
                                             {
                                                 if (this.discount1 == 0.0)
                                                 {
-                                                    this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 else
                                                 {
-                                                    this.calVAT2 = num32 * this.vat2 / 100.0;
+                                                    this.calVAT2 = taxableValue * this.vat2 / 100.0;
                                                 }
                                                 this.value = this.calVAT2;
                                                 string[] array26 = this.value.ToString("0.00").Split(new char[]
@@ -2133,14 +2133,14 @@ namespace POS
                                     // Under "On Value" it is taken unrounded.
                                     if (this.taxon == "On Value")
                                     {
-                                        num32 = this.stax == "Inclusive" ? num30 - this.vat : num30;
-                                        num33 = this.vat;
+                                        taxableValue = this.stax == "Inclusive" ? grossAmount - this.vat : grossAmount;
+                                        taxAmount = this.vat;
                                     }
                                     if (this.taxon == "On Discounted Value")
                                     {
                                         if (this.stax == "Extra")
                                         {
-                                            num32 = num30 - num31;
+                                            taxableValue = grossAmount - discountAmount;
                                             string[] array27 = this.vat.ToString("0.00").Split(new char[]
                                             {
                                         '.'
@@ -2152,11 +2152,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -2165,11 +2165,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -2178,18 +2178,18 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num33 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num33 = this.vat;
+                                                taxAmount = this.vat;
                                             }
                                         }
                                         if (this.stax == "Inclusive")
@@ -2198,18 +2198,18 @@ namespace POS
                                             {
                                                 // Example: an inclusive gross of 1050 with a flat 50
                                                 // gives 1000 taxable.
-                                                num30 = Convert.ToDouble(this.rate * this.refundqty);
-                                                num32 = Convert.ToDouble(this.rate * this.refundqty) - this.vat;
-                                                num33 = this.vat;
+                                                grossAmount = Convert.ToDouble(this.rate * this.refundqty);
+                                                taxableValue = Convert.ToDouble(this.rate * this.refundqty) - this.vat;
+                                                taxAmount = this.vat;
                                             }
                                             else
                                             {
                                                 // With a discount, the flat tax is removed first and
-                                                // num31 after it. Example: 1050 - 50 - 152.25 =
+                                                // discountAmount after it. Example: 1050 - 50 - 152.25 =
                                                 // 847.75.
-                                                num30 = Convert.ToDouble(this.rate * this.refundqty) - this.vat;
-                                                num32 = num30 - num31;
-                                                num33 = this.vat;
+                                                grossAmount = Convert.ToDouble(this.rate * this.refundqty) - this.vat;
+                                                taxableValue = grossAmount - discountAmount;
+                                                taxAmount = this.vat;
                                             }
                                             string[] array28 = this.vat.ToString("0.00").Split(new char[]
                                             {
@@ -2222,11 +2222,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else if (this.taxtype == "Both")
@@ -2235,11 +2235,11 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values < this.roundtax)
                                                 {
-                                                    num33 = Math.Floor(this.vat);
+                                                    taxAmount = Math.Floor(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                             }
                                             else if (this.taxtype == "High")
@@ -2248,18 +2248,18 @@ namespace POS
                                                 this.round1 += this.round;
                                                 if (this.values >= this.roundtax)
                                                 {
-                                                    num33 = Math.Ceiling(this.vat);
+                                                    taxAmount = Math.Ceiling(this.vat);
                                                 }
                                                 else
                                                 {
-                                                    num33 = this.vat;
+                                                    taxAmount = this.vat;
                                                 }
                                             }
                                             else
                                             {
                                                 this.round = this.values;
                                                 this.round1 += this.round;
-                                                num33 = this.vat;
+                                                taxAmount = this.vat;
                                             }
                                         }
                                     }
@@ -2271,23 +2271,23 @@ namespace POS
                                 {
                                     if (this.discount1 == 0.0 && this.discount3 == 0.0)
                                     {
-                                        this.value = num32 + num33;
+                                        this.value = taxableValue + taxAmount;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                     else
                                     {
-                                        this.value = this.taxon == "On Value" ? num32 + num33 - num31 : num32 + num33;
+                                        this.value = this.taxon == "On Value" ? taxableValue + taxAmount - discountAmount : taxableValue + taxAmount;
                                         this.subvalue1 = this.value.ToString("0.00");
                                     }
                                 }
                                 else
                                 {
-                                    this.value = num30 - num31 + num33;
+                                    this.value = grossAmount - discountAmount + taxAmount;
                                     this.subvalue1 = this.value.ToString("0.00");
                                 }
-                                // num34 is the line total cut to two decimals by going through
+                                // netAmount is the line total cut to two decimals by going through
                                 // subvalue1.
-                                double num34 = 0.0;
+                                double netAmount = 0.0;
 
                                 if (this.stax == "Inclusive")
                                 {
@@ -2355,18 +2355,18 @@ namespace POS
                                     });
                                     this.values = Convert.ToDouble(array33[1]);
                                 }
-                                num34 = Convert.ToDouble(this.subvalue1);
-                                this.txtNAmount.Text = num34.ToString("0.00");
+                                netAmount = Convert.ToDouble(this.subvalue1);
+                                this.txtNAmount.Text = netAmount.ToString("0.00");
                                 if (this.Structaxtype.Equals("T-Taxable"))
                                 {
                                     this.nontax = "0.00";
                                 }
                                 // A non-taxable item moves its taxable value into nontax and
-                                // zeroes num32 before the columns are filled.
+                                // zeroes taxableValue before the columns are filled.
                                 if (this.Structaxtype.Equals("N-NonTaxable"))
                                 {
-                                    this.nontax = num32.ToString("0.00");
-                                    num32 = 0.0;
+                                    this.nontax = taxableValue.ToString("0.00");
+                                    taxableValue = 0.0;
                                 }
                                 // txtSNo holds the number the previous add worked out as highest
                                 // plus one, so the new row continues the sequence.
@@ -2389,7 +2389,7 @@ namespace POS
                                         {
                                             // Per-unit backed-out rate, rounded to a whole number.
                                             // Example: 1000 / 10 = 100.
-                                            this.dataGridView2[3, index].Value = (Math.Round(num32 / Convert.ToDouble(this.numericUpDown3.Value)));
+                                            this.dataGridView2[3, index].Value = (Math.Round(taxableValue / Convert.ToDouble(this.numericUpDown3.Value)));
                                         }
                                     }
                                     else if (this.Structaxtype == "N-NonTaxable")
@@ -2398,7 +2398,7 @@ namespace POS
                                     }
                                     else
                                     {
-                                        this.dataGridView2[3, index].Value = (Math.Round(num32 / Convert.ToDouble(this.numericUpDown3.Value)));
+                                        this.dataGridView2[3, index].Value = (Math.Round(taxableValue / Convert.ToDouble(this.numericUpDown3.Value)));
                                     }
                                 }
                                 else
@@ -2407,7 +2407,7 @@ namespace POS
                                 }
                                 // The quantity first billed is copied straight from the original
                                 // line, which is the same value the update branch holds in actqty.
-                                this.dataGridView2[4, index].Value = this.dataGridView1[4, num].Value.ToString();
+                                this.dataGridView2[4, index].Value = this.dataGridView1[4, billRow].Value.ToString();
                                 // The cell takes the decimal value of the control itself, while
                                 // the update branch stores a double. The totals loops read either
                                 // through ToString.
@@ -2418,38 +2418,38 @@ namespace POS
                                     {
                                         if (taxenbl == "True")
                                         {
-                                            this.dataGridView2[6, index].Value = (Math.Round(num30, 2));
+                                            this.dataGridView2[6, index].Value = (Math.Round(grossAmount, 2));
                                         }
                                         else if (this.Structaxtype == "N-NonTaxable")
                                         {
-                                            this.dataGridView2[6, index].Value = (Math.Round(num30, 2));
+                                            this.dataGridView2[6, index].Value = (Math.Round(grossAmount, 2));
                                         }
                                         else
                                         {
-                                            this.dataGridView2[6, index].Value = (Math.Round(num32, 2));
+                                            this.dataGridView2[6, index].Value = (Math.Round(taxableValue, 2));
                                         }
                                     }
                                     else if (this.Structaxtype == "N-NonTaxable")
                                     {
-                                        this.dataGridView2[6, index].Value = (Math.Round(num30, 2));
+                                        this.dataGridView2[6, index].Value = (Math.Round(grossAmount, 2));
                                     }
                                     else
                                     {
-                                        this.dataGridView2[6, index].Value = (Math.Round(num32, 2));
+                                        this.dataGridView2[6, index].Value = (Math.Round(taxableValue, 2));
                                     }
                                 }
                                 else
                                 {
-                                    this.dataGridView2[6, index].Value = (Math.Round(num30, 2));
+                                    this.dataGridView2[6, index].Value = (Math.Round(grossAmount, 2));
                                 }
 
-                                this.dataGridView2[7, index].Value = Convert.ToDouble(num34).ToString("0.00");
+                                this.dataGridView2[7, index].Value = Convert.ToDouble(netAmount).ToString("0.00");
                                 this.dataGridView2[14, index].Value = this.discpercentage.ToString();
                                 this.dataGridView2[15, index].Value = this.vatpercentage.ToString();
                                 // The discount, tax and taxable columns follow the same rules as
                                 // the update branch.
-                                this.dataGridView2[16, index].Value = num31.ToString("0.00");
-                                this.dataGridView2[17, index].Value = (Math.Round(num33, 2));
+                                this.dataGridView2[16, index].Value = discountAmount.ToString("0.00");
+                                this.dataGridView2[17, index].Value = (Math.Round(taxAmount, 2));
                                 if (this.stax == "Inclusive")
                                 {
                                     if (this.vat == 0.0 || this.vat == 0.0 || this.vat == 0.0)
@@ -2461,28 +2461,28 @@ namespace POS
                                         /// Code getting 2 decimal conversion
                                         if (this.discount1 == 0)
                                         {
-                                            this.dataGridView2[18, index].Value = (Math.Round(num32, 2));
+                                            this.dataGridView2[18, index].Value = (Math.Round(taxableValue, 2));
                                         }
                                         else
                                         {
-                                            this.dataGridView2[18, index].Value = (Math.Round(num32, 2));
+                                            this.dataGridView2[18, index].Value = (Math.Round(taxableValue, 2));
                                         }
                                     }
                                 }
                                 else
                                 {
-                                    this.dataGridView2[18, index].Value = (Math.Round(num32, 2));
+                                    this.dataGridView2[18, index].Value = (Math.Round(taxableValue, 2));
                                 }
                                 this.dataGridView2[20, index].Value = this.taxcode;
                                 // Copies "Billed" from the matched original line, so rows from
                                 // both branches carry the same marker.
-                                this.dataGridView2[28, index].Value = this.dataGridView1[28, num].Value.ToString();
-                                this.dataGridView2[29, index].Value = this.dataGridView1[29, num].Value.ToString();
+                                this.dataGridView2[28, index].Value = this.dataGridView1[28, billRow].Value.ToString();
+                                this.dataGridView2[29, index].Value = this.dataGridView1[29, billRow].Value.ToString();
                                 // Written before nontax is reassigned for the original line below.
                                 // This order keeps the refund row's own non-taxable figure.
                                 this.dataGridView2[30, index].Value = this.nontax;
                                 this.dataGridView2[31, index].Value = "";
-                                this.dataGridView2[32, index].Value = this.dataGridView1[32, num].Value.ToString();
+                                this.dataGridView2[32, index].Value = this.dataGridView1[32, billRow].Value.ToString();
                                 // Same second-tier columns as the update branch: both filled only
                                 // under "On Tax", otherwise "NT" and 0.00.
                                 if (this.taxon == "On Tax")
@@ -2499,23 +2499,23 @@ namespace POS
                                     this.dataGridView2[35, index].Value = "NT";
                                     this.dataGridView2[36, index].Value = "0.00";
                                 }
-                                this.dataGridView2[37, index].Value = this.dataGridView1[37, num].Value.ToString();
-                                this.dataGridView2[38, index].Value = this.dataGridView1[38, num].Value.ToString();
-                                // The original line is rebuilt on num29 by the same flat
+                                this.dataGridView2[37, index].Value = this.dataGridView1[37, billRow].Value.ToString();
+                                this.dataGridView2[38, index].Value = this.dataGridView1[38, billRow].Value.ToString();
+                                // The original line is rebuilt on billQtyLeftForNewRow by the same flat
                                 // percentage rule as the update branch. Example: 3 × 105 = 315,
                                 // less 31.50 discount gives 283.50, and 14.175 tax gives 297.675,
                                 // shown as "297.68".
-                                double num35 = num29 * this.rate;
-                                double num36 = num35 * this.discpercentage / 100.0;
-                                double num37 = num35 - num36;
-                                double num38 = num37 * this.vatpercentage / 100.0;
-                                double num39 = num37 + num38;
+                                double lineValue = billQtyLeftForNewRow * this.rate;
+                                double discAmount = lineValue * this.discpercentage / 100.0;
+                                double netValue = lineValue - discAmount;
+                                double vatAmount = netValue * this.vatpercentage / 100.0;
+                                double lineTotal = netValue + vatAmount;
                                 // A zero tax moves the original line's value into non-taxable, as
                                 // in the update branch.
-                                if (num38 == 0.0)
+                                if (vatAmount == 0.0)
                                 {
-                                    this.nontax = num37.ToString("0.00");
-                                    num37 = 0.0;
+                                    this.nontax = netValue.ToString("0.00");
+                                    netValue = 0.0;
                                 }
                                 else
                                 {
@@ -2523,13 +2523,13 @@ namespace POS
                                 }
                                 // Reducing column 5 here is what makes the next Add for this item
                                 // see the smaller refundable quantity.
-                                this.dataGridView1[5, num].Value = num29.ToString();
-                                this.dataGridView1[6, num].Value = num35.ToString("0.00");
-                                this.dataGridView1[7, num].Value = num39.ToString("0.00");
-                                this.dataGridView1[16, num].Value = num36.ToString("0.00");
-                                this.dataGridView1[17, num].Value = num38.ToString("0.00");
-                                this.dataGridView1[18, num].Value = num37.ToString("0.00");
-                                this.dataGridView1[30, num].Value = this.nontax;
+                                this.dataGridView1[5, billRow].Value = billQtyLeftForNewRow.ToString();
+                                this.dataGridView1[6, billRow].Value = lineValue.ToString("0.00");
+                                this.dataGridView1[7, billRow].Value = lineTotal.ToString("0.00");
+                                this.dataGridView1[16, billRow].Value = discAmount.ToString("0.00");
+                                this.dataGridView1[17, billRow].Value = vatAmount.ToString("0.00");
+                                this.dataGridView1[18, billRow].Value = netValue.ToString("0.00");
+                                this.dataGridView1[30, billRow].Value = this.nontax;
                                 this.txtCode.Text = "";
                                 this.txtDescription.Text = "";
                                 this.txtRate.Text = "";
@@ -2539,44 +2539,44 @@ namespace POS
                                 this.btnSave.Focus();
                                 // Refund totals are summed again over every row, including the one
                                 // just appended.
-                                double num40 = 0.0;
+                                double refundSubTotal = 0.0;
                                 for (int num41 = 0; num41 < this.dataGridView2.Rows.Count; num41++)
                                 {
-                                    num40 += Convert.ToDouble(this.dataGridView2.Rows[num41].Cells[6].Value.ToString());
+                                    refundSubTotal += Convert.ToDouble(this.dataGridView2.Rows[num41].Cells[6].Value.ToString());
                                 }
                                 // The leading '-' marks the refund sub total as negative. Example:
                                 // 1050 is shown as "-1050.00".
-                                this.txtSTotal.Text = num40.ToString("-0.00");
-                                double num42 = 0.0;
+                                this.txtSTotal.Text = refundSubTotal.ToString("-0.00");
+                                double refundDiscountTotal = 0.0;
                                 for (int num43 = 0; num43 < this.dataGridView2.Rows.Count; num43++)
                                 {
-                                    num42 += Convert.ToDouble(this.dataGridView2.Rows[num43].Cells[16].Value.ToString());
+                                    refundDiscountTotal += Convert.ToDouble(this.dataGridView2.Rows[num43].Cells[16].Value.ToString());
                                 }
-                                this.txtDiscount.Text = num42.ToString("0.00");
-                                double num44 = 0.0;
+                                this.txtDiscount.Text = refundDiscountTotal.ToString("0.00");
+                                double refundTaxableTotal = 0.0;
                                 for (int num45 = 0; num45 < this.dataGridView2.Rows.Count; num45++)
                                 {
-                                    num44 += Convert.ToDouble(this.dataGridView2.Rows[num45].Cells[18].Value.ToString());
+                                    refundTaxableTotal += Convert.ToDouble(this.dataGridView2.Rows[num45].Cells[18].Value.ToString());
                                 }
-                                this.txttaxamt.Text = num44.ToString("0.00");
-                                double num46 = 0.0;
+                                this.txttaxamt.Text = refundTaxableTotal.ToString("0.00");
+                                double refundVatTotal = 0.0;
                                 for (int num47 = 0; num47 < this.dataGridView2.Rows.Count; num47++)
                                 {
-                                    num46 += Convert.ToDouble(this.dataGridView2.Rows[num47].Cells[17].Value.ToString());
+                                    refundVatTotal += Convert.ToDouble(this.dataGridView2.Rows[num47].Cells[17].Value.ToString());
                                 }
-                                this.txtVAT.Text = num46.ToString("0.00");
-                                double num48 = 0.0;
+                                this.txtVAT.Text = refundVatTotal.ToString("0.00");
+                                double refundNetTotal = 0.0;
                                 for (int num49 = 0; num49 < this.dataGridView2.Rows.Count; num49++)
                                 {
-                                    num48 += Convert.ToDouble(this.dataGridView2.Rows[num49].Cells[7].Value.ToString());
+                                    refundNetTotal += Convert.ToDouble(this.dataGridView2.Rows[num49].Cells[7].Value.ToString());
                                 }
-                                this.txtNAmount.Text = num48.ToString("-0.00");
-                                double num50 = 0.0;
+                                this.txtNAmount.Text = refundNetTotal.ToString("-0.00");
+                                double refundNonTaxTotal = 0.0;
                                 for (int num51 = 0; num51 < this.dataGridView2.Rows.Count; num51++)
                                 {
-                                    num50 += Convert.ToDouble(this.dataGridView2.Rows[num51].Cells[30].Value.ToString());
+                                    refundNonTaxTotal += Convert.ToDouble(this.dataGridView2.Rows[num51].Cells[30].Value.ToString());
                                 }
-                                this.nonTaxAmt = num50.ToString("0.00");
+                                this.nonTaxAmt = refundNonTaxTotal.ToString("0.00");
                                 // Original bill totals are summed again over every row after the
                                 // reduction above.
                                 this.Ostotal = 0.0;
@@ -2611,9 +2611,9 @@ namespace POS
                                 }
                                 // Next serial number as highest plus one. There is always at least
                                 // one row here, because one was just added.
-                                int num58 = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dataGridView2.Rows), (DataGridViewRow r) => Convert.ToInt32(r.Cells[0].Value));
-                                num58++;
-                                this.txtSNo.Text = num58.ToString();
+                                int lastSerialNo = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dataGridView2.Rows), (DataGridViewRow r) => Convert.ToInt32(r.Cells[0].Value));
+                                lastSerialNo++;
+                                this.txtSNo.Text = lastSerialNo.ToString();
                                 this.dataGridView2.ClearSelection();
                             }
                         }
@@ -2626,9 +2626,9 @@ namespace POS
                         }
                     }
                 }
-                // flag is false only when the bill query found no matching line. An empty rate
-                // leaves flag true, so only the tooltip appears then and not this message.
-                if (!flag)
+                // itemOnBill is false only when the bill query found no matching line. An empty rate
+                // leaves itemOnBill true, so only the tooltip appears then and not this message.
+                if (!itemOnBill)
                 {
                     // Shown only when the bill query found nothing. Focus goes back to the code
                     // box for a new entry.
@@ -2640,7 +2640,7 @@ namespace POS
             {
                 ex.ToString();
                 // SQL failures and all other failures show the same fixed message, such as a null
-                // grid cell, a non-numeric rate, num = -1 or a culture without '.'. The exception
+                // grid cell, a non-numeric rate, billRow = -1 or a culture without '.'. The exception
                 // detail is not shown to the user.
                 MessageBox.Show("RunTime Error 40047", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
