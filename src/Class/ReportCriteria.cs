@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Windows.Forms;
 
 namespace POS.Class
 {
@@ -11,7 +13,7 @@ namespace POS.Class
     /// What the stock and purchase report criteria screens share: the firm, session and running
     /// date read back from the main window's title (CHOOSEFIRM writes it as
     /// "text -> firm-@-Running Date ->date time--session"), and the look-up lists of their combo
-    /// boxes.
+    /// boxes; and, for the report viewers, the closing of the report they show.
     /// </summary>
     public static class ReportCriteria
     {
@@ -58,5 +60,19 @@ namespace POS.Class
         public const string Locations = "select Location from APOS_DefaultLocation where Firm=@Firm";
         public const string POSCodes = "select POS_Code from APOS_SaleInfo where Firm=@Firm";
         public const string Items = "select distinct Item_Code from APOS_PurchaseMaster where Firm=@Firm order by Item_Code";
+
+        /// <summary>
+        /// Closes and disposes the report document a viewer shows, so that its report engine job
+        /// is let go when the viewer's form is disposed.
+        /// </summary>
+        public static void CloseReport(CrystalReportViewer viewer)
+        {
+            ReportDocument report = viewer == null ? null : viewer.ReportSource as ReportDocument;
+            if (report != null)
+            {
+                report.Close();
+                report.Dispose();
+            }
+        }
     }
 }

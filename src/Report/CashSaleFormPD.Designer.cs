@@ -1,5 +1,3 @@
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace POS.Report
 {
     partial class CashSaleFormPD
@@ -12,12 +10,7 @@ namespace POS.Report
             {
                 components.Dispose();
             }
-            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
-            if (report != null)
-            {
-                report.Close();
-                report.Dispose();
-            }
+            if (disposing) Class.ReportCriteria.CloseReport(crystalReportViewer1);
             base.Dispose(disposing);
         }
 

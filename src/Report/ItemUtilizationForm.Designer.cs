@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
-
 namespace POS.Report
 {
     public partial class ItemUtilizationForm
@@ -16,12 +14,7 @@ namespace POS.Report
             {
                 this.components.Dispose();
             }
-            ReportDocument report = (disposing && crystalReportViewer1 != null) ? crystalReportViewer1.ReportSource as ReportDocument : null;
-            if (report != null)
-            {
-                report.Close();
-                report.Dispose();
-            }
+            if (disposing) Class.ReportCriteria.CloseReport(crystalReportViewer1);
             base.Dispose(disposing);
         }
 
