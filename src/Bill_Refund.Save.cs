@@ -224,9 +224,8 @@ namespace POS
 									qoh2 = qoh + Convert.ToDouble(dataGridView2.Rows[j].Cells[5].Value.ToString());
 								}
 								// A returned "Billed" line whose code matches goes back into QOH.
-								// Any other line goes back into Free_Qty. Free_Qty is rewritten
-								// unchanged in the first case, and in the second case QOH is
-								// rewritten with whatever iqoh1 currently holds.
+								// Any other line goes back into Free_Qty. The other of the two is
+								// rewritten unchanged.
 								if (dataGridView2.Rows[j].Cells[1].Value.ToString().Equals((row["Item_Code"]).ToString()) && dataGridView2.Rows[j].Cells[28].Value.ToString().Equals("Billed"))
 								{
 									if (iqoh == "")
@@ -244,6 +243,7 @@ namespace POS
 								}
 								else
 								{
+									iqoh1 = iqoh;
 									if (ifqty == "")
 									{
 										ifqty2 = 0;
