@@ -460,6 +460,7 @@ namespace POS
 								}
 								else
 								{
+									iqoh1 = iqoh;
 									if (ifqty == "")
 									{
 										ifqty2 = 0;

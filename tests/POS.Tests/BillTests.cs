@@ -236,6 +236,31 @@ namespace POS.Tests
             Ui.Close(f);
         }
 
+        /// <summary>A second line on a bill that WriteBill wrote: qty × 50 of BI-02, untaxed, of the given Type.</summary>
+        void AddBillLine(string billNo, int qty, string type)
+        {
+            db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,ActQty,SubTotal,Discount_Percentage,Rate,Item_Rate,VAT_Percentage,Discount,VAT,Taxable_Amt,NonTax_Amt,NetAmount,POS_Code,Date,Bill_Status,Type,FreeWith,RoundOff,Tax_Code,ST,ST_Value,VT,VT_Value,MRP,Group_Name,Location,Session,Firm) " +
+                "values('2',@p0,'BI-02','BILL TEST TOWEL',@p1,@p1,@p2,0,50,50,0,0,0,0,@p2,@p2,@p3,'2026-04-01','Paid',@p4,'','','NT','NT',0,'NT',0,60,'TOWELS',@p5,@p6,@p7)",
+                Fixture.Db, billNo, qty, qty * 50m, Pos, type, Loc, Fixture.Session, Fixture.Firm);
+        }
+
+        [Fact]
+        public void Refunding_a_whole_bill_returns_a_line_not_billed_to_free_stock_and_leaves_its_QOH()
+        {
+            WriteBill("BR1006", 4, "Paid");
+            AddBillLine("BR1006", 1, "Free");
+            var f = OpenRefund("BR1006");
+            Ui.Run(() => Ui.Find<RadioButton>(f, "rbtnBillRefund").Checked = true);
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Bill Refund Successfully" }, Ui.TakeMessages());
+
+            Assert.Equal(24m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Assert.Equal(10m, Value("select QOH from APOS_PurchaseMaster where Item_Code='BI-02'"));
+            Assert.Equal(1m, Value("select Free_Qty from APOS_PurchaseMaster where Item_Code='BI-02'"));
+            Ui.Close(f);
+        }
+
         [Fact]
         public void Bill_Refund_and_Bill_Operation_open_from_the_menus_through_the_admin_sign_in()
         {
