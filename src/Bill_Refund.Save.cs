@@ -86,8 +86,10 @@ namespace POS
 						int id = 1;
 						// Removes lines whose quantity is exactly "0" from the original bill, both
 						// in the database and in the grid, before the remaining lines are saved.
-						foreach (DataGridViewRow row in dataGridView1.Rows)
+						// Walks from the last row up, so a removal never shifts a row not yet seen.
+						for (int r = dataGridView1.Rows.Count - 1; r >= 0; r--)
 						{
+							DataGridViewRow row = dataGridView1.Rows[r];
 							if (row.Cells[5].Value.ToString().Equals("0"))
 							{
 								rowd = row.Index;

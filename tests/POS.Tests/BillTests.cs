@@ -245,6 +245,32 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Refunding_two_adjacent_lines_in_full_takes_both_off_the_bill()
+        {
+            WriteBill("BR1005", 2, "Paid");
+            AddBillLine("BR1005", 1, "Billed");
+            var f = OpenRefund("BR1005");
+            var bill = Ui.Find<DataGridView>(f, "dataGridView1");
+            foreach (var (row, qty) in new[] { (0, 2), (1, 1) })
+            {
+                Ui.Run(() => { bill.ClearSelection(); bill.Rows[row].Selected = true; });
+                Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row)));
+                Ui.Run(() => Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = qty);
+                Ui.Run(() => Click(Ui.Find<Button>(f, "btnAdd")));
+            }
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Item Refund Successfully" }, Ui.TakeMessages());
+
+            Assert.Equal(0, db.Query("select Item_Code from APOS_Billing where Bill_No='BR1005'").Rows.Count);
+            Assert.Equal(2, db.Query("select Item_Code from APOS_Billing where Bill_No='RF0001' and POS_Code=@p0", Pos).Rows.Count);
+            Assert.Equal(22m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Assert.Equal(11m, Value("select QOH from APOS_PurchaseMaster where Item_Code='BI-02'"));
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Refunding_a_whole_bill_returns_a_line_not_billed_to_free_stock_and_leaves_its_QOH()
         {
             WriteBill("BR1006", 4, "Paid");
