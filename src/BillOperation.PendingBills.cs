@@ -145,6 +145,7 @@ namespace POS
                     string billprint = "select Bill_No from APOS_BillPrint where POS_Code=@POS_Code and Bill_Status='Pending' and Date=@Date and Location=@Location and Session=@Session and Firm=@Firm order by Bill_No";
                     da = new SqlDataAdapter(billprint, con);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
+                    da.SelectCommand.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateTimePicker1.Text));
                     da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@Session", session);
                     da.SelectCommand.Parameters.AddWithValue("@Firm", firm);

@@ -574,6 +574,19 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void An_admin_picking_the_till_in_Bill_Operation_gets_its_pending_bills_of_the_chosen_day()
+        {
+            WriteBill("BL0901", 2, "Pending");
+            var login = db.ShownLogin();
+            var bo = Ui.Run(() => { var b = new BillOperation(); b.LData("Admin"); b.MdiParent = login; b.Show(); return b; });
+            var bills = Ui.Find<ComboBox>(bo, "cmbBillNo");
+            Ui.Run(() => { bills.DataSource = null; var pos = Ui.Find<ComboBox>(bo, "cmbPOS"); Select(pos, Pos); Invoke(pos, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Contains("BL0901", Ui.Run(() => bills.Items.Cast<object>().Select(bills.GetItemText).ToList()));
+            Ui.Close(login);
+        }
+
+        [Fact]
         public void A_held_bill_keeps_its_lines_under_its_remark_and_is_recalled_into_the_bill()
         {
             var login = db.ShownLogin();
