@@ -118,11 +118,11 @@ namespace POS
                     acr = "0.00";
                     pbcoupon = "0.00";
 
-                    // The settled amount is transfer + cheque + card + cash; customer credit is
-                    // read but not part of the sum. Example: cash 500, card 300, cheque 200 and
-                    // transfer 0 give "1000". The result comes from double.ToString(), so it has
-                    // no fixed two decimals ("1000", not "1000.00").
-                    settamount = (Convert.ToDouble(tranamt) + Convert.ToDouble(cheque1) + Convert.ToDouble(ccredit) + Convert.ToDouble(cashpayment)).ToString();
+                    // The settled amount is transfer + cheque + card + customer credit + cash.
+                    // Example: cash 500, card 300, cheque 200 and the rest 0 give "1000". The
+                    // result comes from double.ToString(), so it has no fixed two decimals
+                    // ("1000", not "1000.00").
+                    settamount = (Convert.ToDouble(tranamt) + Convert.ToDouble(cheque1) + Convert.ToDouble(ccredit) + Convert.ToDouble(custcredit) + Convert.ToDouble(cashpayment)).ToString();
                 }
                 else
                 {

@@ -587,6 +587,28 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void A_bill_settled_partly_in_cash_and_partly_on_customer_credit_is_settled_for_its_whole_amount()
+        {
+            WriteBill("BL0902", 3, "Pending");
+            db.Execute("insert into APOS_DayBook_CashHand(CashIn_Hand,Date,Firm,Location,POS_Code,Session) values(1000,'2026-04-01',@p0,@p1,@p2,@p3)", Fixture.Db, Fixture.Firm, Loc, Pos, Fixture.Session);
+            var f = OpenBillOperation(0, "cmbPOS", "cmbBillNo", "BL0902");
+            Ui.Run(() =>
+            {
+                Ui.Find<CheckBox>(f, "chkMSMode").Checked = true;
+                Ui.Find<ComboBox>(f, "cmbSMode").Text = "";
+                Click(Ui.Find<Button>(f, "btnNextBill"));
+                Ui.Find<TextBox>(f, "txtCash").Text = "215.00";
+                Ui.Find<TextBox>(f, "txtCustCredit").Text = "100.00";
+                Click(Ui.Find<Button>(f, "btnSave"));
+            });
+            Assert.Equal(new[] { "Bill Settled Successfully" }, Ui.TakeMessages());
+            var print = db.Query("select Sett_Mode,Cash,Cust_Credit,Sett_BillAmt,Bill_Status from APOS_BillPrint where Bill_No='BL0902'").Rows[0];
+            Assert.Equal("MS 215.00 100.00 315.00 Paid", string.Join(" ", print.ItemArray));
+            Assert.Equal(1215m, Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos));
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void A_held_bill_keeps_its_lines_under_its_remark_and_is_recalled_into_the_bill()
         {
             var login = db.ShownLogin();
