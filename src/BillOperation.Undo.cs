@@ -14,8 +14,8 @@ namespace POS
         /// <summary>
         /// Reverses a paid bill's settlement. It gives back the loyalty value, takes the bill's
         /// cash out of the day's cash in hand, zeroes the payment columns and returns the bill to
-        /// Pending. Each statement runs and commits on its own, with no transaction, so if a later
-        /// step throws, the earlier updates stay applied.
+        /// Pending. The updates run in one transaction, so if a later step throws, closing the
+        /// connection rolls back the earlier ones and the bill stays Paid.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -64,6 +64,8 @@ namespace POS
                     getmemcard = drw["Card_No"].ToString();
                     getmemamt = drw["Loyality_Card"].ToString();
                 }
+                con.Open();
+                SqlTransaction tran = con.BeginTransaction();
                 //ADD AMOUNT TO MEMBER CARD
                 if (!string.IsNullOrEmpty(getmemcard))
                 {
@@ -71,6 +73,7 @@ namespace POS
                     da = new SqlDataAdapter(selectloyalcust, con);
                     da.SelectCommand.Parameters.AddWithValue("@Cust_Identifier", getmemcard);
                     ds = new DataSet();
+                    da.SelectCommand.Transaction = tran;
                     da.Fill(ds);
                     if (ds.Tables[0].Rows.Count > 0)
                     {
@@ -89,9 +92,8 @@ namespace POS
                     cmd = new SqlCommand(updateloyalty, con);
                     cmd.Parameters.AddWithValue("@Value", setmemval.ToString("0.00"));
                     cmd.Parameters.AddWithValue("@Cust_Identifier", getmemcard);
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 /*--------------------------------{Get Data From APOS_DayBook_CashHand}------------------------------*/
                 string gets2 = "select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@POS_Code and Date=Convert(DateTime,@Date,103) and Location=@Location and Session=@Session and Firm=@Firm";
@@ -102,9 +104,8 @@ namespace POS
                 da.SelectCommand.Parameters.AddWithValue("@Session", session ?? "");
                 da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
                 ds = new DataSet();
-                con.Open();
+                da.SelectCommand.Transaction = tran;
                 da.Fill(ds, "APOS_DayBook_CashHand");
-                con.Close();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     getbalamt = ds.Tables["APOS_DayBook_CashHand"].Rows[0]["CashIn_Hand"].ToString();
@@ -123,9 +124,8 @@ namespace POS
                     cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                     cmd.Parameters.AddWithValue("@Session", session ?? "");
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 else
                 {
@@ -138,23 +138,22 @@ namespace POS
                     cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                     cmd.Parameters.AddWithValue("@Session", session ?? "");
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 /*--------------------------------{Update AR_CustSettlement}------------------------------*/
-                con.Open();
                 string uarnum = "select AR_ReceiptNo from APOS_AR_CustSettlement where AR_ReceiptNo=@AR_ReceiptNo and POS_Code=@POS_Code and Session=@Session and Firm=@Firm";
                 cmd = new SqlCommand(uarnum, con);
+                cmd.Transaction = tran;
                 cmd.Parameters.AddWithValue("@AR_ReceiptNo", cmbUBillNo.Text.Trim());
                 cmd.Parameters.AddWithValue("@POS_Code", cmbUPOS.Text.Trim());
                 cmd.Parameters.AddWithValue("@Session", session);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                // Only HasRows is read. Closing the connection straight after also ends the
-                // reader, so no rows can be read from it later.
+                // Only HasRows is read, and the reader is closed before the next command runs on
+                // this connection.
                 SqlDataReader rdrs = cmd.ExecuteReader();
                 bool has3 = rdrs != null && rdrs.HasRows;
-                con.Close();
+                rdrs.Close();
                 // The settlement row is keyed by AR_ReceiptNo equal to the bill number and is
                 // updated only when it exists. Here every payment column is zeroed, unlike the
                 // cancelled-bill restore, which resets Status alone.
@@ -166,9 +165,8 @@ namespace POS
                     cmd.Parameters.AddWithValue("@POS_Code", cmbUPOS.Text.Trim());
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@Firm", firm);
-                    con.Open();
+                    cmd.Transaction = tran;
                     cmd.ExecuteNonQuery();
-                    con.Close();
                 }
                 /*--------------------------------{Update Billing_TT}------------------------------*/
                 string updatebilltt = "update APOS_Billing set Bill_Status='Pending' where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -178,9 +176,8 @@ namespace POS
                 cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                 cmd.Parameters.AddWithValue("@Session", session);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                con.Open();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 /*--------------------------------{Update DayBookManagement}------------------------------*/
                 string updatedaymngmnt = "update APOS_DayBook_Management set Settlement_Mode='',Cash='0.00',CBCard='0.00',Cheque='0.00',Credit='0.00',Transfer_Amt='0.00',ACR='0.00',Loyalty_Card='0.00',Wallet='0.00',Amount='0.00',Pay_Amount='0.00',Tender_Amt='0.00',Balance_Amt='0.00',Status='Pending' where Narration=@Narration and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
                 cmd = new SqlCommand(updatedaymngmnt, con);
@@ -189,9 +186,8 @@ namespace POS
                 cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                 cmd.Parameters.AddWithValue("@Session", session);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                con.Open();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 /*--------------------------------{Update BillPrint}------------------------------*/
                 string updatebillprint = "update APOS_BillPrint set Bill_Status='Pending',Cash='0.00',Credit_Card='0.00',Cust_Credit='0.00',Cheque='0.00',Cheque_No=' ',CBank_Name=' ',Transfer_Amt='0.00',TBank_Name=' ',Sett_BillAmt='0.00',Sett_Mode='',ACR='0.00',Loyality_Card='0.00',Card_No='',Tender_Amt='0.00',Bal_Amt='0.00' where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
                 cmd = new SqlCommand(updatebillprint, con);
@@ -200,9 +196,8 @@ namespace POS
                 cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                 cmd.Parameters.AddWithValue("@Session", session);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                con.Open();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
-                con.Close();
                 /*--------------------------------{Update CustBill}------------------------------*/
                 string upcustbill = "update APOS_CustBill set Cust_Code=@Cust_Code,Cust_Name=@Cust_Name,Comments=@Comments where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
                 cmd = new SqlCommand(upcustbill, con);
@@ -214,8 +209,9 @@ namespace POS
                 cmd.Parameters.AddWithValue("@Location", defloc ?? "");
                 cmd.Parameters.AddWithValue("@Session", session);
                 cmd.Parameters.AddWithValue("@Firm", firm);
-                con.Open();
+                cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
+                tran.Commit();
                 con.Close();
 
                 MessageBox.Show("Bill Unsettled Successfully");
@@ -280,8 +276,8 @@ namespace POS
             }
             finally
             {
-                // Closes the connection when a step throws between its Open and Close, whichever
-                // step that was.
+                // Closes the connection when a step throws, which rolls back the updates not yet
+                // committed.
                 con.Close();
             }
         }
@@ -289,7 +285,7 @@ namespace POS
         /// <summary>
         /// Restores a cancelled bill from the second tab. It adjusts stock for each grid line
         /// through stored procedures, then sets the bill, print, day-book, set and settlement
-        /// records back to Pending. As in the unsettle path, each call commits separately.
+        /// records back to Pending. Each call commits separately.
         /// </summary>
         private void btnUBOk_Click(object sender, EventArgs e)
         {

@@ -315,6 +315,28 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void An_unsettle_failing_at_its_last_step_changes_nothing_and_a_retry_credits_the_loyalty_card_once()
+        {
+            WriteBill("BL0903", 3, "Paid");
+            db.Execute("update APOS_BillPrint set Cash=215,Loyality_Card=100,Card_No='BLC1' where Bill_No='BL0903'");
+            db.Execute("update APOS_Customer set Cust_Identifier='BLC1',Value=50 where Cust_Code='BC01'");
+            db.Execute("insert into APOS_DayBook_CashHand(CashIn_Hand,Date,Firm,Location,POS_Code,Session) values(1000,'2026-04-01',@p0,@p1,@p2,@p3)", Fixture.Db, Fixture.Firm, Loc, Pos, Fixture.Session);
+            var f = OpenBillOperation(1, "cmbUPOS", "cmbUBillNo", "BL0903");
+            Func<string> state = () => string.Join(" ", Value("select Value from APOS_Customer where Cust_Code='BC01'"), Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos),
+                Value("select Bill_Status from APOS_BillPrint where Bill_No='BL0903'"), Value("select Bill_Status from APOS_Billing where Bill_No='BL0903'"));
+
+            // A comment longer than the bill's comment column fails the last update.
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbComment").Text = new string('X', 201); Click(Ui.Find<Button>(f, "btnOk")); });
+            Assert.Equal(new[] { "RunTime Error 40043" }, Ui.TakeMessages());
+            Assert.Equal("50.00 1000.00 Paid Paid", state());
+
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbComment").Text = "SETTLED BY MISTAKE"; Click(Ui.Find<Button>(f, "btnOk")); });
+            Assert.Equal(new[] { "Bill Unsettled Successfully" }, Ui.TakeMessages());
+            Assert.Equal("150.00 785.00 Pending Pending", state());
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Cancelling_the_last_pending_bill_takes_it_off_the_bill_list()
         {
             db.Execute("delete from APOS_BillPrint where POS_Code=@p0 and Bill_Status='Pending'", Fixture.Db, Pos);
