@@ -285,7 +285,8 @@ namespace POS
         /// <summary>
         /// Restores a cancelled bill from the second tab. It adjusts stock for each grid line
         /// through stored procedures, then sets the bill, print, day-book, set and settlement
-        /// records back to Pending. Each call commits separately.
+        /// records back to Pending. As in the unsettle path, the calls run in one transaction, so
+        /// a step that throws leaves the bill cancelled and its stock as it was.
         /// </summary>
         private void btnUBOk_Click(object sender, EventArgs e)
         {
@@ -304,6 +305,8 @@ namespace POS
                 {
                     try
                     {
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
                         for (int i = 0; i < dgvUBC.Rows.Count; i++)
                         {
                             // typeset and uchildtype are form-level values, so every row takes the
@@ -329,9 +332,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                                 cmd.Parameters.AddWithValue("@Location", defloc);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 cmd = new SqlCommand("SP_MANAGEQOH", con);
                                 cmd.CommandType = CommandType.StoredProcedure;
@@ -348,9 +350,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                                 cmd.Parameters.AddWithValue("@Location", defloc);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 cmd = new SqlCommand("SP_MANAGEQOH", con);
                                 cmd.CommandType = CommandType.StoredProcedure;
@@ -367,9 +368,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                                 cmd.Parameters.AddWithValue("@Location", defloc);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
                             else if (typeset.Equals("SET"))
                             {
@@ -388,9 +388,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                                 cmd.Parameters.AddWithValue("@Location", defloc);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
 
                                 cmd = new SqlCommand("SP_MANAGESETQOH", con);
                                 cmd.CommandType = CommandType.StoredProcedure;
@@ -407,9 +406,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                                 cmd.Parameters.AddWithValue("@Location", defloc);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
                             // After the loop licode holds the last row's item code only.
                             licode = dgvUBC.Rows[i].Cells[0].FormattedValue.ToString();
@@ -428,9 +426,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         cmd = new SqlCommand("SP_MANAGEQOH", con);
                         cmd.CommandType = CommandType.StoredProcedure;
@@ -442,9 +439,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@SameMRP", samemrp);
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Settlement rows are reset only for ACR, Credit or MS settlements,
                         // compared without regard to case. Only Status changes, and the stored
@@ -452,16 +448,16 @@ namespace POS
                         if (custsett.Equals("ACR", StringComparison.InvariantCultureIgnoreCase) || custsett.Equals("Credit", StringComparison.InvariantCultureIgnoreCase) || custsett.Equals("MS", StringComparison.InvariantCultureIgnoreCase)) 
                         {
                             /*-- {Update AR_CustSettlement} ---*/
-                            con.Open();
                             string uarnum = "select AR_ReceiptNo from APOS_AR_CustSettlement where AR_ReceiptNo=@AR_ReceiptNo and POS_Code=@POS_Code and Session=@Session and Firm=@Firm";
                             cmd = new SqlCommand(uarnum, con);
+                            cmd.Transaction = tran;
                             cmd.Parameters.AddWithValue("@AR_ReceiptNo", cmbUBBillNo.Text.Trim());
                             cmd.Parameters.AddWithValue("@POS_Code", cmbUBPOS.Text.Trim());
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@Firm", firm);
                             SqlDataReader rdrs = cmd.ExecuteReader();
                             bool has3 = rdrs != null && rdrs.HasRows;
-                            con.Close();
+                            rdrs.Close();
                             if (has3)
                             {
                                 string updatears = "update APOS_AR_CustSettlement set Status='Pending' where AR_ReceiptNo=@AR_ReceiptNo and POS_Code=@POS_Code and Session=@Session and Firm=@Firm";
@@ -470,9 +466,8 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@POS_Code", cmbUBPOS.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Session", session);
                                 cmd.Parameters.AddWithValue("@Firm", firm);
-                                con.Open();
+                                cmd.Transaction = tran;
                                 cmd.ExecuteNonQuery();
-                                con.Close();
                             }
                         }
 
@@ -484,9 +479,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         /*--------------------------------{Update BillPrint}------------------------------*/
                         string updatebillprint = "update APOS_BillPrint set Bill_Status='Pending' where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -498,9 +492,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Set detail rows are updated only for sets, matched by the same bill,
                         // POS, location, session and firm under their Set-prefixed column names.
@@ -514,9 +507,8 @@ namespace POS
                             cmd.Parameters.AddWithValue("@SetLocation", defloc);
                             cmd.Parameters.AddWithValue("@SetSession", session);
                             cmd.Parameters.AddWithValue("@SetFirm", firm);
-                            con.Open();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
                         /*--------------------------------{Update DayBookManagement}------------------------------*/
                         string updatedaymngmnt = "update APOS_DayBook_Management set Status='Pending' where Narration=@Narration and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -526,9 +518,8 @@ namespace POS
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         /*--------------------------------{Update CustBill}------------------------------*/
                         string upcustbill = "update APOS_CustBill set Cust_Code=@Cust_Code,Cust_Name=@Cust_Name,Comments=@Comments where Bill_No=@Bill_No and POS_Code=@POS_Code and Location=@Location and Session=@Session and Firm=@Firm";
@@ -541,8 +532,9 @@ namespace POS
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@Firm", firm);
-                        con.Open();
+                        cmd.Transaction = tran;
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
                         // Get All Billnos To Combo : Start 5072023
                         if (userlevel == "T")

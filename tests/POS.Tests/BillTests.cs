@@ -296,6 +296,25 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Undoing_a_cancellation_that_fails_at_its_last_step_changes_nothing_and_a_retry_takes_the_stock_once()
+        {
+            WriteBill("BC1005", 4, "Cancelled");
+            var f = OpenBillOperation(3, "cmbUBPOS", "cmbUBBillNo", "BC1005");
+            Func<string> state = () => string.Join(" ", Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item),
+                Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1005'"), Value("select Bill_Status from APOS_Billing where Bill_No='BC1005'"));
+
+            // A comment longer than the bill's comment column fails the last update.
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbUBComments").Text = new string('X', 201); Click(Ui.Find<Button>(f, "btnUBOk")); });
+            Assert.Single(Ui.TakeMessages());
+            Assert.Equal("20.000 Cancelled Cancelled", state());
+
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbUBComments").Text = "CANCELLED BY MISTAKE"; Click(Ui.Find<Button>(f, "btnUBOk")); });
+            Assert.Equal(new[] { "Bill Undo Successfully" }, Ui.TakeMessages());
+            Assert.Equal("16.000 Pending Pending", state());
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Cancelling_a_pending_bill_marks_it_cancelled_and_returns_its_stock()
         {
             WriteBill("BC1001", 3, "Pending");
