@@ -347,6 +347,25 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Undoing_a_cancellation_that_fails_at_its_last_step_changes_nothing_and_a_retry_takes_the_stock_once()
+        {
+            WriteBill("BC1005", 4, "Cancelled");
+            var f = OpenBillOperation(3, "cmbUBPOS", "cmbUBBillNo", "BC1005");
+            Func<string> state = () => string.Join(" ", Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item),
+                Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1005'"), Value("select Bill_Status from APOS_Billing where Bill_No='BC1005'"));
+
+            // A comment longer than the bill's comment column fails the last update.
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbUBComments").Text = new string('X', 201); Click(Ui.Find<Button>(f, "btnUBOk")); });
+            Assert.Single(Ui.TakeMessages());
+            Assert.Equal("20.000 Cancelled Cancelled", state());
+
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbUBComments").Text = "CANCELLED BY MISTAKE"; Click(Ui.Find<Button>(f, "btnUBOk")); });
+            Assert.Equal(new[] { "Bill Undo Successfully" }, Ui.TakeMessages());
+            Assert.Equal("16.000 Pending Pending", state());
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Cancelling_a_pending_bill_marks_it_cancelled_and_returns_its_stock()
         {
             WriteBill("BC1001", 3, "Pending");
@@ -362,6 +381,28 @@ namespace POS.Tests
             Assert.Equal("Cancelled", Value("select Bill_Status from APOS_BillPrint where Bill_No='BC1001'"));
             Assert.Equal("WRONG ITEM", Value("select Comments from APOS_CustBill where Bill_No='BC1001'"));
             Assert.Equal(23m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void An_unsettle_failing_at_its_last_step_changes_nothing_and_a_retry_credits_the_loyalty_card_once()
+        {
+            WriteBill("BL0903", 3, "Paid");
+            db.Execute("update APOS_BillPrint set Cash=215,Loyality_Card=100,Card_No='BLC1' where Bill_No='BL0903'");
+            db.Execute("update APOS_Customer set Cust_Identifier='BLC1',Value=50 where Cust_Code='BC01'");
+            db.Execute("insert into APOS_DayBook_CashHand(CashIn_Hand,Date,Firm,Location,POS_Code,Session) values(1000,'2026-04-01',@p0,@p1,@p2,@p3)", Fixture.Db, Fixture.Firm, Loc, Pos, Fixture.Session);
+            var f = OpenBillOperation(1, "cmbUPOS", "cmbUBillNo", "BL0903");
+            Func<string> state = () => string.Join(" ", Value("select Value from APOS_Customer where Cust_Code='BC01'"), Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos),
+                Value("select Bill_Status from APOS_BillPrint where Bill_No='BL0903'"), Value("select Bill_Status from APOS_Billing where Bill_No='BL0903'"));
+
+            // A comment longer than the bill's comment column fails the last update.
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbComment").Text = new string('X', 201); Click(Ui.Find<Button>(f, "btnOk")); });
+            Assert.Equal(new[] { "RunTime Error 40043" }, Ui.TakeMessages());
+            Assert.Equal("50.00 1000.00 Paid Paid", state());
+
+            Ui.Run(() => { Ui.Find<ComboBox>(f, "cmbComment").Text = "SETTLED BY MISTAKE"; Click(Ui.Find<Button>(f, "btnOk")); });
+            Assert.Equal(new[] { "Bill Unsettled Successfully" }, Ui.TakeMessages());
+            Assert.Equal("150.00 785.00 Pending Pending", state());
             Ui.Close(f);
         }
 
@@ -622,6 +663,41 @@ namespace POS.Tests
             Ui.Close(rp);
             Ui.Close(sr);
             Ui.Close(login);
+        }
+
+        [Fact]
+        public void An_admin_picking_the_till_in_Bill_Operation_gets_its_pending_bills_of_the_chosen_day()
+        {
+            WriteBill("BL0901", 2, "Pending");
+            var login = db.ShownLogin();
+            var bo = Ui.Run(() => { var b = new BillOperation(); b.LData("Admin"); b.MdiParent = login; b.Show(); return b; });
+            var bills = Ui.Find<ComboBox>(bo, "cmbBillNo");
+            Ui.Run(() => { bills.DataSource = null; var pos = Ui.Find<ComboBox>(bo, "cmbPOS"); Select(pos, Pos); Invoke(pos, "OnSelectedIndexChanged", EventArgs.Empty); });
+            Assert.Empty(Ui.TakeMessages());
+            Assert.Contains("BL0901", Ui.Run(() => bills.Items.Cast<object>().Select(bills.GetItemText).ToList()));
+            Ui.Close(login);
+        }
+
+        [Fact]
+        public void A_bill_settled_partly_in_cash_and_partly_on_customer_credit_is_settled_for_its_whole_amount()
+        {
+            WriteBill("BL0902", 3, "Pending");
+            db.Execute("insert into APOS_DayBook_CashHand(CashIn_Hand,Date,Firm,Location,POS_Code,Session) values(1000,'2026-04-01',@p0,@p1,@p2,@p3)", Fixture.Db, Fixture.Firm, Loc, Pos, Fixture.Session);
+            var f = OpenBillOperation(0, "cmbPOS", "cmbBillNo", "BL0902");
+            Ui.Run(() =>
+            {
+                Ui.Find<CheckBox>(f, "chkMSMode").Checked = true;
+                Ui.Find<ComboBox>(f, "cmbSMode").Text = "";
+                Click(Ui.Find<Button>(f, "btnNextBill"));
+                Ui.Find<TextBox>(f, "txtCash").Text = "215.00";
+                Ui.Find<TextBox>(f, "txtCustCredit").Text = "100.00";
+                Click(Ui.Find<Button>(f, "btnSave"));
+            });
+            Assert.Equal(new[] { "Bill Settled Successfully" }, Ui.TakeMessages());
+            var print = db.Query("select Sett_Mode,Cash,Cust_Credit,Sett_BillAmt,Bill_Status from APOS_BillPrint where Bill_No='BL0902'").Rows[0];
+            Assert.Equal("MS 215.00 100.00 315.00 Paid", string.Join(" ", print.ItemArray));
+            Assert.Equal(1215m, Value("select CashIn_Hand from APOS_DayBook_CashHand where POS_Code=@p0", Pos));
+            Ui.Close(f);
         }
 
         [Fact]
