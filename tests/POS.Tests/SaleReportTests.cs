@@ -496,6 +496,8 @@ namespace POS.Tests
             Return("RT", "R1", Day1, "I1", 1);
             Return("RT", "R2", Day1, "I2", 2, "Cancelled");
             Return("RT", "R3", Day2, "I2", 4);
+            // A return of the last session under the same number: its line is not the cancelled one's.
+            db.Execute("insert into APOS_Credit(Bill_No,POS_Code,Date,Bill_Status,Session,Firm,Item_Code,Quantity) values('RTR2','RT',@p0,'Paid','2025-2026',@p1,'RTI1',1)", Fixture.Db, Day1, Fixture.Firm);
             var r = Open<SaleRegister>();
             Set(r, "cmbPOS", "RT");
             Set(r, "cmbReport", "Sale Return");
