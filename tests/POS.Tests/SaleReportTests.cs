@@ -59,17 +59,17 @@ namespace POS.Tests
         }
 
         /// <summary>A bill of one line (bill number pos+no): the item row in APOS_Billing and the bill row in APOS_BillPrint.</summary>
-        void Bill(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid", string cust = "C1", string person = "SP1", decimal rate = 10)
+        void Bill(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid", string cust = "C1", string person = "SP1", decimal rate = 10, string session = Fixture.Session)
         {
             decimal amount = qty * rate;
             db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,Rate,Item_Rate,MRP,SubTotal,NetAmount,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,ITYPE,Location,Group_Name,Tax_Code,Discount,VAT,VAT_Percentage,Taxable_Amt,NonTax_Amt,actqty) " +
                 "values('1',@p0,@p1,@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'I','MAIN','GRP','GST5',0,0,5,@p5,0,@p3)", Fixture.Db,
-                pos + no, pos + item, "ITEM " + pos + item, qty, rate, amount, pos, date, status, Fixture.Session, Fixture.Firm, pos + cust);
+                pos + no, pos + item, "ITEM " + pos + item, qty, rate, amount, pos, date, status, session, Fixture.Firm, pos + cust);
             db.Execute("insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,POS_Code,Date,Taxable_Amt,NonTax_Amt,Cash,Cust_Credit,Bill_Status,Session,Firm,Cust_Code,Sale_Person,Billing_Time,Sett_Type) " +
                 "values(@p0,@p1,@p1,0,0,@p2,@p3,@p1,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,'10:00','Bill')", Fixture.Db,
-                pos + no, amount, pos, date, status == "Pending" ? 0 : amount, status == "Pending" ? amount : 0, status, Fixture.Session, Fixture.Firm, pos + cust, person);
+                pos + no, amount, pos, date, status == "Pending" ? 0 : amount, status == "Pending" ? amount : 0, status, session, Fixture.Firm, pos + cust, person);
             db.Execute("insert into APOS_CustBill(POS_Code,Bill_No,Cust_Code,Cust_Name,Session,Firm) values(@p0,@p1,@p2,@p3,@p4,@p5)", Fixture.Db,
-                pos, pos + no, pos + cust, "CUST " + pos + cust, Fixture.Session, Fixture.Firm);
+                pos, pos + no, pos + cust, "CUST " + pos + cust, session, Fixture.Firm);
         }
 
         T Open<T>() where T : Form, new()
@@ -380,6 +380,9 @@ namespace POS.Tests
             Bill("BP", "1", Day1, "I1", 1);
             Bill("BP", "2", Day1, "I2", 2);
             Bill("BP", "3", Day1, "I2", 3);
+            // The same number in the last session, and an item code that another POS lists too.
+            Bill("BP", "2", Day2, "I1", 4, session: "2025-2026");
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,POS_Code,Firm) values('BPI2','ITEM BPI2','BQ',@p0)", Fixture.Db, Fixture.Firm);
             var f = Open<RePrintBill>();
             Set(f, "cmbPOS", "BP");
             Set(f, "dateFRM", Day1);
