@@ -333,6 +333,7 @@ namespace POS.Tests
             Bill("BH", "1", Day1, "I1", 1);
             Bill("BH", "2", Day1, "I2", 1);
             Bill("BH", "3", Day2, "I1", 1);
+            Bill("BH", "12", Day2, "I2", 1);
             var f = Open<BillHistory>();
             Set(f, "cmbPOS", "BH");
             Set(f, "dateFRM", Day1);
@@ -341,6 +342,16 @@ namespace POS.Tests
             Set(f, "cmbToCode", "BHI1");
             Assert.Equal(new[] { "BH1", "BH3" }, Rows(Show<Report.BillHistoryForm>(f), "Bill_No"));
             Ui.Close(f);
+
+            // The item utilization bill range runs by bill number: BH2 to BH12.
+            var u = Open<ItemUtilization>();
+            Set(u, "cmbPOS", "BH");
+            Set(u, "dateFRM", Day1);
+            Set(u, "dateTO", Day2);
+            Set(u, "cmbFrmBill", "BH2");
+            Set(u, "cmbToBill", "BH12");
+            Assert.Equal(new[] { "BH12", "BH2", "BH3" }, Rows(Show<Report.ItemUtilizationForm>(u), "Bill_No"));
+            Ui.Close(u);
         }
 
         [Fact]
