@@ -115,14 +115,16 @@ namespace POS.Report
                     rphead = "";
                 }
 
-                // With a null or empty customer code, this branch runs a query with no parameters.
-                // It covers every customer's settlements except mode CashHand.
+                // With a null or empty customer code, this branch covers every customer's
+                // settlements in the date range except mode CashHand.
                 if (string.IsNullOrEmpty(custcode))
                 {
                     Header = "Customer Ledger from " + fromdate + " to " + todate;
 
-                    string query = "SELECT APOS_AR_CustSettlement.AR_ReceiptNo, APOS_AR_CustSettlement.Cust_Code, APOS_AR_CustSettlement.Cust_Name, APOS_AR_CustSettlement.Settlement_Mode, APOS_AR_CustSettlement.Received_Date,APOS_AR_CustSettlement.ACR,APOS_AR_CustSettlement.Member_Credit,APOS_AR_CustSettlement.MemParty_Credit,APOS_AR_CustSettlement.Staff_Credit,APOS_AR_CustSettlement.Paid_Coupon,APOS_AR_CustSettlement.Loyality_Card, APOS_AR_CustSettlement.Cash_Amt, APOS_AR_CustSettlement.CrCard_Amt, APOS_AR_CustSettlement.Cheque_Amt, APOS_AR_CustSettlement.Credit_Amt, APOS_AR_CustSettlement.Status, APOS_AR_CustSettlement.Transfer_Amt,APOS_AR_CustSettlement.Location,APOS_Customer.Cust_Identifier FROM APOS_AR_CustSettlement INNER JOIN APOS_Customer on APOS_AR_CustSettlement.Cust_Code=APOS_Customer.Cust_Code where APOS_AR_CustSettlement.Settlement_Mode!='CashHand'";
+                    string query = "SELECT APOS_AR_CustSettlement.AR_ReceiptNo, APOS_AR_CustSettlement.Cust_Code, APOS_AR_CustSettlement.Cust_Name, APOS_AR_CustSettlement.Settlement_Mode, APOS_AR_CustSettlement.Received_Date,APOS_AR_CustSettlement.ACR,APOS_AR_CustSettlement.Member_Credit,APOS_AR_CustSettlement.MemParty_Credit,APOS_AR_CustSettlement.Staff_Credit,APOS_AR_CustSettlement.Paid_Coupon,APOS_AR_CustSettlement.Loyality_Card, APOS_AR_CustSettlement.Cash_Amt, APOS_AR_CustSettlement.CrCard_Amt, APOS_AR_CustSettlement.Cheque_Amt, APOS_AR_CustSettlement.Credit_Amt, APOS_AR_CustSettlement.Status, APOS_AR_CustSettlement.Transfer_Amt,APOS_AR_CustSettlement.Location,APOS_Customer.Cust_Identifier FROM APOS_AR_CustSettlement INNER JOIN APOS_Customer on APOS_AR_CustSettlement.Cust_Code=APOS_Customer.Cust_Code where APOS_AR_CustSettlement.Received_Date between Convert(DateTime,@fromdate,103) and Convert(DateTime,@todate,103) and APOS_AR_CustSettlement.Settlement_Mode!='CashHand'";
                     da = new SqlDataAdapter(query, con);
+                    da.SelectCommand.Parameters.AddWithValue("@fromdate", (object)fromdate ?? "");
+                    da.SelectCommand.Parameters.AddWithValue("@todate", (object)todate ?? "");
                     dt = new DataTable();
                     da.Fill(dt);
 

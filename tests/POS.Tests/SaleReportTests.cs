@@ -441,6 +441,19 @@ namespace POS.Tests
             Assert.Equal(new[] { "R1" }, Rows(Show<Report.CustomerLedgerForm>(l), "AR_ReceiptNo"));
             Ui.Close(l);
 
+            // Given no customer code, the ledger lists every customer's receipts of the period.
+            var all = Ui.Run(() =>
+            {
+                var v = new Report.CustomerLedgerForm();
+                v.Data(Day1.ToString("dd MMMM yyyy"), Day2.ToString("dd MMMM yyyy"), "", Fixture.Session, Fixture.Firm);
+                v.Show();
+                var doc = (ReportDocument)((CrystalReportViewer)v.Controls.Find("crystalReportViewer1", true).First()).ReportSource;
+                v.Close();
+                return Rows((List<DataTable>)typeof(ReportDocument).GetField("Tables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc), "AR_ReceiptNo");
+            });
+            Assert.Contains("R1", all);
+            Assert.DoesNotContain("R2", all);
+
             var gc = Open<CustomerGC>();
             Set(gc, "cmbPOS", "CL");
             Set(gc, "cmbType", "Category");
