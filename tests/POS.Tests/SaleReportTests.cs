@@ -59,17 +59,17 @@ namespace POS.Tests
         }
 
         /// <summary>A bill of one line (bill number pos+no): the item row in APOS_Billing and the bill row in APOS_BillPrint.</summary>
-        void Bill(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid", string cust = "C1", string person = "SP1", decimal rate = 10)
+        void Bill(string pos, string no, DateTime date, string item, decimal qty, string status = "Paid", string cust = "C1", string person = "SP1", decimal rate = 10, string session = Fixture.Session)
         {
             decimal amount = qty * rate;
             db.Execute("insert into APOS_Billing(S_No,Bill_No,Item_Code,Item_Description,Quantity,Rate,Item_Rate,MRP,SubTotal,NetAmount,POS_Code,Date,Bill_Status,Session,Firm,Cust_Code,ITYPE,Location,Group_Name,Tax_Code,Discount,VAT,VAT_Percentage,Taxable_Amt,NonTax_Amt,actqty) " +
                 "values('1',@p0,@p1,@p2,@p3,@p4,@p4,@p4,@p5,@p5,@p6,@p7,@p8,@p9,@p10,@p11,'I','MAIN','GRP','GST5',0,0,5,@p5,0,@p3)", Fixture.Db,
-                pos + no, pos + item, "ITEM " + pos + item, qty, rate, amount, pos, date, status, Fixture.Session, Fixture.Firm, pos + cust);
+                pos + no, pos + item, "ITEM " + pos + item, qty, rate, amount, pos, date, status, session, Fixture.Firm, pos + cust);
             db.Execute("insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,POS_Code,Date,Taxable_Amt,NonTax_Amt,Cash,Cust_Credit,Bill_Status,Session,Firm,Cust_Code,Sale_Person,Billing_Time,Sett_Type) " +
                 "values(@p0,@p1,@p1,0,0,@p2,@p3,@p1,0,@p4,@p5,@p6,@p7,@p8,@p9,@p10,'10:00','Bill')", Fixture.Db,
-                pos + no, amount, pos, date, status == "Pending" ? 0 : amount, status == "Pending" ? amount : 0, status, Fixture.Session, Fixture.Firm, pos + cust, person);
+                pos + no, amount, pos, date, status == "Pending" ? 0 : amount, status == "Pending" ? amount : 0, status, session, Fixture.Firm, pos + cust, person);
             db.Execute("insert into APOS_CustBill(POS_Code,Bill_No,Cust_Code,Cust_Name,Session,Firm) values(@p0,@p1,@p2,@p3,@p4,@p5)", Fixture.Db,
-                pos, pos + no, pos + cust, "CUST " + pos + cust, Fixture.Session, Fixture.Firm);
+                pos, pos + no, pos + cust, "CUST " + pos + cust, session, Fixture.Firm);
         }
 
         T Open<T>() where T : Form, new()
@@ -333,6 +333,7 @@ namespace POS.Tests
             Bill("BH", "1", Day1, "I1", 1);
             Bill("BH", "2", Day1, "I2", 1);
             Bill("BH", "3", Day2, "I1", 1);
+            Bill("BH", "12", Day2, "I2", 1);
             var f = Open<BillHistory>();
             Set(f, "cmbPOS", "BH");
             Set(f, "dateFRM", Day1);
@@ -341,6 +342,16 @@ namespace POS.Tests
             Set(f, "cmbToCode", "BHI1");
             Assert.Equal(new[] { "BH1", "BH3" }, Rows(Show<Report.BillHistoryForm>(f), "Bill_No"));
             Ui.Close(f);
+
+            // The item utilization bill range runs by bill number: BH2 to BH12.
+            var u = Open<ItemUtilization>();
+            Set(u, "cmbPOS", "BH");
+            Set(u, "dateFRM", Day1);
+            Set(u, "dateTO", Day2);
+            Set(u, "cmbFrmBill", "BH2");
+            Set(u, "cmbToBill", "BH12");
+            Assert.Equal(new[] { "BH12", "BH2", "BH3" }, Rows(Show<Report.ItemUtilizationForm>(u), "Bill_No"));
+            Ui.Close(u);
         }
 
         [Fact]
@@ -380,6 +391,9 @@ namespace POS.Tests
             Bill("BP", "1", Day1, "I1", 1);
             Bill("BP", "2", Day1, "I2", 2);
             Bill("BP", "3", Day1, "I2", 3);
+            // The same number in the last session, and an item code that another POS lists too.
+            Bill("BP", "2", Day2, "I1", 4, session: "2025-2026");
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,POS_Code,Firm) values('BPI2','ITEM BPI2','BQ',@p0)", Fixture.Db, Fixture.Firm);
             var f = Open<RePrintBill>();
             Set(f, "cmbPOS", "BP");
             Set(f, "dateFRM", Day1);
@@ -426,6 +440,19 @@ namespace POS.Tests
             Set(l, "dateTO", Day2);
             Assert.Equal(new[] { "R1" }, Rows(Show<Report.CustomerLedgerForm>(l), "AR_ReceiptNo"));
             Ui.Close(l);
+
+            // Given no customer code, the ledger lists every customer's receipts of the period.
+            var all = Ui.Run(() =>
+            {
+                var v = new Report.CustomerLedgerForm();
+                v.Data(Day1.ToString("dd MMMM yyyy"), Day2.ToString("dd MMMM yyyy"), "", Fixture.Session, Fixture.Firm);
+                v.Show();
+                var doc = (ReportDocument)((CrystalReportViewer)v.Controls.Find("crystalReportViewer1", true).First()).ReportSource;
+                v.Close();
+                return Rows((List<DataTable>)typeof(ReportDocument).GetField("Tables", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(doc), "AR_ReceiptNo");
+            });
+            Assert.Contains("R1", all);
+            Assert.DoesNotContain("R2", all);
 
             var gc = Open<CustomerGC>();
             Set(gc, "cmbPOS", "CL");
@@ -496,6 +523,8 @@ namespace POS.Tests
             Return("RT", "R1", Day1, "I1", 1);
             Return("RT", "R2", Day1, "I2", 2, "Cancelled");
             Return("RT", "R3", Day2, "I2", 4);
+            // A return of the last session under the same number: its line is not the cancelled one's.
+            db.Execute("insert into APOS_Credit(Bill_No,POS_Code,Date,Bill_Status,Session,Firm,Item_Code,Quantity) values('RTR2','RT',@p0,'Paid','2025-2026',@p1,'RTI1',1)", Fixture.Db, Day1, Fixture.Firm);
             var r = Open<SaleRegister>();
             Set(r, "cmbPOS", "RT");
             Set(r, "cmbReport", "Sale Return");
