@@ -346,9 +346,9 @@ namespace POS
         #region Methods
 
         /// <summary>
-        /// Shows the stored contact details for one customer. The row is looked up by the ccode
-        /// field, with null sent as an empty string. The text passed in is shown in the code box as
-        /// it is. If no row matches, the other fields keep whatever they held before.
+        /// Shows the stored contact details for one customer. The text passed in is shown in the
+        /// code box as it is, and the row is looked up by that code, trimmed. If no row matches,
+        /// the other fields keep whatever they held before.
         /// </summary>
         public void PassValue(string get)
         {
@@ -357,7 +357,7 @@ namespace POS
                 this.cmbCustCode.Text = get;
                 string str = "select Cust_Name,Cust_Address,Cust_Locality,Cust_City,Cust_Country,Cust_PhoneNo,Cust_EmailId,Cust_Identifier from APOS_Customer where Cust_Code=@CCode";
                 this.da = new SqlDataAdapter(str, this.con);
-                this.da.SelectCommand.Parameters.AddWithValue("@CCode", this.ccode ?? "");
+                this.da.SelectCommand.Parameters.AddWithValue("@CCode", cmbCustCode.Text.Trim());
                 this.da.SelectCommand.Parameters.AddWithValue("@Cust_Code", cmbCustCode.Text.Trim());
                 this.dsCUSTINFO = new DataSet();
                 this.da.Fill(this.dsCUSTINFO, "APOS_Customer");
@@ -400,7 +400,7 @@ namespace POS
                 this.cmbCustCode.Text = get;
                 string str = "select Cust_Name,Cust_Address,Cust_Locality,Cust_City,Cust_Country,Cust_PhoneNo,Cust_EmailId,Cust_Identifier from APOS_Customer where Cust_Code=@CCode";
                 this.da = new SqlDataAdapter(str, this.con);
-                this.da.SelectCommand.Parameters.AddWithValue("@CCode", this.ccode ?? "");
+                this.da.SelectCommand.Parameters.AddWithValue("@CCode", cmbCustCode.Text.Trim());
                 this.da.SelectCommand.Parameters.AddWithValue("@Cust_Code", cmbCustCode.Text.Trim());
                 this.dsCUSTINFO = new DataSet();
                 this.da.Fill(this.dsCUSTINFO, "APOS_Customer");

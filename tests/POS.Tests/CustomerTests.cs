@@ -198,6 +198,22 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void A_customer_handed_back_by_a_lookup_shows_its_stored_details_again()
+        {
+            AddCustomer("CT105", "LATA", "9800000105", "CARD105", 0);
+            var cp = OpenProfile();
+            Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT105");
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "EDITED");
+            Ui.Run(() => cp.PassValue("CT105"));
+            Assert.Equal("LATA", Text(cp, "txtCName"));
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "EDITED");
+            Ui.Run(() => cp.PassPartyCode("CT105"));
+            Assert.Equal("LATA", Text(cp, "txtCName"));
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Close(cp);
+        }
+
+        [Fact]
         public void With_the_school_master_on_the_customer_list_finds_a_customer_by_mobile_and_hands_it_to_the_profile()
         {
             AddCustomer("CT104", "KIRAN", "9800000104", "", 0);
