@@ -275,11 +275,9 @@ namespace POS
                         con.Close();
 
                     }
-                    // For each checkbox item, every credit grid row is written again with that
-                    // item's checked state as Status. The key is Customer_Code, Description and
-                    // Type, and the item text itself is not part of it. With 3 items and 4 grid
-                    // rows this makes 12 writes, and each row ends with the Status of the last
-                    // item.
+                    // For each checkbox item (a POS code), every credit grid row is written with
+                    // that item's checked state as Status. The key is Customer_Code, Description,
+                    // Type and POS_Code, so each POS keeps its own row and status.
                     for (int i = 0; i < checkedListBox1.Items.Count; i++)
                     {
                         if (checkedListBox1.GetItemChecked(i))
@@ -308,36 +306,39 @@ namespace POS
                             // This is an upsert: the row is updated if the key already exists, and
                             // inserted otherwise. The check and the write use separate
                             // connections, so the operation is not atomic.
-                            string select13 = "select Customer_Code,Description,Type,POS_Code from APOS_Customer_Credit where Customer_Code=@Customer_Code and Description=@Description and Type=@Type";
+                            string select13 = "select Customer_Code,Description,Type,POS_Code from APOS_Customer_Credit where Customer_Code=@Customer_Code and Description=@Description and Type=@Type and POS_Code=@POS_Code";
                             cmd = new SqlCommand(select13, con);
                             cmd.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                             cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@Type", type);
+                            cmd.Parameters.AddWithValue("@POS_Code", str);
                             SqlDataReader reader3 = cmd.ExecuteReader();
                             bool check13 = reader3 != null && reader3.HasRows;
                             con.Close();
                             if (check13 == true)
                             {
-                                string update2 = "update APOS_Customer_Credit set Credit_Limit=@Credit_Limit, Status=@Status where Customer_Code=@Customer_Code and Description=@Description and Type=@Type";
+                                string update2 = "update APOS_Customer_Credit set Credit_Limit=@Credit_Limit, Status=@Status where Customer_Code=@Customer_Code and Description=@Description and Type=@Type and POS_Code=@POS_Code";
                                 cmd = new SqlCommand(update2, con);
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
                                 cmd.Parameters.AddWithValue("@Status", checkpos);
                                 cmd.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Type", type);
+                                cmd.Parameters.AddWithValue("@POS_Code", str);
                                 con.Open();
                                 cmd.ExecuteNonQuery();
                                 con.Close();
                             }
                             else
                             {
-                                string insert5 = "insert into APOS_Customer_Credit(Customer_Code,Type,Description,Credit_Limit,Status)values(@Customer_Code,@Type,@Description,@Credit_Limit,@Status)";
+                                string insert5 = "insert into APOS_Customer_Credit(Customer_Code,Type,Description,Credit_Limit,Status,POS_Code)values(@Customer_Code,@Type,@Description,@Credit_Limit,@Status,@POS_Code)";
                                 cmd = new SqlCommand(insert5, con);
                                 cmd.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Type", type);
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
                                 cmd.Parameters.AddWithValue("@Status", checkpos);
+                                cmd.Parameters.AddWithValue("@POS_Code", str);
                                 con.Open();
                                 cmd.ExecuteNonQuery();
                                 con.Close();
@@ -548,13 +549,14 @@ namespace POS
                                     type = "Category";
                                 // A new customer has no credit rows yet, so rows are inserted
                                 // directly without the existence check used in the update path.
-                                string insert8 = "insert into APOS_Customer_Credit(Customer_Code,Type,Description,Credit_Limit,Status)values(@Customer_Code,@Type,@Description,@Credit_Limit,@Status)";
+                                string insert8 = "insert into APOS_Customer_Credit(Customer_Code,Type,Description,Credit_Limit,Status,POS_Code)values(@Customer_Code,@Type,@Description,@Credit_Limit,@Status,@POS_Code)";
                                 cmd = new SqlCommand(insert8, con);
                                 cmd.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Type", type);
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
                                 cmd.Parameters.AddWithValue("@Status", checkpos);
+                                cmd.Parameters.AddWithValue("@POS_Code", str);
                                 con.Open();
                                 cmd.ExecuteNonQuery();
                                 con.Close();

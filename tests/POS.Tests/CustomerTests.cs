@@ -214,6 +214,51 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Each_till_ticked_or_not_on_the_credit_tab_keeps_its_own_status_row()
+        {
+            db.Execute("delete from APOS_SaleInfo where Firm='CREDIT FIRM'");
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values('CRP1','CREDIT FIRM')");
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values('CRP2','CREDIT FIRM')");
+            db.Execute("delete from APOS_Group_Master where Firm='CREDIT FIRM'");
+            db.Execute("insert into APOS_Group_Master(GroupCode,Firm) values('CRGRP','CREDIT FIRM')");
+            AddCustomer("CT106", "GOPI", "9800000106", "", 0);
+            var cp = OpenProfile();
+            Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT106");
+            Ui.Run(() => { var t = Ui.Find<TabControl>(cp, "tabControl1"); t.SelectedTab = (TabPage)t.Controls.Find("tabPage9", false).First(); });
+            Ui.Run(() =>
+            {
+                Ui.Find<RadioButton>(cp, "rbtnGrp").Checked = true;
+                var grid = Ui.Find<DataGridView>(cp, "dataGridView5");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.ToString() == "CRGRP").Cells[1].Value = "500";
+                var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1");
+                list.SetItemChecked(list.Items.IndexOf("CRP1"), true);
+                list.SetItemChecked(list.Items.IndexOf("CRP2"), false);
+            });
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            Assert.Equal(new[] { "Customer Record Updated Successfully" }, Ui.TakeMessages());
+            var rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code='CT106' and Description='CRGRP' order by POS_Code").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+            Assert.Equal(new[] { "CRP1 1 500.00", "CRP2 0 500.00" }, rows);
+
+            // A new customer's rows are written per till as well.
+            var code = Text(cp, "cmbCustCode");
+            Ui.Run(() =>
+            {
+                Ui.Find<TextBox>(cp, "txtCName").Text = "HARI";
+                Ui.Find<RadioButton>(cp, "rbtnGrp").Checked = true;
+                var grid = Ui.Find<DataGridView>(cp, "dataGridView5");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.ToString() == "CRGRP").Cells[1].Value = "700";
+                var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1");
+                list.SetItemChecked(list.Items.IndexOf("CRP1"), false);
+                list.SetItemChecked(list.Items.IndexOf("CRP2"), true);
+            });
+            Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
+            Assert.Equal(new[] { "Customer Record Saved Successfully" }, Ui.TakeMessages());
+            rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code=@p0 and Description='CRGRP' order by POS_Code", code).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+            Assert.Equal(new[] { "CRP1 0 700.00", "CRP2 1 700.00" }, rows);
+            Ui.Close(cp);
+        }
+
+        [Fact]
         public void With_the_school_master_on_the_customer_list_finds_a_customer_by_mobile_and_hands_it_to_the_profile()
         {
             AddCustomer("CT104", "KIRAN", "9800000104", "", 0);
