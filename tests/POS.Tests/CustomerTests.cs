@@ -237,9 +237,12 @@ namespace POS.Tests
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Updated Successfully" }, Ui.TakeMessages());
             var rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code='CT106' and Description='CRGRP' order by POS_Code").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
-            Assert.Equal(new[] { "CRP1 1 500.00", "CRP2 0 500.00" }, rows);
+            Assert.Equal(new[] { "CRP1 True 500.00", "CRP2 False 500.00" }, rows);
+            Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT106");
+            Assert.Equal(new[] { true, false }, Ui.Run(() => { var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1"); return new[] { list.GetItemChecked(list.Items.IndexOf("CRP1")), list.GetItemChecked(list.Items.IndexOf("CRP2")) }; }));
 
             // A new customer's rows are written per till as well.
+            Ui.Run(() => Ui.Find<Button>(cp, "btnNew").PerformClick());
             var code = Text(cp, "cmbCustCode");
             Ui.Run(() =>
             {
@@ -254,7 +257,7 @@ namespace POS.Tests
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Saved Successfully" }, Ui.TakeMessages());
             rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code=@p0 and Description='CRGRP' order by POS_Code", code).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
-            Assert.Equal(new[] { "CRP1 0 700.00", "CRP2 1 700.00" }, rows);
+            Assert.Equal(new[] { "CRP1 False 700.00", "CRP2 True 700.00" }, rows);
             Ui.Close(cp);
         }
 
