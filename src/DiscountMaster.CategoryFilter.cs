@@ -10,9 +10,9 @@ namespace POS
     {
         /// <summary>
         /// Runs on every change of cmbCat.Text, so each keystroke queries the database again. An
-        /// exact category match filters the grid by Item_Category. With no match and an empty group
-        /// box, it takes the group and all-items path at the bottom instead. With no match but some
-        /// group text, nothing is reloaded and the grid keeps its previous rows.
+        /// exact category match filters the grid by Item_Category. With no match and a group chosen,
+        /// it takes the group and all-items path at the bottom instead. With no match and an empty
+        /// group box, nothing is reloaded and the grid keeps its previous rows.
         /// </summary>
         private void cmbCat_TextChanged(object sender, EventArgs e)
         {
@@ -367,7 +367,7 @@ namespace POS
                 // This runs after the category branch rather than as its else, so its condition
                 // has to exclude a match on its own. Trim makes a group box holding only spaces
                 // count as empty.
-                if (blnFound == false && string.IsNullOrEmpty(cmbGrp.Text.Trim()))
+                if (blnFound == false && !string.IsNullOrEmpty(cmbGrp.Text.Trim()))
                 {
                     // cmbCat is detached from its bound list before this path loads items by group
                     // or for the whole outlet.

@@ -99,6 +99,36 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void An_auto_scheme_lists_the_items_of_the_category_or_group_chosen()
+        {
+            const string F = "DISC FIRM";
+            foreach (var t in new[] { "APOS_SaleInfo", "APOS_Item_Master", "APOS_Group_Master", "APOS_Item_Category_Master" }) db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, F);
+            db.Execute("insert into APOS_SaleInfo(POS_Code,Firm) values('FPOS',@p0)", Fixture.Db, F);
+            db.Execute("insert into APOS_Group_Master(GroupCode,POS_Code,Firm) values('GA','FPOS',@p0)", Fixture.Db, F);
+            db.Execute("insert into APOS_Group_Master(GroupCode,POS_Code,Firm) values('GB','FPOS',@p0)", Fixture.Db, F);
+            db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('C1','CATA',@p0)", Fixture.Db, F);
+            db.Execute("insert into APOS_Item_Category_Master(Item_Code,Item_Description,Firm) values('C2','CATB',@p0)", Fixture.Db, F);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm,Item_Group,Item_Category) values('F1','One',10,'FPOS',@p0,'GA','CATA')", Fixture.Db, F);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm,Item_Group,Item_Category) values('F2','Two',20,'FPOS',@p0,'GB','CATB')", Fixture.Db, F);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm,Item_Group,Item_Category) values('F3','Three',30,'FPOS',@p0,'GA','CATB')", Fixture.Db, F);
+            var login = db.NewLogin(F);
+            var dm = Ui.Run(() => { var f = new DiscountMaster(); f.Owner = login; f.Show(); return f; });
+            System.Func<string> grid = () => Ui.Run(() => string.Join(",", Ui.Find<DataGridView>(dm, "dgvDISCOUNT").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "")));
+            Ui.Run(() => { Ui.Find<ComboBox>(dm, "cmbDisc").Text = "AUTO1"; Ui.Find<RadioButton>(dm, "radioButton14").Checked = true; });
+            Assert.Equal("F1,F2,F3", grid());
+
+            // The category list is still there to pick from.
+            Ui.Run(() => { var c = Ui.Find<ComboBox>(dm, "cmbCat"); c.SelectedIndex = c.FindStringExact("CATB"); });
+            Assert.Equal("F2,F3", grid());
+            // With a group chosen and the category cleared, the group filters the items.
+            Ui.Run(() => { var g = Ui.Find<ComboBox>(dm, "cmbGrp"); g.SelectedIndex = g.FindStringExact("GA"); Ui.Find<ComboBox>(dm, "cmbCat").Text = ""; });
+            Assert.Equal("F1,F3", grid());
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Close(dm);
+            Ui.Close(login);
+        }
+
+        [Fact]
         public void A_discount_without_description_is_refused()
         {
             var login = db.NewLogin();
