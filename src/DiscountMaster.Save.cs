@@ -876,7 +876,7 @@ namespace POS
                     // grid layout.
                     if (radioButton10.Checked)
                     {
-                        if (rbtnOpen.Checked && radioButton13.Checked && (RangeMissing() || DiscOutOfRange(1)))
+                        if (rbtnOpen.Checked && (RangeMissing() || DiscOutOfRange(1)))
                         {
                             return;
                         }
@@ -975,10 +975,7 @@ namespace POS
                             con.Close();
                             //Check Record to Auto Discount check-end
                         }
-                        // Open ranges for groups are saved only when Manual (radioButton13) is
-                        // also chosen. Under Auto with Open, neither insert block in this branch
-                        // runs.
-                        if (rbtnOpen.Checked && radioButton13.Checked)
+                        if (rbtnOpen.Checked)
                         {
                             if (String.IsNullOrEmpty(txtFrom.Text.Trim()))
                             {

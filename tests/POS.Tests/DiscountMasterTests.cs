@@ -98,8 +98,8 @@ namespace POS.Tests
             Ui.Close(login);
         }
 
-        [Fact]
-        public void An_auto_scheme_lists_the_items_of_the_category_or_group_chosen()
+        /// <summary>A firm of its own: POS FPOS with groups GA, GB, categories CATA, CATB and three items.</summary>
+        DiscountMaster OpenDiscFirm()
         {
             const string F = "DISC FIRM";
             foreach (var t in new[] { "APOS_SaleInfo", "APOS_Item_Master", "APOS_Group_Master", "APOS_Item_Category_Master" }) db.Execute("delete from " + t + " where Firm=@p0", Fixture.Db, F);
@@ -112,7 +112,13 @@ namespace POS.Tests
             db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm,Item_Group,Item_Category) values('F2','Two',20,'FPOS',@p0,'GB','CATB')", Fixture.Db, F);
             db.Execute("insert into APOS_Item_Master(Item_Code,Description,Rate,POS_Code,Firm,Item_Group,Item_Category) values('F3','Three',30,'FPOS',@p0,'GA','CATB')", Fixture.Db, F);
             var login = db.NewLogin(F);
-            var dm = Ui.Run(() => { var f = new DiscountMaster(); f.Owner = login; f.Show(); return f; });
+            return Ui.Run(() => { var f = new DiscountMaster(); f.Owner = login; f.Show(); return f; });
+        }
+
+        [Fact]
+        public void An_auto_scheme_lists_the_items_of_the_category_or_group_chosen()
+        {
+            var dm = OpenDiscFirm();
             System.Func<string> grid = () => Ui.Run(() => string.Join(",", Ui.Find<DataGridView>(dm, "dgvDISCOUNT").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "")));
             Ui.Run(() => { Ui.Find<ComboBox>(dm, "cmbDisc").Text = "AUTO1"; Ui.Find<RadioButton>(dm, "radioButton14").Checked = true; });
             Assert.Equal("F1,F2,F3", grid());
@@ -125,7 +131,29 @@ namespace POS.Tests
             Assert.Equal("F1,F3", grid());
             Assert.Empty(Ui.TakeMessages());
             Ui.Close(dm);
-            Ui.Close(login);
+        }
+
+        [Fact]
+        public void An_auto_group_scheme_with_an_open_range_saves_its_groups()
+        {
+            var dm = OpenDiscFirm();
+            Ui.Run(() =>
+            {
+                Ui.Find<ComboBox>(dm, "cmbDisc").Text = "GRPOPEN";
+                Ui.Find<RadioButton>(dm, "radioButton14").Checked = true;
+                Ui.Find<RadioButton>(dm, "radioButton10").Checked = true;
+                Ui.Find<RadioButton>(dm, "rbtnOpen").Checked = true;
+                Ui.Find<TextBox>(dm, "txtFrom").Text = "0";
+                Ui.Find<TextBox>(dm, "txtTo").Text = "50";
+                Ui.Find<DataGridView>(dm, "dgvDISCOUNT").Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "GA").Cells[1].Value = "5";
+                Ui.Find<TextBox>(dm, "txtDescription").Text = "Group open";
+                Ui.Find<ComboBox>(dm, "cmbStatus").Text = "A-Active";
+                Ui.Find<Button>(dm, "btnSave").PerformClick();
+            });
+            Assert.Equal(new[] { "Discount Code Created Successfully" }, Ui.TakeMessages());
+            var rows = db.Query("select Code,Discount,Type,Discount_Type from APOS_Discount_Master where Discount_Code='GRPOPEN' order by Code").Rows.Cast<System.Data.DataRow>().Select(r => string.Join(" ", r["Code"], System.Convert.ToDouble(r["Discount"]), r["Type"], r["Discount_Type"])).ToArray();
+            Assert.Equal(new[] { "GA 5 Auto Open", "GB 0 Auto Open" }, rows);
+            Ui.Close(dm);
         }
 
         [Fact]
