@@ -1550,8 +1550,8 @@ namespace POS
         }
 
         /// <summary>
-        /// Deletes every component of the current parent for this POS and firm, at all locations,
-        /// after confirmation.
+        /// Deletes every component of the current parent for this POS and firm, at the current
+        /// location, after confirmation.
         /// </summary>
         private void btnDELALL_Click(object sender, EventArgs e)
         {
@@ -1561,8 +1561,9 @@ namespace POS
                 try
                 {
                     con.Open();
-                    string falsql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Firm=@Firm";
+                    string falsql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Location=@Location and Firm=@Firm";
                     cmd = new SqlCommand(falsql, con);
+                    cmd.Parameters.AddWithValue("@Location", defloc);
                     cmd.Parameters.AddWithValue("@POS_Code", poscode);
                     cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
                     cmd.Parameters.AddWithValue("@Firm", firm);
@@ -1572,8 +1573,9 @@ namespace POS
                         // The existence reader stays open on con until the connection is closed.
                         // Closing here lets the delete command use it.
                         con.Close();
-                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Firm=@Firm";
+                        string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(cquery, con);
+                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", poscode);
                         cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
                         cmd.Parameters.AddWithValue("@Firm", firm);

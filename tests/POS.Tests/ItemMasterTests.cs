@@ -269,6 +269,26 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Delete_All_removes_the_set_at_the_location_shown_only()
+        {
+            db.Execute("delete from AUTO_CHILDITEM where Child_ItemCode='IMSETX'");
+            foreach (var loc in new[] { "IMSTORE", "IMOTHER" })
+                db.Execute("insert into AUTO_CHILDITEM(Child_ItemCode,Child_Item,Child_Quantity,POS_Code,Location,Firm) values('IMSETX','IM PART',1,'IMPOS',@p0,@p1)", Fixture.Db, loc, Firm);
+            var cc = Ui.Run(() =>
+            {
+                var f = new CREATECHILD();
+                f.DATASET(new ComboBox { Text = "IMPOS" }, new TextBox { Text = "IMSETX" }, new TextBox { Text = "IM SET" }, "IMSTORE", Firm);
+                f.Show();
+                return f;
+            });
+            Ui.TakeMessages();
+            Click(cc, "btnDELALL");
+            Assert.Equal(new[] { "DO YOU WANT TO DELETE WHOLE SET ?", "SET  DELETED SUCCSSFULLY" }, Ui.TakeMessages());
+            Assert.Equal(new[] { "IMOTHER" }, db.Query("select Location from AUTO_CHILDITEM where Child_ItemCode='IMSETX'").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()).ToArray());
+            Ui.Close(cc);
+        }
+
+        [Fact]
         public void Create_Item_opens_Item_Master_through_the_admin_password()
         {
             db.Execute("delete from AUTO_Login where User_Id='IMADMIN'");
