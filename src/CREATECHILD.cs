@@ -820,7 +820,6 @@ namespace POS
                     string csql = "select Child_Quantity from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Location=@Location and Firm=@Firm";
                     da = new SqlDataAdapter(csql, con);
                     da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
-                    da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
                     da.SelectCommand.Parameters.AddWithValue("@POS_Code", poscode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_ItemCode", icode);
                     da.SelectCommand.Parameters.AddWithValue("@Child_Item", cmbDescription.Text.Trim());
@@ -832,7 +831,6 @@ namespace POS
                     {
                         string cquery = "delete from AUTO_CHILDITEM where POS_Code=@POS_Code and Child_ItemCode=@Child_ItemCode and Child_Item=@Child_Item and Location=@Location and Firm=@Firm";
                         cmd = new SqlCommand(cquery, con);
-                        cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@Location", defloc);
                         cmd.Parameters.AddWithValue("@POS_Code", poscode);
                         cmd.Parameters.AddWithValue("@Child_ItemCode", icode);
