@@ -644,8 +644,8 @@ namespace POS
                     ownerForm35.txtFSCode.Focus();
                     Close();
                 }
-                // Both supplier-wise titles, "from" and "to", call PassValue1 and focus the "from"
-                // supplier field.
+                // The supplier-wise titles, "from" and "to", call PassValue1 and PassValue5, and
+                // both focus the "from" supplier field.
                 if(Text== "Help on From Supplier Wise Code")
                 {
                     ownerForm42.PassValue1(id, nm);
@@ -655,7 +655,7 @@ namespace POS
                 }
                 if(Text== "Help on To Supplier Wise Code")
                 {
-                    ownerForm42.PassValue1(id, nm);
+                    ownerForm42.PassValue5(id, nm);
                     this.Owner.Enabled = true;
                     ownerForm42.cmbFSupp.Focus();
                     Close();

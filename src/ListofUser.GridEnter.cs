@@ -772,8 +772,8 @@ namespace POS
                         ownerForm35.txtFSCode.Focus();
                         this.Close();
                     }
-                    // The "From" and "To" supplier-wise captions both call PassValue1 and focus
-                    // cmbFSupp, so the owner sees the same call for either one.
+                    // The "From" and "To" supplier-wise captions call PassValue1 and PassValue5;
+                    // both focus cmbFSupp.
                     if (Text == "Help on From Supplier Wise Code")
                     {
                         ownerForm42.PassValue1(id, nm);
@@ -781,11 +781,9 @@ namespace POS
                         ownerForm42.cmbFSupp.Focus();
                         this.Close();
                     }
-                    // This is identical to the "From" branch above. Changing one without the other
-                    // makes the pair behave differently.
                     if (Text == "Help on To Supplier Wise Code")
                     {
-                        ownerForm42.PassValue1(id, nm);
+                        ownerForm42.PassValue5(id, nm);
                         Owner.Enabled = true;
                         ownerForm42.cmbFSupp.Focus();
                         this.Close();

@@ -720,7 +720,8 @@ namespace POS
                     this.ownerForm35.txtFSCode.Focus();
                     this.Close();
                 }
-                // The from and to supplier-wise lookups both call PassValue1 and focus cmbFSupp.
+                // The from and to supplier-wise lookups call PassValue1 and PassValue5, and both
+                // focus cmbFSupp.
                 if (this.Text == "Help on From Supplier Wise Code")
                 {
                     this.ownerForm42.PassValue1(this.id, this.nm);
@@ -730,7 +731,7 @@ namespace POS
                 }
                 if (this.Text == "Help on To Supplier Wise Code")
                 {
-                    this.ownerForm42.PassValue1(this.id, this.nm);
+                    this.ownerForm42.PassValue5(this.id, this.nm);
                     this.Owner.Enabled = true;
                     this.ownerForm42.cmbFSupp.Focus();
                     this.Close();

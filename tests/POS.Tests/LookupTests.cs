@@ -26,12 +26,17 @@ namespace POS.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value.ToString()).ToArray();
         }
 
-        ItemMaster OpenItemMaster()
+        void AddSuppliers()
         {
             db.Execute("delete from APOS_Supplier_Master where Supplier_Code like 'LKP%'");
             db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP01", "ACME TRADERS");
             db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP02", "BHARAT AGENCIES");
             db.Execute("insert into APOS_Supplier_Master(Supplier_Code,Supplier_Name) values(@p0,@p1)", Fixture.Db, "LKP03", "CITY STORES");
+        }
+
+        ItemMaster OpenItemMaster()
+        {
+            AddSuppliers();
             var login = db.NewLogin();
             var im = Ui.Run(() => { var f = new ItemMaster(); f.MdiParent = login; f.Show(); return f; });
             Ui.TakeMessages();
@@ -78,6 +83,28 @@ namespace POS.Tests
             Assert.Equal("LKP03", Ui.Run(() => Ui.Find<TextBox>(im, "txtSUPPCODE").Text));
             Ui.Close(list);
             Ui.Close(im);
+        }
+
+        [Fact]
+        public void The_to_supplier_picked_for_the_supplier_wise_report_lands_in_the_to_box()
+        {
+            AddSuppliers();
+            var swi = Ui.Run(() => { var f = new SupplierWiseItems(); f.Owner = db.NewLogin(); f.Show(); return f; });
+            Ui.TakeMessages();
+            Ui.Run(() => swi.cmbFSupp.Text = "LKP01");
+            // Picked with the Select button, then with Enter on the list.
+            foreach (var enter in new[] { false, true })
+            {
+                var list = Ui.Run(() => { var f = new ListofUser(swi); f.TXTData("Help on To Supplier Wise Code", swi.cmbTSupp, Fixture.Firm); f.Owner = swi; f.Show(); return f; });
+                var grid = Ui.Find<DataGridView>(list, "dgvHELP");
+                Ui.Run(() => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == (enter ? "LKP03" : "LKP02")).Cells[0]);
+                if (enter) Ui.Run(() => typeof(ListofUser).GetMethod("dgvHELP_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { grid, new KeyEventArgs(Keys.Return) }));
+                else Ui.Run(() => Click(Ui.Find<Button>(list, "btnSelect")));
+                Assert.True(list.IsDisposed);
+                Assert.Equal(new[] { "LKP01", enter ? "LKP03" : "LKP02" }, Ui.Run(() => new[] { swi.cmbFSupp.Text, swi.cmbTSupp.Text }));
+            }
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Close(swi);
         }
 
         [Fact]
