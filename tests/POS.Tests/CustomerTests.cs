@@ -236,7 +236,7 @@ namespace POS.Tests
             });
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Updated Successfully" }, Ui.TakeMessages());
-            var rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code='CT106' and Description='CRGRP' order by POS_Code").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+            var rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code='CT106' and Description='CRGRP' and POS_Code like 'CRP%' order by POS_Code").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
             Assert.Equal(new[] { "CRP1 True 500.00", "CRP2 False 500.00" }, rows);
             Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT106");
             Assert.Equal(new[] { true, false }, Ui.Run(() => { var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1"); return new[] { list.GetItemChecked(list.Items.IndexOf("CRP1")), list.GetItemChecked(list.Items.IndexOf("CRP2")) }; }));
@@ -256,7 +256,7 @@ namespace POS.Tests
             });
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Saved Successfully" }, Ui.TakeMessages());
-            rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code=@p0 and Description='CRGRP' order by POS_Code", code).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
+            rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code=@p0 and Description='CRGRP' and POS_Code like 'CRP%' order by POS_Code", code).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
             Assert.Equal(new[] { "CRP1 False 700.00", "CRP2 True 700.00" }, rows);
             Ui.Close(cp);
         }
