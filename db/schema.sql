@@ -323,7 +323,7 @@ CREATE TABLE APOS_Customer_Credit (
     Type nvarchar(200),
     Description nvarchar(200),
     Credit_Limit decimal(18,2),
-    Status nvarchar(200),
+    Status bit,
     POS_Code nvarchar(200)
 )
 GO

@@ -320,7 +320,7 @@ namespace POS
                                 string update2 = "update APOS_Customer_Credit set Credit_Limit=@Credit_Limit, Status=@Status where Customer_Code=@Customer_Code and Description=@Description and Type=@Type and POS_Code=@POS_Code";
                                 cmd = new SqlCommand(update2, con);
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
-                                cmd.Parameters.AddWithValue("@Status", checkpos.ToString());
+                                cmd.Parameters.AddWithValue("@Status", checkpos);
                                 cmd.Parameters.AddWithValue("@Customer_Code", cmbCustCode.Text.Trim());
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Type", type);
@@ -337,7 +337,7 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@Type", type);
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
-                                cmd.Parameters.AddWithValue("@Status", checkpos.ToString());
+                                cmd.Parameters.AddWithValue("@Status", checkpos);
                                 cmd.Parameters.AddWithValue("@POS_Code", str);
                                 con.Open();
                                 cmd.ExecuteNonQuery();
@@ -555,7 +555,7 @@ namespace POS
                                 cmd.Parameters.AddWithValue("@Type", type);
                                 cmd.Parameters.AddWithValue("@Description", dataGridView5.Rows[j].Cells[0].FormattedValue.ToString());
                                 cmd.Parameters.AddWithValue("@Credit_Limit", credit);
-                                cmd.Parameters.AddWithValue("@Status", checkpos.ToString());
+                                cmd.Parameters.AddWithValue("@Status", checkpos);
                                 cmd.Parameters.AddWithValue("@POS_Code", str);
                                 con.Open();
                                 cmd.ExecuteNonQuery();
