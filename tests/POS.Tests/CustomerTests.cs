@@ -225,15 +225,17 @@ namespace POS.Tests
             var cp = OpenProfile();
             Ui.Run(() => Ui.Find<ComboBox>(cp, "cmbCustCode").Text = "CT106");
             Ui.Run(() => { var t = Ui.Find<TabControl>(cp, "tabControl1"); t.SelectedTab = (TabPage)t.Controls.Find("tabPage9", false).First(); });
-            Ui.Run(() =>
+            // The group CRGRP's credit limit, with till CRP1 and CRP2 ticked or not.
+            Action<string, bool, bool> credit = (limit, crp1, crp2) => Ui.Run(() =>
             {
                 Ui.Find<RadioButton>(cp, "rbtnGrp").Checked = true;
                 var grid = Ui.Find<DataGridView>(cp, "dataGridView5");
-                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.ToString() == "CRGRP").Cells[1].Value = "500";
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.ToString() == "CRGRP").Cells[1].Value = limit;
                 var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1");
-                list.SetItemChecked(list.Items.IndexOf("CRP1"), true);
-                list.SetItemChecked(list.Items.IndexOf("CRP2"), false);
+                list.SetItemChecked(list.Items.IndexOf("CRP1"), crp1);
+                list.SetItemChecked(list.Items.IndexOf("CRP2"), crp2);
             });
+            credit("500", true, false);
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Updated Successfully" }, Ui.TakeMessages());
             var rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code='CT106' and Description='CRGRP' and POS_Code like 'CRP%' order by POS_Code").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
@@ -244,16 +246,8 @@ namespace POS.Tests
             // A new customer's rows are written per till as well.
             Ui.Run(() => Ui.Find<Button>(cp, "btnNew").PerformClick());
             var code = Text(cp, "cmbCustCode");
-            Ui.Run(() =>
-            {
-                Ui.Find<TextBox>(cp, "txtCName").Text = "HARI";
-                Ui.Find<RadioButton>(cp, "rbtnGrp").Checked = true;
-                var grid = Ui.Find<DataGridView>(cp, "dataGridView5");
-                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].FormattedValue.ToString() == "CRGRP").Cells[1].Value = "700";
-                var list = Ui.Find<CheckedListBox>(cp, "checkedListBox1");
-                list.SetItemChecked(list.Items.IndexOf("CRP1"), false);
-                list.SetItemChecked(list.Items.IndexOf("CRP2"), true);
-            });
+            Ui.Run(() => Ui.Find<TextBox>(cp, "txtCName").Text = "HARI");
+            credit("700", false, true);
             Ui.Run(() => Ui.Find<Button>(cp, "btnSave").PerformClick());
             Assert.Equal(new[] { "Customer Record Saved Successfully" }, Ui.TakeMessages());
             rows = db.Query("select POS_Code,Status,Credit_Limit from APOS_Customer_Credit where Customer_Code=@p0 and Description='CRGRP' and POS_Code like 'CRP%' order by POS_Code", code).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).ToArray();
