@@ -692,7 +692,7 @@ namespace POS
                 // differs.
                 if(Text== "To Code Help for Stock Status on Date")
                 {
-                    ownerForm37.PassValue1(id, nm);
+                    ownerForm37.PassValue2(id, nm);
                     this.Owner.Enabled = true;
                     ownerForm37.cmbtoCode.Focus();
                     Close();

@@ -762,8 +762,6 @@ namespace POS
                 //Stock Status on Date
                 if (this.Text == "From Code Help for Stock Status on Date")
                 {
-                    // Both the from and to lookups for stock status on date call PassValue1; only
-                    // the focused control differs.
                     this.ownerForm37.PassValue1(this.id, this.nm);
                     this.Owner.Enabled = true;
                     this.ownerForm37.cmbFrmCode.Focus();
@@ -771,7 +769,7 @@ namespace POS
                 }
                 if (this.Text == "To Code Help for Stock Status on Date")
                 {
-                    this.ownerForm37.PassValue1(this.id, this.nm);
+                    this.ownerForm37.PassValue2(this.id, this.nm);
                     this.Owner.Enabled = true;
                     this.ownerForm37.cmbtoCode.Focus();
                     this.Close();

@@ -813,7 +813,7 @@ namespace POS
                 }
                 if (Text == "To Code Help for Stock Status on Date")
                 {
-                    ownerForm37.PassValue1(id, nm);
+                    ownerForm37.PassValue2(id, nm);
                     Owner.Enabled = true;
                     ownerForm37.cmbtoCode.Focus();
                     Close();

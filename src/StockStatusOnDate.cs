@@ -25,15 +25,12 @@ namespace POS
 
         public void PassValue1(string code, string desc)
         {
-            // One handler serves both the From and the To help: the pick goes to the box that opened it.
-            if (cmbtoCode.Focused)
-            {
-                cmbtoCode.Text = code;
-            }
-            else
-            {
-                cmbFrmCode.Text = code;
-            }
+            cmbFrmCode.Text = code;
+        }
+
+        public void PassValue2(string code, string desc)
+        {
+            cmbtoCode.Text = code;
         }
 
         private void StockStatusOnDate_Load(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void The_to_supplier_picked_for_the_supplier_wise_report_lands_in_the_to_box()
+        public void The_to_code_picked_for_a_report_range_lands_in_the_to_box()
         {
             AddSuppliers();
             var swi = Ui.Run(() => { var f = new SupplierWiseItems(); f.Owner = db.NewLogin(); f.Show(); return f; });
@@ -105,6 +105,20 @@ namespace POS.Tests
             }
             Assert.Empty(Ui.TakeMessages());
             Ui.Close(swi);
+
+            // The stock status on date screen's To help, picked with the Select button.
+            db.Execute("delete from APOS_Item_Master where Item_Code like 'LKI%'");
+            foreach (var c in new[] { "LKI01", "LKI02" })
+                db.Execute("insert into APOS_Item_Master(Item_Code,Description,Active,Firm) values(@p0,@p0,'Y',@p1)", Fixture.Db, c, Fixture.Firm);
+            var ssd = Ui.Run(() => { var f = new StockStatusOnDate(); f.Owner = db.NewLogin(); f.Show(); return f; });
+            Ui.TakeMessages();
+            Ui.Run(() => ssd.cmbFrmCode.Text = "LKI01");
+            var help = Ui.Run(() => { var f = new ListofUser(ssd); f.TXTData("To Code Help for Stock Status on Date", ssd.cmbtoCode, Fixture.Firm); f.Owner = ssd; f.Show(); return f; });
+            var items = Ui.Find<DataGridView>(help, "dgvHELP");
+            Ui.Run(() => items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "LKI02").Cells[0]);
+            Ui.Run(() => Click(Ui.Find<Button>(help, "btnSelect")));
+            Assert.Equal(new[] { "LKI01", "LKI02" }, Ui.Run(() => new[] { ssd.cmbFrmCode.Text, ssd.cmbtoCode.Text }));
+            Ui.Close(ssd);
         }
 
         [Fact]
