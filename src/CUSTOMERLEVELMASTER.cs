@@ -180,8 +180,8 @@ namespace POS
                     }
                 }
             }
-            catch (SqlException s) { s.ToString(); }
-            catch (Exception a) { a.ToString(); }
+            catch (SqlException s) { MessageBox.Show(s.Message); }
+            catch (Exception a) { MessageBox.Show(a.Message); }
             finally { if (con.State != ConnectionState.Closed) con.Close(); }
         }
 

@@ -129,7 +129,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void An_existing_level_changes_its_amount_only_when_the_user_confirms()
+        public void An_existing_level_changes_its_amount_only_when_the_user_confirms_and_an_empty_amount_is_refused_with_a_message()
         {
             db.Execute("insert into APOS_CustomerLevel(Member_Type,Amount) values('BRONZE',1000)");
             var lm = Ui.Run(() => { var f = new CUSTOMERLEVELMASTER(); f.Owner = db.NewLogin(); f.Show(); return f; });
@@ -145,6 +145,13 @@ namespace POS.Tests
             Ui.Run(() => Ui.Find<Button>(lm, "btnSAVE").PerformClick());
             Assert.Equal(new[] { "MEMBER TYPE ALREADY EXIST. DO YOU WANT TO UPDATE?", "MEMBERSHIP DETAIL UPDATED SUCCESSFULLY" }, Ui.TakeMessages());
             Assert.Equal(1500m, db.Query("select Amount from APOS_CustomerLevel where Member_Type='BRONZE'").Rows[0][0]);
+
+            // A new type saved with the amount left empty is refused, and the user is told.
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtMemType").Text = "IRON");
+            Ui.Run(() => Ui.Find<TextBox>(lm, "txtAmount").Text = "");
+            Ui.Run(() => Ui.Find<Button>(lm, "btnSAVE").PerformClick());
+            Assert.Single(Ui.TakeMessages());
+            Assert.Equal(0, db.Query("select Amount from APOS_CustomerLevel where Member_Type='IRON'").Rows.Count);
             Ui.Close(lm);
         }
 
