@@ -63,8 +63,9 @@ namespace POS
 			// Only one of cash and credit is nonzero, so the settled amount equals that one value.
 			settamount = (Convert.ToDouble(cash) + Convert.ToDouble(credit)).ToString();
 			settmode = cmbSMode.Text.Trim();
-			// Each command opens and closes the connection on its own, with no transaction. An
-			// exception part way through keeps every write that came before it.
+			// Each path runs its writes in one transaction, committed once the refund series has
+			// moved on. An exception part way through, or an item missing from the item master,
+			// leaves nothing written, as closing the connection rolls the writes back.
 			try
 			{
 				if (rbtnItemRefund.Checked)
@@ -79,6 +80,8 @@ namespace POS
 					}
 					else
 					{
+						con.Open();
+						SqlTransaction tran = con.BeginTransaction();
 						//Finished Bill Edit
 
 						//zero qty settling
@@ -101,9 +104,8 @@ namespace POS
 								cmd.Parameters.AddWithValue("@Location", defloc);
 								cmd.Parameters.AddWithValue("@Session", session);
 								cmd.Parameters.AddWithValue("@Firm", firm);
-								con.Open();
+								cmd.Transaction = tran;
 								cmd.ExecuteNonQuery();
-								con.Close();
 								dataGridView1.Rows.RemoveAt(rowd);
 							}
 						}
@@ -138,9 +140,8 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Location", defloc);
 							cmd.Parameters.AddWithValue("@Session", session);
 							cmd.Parameters.AddWithValue("@Firm", firm);
-							con.Open();
+							cmd.Transaction = tran;
 							cmd.ExecuteNonQuery();
-							con.Close();
 						}
 
 
@@ -173,24 +174,23 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Firm", firm);
 
 
-							con.Open();
+							cmd.Transaction = tran;
 							cmd.ExecuteNonQuery();
-							con.Close();
 
 							//apos_itemmaster items check
-							con.Open();
 							bool hasRows = false;
 							string query1 = "select Item_Code from APOS_Item_Master where Item_Code=@Item_Code and POS_Code=@POS_Code";
 							cmd = new SqlCommand(query1, con);
+							cmd.Transaction = tran;
 							cmd.Parameters.AddWithValue("@Item_Code", dataGridView2.Rows[j].Cells[1].Value.ToString());
 							cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 
 							SqlDataReader reader = null;
-							// HasRows is read before the connection closes, because the reader
-							// cannot be used afterwards.
+							// Only HasRows is read, and the reader is closed before the next command
+							// runs on this connection.
 							reader = cmd.ExecuteReader();
 							hasRows = reader != null && reader.HasRows;
-							con.Close();
+							reader.Close();
 
 							if (hasRows)
 							{
@@ -201,13 +201,12 @@ namespace POS
 								da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
 								da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
 								ds = new DataSet();
-								con.Open();
+								da.SelectCommand.Transaction = tran;
 								da.Fill(ds, "APOS_Item_Master");
-								con.Close();
 
 								// Rows[0] throws when APOS_PurchaseMaster has no match for code,
 								// description, location and firm. The general catch reports this,
-								// and earlier writes are kept.
+								// and earlier writes are rolled back.
 								DataRow row = ds.Tables["APOS_Item_Master"].Rows[0];
 								rsltqoh = row["FQOH"].ToString();
 								iqoh = row["QOH"].ToString();
@@ -266,16 +265,16 @@ namespace POS
 								cmd.Parameters.AddWithValue("@Item_Description", dataGridView2.Rows[j].Cells[2].Value.ToString());
 								cmd.Parameters.AddWithValue("@Location", defloc);
 								cmd.Parameters.AddWithValue("@Firm", firm);
-								con.Open();
+								cmd.Transaction = tran;
 								cmd.ExecuteNonQuery();
-								con.Close();
 							}
 							if (!hasRows)
 							{
-								// If an item is missing from APOS_Item_Master, the handler returns
-								// at this point. The bill print update and insert, the customer
-								// link, the numbering step and the form reset are then skipped,
-								// but rows already written stay in the database.
+								// If an item is missing from APOS_Item_Master, the handler says so
+								// and returns at this point. The bill print update and insert, the
+								// customer link, the numbering step and the form reset are then
+								// skipped, and the rows already written are rolled back.
+								MessageBox.Show("Item Code " + dataGridView2.Rows[j].Cells[1].Value.ToString() + " not found in Item Master");
 								return;
 							}
 						}
@@ -298,9 +297,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						// On the item refund path, the money fields are stored with Math.Abs, so
 						// they are positive. The bill refund path stores the text boxes exactly as
@@ -331,9 +329,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						// Links the refund bill to the customer fields held on the form. Comments
 						// is a single space.
@@ -352,9 +349,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						// Works out the next refund number from billno. For "RF0099": the digits
 						// are "0099", the pad format is "0000", 99 + 1 gives "0100", and the
@@ -375,8 +371,9 @@ namespace POS
 						nwcmd1.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 						nwcmd1.Parameters.AddWithValue("@Session", session);
 						nwcmd1.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						nwcmd1.Transaction = tran;
 						nwcmd1.ExecuteNonQuery();
+						tran.Commit();
 						con.Close();
 						dataGridView1.DataSource = null;
 						dataGridView2.Rows.Clear();
@@ -399,22 +396,24 @@ namespace POS
 					}
 					else
 					{
+						con.Open();
+						SqlTransaction tran = con.BeginTransaction();
 						// A whole bill refund returns stock for every line of the original bill,
 						// then copies each line as a "Refund" row and marks the original line
 						// "Finished".
 						for (int i = 0; i < dataGridView1.Rows.Count; i++)
 						{
 							//apos_itemmaster items check
-							con.Open();
 							bool hasrows = false;
 							string query1 = "select Item_Code from APOS_Item_Master where Item_Code=@Item_Code and POS_Code=@POS_Code";
 							cmd = new SqlCommand(query1, con);
+							cmd.Transaction = tran;
 							cmd.Parameters.AddWithValue("@Item_Code", dataGridView1.Rows[i].Cells[1].Value.ToString());
 							cmd.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 							SqlDataReader reader = null;
 							reader = cmd.ExecuteReader();
 							hasrows = reader != null && reader.HasRows;
-							con.Close();
+							reader.Close();
 
 							if (hasrows)
 							{
@@ -425,9 +424,8 @@ namespace POS
 								da.SelectCommand.Parameters.AddWithValue("@Location", defloc);
 								da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
 								ds = new DataSet();
-								con.Open();
+								da.SelectCommand.Transaction = tran;
 								da.Fill(ds, "APOS_Item_Master");
-								con.Close();
 
 								DataRow row = ds.Tables["APOS_Item_Master"].Rows[0];
 								rsltqoh = row["FQOH"].ToString();
@@ -483,15 +481,15 @@ namespace POS
 								cmd.Parameters.AddWithValue("@Item_Description", dataGridView1.Rows[i].Cells[2].Value.ToString());
 								cmd.Parameters.AddWithValue("@Location", defloc);
 								cmd.Parameters.AddWithValue("@Firm", firm);
-								con.Open();
+								cmd.Transaction = tran;
 								cmd.ExecuteNonQuery();
-								con.Close();
 							}
 							if (!hasrows)
 							{
-								// Same early return as the item refund path. The refund line for
-								// this row and the Finished marks for this row and later rows are
-								// not written.
+								// Same message and early return as the item refund path. The
+								// stock, refund lines and Finished marks of earlier rows are
+								// rolled back.
+								MessageBox.Show("Item Code " + dataGridView1.Rows[i].Cells[1].Value.ToString() + " not found in Item Master");
 								return;
 							}
 
@@ -517,9 +515,8 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Location", defloc);
 							cmd.Parameters.AddWithValue("@Session", session);
 							cmd.Parameters.AddWithValue("@Firm", firm);
-							con.Open();
+							cmd.Transaction = tran;
 							cmd.ExecuteNonQuery();
-							con.Close();
 
 							// Marks the original line by Item_Code, so every line on the bill with
 							// that code is marked.
@@ -531,9 +528,8 @@ namespace POS
 							cmd.Parameters.AddWithValue("@Location", defloc);
 							cmd.Parameters.AddWithValue("@Session", session);
 							cmd.Parameters.AddWithValue("@Firm", firm);
-							con.Open();
+							cmd.Transaction = tran;
 							cmd.ExecuteNonQuery();
-							con.Close();
 						}
 						var queryinsertbillp = "insert into APOS_BillPrint(Bill_No,SubTotal,Amount,Discount,VAT,POS_Code,Date,Taxable_Amt,NonTax_Amt,Sett_Mode,Mul_SettMode,Cash,Credit_Card,Cheque,Cust_Credit,Transfer_Amt,Sett_Type,Sett_Date,Sett_BillAmt,Bill_Status,Sale_Person,Location,Session,Firm)values(@Bill_No,@SubTotal,@Amount,@Discount,@VAT,@POS_Code,@Date,@Taxable_Amt,@NonTax_Amt,@Sett_Mode,@Mul_SettMode,@Cash,@Credit_Card,@Cheque,@Cust_Credit,@Transfer_Amt,@Sett_Type,@Sett_Date,@Sett_BillAmt,@Bill_Status,@Sale_Person,@Location,@Session,@Firm)";
 						cmd = new SqlCommand(queryinsertbillp, con);
@@ -564,9 +560,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						var querycustbill = "insert into APOS_CustBill(POS_Code,Bill_No,Cust_Code,Cust_Name,Address,EmailId,Mobile_No,Credit_Limit,LO_Date,Comments,Location,Session,Firm) values(@POS_Code,@Bill_No,@Cust_Code,@Cust_Name,@Address,@EmailId,@Mobile_No,@Credit_Limit,@LO_Date,@Comments,@Location,@Session,@Firm)";
 						cmd = new SqlCommand(querycustbill, con);
@@ -583,9 +578,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						// Marks the whole original bill "Finished" after its lines and the refund
 						// bill print have been written.
@@ -596,9 +590,8 @@ namespace POS
 						cmd.Parameters.AddWithValue("@Location", defloc);
 						cmd.Parameters.AddWithValue("@Session", session);
 						cmd.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						cmd.Transaction = tran;
 						cmd.ExecuteNonQuery();
-						con.Close();
 
 						// Same numbering rule as the item refund path: "RF0099" becomes "RF0100".
 						var up = Regex.Match(billno, @"\d+").Value;
@@ -613,8 +606,9 @@ namespace POS
 						nwcmd1.Parameters.AddWithValue("@POS_Code", cmbPOS.Text.Trim());
 						nwcmd1.Parameters.AddWithValue("@Session", session);
 						nwcmd1.Parameters.AddWithValue("@Firm", firm);
-						con.Open();
+						nwcmd1.Transaction = tran;
 						nwcmd1.ExecuteNonQuery();
+						tran.Commit();
 						con.Close();
 						dataGridView1.DataSource = null;
 						cmbBillNo.Text = "";
@@ -631,19 +625,16 @@ namespace POS
 			}
 			catch (SqlException ex)
 			{
-				// The exception is dropped. The user sees only the fixed error text.
-				ex.ToString();
-				MessageBox.Show("RunTime Error 40044", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, "RunTime Error 40044", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch (Exception ex)
 			{
-				ex.ToString();
-				MessageBox.Show("RunTime Error 40044", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, "RunTime Error 40044", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			finally
 			{
-				// Makes sure the connection is closed when an exception is thrown while it is
-				// open.
+				// Closes the connection when a step throws or an item is missing, which rolls
+				// back the writes not yet committed.
 				con.Close();
 			}
 		}

@@ -271,6 +271,33 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void Refunding_an_item_missing_from_the_item_master_says_so_and_writes_nothing()
+        {
+            WriteBill("BR1007", 5, "Paid");
+            AddBillLine("BR1007", 1, "Billed");
+            db.Execute("delete from APOS_Item_Master where Item_Code='BI-02'");
+            var f = OpenRefund("BR1007");
+            var bill = Ui.Find<DataGridView>(f, "dataGridView1");
+            foreach (var (row, qty) in new[] { (0, 2), (1, 1) })
+            {
+                Ui.Run(() => { bill.ClearSelection(); bill.Rows[row].Selected = true; });
+                Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row)));
+                Ui.Run(() => Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = qty);
+                Ui.Run(() => Click(Ui.Find<Button>(f, "btnAdd")));
+            }
+            Assert.Empty(Ui.TakeMessages());
+            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
+            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            Assert.Equal(new[] { "Item Code BI-02 not found in Item Master" }, Ui.TakeMessages());
+
+            Assert.Equal("5.000 1.000", string.Join(" ", db.Query("select Quantity from APOS_Billing where Bill_No='BR1007' order by S_No").Rows.Cast<DataRow>().Select(r => r[0])));
+            Assert.Equal(0, db.Query("select Item_Code from APOS_Billing where Bill_No='RF0001' and POS_Code=@p0", Pos).Rows.Count);
+            Assert.Equal(20m, Value("select QOH from APOS_PurchaseMaster where Item_Code=@p0", Item));
+            Assert.Equal("RF0001", Value("select Current_No from APOS_Series_Master where POS_Code=@p0 and OrderBill='R-Refund Bill'", Pos));
+            Ui.Close(f);
+        }
+
+        [Fact]
         public void Refunding_a_whole_bill_returns_a_line_not_billed_to_free_stock_and_leaves_its_QOH()
         {
             WriteBill("BR1006", 4, "Paid");
