@@ -282,10 +282,11 @@ namespace POS
                     else
                     {
                         String strsql;
-                        // Each row opens and closes the connection for its own insert, and there
-                        // is no transaction. If a row fails part way, the catch below swallows it
-                        // and the earlier rows stay saved. The date then counts as made, so ADD
-                        // refuses it and MODIFY only updates the rows that exist.
+                        // All rows go in one transaction. If a row fails part way, the close in
+                        // the finally below rolls back the earlier rows, so the date is not made
+                        // and ADD can be tried again.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
                         for (int i = 0; i < dgvAttendance.Rows.Count; i++)
                         {
                             // Convert.ToBoolean returns false for a null cell value, so a box
@@ -332,10 +333,11 @@ namespace POS
                             cmd.Parameters.AddWithValue("@Holiday", h);
                             cmd.Parameters.AddWithValue("@Date", Convert.ToDateTime(dateATT.Text));
                             cmd.Parameters.AddWithValue("@Time", time);
-                            con.Open();
+                            cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
 
                         smsg = "";
                         // The list is read back from the table for the whole date, so it covers
@@ -360,7 +362,7 @@ namespace POS
                         {
                             WebRequest requesttwo = WebRequest.Create("http://203.0.113.10/index.php/smsapi/httpapi/?uname=SMS_USER&password=SMS_PASSWORD&sender=SENDER_ID&receiver=" + Uri.EscapeDataString(sphno) + " &route=TA&msgtype=1&sms=" + Uri.EscapeDataString(sms));
                             // GetResponse throws on a failed gateway call. The catch below then
-                            // swallows it and the success message is skipped, though the rows are
+                            // shows its error in place of the success message, though the rows are
                             // already written.
                             HttpWebResponse responsetwo = (HttpWebResponse)requesttwo.GetResponse();
                             Stream dataStreamtwo = responsetwo.GetResponseStream();
@@ -472,11 +474,11 @@ namespace POS
             }
             catch (SqlException Ex)
             {
-                Ex.ToString();
+                MessageBox.Show(Ex.Message);
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -548,6 +550,8 @@ namespace POS
         /// </summary>
         private void dgvAttendance_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click comes with row index -1 and has no row to change.
+            if (e.RowIndex < 0) return;
             if (this.dgvAttendance.CurrentCell.ColumnIndex == 0)
             {
                 (this.dgvAttendance.Rows[e.RowIndex].Cells[1] as DataGridViewCheckBoxCell).Value = false;

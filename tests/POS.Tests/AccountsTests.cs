@@ -237,6 +237,8 @@ namespace POS.Tests
                 g.CurrentCell = r.Cells[0];
                 r.Cells[0].Value = true;
                 Invoke(f, "dgvAttendance_CellContentClick", g, new DataGridViewCellEventArgs(0, r.Index));
+                // A click on the column header, with the current cell still in PRESENT, changes nothing.
+                Invoke(f, "dgvAttendance_CellContentClick", g, new DataGridViewCellEventArgs(0, -1));
             });
             NoInternet(() => { Ui.Run(() => Ui.Find<Button>(f, "btnOK").PerformClick()); return 0; });
             Assert.Equal(new[] { "Employee Attendance Made Successfully" }, Ui.TakeMessages());
@@ -266,6 +268,27 @@ namespace POS.Tests
             NoInternet(() => { Ui.Run(() => Ui.Find<Button>(f, "btnOK").PerformClick()); return 0; });
             Assert.Equal(new[] { "Attendance Made Successfully.. You Can Only Modify" }, Ui.TakeMessages());
             Assert.Equal(rows, db.Query("select Employee_Id from AUTO_EmployeeAttendance where Date=@p0", day).Rows.Count);
+            Ui.Close(f);
+        }
+
+        [Fact]
+        public void An_ADD_save_whose_last_row_fails_saves_no_row_for_the_day_and_shows_the_error()
+        {
+            db.Execute("insert into AUTO_Employee(Employee_Id,Employee_Name,Status) values('EA4','LATA','Active')");
+            db.Execute("insert into AUTO_Employee(Employee_Id,Employee_Name,Status) values('EA5','GOPI','Active')");
+            var day = new DateTime(2026, 5, 6);
+            var f = OpenAttendance(day, "ADD");
+            var last = Ui.Run(() => { var g = Ui.Find<DataGridView>(f, "dgvAttendance"); return g.Rows[g.Rows.Count - 1]; });
+            object name = Ui.Run(() => last.Cells[5].Value);
+            // The last row's name is longer than the table's column, so its insert fails after the others.
+            Ui.Run(() => last.Cells[5].Value = new string('N', 201));
+            NoInternet(() => { Ui.Run(() => Ui.Find<Button>(f, "btnOK").PerformClick()); return 0; });
+            Assert.Contains("truncated", Assert.Single(Ui.TakeMessages()));
+            Assert.Equal(0, db.Query("select Employee_Id from AUTO_EmployeeAttendance where Date=@p0", day).Rows.Count);
+            // The day is not made, so ADD takes it once the name is put right.
+            Ui.Run(() => last.Cells[5].Value = name);
+            NoInternet(() => { Ui.Run(() => Ui.Find<Button>(f, "btnOK").PerformClick()); return 0; });
+            Assert.Equal(new[] { "Employee Attendance Made Successfully" }, Ui.TakeMessages());
             Ui.Close(f);
         }
     }
