@@ -21,7 +21,8 @@ namespace POS.Class
         public static string url = "";
 
         /// <summary>
-        /// Always returns "SMS SEND", whether the message went out, was skipped or failed.
+        /// Returns "SUCCESS" when the gateway answered, and "SMS SEND" when the message was skipped
+        /// or failed.
         /// </summary>
         public static string SendSms(string mobno, string smsg, string smsuni, string smsflash)
         {
@@ -74,6 +75,7 @@ namespace POS.Class
                         objResponse.Close();
                         stream.Close();
                         objReader.Close();
+                        return "SUCCESS";
                    }
                 }
 

@@ -45,15 +45,18 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void Bulk_SMS_reaches_the_gateway_with_the_number_and_the_message()
+        public void Bulk_SMS_reaches_the_gateway_with_the_number_and_the_message_and_a_failed_send_reads_unsent()
         {
             using (var gw = new Gateway())
             {
                 StoreApi("Text", "SMS Bulk", gw.Url + "/bulk?to=@MobileNo&text=@Message");
                 SetDefault("Text");
                 string result = WithProxy(gw.Url, () => SMSBULK.SendSms("9876543210", "Bill 12 paid: Rs 250", "0", "0"));
-                Assert.Equal("SMS SEND", result);
+                Assert.Equal("SUCCESS", result);
                 Assert.Contains(gw.Requests, r => r.EndsWith("/bulk?to=9876543210&text=Bill+12+paid%3a+Rs+250"));
+                // A gateway URL that cannot be requested throws inside; the send reports it unsent.
+                StoreApi("Text", "SMS Bulk", "not a gateway");
+                Assert.Equal("SMS SEND", WithProxy(gw.Url, () => SMSBULK.SendSms("9876543210", "Bill 12 paid", "0", "0")));
             }
         }
 
