@@ -135,13 +135,15 @@ namespace POS
         if (chkSeriesMaster.Checked == true)
         {
             // The target rows are deleted before the source is read, and the delete and the bulk
-            // copy share no transaction. If the select or WriteToServer throws, this table stays
-            // emptied in the target. Tables handled in earlier blocks keep their new data, and
-            // later blocks are skipped. Every block below has the same shape and the same
-            // behaviour on failure.
+            // copy share one transaction on destcon, committed once the copy is written. If the
+            // select or WriteToServer throws, the finally below closes destcon, which rolls the
+            // transaction back, so this table keeps its old rows in the target. Tables handled in
+            // earlier blocks keep their new data, and later blocks are skipped. Every block below
+            // has the same shape and the same behaviour on failure.
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Series_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Series_Master", sourcecon);
@@ -151,10 +153,11 @@ namespace POS
             // target tables need the same column order and compatible types. The default options
             // also let the target assign its own identity values, and they skip check constraints
             // and triggers.
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Series_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             // Both connections are closed at the end of every block because the next block calls
             // Open again, and Open on an already open SqlConnection throws
             // InvalidOperationException. Closing the source connection also closes the reader,
@@ -168,15 +171,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Group_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Group_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Group_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -186,15 +191,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Item_Category_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Item_Category_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Item_Category_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -207,60 +214,68 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Item_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Item_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Item_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
 
             dcmd1 = new SqlCommand("delete from APOS_PurchaseMaster", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             cmd = new SqlCommand("select * from  APOS_PurchaseMaster", sourcecon);
             dr = cmd.ExecuteReader();
 
-            objbulk = new SqlBulkCopy(destcon);
+            objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_PurchaseMaster";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
 
             dcmd1 = new SqlCommand("delete from APOS_TempRate", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             cmd = new SqlCommand("select * from  APOS_TempRate", sourcecon);
             dr = cmd.ExecuteReader();
 
-            objbulk = new SqlBulkCopy(destcon);
+            objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_TempRate";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
 
             dcmd1 = new SqlCommand("delete from AUTO_CHILDITEM", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             cmd = new SqlCommand("select * from  AUTO_CHILDITEM", sourcecon);
             dr = cmd.ExecuteReader();
 
-            objbulk = new SqlBulkCopy(destcon);
+            objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_CHILDITEM";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -270,15 +285,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_SaleInfo", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_SaleInfo", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_SaleInfo";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -288,15 +305,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Transaction_Type", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Transaction_Type", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Transaction_Type";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -306,15 +325,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_PrinterSetup", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_PrinterSetup", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_PrinterSetup";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -323,15 +344,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_ScsMaster", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_ScsMaster", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_ScsMaster";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -341,15 +364,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Discount_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Discount_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Discount_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -359,15 +384,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Settlement_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Settlement_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Settlement_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -377,15 +404,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_BILLTYPE", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_BILLTYPE", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_BILLTYPE";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -395,15 +424,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_Employee", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_Employee", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_Employee";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -412,15 +443,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Supplier_Master", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Supplier_Master", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Supplier_Master";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -430,15 +463,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_RoundOff", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_RoundOff", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_RoundOff";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -448,15 +483,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_DefaultLocation", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_DefaultLocation", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_DefaultLocation";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -466,15 +503,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_LocationAssign", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_LocationAssign", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_LocationAssign";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -484,15 +523,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_DefaultPOS", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_DefaultPOS", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_DefaultPOS";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -502,15 +543,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_MailSetup", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_MailSetup", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_MailSetup";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -520,15 +563,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_SETGROUP", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_SETGROUP", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_SETGROUP";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -538,15 +583,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Tax_Code_Setup", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Tax_Code_Setup", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Tax_Code_Setup";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -556,15 +603,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Tax_Structure", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Tax_Structure", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Tax_Structure";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -574,15 +623,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_ActiveFeature", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_ActiveFeature", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_ActiveFeature";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -592,15 +643,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Attributes", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Attributes", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Attributes";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -610,15 +663,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_ChooseState", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_ChooseState", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_ChooseState";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -628,15 +683,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_UOM", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_UOM", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_UOM";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -646,15 +703,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_ConfigApi", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_ConfigApi", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_ConfigApi";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -664,15 +723,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_ConfigureSmsText", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_ConfigureSmsText", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_ConfigureSmsText";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -682,15 +743,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_ItemDiscOrder", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_ItemDiscOrder", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_ItemDiscOrder";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -700,15 +763,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_DefDiscMargin", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_DefDiscMargin", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_DefDiscMargin";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -719,15 +784,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_MasterData", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_MasterData", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_MasterData";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -738,15 +805,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_TransactionData", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_TransactionData", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_TransactionData";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -756,15 +825,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from AUTO_CHECKDISC", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  AUTO_CHECKDISC", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "AUTO_CHECKDISC";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -774,15 +845,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_Title", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_Title", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_Title";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -792,15 +865,17 @@ namespace POS
             SqlCommand dcmd1 = new SqlCommand("delete from APOS_UserHelp", destcon);
             sourcecon.Open();
             destcon.Open();
+            dcmd1.Transaction = destcon.BeginTransaction();
             dcmd1.ExecuteNonQuery();
 
             SqlCommand cmd = new SqlCommand("select * from  APOS_UserHelp", sourcecon);
             SqlDataReader dr = cmd.ExecuteReader();
 
-            SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+            SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
             objbulk.DestinationTableName = "APOS_UserHelp";
             objbulk.WriteToServer(dr);
             objbulk.Close();
+            dcmd1.Transaction.Commit();
             destcon.Close();
             sourcecon.Close();
         }
@@ -810,15 +885,17 @@ namespace POS
                 SqlCommand dcmd1 = new SqlCommand("delete from AUTO_InvoiceType", destcon);
                 sourcecon.Open();
                 destcon.Open();
+                dcmd1.Transaction = destcon.BeginTransaction();
                 dcmd1.ExecuteNonQuery();
 
                 SqlCommand cmd = new SqlCommand("select * from  AUTO_InvoiceType", sourcecon);
                 SqlDataReader dr = cmd.ExecuteReader();
 
-                SqlBulkCopy objbulk = new SqlBulkCopy(destcon);
+                SqlBulkCopy objbulk = new SqlBulkCopy(destcon, SqlBulkCopyOptions.Default, dcmd1.Transaction);
                 objbulk.DestinationTableName = "AUTO_InvoiceType";
                 objbulk.WriteToServer(dr);
                 objbulk.Close();
+                dcmd1.Transaction.Commit();
                 destcon.Close();
                 sourcecon.Close();
             }

@@ -377,7 +377,7 @@ namespace POS.Tests
         }
 
         [Fact]
-        public void TransferData_copies_the_tables_from_one_company_database_to_another()
+        public void TransferData_copies_the_tables_from_one_company_database_to_another_and_keeps_a_table_whose_copy_fails()
         {
             db.CreateDatabase("TRANSFERTO", "schema.sql");
             db.Execute("delete from APOS_Group_Master where Firm=@p0", Fixture.Db, AdminFirm);
@@ -402,6 +402,13 @@ namespace POS.Tests
                         var copied = QueryIn("TRANSFERTO", "select GroupCode from APOS_Group_Master where Firm=@p0 order by GroupCode", AdminFirm);
                         Assert.Equal(new[] { "Books", "Stationery" }, copied.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).ToArray());
                         Assert.Equal(2, db.Query("select GroupCode from APOS_Group_Master where Firm=@p0", AdminFirm).Rows.Count);
+
+                        // A target whose group table lacks a column of the source's: that table's copy fails and it keeps its rows.
+                        db.Execute("alter table APOS_Group_Master drop column POS_Code", "TRANSFERTO");
+                        Ui.Run(() => Ui.Find<Button>(td, "btnTransfer").PerformClick());
+                        Assert.NotEqual("DATA SUCCESSFULLY TRANSFER---CHEERS", Ui.TakeMessages().Last());
+                        copied = QueryIn("TRANSFERTO", "select GroupCode from APOS_Group_Master where Firm=@p0 order by GroupCode", AdminFirm);
+                        Assert.Equal(new[] { "Books", "Stationery" }, copied.Rows.Cast<System.Data.DataRow>().Select(r => (string)r[0]).ToArray());
                     }
                     finally { Ui.Close(td); }
                 }
