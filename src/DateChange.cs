@@ -842,7 +842,7 @@ namespace POS
                                         // Another till checking the same dates then sees the
                                         // day-end as in progress while the date change and stock
                                         // rollover run.
-                                        bool dateUpdated = true;
+                                        bool dateUpdated = true, stocked = true;
                                         this.STARTDAYEND();
                                         string selectCommandText2 = "select Running_Date from AUTO_Session where Session=@Session and Firm=@Firm";
                                         this.da = new SqlDataAdapter(selectCommandText2, this.con);
@@ -895,15 +895,20 @@ namespace POS
                                         }
                                         // Stock rollover runs only when the "Day End" attribute
                                         // read at load is exactly "True". ENDDAYEND runs either
-                                        // way.
+                                        // way, but not after a failed rollover.
                                         if (this.de == "True" && dateUpdated)
                                         {
-                                            this.STOCK();
+                                            stocked = this.STOCK();
                                         }
                                         // Closes the marker written by STARTDAYEND. It matches on
                                         // this machine's name, so only the till that started the
-                                        // day-end can finish it.
-                                        this.ENDDAYEND();
+                                        // day-end can finish it. A failed rollover leaves it open;
+                                        // the running date has moved, so Date Change opened again
+                                        // on that date runs the rollover for the same day.
+                                        if (stocked)
+                                        {
+                                            this.ENDDAYEND();
+                                        }
                                         this.progressBar1.Visible = false;
                                         this.label2.Visible = false;
                                     }
@@ -949,7 +954,7 @@ namespace POS
                                 }
                                 else
                                 {
-                                    bool dateUpdated = true;
+                                    bool dateUpdated = true, stocked = true;
                                     this.STARTDAYEND();
                                     string selectCommandText4 = "select Running_Date from AUTO_Session where Session=@Session and Firm=@Firm";
                                     this.da = new SqlDataAdapter(selectCommandText4, this.con);
@@ -996,9 +1001,12 @@ namespace POS
                                     }
                                     if (this.de == "True" && dateUpdated)
                                     {
-                                        this.STOCK();
+                                        stocked = this.STOCK();
                                     }
-                                    this.ENDDAYEND();
+                                    if (stocked)
+                                    {
+                                        this.ENDDAYEND();
+                                    }
                                     this.progressBar1.Visible = false;
                                     this.label2.Visible = false;
                                 }
@@ -1104,9 +1112,10 @@ namespace POS
         /// Rolls stock over for the day before the picker date. It first runs the AS* procedures
         /// for the firm's default location. Each item there is then recorded through IAUTOSTOCK as
         /// "OpnStock". Finally the current QOH becomes the new opening balance in
-        /// APOS_PurchaseMaster and in each APOS_TempRate price row.
+        /// APOS_PurchaseMaster and in each APOS_TempRate price row. Returns false when a step fails,
+        /// after showing its error, so the caller leaves the day-end open.
         /// </summary>
-        private void STOCK()
+        private bool STOCK()
         {
             try
             {
@@ -1337,6 +1346,7 @@ namespace POS
                 // Shown whenever the work finishes without an exception, including when no firm
                 // row or no item matched.
                 MessageBox.Show("DAY END SUCCSSFULLY");
+                return true;
             }
             catch (SqlException ex)
             {
@@ -1350,6 +1360,7 @@ namespace POS
             {
                 this.con.Close();
             }
+            return false;
         }
 
         private void CHILDSTOCK()
