@@ -741,7 +741,8 @@ namespace POS
                                         // No record exists yet. The start is marked first, so a
                                         // second attempt for the same pair of dates falls into the
                                         // in-progress branch above. Then the date is moved, stock
-                                        // is rolled forward and the end is marked.
+                                        // is rolled forward and the end is marked, unless the
+                                        // rollover failed.
                                         STARTDAYEND();
 
                                         string qry6 = "select Running_Date from AUTO_Session where Session=@Session and Firm=@Firm";
@@ -766,17 +767,25 @@ namespace POS
                                                 con.Close();
                                                 MessageBox.Show("Date Change Successfully");
                                                 MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                                bool stocked = true;
                                                 if (de == "True")
                                                 {
                                                     // STOCK dates its snapshot from txtDate, which still
                                                     // holds the day being closed. The session row
                                                     // already holds the new date at this point.
-                                                    STOCK();
+                                                    stocked = STOCK();
                                                 }
                                                 // ENDDAYEND finds its record by machine name and by
                                                 // the same two dates STARTDAYEND wrote. txtDate and
                                                 // the picker must not change between the two calls.
-                                                ENDDAYEND();
+                                                // A failed rollover leaves the record open; the
+                                                // running date has moved, so the next day-end checks
+                                                // another pair of dates, and Date Change opened on
+                                                // the moved date runs the rollover for the day before.
+                                                if (stocked)
+                                                {
+                                                    ENDDAYEND();
+                                                }
                                                 KEYADD();
                                                 this.Close();
                                             }
@@ -803,11 +812,15 @@ namespace POS
                                                 {
                                                     MessageBox.Show("Running Date was already changed on another machine");
                                                 }
+                                                bool stocked = true;
                                                 if (de == "True" && dateUpdated)
                                                 {
-                                                    STOCK();
+                                                    stocked = STOCK();
                                                 }
-                                                ENDDAYEND();
+                                                if (stocked)
+                                                {
+                                                    ENDDAYEND();
+                                                }
                                                 KEYADD();
                                                 this.Close();
                                             }
@@ -887,11 +900,15 @@ namespace POS
                                             con.Close();
                                             MessageBox.Show("DATE CHANGE SUCCESSFULLY");
                                             MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            bool stocked = true;
                                             if (de == "True")
                                             {
-                                                STOCK();
+                                                stocked = STOCK();
                                             }
-                                            ENDDAYEND();
+                                            if (stocked)
+                                            {
+                                                ENDDAYEND();
+                                            }
                                             KEYADD();
                                             this.Close();
                                         }
@@ -917,11 +934,15 @@ namespace POS
                                             {
                                                 MessageBox.Show("Running Date was already changed on another machine");
                                             }
+                                            bool stocked = true;
                                             if (de == "True" && dateUpdated)
                                             {
-                                                STOCK();
+                                                stocked = STOCK();
                                             }
-                                            ENDDAYEND();
+                                            if (stocked)
+                                            {
+                                                ENDDAYEND();
+                                            }
                                             KEYADD();
                                             this.Close();
                                         }
@@ -1013,11 +1034,15 @@ namespace POS
                                             con.Close();
                                             MessageBox.Show("DATE CHANGE SUCCESSFULLY");
                                             MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                            bool stocked = true;
                                             if (de == "True")
                                             {
-                                                STOCK();
+                                                stocked = STOCK();
                                             }
-                                            ENDDAYEND();
+                                            if (stocked)
+                                            {
+                                                ENDDAYEND();
+                                            }
                                             KEYADD();
                                             this.Close();
                                         }
@@ -1041,11 +1066,15 @@ namespace POS
                                             {
                                                 MessageBox.Show("Running Date was already changed on another machine");
                                             }
+                                            bool stocked = true;
                                             if (de == "True" && dateUpdated)
                                             {
-                                                STOCK();
+                                                stocked = STOCK();
                                             }
-                                            ENDDAYEND();
+                                            if (stocked)
+                                            {
+                                                ENDDAYEND();
+                                            }
                                             KEYADD();
                                             this.Close();
                                         }
@@ -1123,11 +1152,15 @@ namespace POS
                                         con.Close();
                                         MessageBox.Show("DATE CHANGE SUCCESSFULLY");
                                         MdiParent.Text = alogintext + " -> " + firm + "-@-Running Date ->" + this.changedate + " " + DateTime.Now.ToString("hh:mm:ss tt") + "--" + session;
+                                        bool stocked = true;
                                         if (de == "True")
                                         {
-                                            STOCK();
+                                            stocked = STOCK();
                                         }
-                                        ENDDAYEND();
+                                        if (stocked)
+                                        {
+                                            ENDDAYEND();
+                                        }
                                         KEYADD();
                                         this.Close();
                                     }
@@ -1151,11 +1184,15 @@ namespace POS
                                         {
                                             MessageBox.Show("Running Date was already changed on another machine");
                                         }
+                                        bool stocked = true;
                                         if (de == "True" && dateUpdated)
                                         {
-                                            STOCK();
+                                            stocked = STOCK();
                                         }
-                                        ENDDAYEND();
+                                        if (stocked)
+                                        {
+                                            ENDDAYEND();
+                                        }
                                         KEYADD();
                                         this.Close();
                                     }
@@ -1190,9 +1227,10 @@ namespace POS
         /// Rolls stock forward for the day being closed. For the firm's default location it runs
         /// the movement procedures, records an OpnStock snapshot per item, then copies QOH into
         /// Opening_Balance and into each MRP row's Opn_Bal. It is called only when the Day End
-        /// attribute is True.
+        /// attribute is True. Returns false when a step fails, after showing its error, so the
+        /// caller leaves the day-end open.
         /// </summary>
-        private void STOCK()
+        private bool STOCK()
         {
             try
             {
@@ -1443,6 +1481,7 @@ namespace POS
                 // Shown only when the whole rollover ends without error. An error shows its text
                 // instead, and the items already done stay rolled forward.
                 MessageBox.Show("DAY END SUCCSSFULLY");
+                return true;
             }
             catch (SqlException sqlex)
             {
@@ -1456,6 +1495,7 @@ namespace POS
             {
                 con.Close();
             }
+            return false;
         }
 
         /// <summary>

@@ -364,6 +364,50 @@ namespace POS.Tests
         }
 
         [Fact]
+        public void CurrentDate_leaves_the_day_end_open_when_the_stock_rollover_fails_and_the_next_day_end_still_runs()
+        {
+            DayMonthYearCulture();
+            const string firm = "ADMIN CURRENT ROLLOVER FIRM";
+            DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
+            string session = (today.Month >= 4 ? today.Year : today.Year - 1) + "-" + (today.Month >= 4 ? today.Year + 1 : today.Year);
+            foreach (string t in new[] { "AUTO_Session", "APOS_Attributes", "AUTO_Firm", "APOS_DefaultLocation", "APOS_PurchaseMaster", "APOS_Item_Master", "AUTO_DAYENDINFO", "AUTO_Stock" })
+                db.Execute("delete from " + t + " where " + (t == "AUTO_Firm" ? "Company_Name" : "Firm") + "=@p0", Fixture.Db, firm);
+            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, firm, session, Dmy(today.AddDays(-2)), today.AddDays(-30), today.AddDays(30));
+            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Day End','True',@p0,@p1)", Fixture.Db, Environment.MachineName, firm);
+            db.Execute("insert into AUTO_Firm(Company_Name) values(@p0)", Fixture.Db, firm);
+            db.Execute("insert into APOS_DefaultLocation(Default_Set,Firm,Location) values('True',@p0,'Store')", Fixture.Db, firm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values('CR1',10,0,'0','Store',@p0)", Fixture.Db, firm);
+            // A stock row without an MRP: IAUTOSTOCK can't take it, so the rollover stops at this item.
+            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,Purchase_Cost,Location,Firm) values('CR1','Rollover pen','PCS',5,7,0,6,'Store',@p0)", Fixture.Db, firm);
+            var login = db.ShownLogin(firm);
+            Ui.Run(() => { login.Text = "POS -> " + firm + "-@-Running Date ->" + Dmy(today.AddDays(-2)) + " 10:00:00 AM--" + session; });
+            Action<DateTime> dayEnd = d => Ui.Run(() =>
+            {
+                login.RELOGINCURRDATE();
+                var cd = login.MdiChildren.OfType<CurrentDate>().Single();
+                Ui.Find<DateTimePicker>(cd, "dateSoftwareRunning").Value = d;
+                Ui.Find<Button>(cd, "btnOK").PerformClick();
+            });
+            try
+            {
+                dayEnd(yesterday);
+                var msgs = Ui.TakeMessages();
+                Assert.Equal(new[] { "Are you sure want to Day End", "DATE CHANGE SUCCESSFULLY" }, msgs.Take(2));
+                Assert.StartsWith("Error converting data type nvarchar to numeric.", msgs.Last());
+                Assert.Equal(DBNull.Value, db.Query("select DayEnd from AUTO_DAYENDINFO where Firm=@p0", firm).Rows[0][0]);
+                Assert.Equal(5m, db.Query("select Opening_Balance from APOS_PurchaseMaster where Firm=@p0", firm).Rows[0][0]);
+
+                // With the MRP filled in, the next day-end, from the moved date, runs and closes its own record.
+                db.Execute("update APOS_PurchaseMaster set MRP=10 where Firm=@p0", Fixture.Db, firm);
+                dayEnd(today);
+                Assert.Equal(new[] { "Are you sure want to Day End", "DATE CHANGE SUCCESSFULLY", "DAY END SUCCSSFULLY" }, Ui.TakeMessages());
+                Assert.Equal(7m, db.Query("select Opening_Balance from APOS_PurchaseMaster where Firm=@p0", firm).Rows[0][0]);
+                Assert.Equal("Y", db.Query("select DayEnd from AUTO_DAYENDINFO where DayEndDate=@p0 and Firm=@p1", yesterday, firm).Rows[0][0]);
+            }
+            finally { Ui.Close(login); }
+        }
+
+        [Fact]
         public void AdminLogin_opens_the_named_screen_for_the_admin_password_and_refuses_a_wrong_one()
         {
             db.Execute("delete from AUTO_Login where User_Id=@p0", Fixture.Db, "ADMINTEST");
