@@ -269,7 +269,7 @@ namespace POS.Tests
         {
             DayMonthYearCulture();
             DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
-            string session = (today.Month >= 4 ? today.Year : today.Year - 1) + "-" + (today.Month >= 4 ? today.Year + 1 : today.Year);
+            string session = Session(today);
             string backup = Path.Combine(db.RunDir, "backup") + "/";
             Directory.CreateDirectory(backup);
             string mname = Environment.MachineName;
@@ -321,22 +321,36 @@ namespace POS.Tests
             finally { Ui.Close(dc); }
         }
 
+        /// <summary>The financial year (April to March) that holds the day, as the program names its sessions.</summary>
+        static string Session(DateTime d) { return (d.Month >= 4 ? d.Year : d.Year - 1) + "-" + (d.Month >= 4 ? d.Year + 1 : d.Year); }
+
+        /// <summary>
+        /// A firm whose day-end rolls stock over (Day End on, one default location) and whose only
+        /// stock row has no MRP: IAUTOSTOCK can't take it, so the rollover stops at this item.
+        /// Returns the session, running on the given date.
+        /// </summary>
+        string FailingRollover(string firm, string item, DateTime running)
+        {
+            DateTime today = DateTime.Today;
+            string session = Session(today);
+            foreach (string t in new[] { "AUTO_Session", "APOS_Attributes", "AUTO_Firm", "APOS_DefaultLocation", "APOS_PurchaseMaster", "APOS_Item_Master", "AUTO_DAYENDINFO", "AUTO_Stock" })
+                db.Execute("delete from " + t + " where " + (t == "AUTO_Firm" ? "Company_Name" : "Firm") + "=@p0", Fixture.Db, firm);
+            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, firm, session, Dmy(running), today.AddDays(-30), today.AddDays(30));
+            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Day End','True',@p0,@p1)", Fixture.Db, Environment.MachineName, firm);
+            db.Execute("insert into AUTO_Firm(Company_Name) values(@p0)", Fixture.Db, firm);
+            db.Execute("insert into APOS_DefaultLocation(Default_Set,Firm,Location) values('True',@p0,'Store')", Fixture.Db, firm);
+            db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values(@p0,10,0,'0','Store',@p1)", Fixture.Db, item, firm);
+            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,Purchase_Cost,Location,Firm) values(@p0,'Rollover pen','PCS',5,7,0,6,'Store',@p1)", Fixture.Db, item, firm);
+            return session;
+        }
+
         [Fact]
         public void DateChange_leaves_the_day_end_open_when_the_stock_rollover_fails_and_a_new_run_finishes_it()
         {
             DayMonthYearCulture();
             const string firm = "ADMIN ROLLOVER FIRM";
             DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
-            string session = (today.Month >= 4 ? today.Year : today.Year - 1) + "-" + (today.Month >= 4 ? today.Year + 1 : today.Year);
-            foreach (string t in new[] { "AUTO_Session", "APOS_Attributes", "AUTO_Firm", "APOS_DefaultLocation", "APOS_PurchaseMaster", "APOS_Item_Master", "AUTO_DAYENDINFO", "AUTO_Stock" })
-                db.Execute("delete from " + t + " where " + (t == "AUTO_Firm" ? "Company_Name" : "Firm") + "=@p0", Fixture.Db, firm);
-            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, firm, session, Dmy(yesterday), today.AddDays(-30), today.AddDays(30));
-            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Day End','True',@p0,@p1)", Fixture.Db, Environment.MachineName, firm);
-            db.Execute("insert into AUTO_Firm(Company_Name) values(@p0)", Fixture.Db, firm);
-            db.Execute("insert into APOS_DefaultLocation(Default_Set,Firm,Location) values('True',@p0,'Store')", Fixture.Db, firm);
-            db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values('RO1',10,0,'0','Store',@p0)", Fixture.Db, firm);
-            // A stock row without an MRP: IAUTOSTOCK can't take it, so the rollover stops at this item.
-            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,Purchase_Cost,Location,Firm) values('RO1','Rollover pen','PCS',5,7,0,6,'Store',@p0)", Fixture.Db, firm);
+            string session = FailingRollover(firm, "RO1", yesterday);
             var login = db.NewLogin();
             Ui.Run(() => { login.Text = "POS -> " + firm + "-@-Running Date ->" + Dmy(yesterday) + " 10:00:00 AM--" + session; });
             Func<DateChange> open = () => Ui.Run(() => { var f = new DateChange(); f.CDData("", firm, "C01", "Admin"); f.Owner = login; f.Show(); return f; });
@@ -369,16 +383,7 @@ namespace POS.Tests
             DayMonthYearCulture();
             const string firm = "ADMIN CURRENT ROLLOVER FIRM";
             DateTime today = DateTime.Today, yesterday = today.AddDays(-1);
-            string session = (today.Month >= 4 ? today.Year : today.Year - 1) + "-" + (today.Month >= 4 ? today.Year + 1 : today.Year);
-            foreach (string t in new[] { "AUTO_Session", "APOS_Attributes", "AUTO_Firm", "APOS_DefaultLocation", "APOS_PurchaseMaster", "APOS_Item_Master", "AUTO_DAYENDINFO", "AUTO_Stock" })
-                db.Execute("delete from " + t + " where " + (t == "AUTO_Firm" ? "Company_Name" : "Firm") + "=@p0", Fixture.Db, firm);
-            db.Execute("insert into AUTO_Session(Firm,Session,Running_Date,startdate,enddate) values(@p0,@p1,@p2,@p3,@p4)", Fixture.Db, firm, session, Dmy(today.AddDays(-2)), today.AddDays(-30), today.AddDays(30));
-            db.Execute("insert into APOS_Attributes(Attributes,Active,Machine_Name,Firm) values('Day End','True',@p0,@p1)", Fixture.Db, Environment.MachineName, firm);
-            db.Execute("insert into AUTO_Firm(Company_Name) values(@p0)", Fixture.Db, firm);
-            db.Execute("insert into APOS_DefaultLocation(Default_Set,Firm,Location) values('True',@p0,'Store')", Fixture.Db, firm);
-            db.Execute("insert into APOS_Item_Master(Item_Code,Rate,Purchase_Tax,tax,Location,Firm) values('CR1',10,0,'0','Store',@p0)", Fixture.Db, firm);
-            // A stock row without an MRP: IAUTOSTOCK can't take it, so the rollover stops at this item.
-            db.Execute("insert into APOS_PurchaseMaster(Item_Code,Item_Description,UOM,Opening_Balance,QOH,FQOH,Purchase_Cost,Location,Firm) values('CR1','Rollover pen','PCS',5,7,0,6,'Store',@p0)", Fixture.Db, firm);
+            string session = FailingRollover(firm, "CR1", today.AddDays(-2));
             var login = db.ShownLogin(firm);
             Ui.Run(() => { login.Text = "POS -> " + firm + "-@-Running Date ->" + Dmy(today.AddDays(-2)) + " 10:00:00 AM--" + session; });
             Action<DateTime> dayEnd = d => Ui.Run(() =>

@@ -244,14 +244,11 @@ namespace POS.Tests
                 Fixture.Db, billNo, qty, qty * 50m, Pos, type, Loc, Fixture.Session, Fixture.Firm);
         }
 
-        [Fact]
-        public void Refunding_two_adjacent_lines_in_full_takes_both_off_the_bill()
+        /// <summary>Takes each (row, quantity) of the bill into the refund lines, then saves the refund settled in cash.</summary>
+        void SaveItemRefund(Bill_Refund f, params (int row, int qty)[] lines)
         {
-            WriteBill("BR1005", 2, "Paid");
-            AddBillLine("BR1005", 1, "Billed");
-            var f = OpenRefund("BR1005");
             var bill = Ui.Find<DataGridView>(f, "dataGridView1");
-            foreach (var (row, qty) in new[] { (0, 2), (1, 1) })
+            foreach (var (row, qty) in lines)
             {
                 Ui.Run(() => { bill.ClearSelection(); bill.Rows[row].Selected = true; });
                 Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row)));
@@ -261,6 +258,15 @@ namespace POS.Tests
             Assert.Empty(Ui.TakeMessages());
             Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
             Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+        }
+
+        [Fact]
+        public void Refunding_two_adjacent_lines_in_full_takes_both_off_the_bill()
+        {
+            WriteBill("BR1005", 2, "Paid");
+            AddBillLine("BR1005", 1, "Billed");
+            var f = OpenRefund("BR1005");
+            SaveItemRefund(f, (0, 2), (1, 1));
             Assert.Equal(new[] { "Item Refund Successfully" }, Ui.TakeMessages());
 
             Assert.Equal(0, db.Query("select Item_Code from APOS_Billing where Bill_No='BR1005'").Rows.Count);
@@ -277,17 +283,7 @@ namespace POS.Tests
             AddBillLine("BR1007", 1, "Billed");
             db.Execute("delete from APOS_Item_Master where Item_Code='BI-02'");
             var f = OpenRefund("BR1007");
-            var bill = Ui.Find<DataGridView>(f, "dataGridView1");
-            foreach (var (row, qty) in new[] { (0, 2), (1, 1) })
-            {
-                Ui.Run(() => { bill.ClearSelection(); bill.Rows[row].Selected = true; });
-                Ui.Run(() => Invoke(bill, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, row)));
-                Ui.Run(() => Ui.Find<NumericUpDown>(f, "numericUpDown3").Value = qty);
-                Ui.Run(() => Click(Ui.Find<Button>(f, "btnAdd")));
-            }
-            Assert.Empty(Ui.TakeMessages());
-            Ui.Run(() => Ui.Find<ComboBox>(f, "cmbSMode").Text = "Cash");
-            Ui.Run(() => Click(Ui.Find<Button>(f, "btnSave")));
+            SaveItemRefund(f, (0, 2), (1, 1));
             Assert.Equal(new[] { "Item Code BI-02 not found in Item Master" }, Ui.TakeMessages());
 
             Assert.Equal("5.000 1.000", string.Join(" ", db.Query("select Quantity from APOS_Billing where Bill_No='BR1007' order by S_No").Rows.Cast<DataRow>().Select(r => r[0])));
